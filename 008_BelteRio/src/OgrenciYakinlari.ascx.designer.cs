@@ -1,0 +1,50 @@
+using System.Web.UI.WebControls;
+using BelteRio.WellaRix.DesktopModules.Components.Kisi;
+using BelteRio.Web.ToolboxControls.Component;
+using Telerik.WebControls;
+
+public partial class DesktopModules_Sinav_OgrenciYakinlari
+{
+    protected Panel pnlKisi;
+    protected Panel pnlFoto;
+    protected Foto Fotograf;
+    protected bLabel BLabel1;
+    protected bTextBox txtTCKimlikNo;
+    protected bRequiredFieldValidator BRequiredFieldValidator3;
+    protected bLabel lblAdi;
+    protected bTextBox txtAdi;
+    protected bRequiredFieldValidator BRequiredFieldValidator1;
+    protected bLabel lblSoyadi;
+    protected bTextBox txtSoyadi;
+    protected bRequiredFieldValidator BRequiredFieldValidator2;
+    protected bLabel lblCinsiyeti;
+    protected bDropDownList ddlCinsiyeti;
+    protected bLabel lblYakinlikDerecesi;
+    protected bDropDownList ddlYakinlikDerecesi;
+    protected bLabel lblVeli;
+    protected bCheckBox chkVeli;
+    protected bLabel BLabel2;
+    protected bTextBox txtEMail;
+    protected bLabel lblCepTelefonu;
+    protected bTextBox txtCepTelefonu;
+    protected bLabel lblKayitTarihi;
+    protected bDateTimePicker dtpKayitTarihi;
+    protected bRequiredFieldValidator rfvKayitTarihi;
+    protected bLabel lblAktifMi;
+    protected bCheckBox chkAktifMi;
+    protected bLabel lblKullaniciAdi;
+    protected bTextBox txtKullaniciAdi;
+    protected bRequiredFieldValidator rfvKullaniciAdi;
+    protected bLabel lblPassword;
+    protected bTextBox txtPassword;
+    protected bRequiredFieldValidator rfvPassword;
+    protected bLabel lblSoru;
+    protected bTextBox txtSoru;
+    protected bLabel lblCevap;
+    protected bTextBox txtCevap;
+    protected HiddenField hiddenField_UserID;
+    protected Component_Kisi_KisiAdres kisiAdresi;
+    protected bActionBar actionBar;
+    protected bLoadingPanel loadingPanel;
+    protected RadAjaxManager RAM;
+}

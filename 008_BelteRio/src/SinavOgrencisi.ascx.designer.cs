@@ -1,0 +1,50 @@
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using BelteRio.Web.ToolboxControls.Component;
+using Telerik.WebControls;
+
+public partial class DesktopModules_OD_SinavOgrencisi
+{
+    protected HtmlTableCell tdSinavTabs;
+    protected SinavTabs sinavTab;
+    protected HtmlGenericControl divOgrenciler;
+    protected DesktopModules_Sinav_SinavOgrencileri SinavOgrencileri;
+    protected Panel pnlMain;
+    protected bLegendLabel bLegendLabel1;
+    protected bLabel lblTcKimlikNo;
+    protected bTextBox txtTcKimlikNo;
+    protected bLabel lblNo;
+    protected bTextBox txtNo;
+    protected bLabel lblSinif;
+    protected bDropDownList ddlSinif;
+    protected bLabel lblAdi;
+    protected bTextBox txtAdi;
+    protected bLabel lblSoyadi;
+    protected bTextBox txtSoyadi;
+    protected bLabel lblCinsiyet;
+    protected bDropDownList ddlCinsiyet;
+    protected bLabel lblKitapcik;
+    protected bDropDownList ddlKitapcik;
+    protected bButton btnKitapcikKaydet;
+    protected bLegendLabel bLegendLabel2;
+    protected bGrid grdOgrenciPuanSira;
+    protected bLegendLabel bLegendLabel3;
+    protected Panel pnlSinavDersleri;
+    protected bLegendLabel bLegendLabel4;
+    protected Panel pnlOgrenciCevaplari;
+    protected bTextBox bTextBox_OgrenciCevapPuanToplam;
+    protected bTextBox bTextBox_cevapPuanToplam;
+    protected HtmlTableCell tdSoru;
+    protected bLegendLabel bLegendLabel6;
+    protected HtmlGenericControl soruDiv;
+    protected HtmlTableCell tdCevap;
+    protected bLegendLabel bLegendLabel5;
+    protected HtmlGenericControl yanitDiv;
+    protected bActionBar actionBarOgrenciCevaplari;
+    protected HtmlTableRow trCSV;
+    protected bLegendLabel bLinkButton_CsvOrnek;
+    protected bLabel BLabel4;
+    protected bUpload BUploadOgrenciYanitlari;
+    protected bLoadingPanel blpSinavOgrencisi;
+    protected RadAjaxManager RAM;
+}

@@ -1,0 +1,4 @@
+public partial class SinavTabs
+{
+    protected global::BelteRio.Web.ToolboxControls.Component.bTabStript RadTabStrip1;
+}

@@ -1,0 +1,23 @@
+using System.ComponentModel;
+
+namespace BelteRio.SB.Enumeration
+{
+    /// <summary>
+    /// Values 1 to 5 match Durum; HazirSoru at 6 exists only here.
+    /// </summary>
+    public enum SoruDurumlari
+    {
+        [Description("SoruDurumlari_OnayBekliyor")]
+        OnayBekliyor=1,
+        [Description("SoruDurumlari_Onaylanmadi")]
+        Onaylanmadi=2,
+        [Description("SoruDurumlari_HamSoru")]
+        HamSoru=3,
+        [Description("SoruDurumlari_PilotSoru")]
+        PilotSoru=4,
+        [Description("SoruDurumlari_AdaySoru")]
+        AdaySoru=5,
+        [Description("SoruDurumlari_HazirSoru")]
+        HazirSoru = 6
+    }
+}
