@@ -1,15 +1,15 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using System.Data.Common;
 using System.Configuration;
 
 namespace BelteRio.GNL.Data
 {
 	/// <summary>
-	/// Each method opens its own connection from the "connectionString" app setting. No connection
+	/// Each method opens its own connection from the database (DALDatabase). No connection
 	/// or command is shared between calls, so instances hold no state.
 	/// </summary>
-	public class AnnouncementsDAL
+	public class AnnouncementsDAL : DAL
 	{
         /// <summary>
         /// Returns every result set that Portal_GetAnnouncements produces for the module, each as
@@ -17,11 +17,13 @@ namespace BelteRio.GNL.Data
         /// </summary>
         public DataSet GetAnnouncements(int moduleId)
         {
-            SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlDataAdapter myCommand = new SqlDataAdapter("Portal_GetAnnouncements", myConnection);
+            DbConnection myConnection = CreateConnection();
+            DbDataAdapter myCommand = GetDataAdapter();
+            myCommand.SelectCommand = GetStoredProcCommand("Portal_GetAnnouncements");
+            myCommand.SelectCommand.Connection = myConnection;
             myCommand.SelectCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parameterModuleID = new SqlParameter("@ModuleID", SqlDbType.Int, 4);
+            DbParameter parameterModuleID = CreateParameter(myCommand.SelectCommand, "@ModuleID", SqlDbType.Int, 4);
             parameterModuleID.Value = moduleId;
             myCommand.SelectCommand.Parameters.Add(parameterModuleID);
 
@@ -35,11 +37,13 @@ namespace BelteRio.GNL.Data
 
         public DataSet GetAnnouncementsAll(int moduleId)
         {
-            SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlDataAdapter myCommand = new SqlDataAdapter("Portal_GetAnnouncements_All", myConnection);
+            DbConnection myConnection = CreateConnection();
+            DbDataAdapter myCommand = GetDataAdapter();
+            myCommand.SelectCommand = GetStoredProcCommand("Portal_GetAnnouncements_All");
+            myCommand.SelectCommand.Connection = myConnection;
             myCommand.SelectCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parameterModuleID = new SqlParameter("@ModuleID", SqlDbType.Int, 4);
+            DbParameter parameterModuleID = CreateParameter(myCommand.SelectCommand, "@ModuleID", SqlDbType.Int, 4);
             parameterModuleID.Value = moduleId;
             myCommand.SelectCommand.Parameters.Add(parameterModuleID);
 
@@ -55,8 +59,10 @@ namespace BelteRio.GNL.Data
         /// </summary>
         public DataSet GetAnnouncementsSon()
         {
-            SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlDataAdapter myCommand = new SqlDataAdapter("Portal_GetAnnouncements_Son", myConnection);
+            DbConnection myConnection = CreateConnection();
+            DbDataAdapter myCommand = GetDataAdapter();
+            myCommand.SelectCommand = GetStoredProcCommand("Portal_GetAnnouncements_Son");
+            myCommand.SelectCommand.Connection = myConnection;
             myCommand.SelectCommand.CommandType = CommandType.StoredProcedure;
 
             DataSet result = new DataSet();
@@ -71,11 +77,13 @@ namespace BelteRio.GNL.Data
         /// </summary>
         public DataSet GetAnnouncementsUserLastInfoByDate(DateTime date)
         {
-            SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlDataAdapter myCommand = new SqlDataAdapter("GetAnnouncementsUserLastInfoByDate", myConnection);
+            DbConnection myConnection = CreateConnection();
+            DbDataAdapter myCommand = GetDataAdapter();
+            myCommand.SelectCommand = GetStoredProcCommand("GetAnnouncementsUserLastInfoByDate");
+            myCommand.SelectCommand.Connection = myConnection;
             myCommand.SelectCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parameterModuleID = new SqlParameter("@date", SqlDbType.DateTime);
+            DbParameter parameterModuleID = CreateParameter(myCommand.SelectCommand, "@date", SqlDbType.DateTime);
             parameterModuleID.Value = date;
             myCommand.SelectCommand.Parameters.Add(parameterModuleID);
 
@@ -89,18 +97,19 @@ namespace BelteRio.GNL.Data
         /// The reader owns the open connection through CommandBehavior.CloseConnection. The caller
         /// must close or dispose the reader, or the pooled connection stays checked out.
         /// </summary>
-        public SqlDataReader GetSingleAnnouncement(int itemId)
+        public DbDataReader GetSingleAnnouncement(int itemId)
         {
-            SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand myCommand = new SqlCommand("Portal_GetSingleAnnouncement", myConnection);
+            DbConnection myConnection = CreateConnection();
+            DbCommand myCommand = GetStoredProcCommand("Portal_GetSingleAnnouncement");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parameterItemID = new SqlParameter("@ItemID", SqlDbType.Int, 4);
+            DbParameter parameterItemID = CreateParameter(myCommand, "@ItemID", SqlDbType.Int, 4);
             parameterItemID.Value = itemId;
             myCommand.Parameters.Add(parameterItemID);
 
             myConnection.Open();
-            SqlDataReader result = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
+            DbDataReader result = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
 
             return result;
         }
@@ -110,29 +119,31 @@ namespace BelteRio.GNL.Data
         /// caller reads the count from the first row and must close the reader to release the
         /// connection.
         /// </summary>
-        public SqlDataReader Portal_GetAnnouncements_All_Count(int moduleId)
+        public DbDataReader Portal_GetAnnouncements_All_Count(int moduleId)
         {
-            SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand myCommand = new SqlCommand("Portal_GetAnnouncements_All_Count", myConnection);
+            DbConnection myConnection = CreateConnection();
+            DbCommand myCommand = GetStoredProcCommand("Portal_GetAnnouncements_All_Count");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parameterModuleID = new SqlParameter("@ModuleID", SqlDbType.Int, 4);
+            DbParameter parameterModuleID = CreateParameter(myCommand, "@ModuleID", SqlDbType.Int, 4);
             parameterModuleID.Value = moduleId;
             myCommand.Parameters.Add(parameterModuleID);
 
             myConnection.Open();
-            SqlDataReader result = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
+            DbDataReader result = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
 
             return result;
         }
 
 		public void DeleteAnnouncement(int itemID)
 		{
-            SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-			SqlCommand myCommand = new SqlCommand("Portal_DeleteAnnouncement", myConnection);
+            DbConnection myConnection = CreateConnection();
+			DbCommand myCommand = GetStoredProcCommand("Portal_DeleteAnnouncement");
+			myCommand.Connection = myConnection;
 			myCommand.CommandType = CommandType.StoredProcedure;
 
-			SqlParameter parameterItemID = new SqlParameter("@ItemID", SqlDbType.Int, 4);
+			DbParameter parameterItemID = CreateParameter(myCommand, "@ItemID", SqlDbType.Int, 4);
 			parameterItemID.Value = itemID;
 			myCommand.Parameters.Add(parameterItemID);
 
@@ -159,50 +170,51 @@ namespace BelteRio.GNL.Data
                 userName = "unknown";
             }
 
-            SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-			SqlCommand myCommand = new SqlCommand("Portal_AddAnnouncement", myConnection);
+            DbConnection myConnection = CreateConnection();
+			DbCommand myCommand = GetStoredProcCommand("Portal_AddAnnouncement");
+			myCommand.Connection = myConnection;
 			myCommand.CommandType = CommandType.StoredProcedure;
 
 			// The output parameter needs no Value. SQL Server fills it, and it is readable only
 			// after ExecuteNonQuery returns.
-			SqlParameter parameterItemID = new SqlParameter("@ItemID", SqlDbType.Int, 4);
+			DbParameter parameterItemID = CreateParameter(myCommand, "@ItemID", SqlDbType.Int, 4);
 			parameterItemID.Direction = ParameterDirection.Output;
 			myCommand.Parameters.Add(parameterItemID);
 
-            SqlParameter parameterModuleID = new SqlParameter("@ModuleID", SqlDbType.Int, 4);
+            DbParameter parameterModuleID = CreateParameter(myCommand, "@ModuleID", SqlDbType.Int, 4);
             parameterModuleID.Value = moduleId;
             myCommand.Parameters.Add(parameterModuleID);
  
-			SqlParameter parameterUserName = new SqlParameter("@UserName", SqlDbType.NVarChar, 100);
+			DbParameter parameterUserName = CreateParameter(myCommand, "@UserName", SqlDbType.NVarChar, 100);
 			parameterUserName.Value = userName;
 			myCommand.Parameters.Add(parameterUserName);
   
-            SqlParameter parameterTitle = new SqlParameter("@Title", SqlDbType.NVarChar, 150);
+            DbParameter parameterTitle = CreateParameter(myCommand, "@Title", SqlDbType.NVarChar, 150);
             parameterTitle.Value = title;
             myCommand.Parameters.Add(parameterTitle);
 
-            SqlParameter parameterMoreLink = new SqlParameter("@MoreLink", SqlDbType.NVarChar, 150);
+            DbParameter parameterMoreLink = CreateParameter(myCommand, "@MoreLink", SqlDbType.NVarChar, 150);
             parameterMoreLink.Value = moreLink;
             myCommand.Parameters.Add(parameterMoreLink);
 
-             SqlParameter parameterMobilMoreLink = new SqlParameter("@MobileMoreLink", SqlDbType.NVarChar, 150);
+             DbParameter parameterMobilMoreLink = CreateParameter(myCommand, "@MobileMoreLink", SqlDbType.NVarChar, 150);
             parameterMobilMoreLink.Value = mobileMoreLink;
             myCommand.Parameters.Add(parameterMobilMoreLink);
  
-			SqlParameter parameterExpireDate = new SqlParameter("@ExpireDate", SqlDbType.DateTime, 8);
+			DbParameter parameterExpireDate = CreateParameter(myCommand, "@ExpireDate", SqlDbType.DateTime, 8);
             parameterExpireDate.Value = expireDate;
 			myCommand.Parameters.Add(parameterExpireDate);
 
 			// With a fixed Size, strings longer than the limit are truncated on the way out, not
 			// rejected. For example, a 2500-character description arrives as its first 2000
 			// characters.
-			SqlParameter parameterDescription = new SqlParameter("@Description", SqlDbType.NVarChar, 2000);
+			DbParameter parameterDescription = CreateParameter(myCommand, "@Description", SqlDbType.NVarChar, 2000);
 			parameterDescription.Value = description;
 			myCommand.Parameters.Add(parameterDescription);
 
 			// Char is fixed length, so the server stores the file name padded with trailing spaces
 			// up to 100 characters. Readers may need to trim it before comparing.
-			SqlParameter parameterFileName = new SqlParameter("@ReadFileName", SqlDbType.Char, 100);
+			DbParameter parameterFileName = CreateParameter(myCommand, "@ReadFileName", SqlDbType.Char, 100);
             parameterFileName.Value = fileName;
 			myCommand.Parameters.Add(parameterFileName);
  
@@ -231,39 +243,40 @@ namespace BelteRio.GNL.Data
                 userName = "unknown";
             }
 
-            SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-			SqlCommand myCommand = new SqlCommand("Portal_UpdateAnnouncement", myConnection);
+            DbConnection myConnection = CreateConnection();
+			DbCommand myCommand = GetStoredProcCommand("Portal_UpdateAnnouncement");
+			myCommand.Connection = myConnection;
 			myCommand.CommandType = CommandType.StoredProcedure;
 
-			SqlParameter parameterItemID = new SqlParameter("@ItemID", SqlDbType.Int, 4);
+			DbParameter parameterItemID = CreateParameter(myCommand, "@ItemID", SqlDbType.Int, 4);
 			parameterItemID.Value = itemId;
 			myCommand.Parameters.Add(parameterItemID);
 
-			SqlParameter parameterUserName = new SqlParameter("@UserName", SqlDbType.NVarChar, 100);
+			DbParameter parameterUserName = CreateParameter(myCommand, "@UserName", SqlDbType.NVarChar, 100);
 			parameterUserName.Value = userName;
 			myCommand.Parameters.Add(parameterUserName);
 
-			SqlParameter parameterTitle = new SqlParameter("@Title", SqlDbType.NVarChar, 150);
+			DbParameter parameterTitle = CreateParameter(myCommand, "@Title", SqlDbType.NVarChar, 150);
 			parameterTitle.Value = title;
 			myCommand.Parameters.Add(parameterTitle);
 
-            SqlParameter parameterMoreLink = new SqlParameter("@MoreLink", SqlDbType.NVarChar, 150);
+            DbParameter parameterMoreLink = CreateParameter(myCommand, "@MoreLink", SqlDbType.NVarChar, 150);
             parameterMoreLink.Value = moreLink;
             myCommand.Parameters.Add(parameterMoreLink);
 
-            SqlParameter parameterMobileMoreLink = new SqlParameter("@MobileMoreLink", SqlDbType.NVarChar, 150);
+            DbParameter parameterMobileMoreLink = CreateParameter(myCommand, "@MobileMoreLink", SqlDbType.NVarChar, 150);
             parameterMobileMoreLink.Value = mobileMoreLink;
             myCommand.Parameters.Add(parameterMobileMoreLink);
 
-			SqlParameter parameterExpireDate = new SqlParameter("@ExpireDate", SqlDbType.DateTime, 8);
+			DbParameter parameterExpireDate = CreateParameter(myCommand, "@ExpireDate", SqlDbType.DateTime, 8);
 			parameterExpireDate.Value = expireDate;
 			myCommand.Parameters.Add(parameterExpireDate);
 
-			SqlParameter parameterContent = new SqlParameter("@Description", SqlDbType.NVarChar, 2000);
+			DbParameter parameterContent = CreateParameter(myCommand, "@Description", SqlDbType.NVarChar, 2000);
 			parameterContent.Value = description;
 			myCommand.Parameters.Add(parameterContent);
 
-			SqlParameter parameterFileName = new SqlParameter("@ReadFileName", SqlDbType.Char, 100);
+			DbParameter parameterFileName = CreateParameter(myCommand, "@ReadFileName", SqlDbType.Char, 100);
 			parameterFileName.Value = fileName;
 			myCommand.Parameters.Add(parameterFileName);
  

@@ -157,15 +157,14 @@ namespace BelteRio.GNL.Data
             _DALDatabase.AddInParameter(command, name, dbType, sourceColumn, sourceVersion);
         }
         /// <summary>
-        /// Builds a SqlParameter directly, so the command must be a SqlCommand. The name is added
-        /// as given and not passed through BuildParameterName, so it must already carry any prefix
-        /// the provider expects.
+        /// The SqlParameter only maps the SqlDbType to its DbType; the parameter itself is added
+        /// through the database like the DbType overloads.
         /// </summary>
         protected virtual void AddInParameter(DbCommand command, string name, SqlDbType dbType, object value)
         {
             System.Data.SqlClient.SqlParameter p = new System.Data.SqlClient.SqlParameter(name, dbType);
             p.Value = value;
-            command.Parameters.Add(p);
+            _DALDatabase.AddInParameter(command, name, p.DbType, value);
 
         }
         /// <summary>
@@ -176,7 +175,19 @@ namespace BelteRio.GNL.Data
             System.Data.SqlClient.SqlParameter p = new System.Data.SqlClient.SqlParameter(name, dbType);
             p.Value = value;
             p.IsNullable = isNullable;
-            command.Parameters.Add(p);
+            _DALDatabase.AddParameter(command, name, p.DbType, 0, ParameterDirection.Input, isNullable, 0, 0, String.Empty, DataRowVersion.Default, value);
+        }
+        /// <summary>
+        /// For the classes written against SqlClient: a parameter of the command's own provider,
+        /// typed from a SqlDbType (mapped to its DbType by SqlParameter), not yet added.
+        /// </summary>
+        protected virtual DbParameter CreateParameter(DbCommand command, string name, SqlDbType dbType, int size = 0)
+        {
+            DbParameter p = command.CreateParameter();
+            p.ParameterName = BuildParameterName(name);
+            p.DbType = new System.Data.SqlClient.SqlParameter(name, dbType).DbType;
+            p.Size = size;
+            return p;
         }
         protected virtual void AddOutParameter(DbCommand command, string name, DbType dbType, int size)
         {

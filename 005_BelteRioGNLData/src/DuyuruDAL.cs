@@ -1,10 +1,10 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using System.Data.Common;
 using System.Configuration;
 namespace BelteRio.GNL.Data
 {
-    public class DuyuruDAL
+    public class DuyuruDAL : DAL
     {
         public DuyuruDAL()
         {
@@ -17,16 +17,18 @@ namespace BelteRio.GNL.Data
         /// </summary>
         public DataSet duyuruListe(string DersKodu, string egitimYili)
         {
-            SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlDataAdapter myCommand = new SqlDataAdapter("OGRDERS_DuyuruListe", myConnection);
+            DbConnection myConnection = CreateConnection();
+            DbDataAdapter myCommand = GetDataAdapter();
+            myCommand.SelectCommand = GetStoredProcCommand("OGRDERS_DuyuruListe");
+            myCommand.SelectCommand.Connection = myConnection;
             myCommand.SelectCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parameterDerskodu = new SqlParameter("@derskodu", SqlDbType.Char, 10);
+            DbParameter parameterDerskodu = CreateParameter(myCommand.SelectCommand, "@derskodu", SqlDbType.Char, 10);
             parameterDerskodu.Value = DersKodu;
             myCommand.SelectCommand.Parameters.Add(parameterDerskodu);
             ;
             // Declared as Char with no size, so the length comes from the value the caller passes.
-            SqlParameter parameterEgitimYili = new SqlParameter("@egitimYili", SqlDbType.Char);
+            DbParameter parameterEgitimYili = CreateParameter(myCommand.SelectCommand, "@egitimYili", SqlDbType.Char);
             parameterEgitimYili.Value = egitimYili;
             myCommand.SelectCommand.Parameters.Add(parameterEgitimYili);
       
@@ -44,46 +46,47 @@ namespace BelteRio.GNL.Data
         /// </summary>
         public void duyuruGunle(int DuyuruNo, string DersKod, string Baslik, string Icerik, int ModuleID, string MoreLink, string EgitimYili, string expiredDate)
         {
-            SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand myCommand = new SqlCommand("OGRDERS_DuyuruUpdate", myConnection);
+            DbConnection myConnection = CreateConnection();
+            DbCommand myCommand = GetStoredProcCommand("OGRDERS_DuyuruUpdate");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
           
 
-            SqlParameter parameter1 = new SqlParameter("@DuyuruNo", SqlDbType.Int);
+            DbParameter parameter1 = CreateParameter(myCommand, "@DuyuruNo", SqlDbType.Int);
             parameter1.Value = DuyuruNo ;
             myCommand.Parameters.Add(parameter1);
 
-            SqlParameter parameter2 = new SqlParameter("@DersKod", SqlDbType.Char,10);
+            DbParameter parameter2 = CreateParameter(myCommand, "@DersKod", SqlDbType.Char,10);
             parameter2.Value = DersKod;
             myCommand.Parameters.Add(parameter2);
 
 
             // Char parameters are fixed width, so values shorter than the size are padded with
             // spaces by the server and longer ones are cut to the size.
-            SqlParameter parameter3 = new SqlParameter("@Baslik", SqlDbType.Char,100);
+            DbParameter parameter3 = CreateParameter(myCommand, "@Baslik", SqlDbType.Char,100);
             parameter3.Value = Baslik;
             myCommand.Parameters.Add(parameter3);
 
-            SqlParameter parameter4= new SqlParameter("@Icerik", SqlDbType.Char,1000);
+            DbParameter parameter4= CreateParameter(myCommand, "@Icerik", SqlDbType.Char,1000);
             parameter4.Value = Icerik;
             myCommand.Parameters.Add(parameter4);
 
-            SqlParameter parameter5 = new SqlParameter("@ModuleID", SqlDbType.Int);
+            DbParameter parameter5 = CreateParameter(myCommand, "@ModuleID", SqlDbType.Int);
             parameter5.Value = ModuleID;
             myCommand.Parameters.Add(parameter5);
 
 
-            SqlParameter parameter6 = new SqlParameter("@MoreLink", SqlDbType.Char,50);
+            DbParameter parameter6 = CreateParameter(myCommand, "@MoreLink", SqlDbType.Char,50);
             parameter6.Value = MoreLink;
             myCommand.Parameters.Add(parameter6);
 
-            SqlParameter parameter7 = new SqlParameter("@EgitimYili", SqlDbType.Char,10);
+            DbParameter parameter7 = CreateParameter(myCommand, "@EgitimYili", SqlDbType.Char,10);
             parameter7.Value = EgitimYili;
             myCommand.Parameters.Add(parameter7);
 
             // The date arrives as a string and is converted to SmallDateTime when the command
             // runs; text that does not parse fails at ExecuteNonQuery, not here.
-            SqlParameter parameter8 = new SqlParameter("@ExpiredDate", SqlDbType.SmallDateTime);
+            DbParameter parameter8 = CreateParameter(myCommand, "@ExpiredDate", SqlDbType.SmallDateTime);
             parameter8.Value = expiredDate;
             myCommand.Parameters.Add(parameter8);
             myConnection.Open();
@@ -98,40 +101,41 @@ namespace BelteRio.GNL.Data
         /// </summary>
         public void duyuruEkle(string DersKod, string Baslik, string Icerik, int ModuleID, string MoreLink, string EgitimYili, string expiredDate)
         {
-            SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
+            DbConnection myConnection = CreateConnection();
             // The procedure name carries a trailing space in the string; it is passed to the
             // server as written.
-            SqlCommand myCommand = new SqlCommand("OGRDERS_DuyuruEkle ", myConnection);
+            DbCommand myCommand = GetStoredProcCommand("OGRDERS_DuyuruEkle ");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
 
 
-            SqlParameter parameter2 = new SqlParameter("@DersKod", SqlDbType.Char, 10);
+            DbParameter parameter2 = CreateParameter(myCommand, "@DersKod", SqlDbType.Char, 10);
             parameter2.Value = DersKod;
             myCommand.Parameters.Add(parameter2);
 
 
-            SqlParameter parameter3 = new SqlParameter("@Baslik", SqlDbType.Char, 100);
+            DbParameter parameter3 = CreateParameter(myCommand, "@Baslik", SqlDbType.Char, 100);
             parameter3.Value = Baslik;
             myCommand.Parameters.Add(parameter3);
 
-            SqlParameter parameter4 = new SqlParameter("@Icerik", SqlDbType.Char, 1000);
+            DbParameter parameter4 = CreateParameter(myCommand, "@Icerik", SqlDbType.Char, 1000);
             parameter4.Value = Icerik;
             myCommand.Parameters.Add(parameter4);
 
-            SqlParameter parameter5 = new SqlParameter("@ModuleID", SqlDbType.Int);
+            DbParameter parameter5 = CreateParameter(myCommand, "@ModuleID", SqlDbType.Int);
             parameter5.Value = ModuleID;
             myCommand.Parameters.Add(parameter5);
 
 
-            SqlParameter parameter6 = new SqlParameter("@MoreLink", SqlDbType.Char, 50);
+            DbParameter parameter6 = CreateParameter(myCommand, "@MoreLink", SqlDbType.Char, 50);
             parameter6.Value = MoreLink;
             myCommand.Parameters.Add(parameter6);
 
-            SqlParameter parameter7 = new SqlParameter("@EgitimYili", SqlDbType.Char, 10);
+            DbParameter parameter7 = CreateParameter(myCommand, "@EgitimYili", SqlDbType.Char, 10);
             parameter7.Value = EgitimYili;
             myCommand.Parameters.Add(parameter7);
 
-            SqlParameter parameter8 = new SqlParameter("@ExpiredDate", SqlDbType.SmallDateTime);
+            DbParameter parameter8 = CreateParameter(myCommand, "@ExpiredDate", SqlDbType.SmallDateTime);
             parameter8.Value = expiredDate;
             myCommand.Parameters.Add(parameter8);
             myConnection.Open();
@@ -148,16 +152,17 @@ namespace BelteRio.GNL.Data
         /// </summary>
         public void duyuruSil(string Tarih, string DersKod)
         {
-            SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand myCommand = new SqlCommand("OGRDERS_DuyuruSil", myConnection);
+            DbConnection myConnection = CreateConnection();
+            DbCommand myCommand = GetStoredProcCommand("OGRDERS_DuyuruSil");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
 
 
-            SqlParameter parameter1 = new SqlParameter("@Tarih", SqlDbType.SmallDateTime );
+            DbParameter parameter1 = CreateParameter(myCommand, "@Tarih", SqlDbType.SmallDateTime );
             parameter1.Value = Tarih;
             myCommand.Parameters.Add(parameter1);
 
-            SqlParameter parameter2 = new SqlParameter("@DersKod", SqlDbType.Char,10);
+            DbParameter parameter2 = CreateParameter(myCommand, "@DersKod", SqlDbType.Char,10);
             parameter2.Value = DersKod;
             myCommand.Parameters.Add(parameter2);
 
@@ -173,27 +178,28 @@ namespace BelteRio.GNL.Data
         /// Returns an open reader; the caller must close it, and closing it also closes the
         /// connection because of CommandBehavior.CloseConnection.
         /// </summary>
-        public SqlDataReader duyuruBilgiListe(string dersKod, string egitimYili,int ID)
+        public DbDataReader duyuruBilgiListe(string dersKod, string egitimYili,int ID)
         {
-            SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand myCommand = new SqlCommand("OGRDERS_DuyuruBilgiListe", myConnection);
+            DbConnection myConnection = CreateConnection();
+            DbCommand myCommand = GetStoredProcCommand("OGRDERS_DuyuruBilgiListe");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parameterDerskodu = new SqlParameter("@derskodu", SqlDbType.Char, 10);
+            DbParameter parameterDerskodu = CreateParameter(myCommand, "@derskodu", SqlDbType.Char, 10);
             parameterDerskodu.Value = dersKod ;
             myCommand.Parameters.Add(parameterDerskodu);
             ;
-            SqlParameter parameterEgitimYili = new SqlParameter("@egitimYili", SqlDbType.Char,10);
+            DbParameter parameterEgitimYili = CreateParameter(myCommand, "@egitimYili", SqlDbType.Char,10);
             parameterEgitimYili.Value = egitimYili;
             myCommand.Parameters.Add(parameterEgitimYili);
 
-            SqlParameter parameterDuyuruID = new SqlParameter("@duyuruID", SqlDbType.Int);
+            DbParameter parameterDuyuruID = CreateParameter(myCommand, "@duyuruID", SqlDbType.Int);
             parameterDuyuruID.Value = ID;
             myCommand.Parameters.Add(parameterDuyuruID);
 
             myConnection.Open();
 
-            SqlDataReader reader = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
+            DbDataReader reader = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
             return reader;
         
         }

@@ -3,13 +3,13 @@ namespace BelteRio.GNL.Data
     using System;
     using System.Configuration;
     using System.Data;
-    using System.Data.SqlClient;
+    using System.Data.Common;
 
     /// <summary>
-    /// Portal event storage that opens its own SqlConnection per call from the "connectionString"
-    /// app setting.
+    /// Portal event storage that opens its own connection per call from the database
+    /// (DALDatabase).
     /// </summary>
-    public class EventsDAL
+    public class EventsDAL : DAL
     {
         /// <summary>
         /// Adds an event and returns the new ItemID from the output parameter.
@@ -21,31 +21,32 @@ namespace BelteRio.GNL.Data
             {
                 userName = "unknown";
             }
-            SqlConnection connection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand command = new SqlCommand("Portal_AddEvent", connection);
+            DbConnection connection = CreateConnection();
+            DbCommand command = GetStoredProcCommand("Portal_AddEvent");
+            command.Connection = connection;
             command.CommandType = CommandType.StoredProcedure;
             // @ItemID is Output only, so its value is readable only after ExecuteNonQuery
             // completes.
-            SqlParameter parameter = new SqlParameter("@ItemID", SqlDbType.Int, 4);
+            DbParameter parameter = CreateParameter(command, "@ItemID", SqlDbType.Int, 4);
             parameter.Direction = ParameterDirection.Output;
             command.Parameters.Add(parameter);
-            SqlParameter parameter2 = new SqlParameter("@ModuleID", SqlDbType.Int, 4);
+            DbParameter parameter2 = CreateParameter(command, "@ModuleID", SqlDbType.Int, 4);
             parameter2.Value = moduleId;
             command.Parameters.Add(parameter2);
-            SqlParameter parameter3 = new SqlParameter("@UserName", SqlDbType.NVarChar, 100);
+            DbParameter parameter3 = CreateParameter(command, "@UserName", SqlDbType.NVarChar, 100);
             parameter3.Value = userName;
             command.Parameters.Add(parameter3);
-            SqlParameter parameter4 = new SqlParameter("@Title", SqlDbType.NVarChar, 100);
+            DbParameter parameter4 = CreateParameter(command, "@Title", SqlDbType.NVarChar, 100);
             parameter4.Value = title;
             command.Parameters.Add(parameter4);
-            SqlParameter parameter5 = new SqlParameter("@WhereWhen", SqlDbType.NVarChar, 100);
+            DbParameter parameter5 = CreateParameter(command, "@WhereWhen", SqlDbType.NVarChar, 100);
             parameter5.Value = wherewhen;
             command.Parameters.Add(parameter5);
-            SqlParameter parameter6 = new SqlParameter("@ExpireDate", SqlDbType.DateTime, 8);
+            DbParameter parameter6 = CreateParameter(command, "@ExpireDate", SqlDbType.DateTime, 8);
             parameter6.Value = expireDate;
             command.Parameters.Add(parameter6);
             // 0x7d0 is 2000 characters.
-            SqlParameter parameter7 = new SqlParameter("@Description", SqlDbType.NVarChar, 0x7d0);
+            DbParameter parameter7 = CreateParameter(command, "@Description", SqlDbType.NVarChar, 0x7d0);
             parameter7.Value = description;
             command.Parameters.Add(parameter7);
             try
@@ -66,10 +67,11 @@ namespace BelteRio.GNL.Data
 
         public void DeleteEvent(int itemID)
         {
-            SqlConnection connection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand command = new SqlCommand("Portal_DeleteEvent", connection);
+            DbConnection connection = CreateConnection();
+            DbCommand command = GetStoredProcCommand("Portal_DeleteEvent");
+            command.Connection = connection;
             command.CommandType = CommandType.StoredProcedure;
-            SqlParameter parameter = new SqlParameter("@ItemID", SqlDbType.Int, 4);
+            DbParameter parameter = CreateParameter(command, "@ItemID", SqlDbType.Int, 4);
             parameter.Value = itemID;
             command.Parameters.Add(parameter);
             try
@@ -92,10 +94,12 @@ namespace BelteRio.GNL.Data
         /// </summary>
         public DataSet GetEvents(int moduleId)
         {
-            SqlConnection connection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlDataAdapter adapter = new SqlDataAdapter("Portal_GetEvents", connection);
+            DbConnection connection = CreateConnection();
+            DbDataAdapter adapter = GetDataAdapter();
+            adapter.SelectCommand = GetStoredProcCommand("Portal_GetEvents");
+            adapter.SelectCommand.Connection = connection;
             adapter.SelectCommand.CommandType = CommandType.StoredProcedure;
-            SqlParameter parameter = new SqlParameter("@ModuleID", SqlDbType.Int, 4);
+            DbParameter parameter = CreateParameter(adapter.SelectCommand, "@ModuleID", SqlDbType.Int, 4);
             parameter.Value = moduleId;
             adapter.SelectCommand.Parameters.Add(parameter);
             DataSet dataSet = new DataSet();
@@ -105,10 +109,12 @@ namespace BelteRio.GNL.Data
 
         public DataSet GetEventsAll(int moduleId)
         {
-            SqlConnection connection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlDataAdapter adapter = new SqlDataAdapter("Portal_GetEvents_All", connection);
+            DbConnection connection = CreateConnection();
+            DbDataAdapter adapter = GetDataAdapter();
+            adapter.SelectCommand = GetStoredProcCommand("Portal_GetEvents_All");
+            adapter.SelectCommand.Connection = connection;
             adapter.SelectCommand.CommandType = CommandType.StoredProcedure;
-            SqlParameter parameter = new SqlParameter("@ModuleID", SqlDbType.Int, 4);
+            DbParameter parameter = CreateParameter(adapter.SelectCommand, "@ModuleID", SqlDbType.Int, 4);
             parameter.Value = moduleId;
             adapter.SelectCommand.Parameters.Add(parameter);
             DataSet dataSet = new DataSet();
@@ -120,12 +126,13 @@ namespace BelteRio.GNL.Data
         /// The reader owns the connection through CommandBehavior.CloseConnection; the caller must
         /// close or dispose the reader to release it.
         /// </summary>
-        public SqlDataReader GetSingleEvent(int itemId)
+        public DbDataReader GetSingleEvent(int itemId)
         {
-            SqlConnection connection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand command = new SqlCommand("Portal_GetSingleEvent", connection);
+            DbConnection connection = CreateConnection();
+            DbCommand command = GetStoredProcCommand("Portal_GetSingleEvent");
+            command.Connection = connection;
             command.CommandType = CommandType.StoredProcedure;
-            SqlParameter parameter = new SqlParameter("@ItemID", SqlDbType.Int, 4);
+            DbParameter parameter = CreateParameter(command, "@ItemID", SqlDbType.Int, 4);
             parameter.Value = itemId;
             command.Parameters.Add(parameter);
             connection.Open();
@@ -135,12 +142,13 @@ namespace BelteRio.GNL.Data
         /// <summary>
         /// Returns an open reader the same way as GetSingleEvent, so the caller must close it.
         /// </summary>
-        public SqlDataReader Portal_GetEvents_All_Count(int moduleId)
+        public DbDataReader Portal_GetEvents_All_Count(int moduleId)
         {
-            SqlConnection connection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand command = new SqlCommand("Portal_GetEvents_All_Count", connection);
+            DbConnection connection = CreateConnection();
+            DbCommand command = GetStoredProcCommand("Portal_GetEvents_All_Count");
+            command.Connection = connection;
             command.CommandType = CommandType.StoredProcedure;
-            SqlParameter parameter = new SqlParameter("@ModuleID", SqlDbType.Int, 4);
+            DbParameter parameter = CreateParameter(command, "@ModuleID", SqlDbType.Int, 4);
             parameter.Value = moduleId;
             command.Parameters.Add(parameter);
             connection.Open();
@@ -153,25 +161,26 @@ namespace BelteRio.GNL.Data
             {
                 userName = "unknown";
             }
-            SqlConnection connection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand command = new SqlCommand("Portal_UpdateEvent", connection);
+            DbConnection connection = CreateConnection();
+            DbCommand command = GetStoredProcCommand("Portal_UpdateEvent");
+            command.Connection = connection;
             command.CommandType = CommandType.StoredProcedure;
-            SqlParameter parameter = new SqlParameter("@ItemID", SqlDbType.Int, 4);
+            DbParameter parameter = CreateParameter(command, "@ItemID", SqlDbType.Int, 4);
             parameter.Value = itemId;
             command.Parameters.Add(parameter);
-            SqlParameter parameter2 = new SqlParameter("@UserName", SqlDbType.NVarChar, 100);
+            DbParameter parameter2 = CreateParameter(command, "@UserName", SqlDbType.NVarChar, 100);
             parameter2.Value = userName;
             command.Parameters.Add(parameter2);
-            SqlParameter parameter3 = new SqlParameter("@Title", SqlDbType.NVarChar, 100);
+            DbParameter parameter3 = CreateParameter(command, "@Title", SqlDbType.NVarChar, 100);
             parameter3.Value = title;
             command.Parameters.Add(parameter3);
-            SqlParameter parameter4 = new SqlParameter("@WhereWhen", SqlDbType.NVarChar, 100);
+            DbParameter parameter4 = CreateParameter(command, "@WhereWhen", SqlDbType.NVarChar, 100);
             parameter4.Value = wherewhen;
             command.Parameters.Add(parameter4);
-            SqlParameter parameter5 = new SqlParameter("@ExpireDate", SqlDbType.DateTime, 8);
+            DbParameter parameter5 = CreateParameter(command, "@ExpireDate", SqlDbType.DateTime, 8);
             parameter5.Value = expireDate;
             command.Parameters.Add(parameter5);
-            SqlParameter parameter6 = new SqlParameter("@Description", SqlDbType.NVarChar, 0x7d0);
+            DbParameter parameter6 = CreateParameter(command, "@Description", SqlDbType.NVarChar, 0x7d0);
             parameter6.Value = description;
             command.Parameters.Add(parameter6);
             try

@@ -1,12 +1,12 @@
 using System.Data;
-using System.Data.SqlClient;
+using System.Data.Common;
 using System.Configuration;
 namespace BelteRio.GNL.Data
 {
     /// <summary>
     /// HTML content block data access for portal modules, each method on its own connection.
     /// </summary>
-    public class HtmlModule1DAL
+    public class HtmlModule1DAL : DAL
     {
         /// <summary>
         /// Fill manages the connection itself; an unknown module yields empty tables.
@@ -14,10 +14,12 @@ namespace BelteRio.GNL.Data
         public DataSet GetHtmlText(int moduleId)
         {
 
-            SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlDataAdapter myCommand = new SqlDataAdapter("GetHtmlText", myConnection);
+            DbConnection myConnection = CreateConnection();
+            DbDataAdapter myCommand = GetDataAdapter();
+            myCommand.SelectCommand = GetStoredProcCommand("GetHtmlText");
+            myCommand.SelectCommand.Connection = myConnection;
             myCommand.SelectCommand.CommandType = CommandType.StoredProcedure;
-            SqlParameter parameterModuleId = new SqlParameter("@ModuleID", SqlDbType.Int, 4);
+            DbParameter parameterModuleId = CreateParameter(myCommand.SelectCommand, "@ModuleID", SqlDbType.Int, 4);
             parameterModuleId.Value = moduleId;
             myCommand.SelectCommand.Parameters.Add(parameterModuleId);
             DataSet ds = new DataSet();
@@ -29,53 +31,55 @@ namespace BelteRio.GNL.Data
         /// <summary>
         /// Returns an open reader; closing it closes the connection.
         /// </summary>
-        public SqlDataReader GetSingleHtmlText(int itemId)
+        public DbDataReader GetSingleHtmlText(int itemId)
         {
           
-            SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand myCommand = new SqlCommand("GetSingleHtmlText", myConnection);
+            DbConnection myConnection = CreateConnection();
+            DbCommand myCommand = GetStoredProcCommand("GetSingleHtmlText");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
-            SqlParameter parameterItemId = new SqlParameter("@ItemID", SqlDbType.Int, 4);
+            DbParameter parameterItemId = CreateParameter(myCommand, "@ItemID", SqlDbType.Int, 4);
             parameterItemId.Value = itemId;
             myCommand.Parameters.Add(parameterItemId);
             
 			myConnection.Open();
 
-            SqlDataReader result = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
+            DbDataReader result = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
             return result;
             
         }
 
         public void UpdateHtmlText(int itemId, int moduleId, string desktopHtml, string mobileSummary, string mobileDetails, string title)
         {
-            SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand myCommand = new SqlCommand("UpdateHtmlText", myConnection);
+            DbConnection myConnection = CreateConnection();
+            DbCommand myCommand = GetStoredProcCommand("UpdateHtmlText");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parameterItemId = new SqlParameter("@ItemID", SqlDbType.Int, 4);
+            DbParameter parameterItemId = CreateParameter(myCommand, "@ItemID", SqlDbType.Int, 4);
             parameterItemId.Value = itemId;
             myCommand.Parameters.Add(parameterItemId);
 
-            SqlParameter parameterModuleId = new SqlParameter("@ModuleID", SqlDbType.Int, 4);
+            DbParameter parameterModuleId = CreateParameter(myCommand, "@ModuleID", SqlDbType.Int, 4);
             parameterModuleId.Value = moduleId;
             myCommand.Parameters.Add(parameterModuleId);
 
             // NText carries the HTML without a size limit on the parameter.
-            SqlParameter parameterDesktopHtml = new SqlParameter("@DesktopHtml", SqlDbType.NText);
+            DbParameter parameterDesktopHtml = CreateParameter(myCommand, "@DesktopHtml", SqlDbType.NText);
             parameterDesktopHtml.Value = desktopHtml;
             myCommand.Parameters.Add(parameterDesktopHtml);
 
-            SqlParameter parameterMobileSummary = new SqlParameter("@MobileSummary", SqlDbType.NText);
+            DbParameter parameterMobileSummary = CreateParameter(myCommand, "@MobileSummary", SqlDbType.NText);
             parameterMobileSummary.Value = mobileSummary;
             myCommand.Parameters.Add(parameterMobileSummary);
 
-            SqlParameter parameterMobileDetails = new SqlParameter("@MobileDetails", SqlDbType.NText);
+            DbParameter parameterMobileDetails = CreateParameter(myCommand, "@MobileDetails", SqlDbType.NText);
             parameterMobileDetails.Value = mobileDetails;
             myCommand.Parameters.Add(parameterMobileDetails);
 
             // VarChar, unlike the NText fields, is not Unicode, so characters outside the server
             // code page may be lost in the title.
-            SqlParameter parameterTitle = new SqlParameter("@Title", SqlDbType.VarChar, 100);
+            DbParameter parameterTitle = CreateParameter(myCommand, "@Title", SqlDbType.VarChar, 100);
             parameterTitle.Value = title;
             myCommand.Parameters.Add(parameterTitle);
 
@@ -98,31 +102,32 @@ namespace BelteRio.GNL.Data
         /// </summary>
         public int AddHtmlText(int moduleId, string desktopHtml, string mobileSummary, string mobileDetails, string title)
         {
-            SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand myCommand = new SqlCommand("AddHtmlText", myConnection);
+            DbConnection myConnection = CreateConnection();
+            DbCommand myCommand = GetStoredProcCommand("AddHtmlText");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parameterItemId = new SqlParameter("@ItemID", SqlDbType.Int, 4);
+            DbParameter parameterItemId = CreateParameter(myCommand, "@ItemID", SqlDbType.Int, 4);
             parameterItemId.Direction = ParameterDirection.Output;
             myCommand.Parameters.Add(parameterItemId);
 
-            SqlParameter parameterModuleId = new SqlParameter("@ModuleID", SqlDbType.Int, 4);
+            DbParameter parameterModuleId = CreateParameter(myCommand, "@ModuleID", SqlDbType.Int, 4);
             parameterModuleId.Value = moduleId;
             myCommand.Parameters.Add(parameterModuleId);
 
-            SqlParameter parameterDesktopHtml = new SqlParameter("@DesktopHtml", SqlDbType.NText);
+            DbParameter parameterDesktopHtml = CreateParameter(myCommand, "@DesktopHtml", SqlDbType.NText);
             parameterDesktopHtml.Value = desktopHtml;
             myCommand.Parameters.Add(parameterDesktopHtml);
 
-            SqlParameter parameterMobileSummary = new SqlParameter("@MobileSummary", SqlDbType.NText);
+            DbParameter parameterMobileSummary = CreateParameter(myCommand, "@MobileSummary", SqlDbType.NText);
             parameterMobileSummary.Value = mobileSummary;
             myCommand.Parameters.Add(parameterMobileSummary);
 
-            SqlParameter parameterMobileDetails = new SqlParameter("@MobileDetails", SqlDbType.NText);
+            DbParameter parameterMobileDetails = CreateParameter(myCommand, "@MobileDetails", SqlDbType.NText);
             parameterMobileDetails.Value = mobileDetails;
             myCommand.Parameters.Add(parameterMobileDetails);
 
-            SqlParameter parameterTitle = new SqlParameter("@Title", SqlDbType.VarChar, 100);
+            DbParameter parameterTitle = CreateParameter(myCommand, "@Title", SqlDbType.VarChar, 100);
             parameterTitle.Value = title;
             myCommand.Parameters.Add(parameterTitle);
                
@@ -150,11 +155,12 @@ namespace BelteRio.GNL.Data
         public void DeleteHtmlText(int itemId)
         {
            
-            SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand myCommand = new SqlCommand("DeleteHtmlText", myConnection);
+            DbConnection myConnection = CreateConnection();
+            DbCommand myCommand = GetStoredProcCommand("DeleteHtmlText");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parameterItemId = new SqlParameter("@ItemID", SqlDbType.Int, 4);
+            DbParameter parameterItemId = CreateParameter(myCommand, "@ItemID", SqlDbType.Int, 4);
             parameterItemId.Value = itemId;
             myCommand.Parameters.Add(parameterItemId);
 

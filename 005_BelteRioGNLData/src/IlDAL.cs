@@ -1,4 +1,3 @@
-using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
 namespace BelteRio.GNL.Data

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using System.Data.SqlClient;
 using System.Collections.Generic;
 using BelteRio.GNL.Enumeration;
 
@@ -270,8 +269,7 @@ namespace BelteRio.GNL.Data
                 // objects and may be null.
                 this.AddInParameter(command, FIELD_SMSUSERNAME, DbType.String, parameterArray[FIELD_SMSUSERNAME].ToString());
                 this.AddInParameter(command, FIELD_SMSPASSWORD, DbType.String, parameterArray[FIELD_SMSPASSWORD].ToString());
-                // Image-type parameters use SqlDbType, which ties this call to a SQL Server
-                // provider.
+                // Image-type parameters use SqlDbType, mapped to its DbType by the base class.
                 this.AddInParameter(command, FIELD_LOGO, SqlDbType.Image, parameterArray[FIELD_LOGO]);
 
                 this.AddInParameter(command, FIELD_SMTPUSERNAME, DbType.String, parameterArray[FIELD_SMTPUSERNAME]);

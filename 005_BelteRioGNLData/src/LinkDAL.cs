@@ -1,14 +1,14 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using System.Data.Common;
 using System.Configuration;
 namespace BelteRio.GNL.Data
 {
     /// <summary>
-    /// Portal link data access; each method opens its own connection from the connectionString app
-    /// setting.
+    /// Portal link data access; each method opens its own connection from the database
+    /// (DALDatabase).
     /// </summary>
-    public class LinkDAL
+    public class LinkDAL : DAL
     {
         public LinkDAL()
         {
@@ -17,19 +17,20 @@ namespace BelteRio.GNL.Data
         /// <summary>
         /// Returns an open reader for all links of a module; closing it closes the connection.
         /// </summary>
-        public SqlDataReader GetLinks(int moduleId)
+        public DbDataReader GetLinks(int moduleId)
         {
-            SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand myCommand = new SqlCommand("Portal_GetLinks", myConnection);
+            DbConnection myConnection = CreateConnection();
+            DbCommand myCommand = GetStoredProcCommand("Portal_GetLinks");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parameterModuleID = new SqlParameter("@ModuleID", SqlDbType.Int, 4);
+            DbParameter parameterModuleID = CreateParameter(myCommand, "@ModuleID", SqlDbType.Int, 4);
             parameterModuleID.Value = moduleId;
             myCommand.Parameters.Add(parameterModuleID);
 
             myConnection.Open();
 
-            SqlDataReader result = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
+            DbDataReader result = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
 
             return result;
         }
@@ -37,14 +38,15 @@ namespace BelteRio.GNL.Data
         /// <summary>
         /// Returns an open reader for one link; closing it closes the connection.
         /// </summary>
-        public SqlDataReader GetSingleLink(int itemId)
+        public DbDataReader GetSingleLink(int itemId)
         {
-            SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand myCommand = new SqlCommand("Portal_GetSingleLink", myConnection);
+            DbConnection myConnection = CreateConnection();
+            DbCommand myCommand = GetStoredProcCommand("Portal_GetSingleLink");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
 
            
-            SqlParameter parameterItemId = new SqlParameter("@ItemID", SqlDbType.Int, 4);
+            DbParameter parameterItemId = CreateParameter(myCommand, "@ItemID", SqlDbType.Int, 4);
             parameterItemId.Value = itemId;
             myCommand.Parameters.Add(parameterItemId);
                
@@ -53,7 +55,7 @@ namespace BelteRio.GNL.Data
             myConnection.Open();
 
 
-            SqlDataReader result = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
+            DbDataReader result = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
 
             return result;
            
@@ -61,11 +63,12 @@ namespace BelteRio.GNL.Data
 
         public void DeleteLink(int itemID)
         {
-            SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand myCommand = new SqlCommand("Portal_DeleteLink", myConnection);
+            DbConnection myConnection = CreateConnection();
+            DbCommand myCommand = GetStoredProcCommand("Portal_DeleteLink");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parameterItemID = new SqlParameter("@ItemID", SqlDbType.Int, 4);
+            DbParameter parameterItemID = CreateParameter(myCommand, "@ItemID", SqlDbType.Int, 4);
             parameterItemID.Value = itemID;
             myCommand.Parameters.Add(parameterItemID);
 
@@ -98,45 +101,46 @@ namespace BelteRio.GNL.Data
                 userName = "unknown";
             }
             
-	        SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand myCommand = new SqlCommand("Portal_AddLink", myConnection);
+	        DbConnection myConnection = CreateConnection();
+            DbCommand myCommand = GetStoredProcCommand("Portal_AddLink");
+            myCommand.Connection = myConnection;
             
             myCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parameterItemID = new SqlParameter("@ItemID", SqlDbType.Int, 4);
+            DbParameter parameterItemID = CreateParameter(myCommand, "@ItemID", SqlDbType.Int, 4);
             // Output only, so no value is set; the procedure must assign it.
             parameterItemID.Direction = ParameterDirection.Output;
             myCommand.Parameters.Add(parameterItemID);
 
-            SqlParameter parameterModuleID = new SqlParameter("@ModuleID", SqlDbType.Int, 4);
+            DbParameter parameterModuleID = CreateParameter(myCommand, "@ModuleID", SqlDbType.Int, 4);
             parameterModuleID.Value = moduleId;
             myCommand.Parameters.Add(parameterModuleID);
 
-            SqlParameter parameterUserName = new SqlParameter("@UserName", SqlDbType.NVarChar, 100);
+            DbParameter parameterUserName = CreateParameter(myCommand, "@UserName", SqlDbType.NVarChar, 100);
             parameterUserName.Value = userName;
             myCommand.Parameters.Add(parameterUserName);
 
-            SqlParameter parameterTitle = new SqlParameter("@Title", SqlDbType.NVarChar, 100);
+            DbParameter parameterTitle = CreateParameter(myCommand, "@Title", SqlDbType.NVarChar, 100);
             parameterTitle.Value = title;
             myCommand.Parameters.Add(parameterTitle);
 
-            SqlParameter parameterDescription = new SqlParameter("@Description", SqlDbType.NVarChar, 100);
+            DbParameter parameterDescription = CreateParameter(myCommand, "@Description", SqlDbType.NVarChar, 100);
             parameterDescription.Value = description;
             myCommand.Parameters.Add(parameterDescription);
 
-            SqlParameter parameterUrl = new SqlParameter("@Url", SqlDbType.NVarChar, 100);
+            DbParameter parameterUrl = CreateParameter(myCommand, "@Url", SqlDbType.NVarChar, 100);
             parameterUrl.Value = url;
             myCommand.Parameters.Add(parameterUrl);
 
-            SqlParameter parameterMobileUrl = new SqlParameter("@MobileUrl", SqlDbType.NVarChar, 100);
+            DbParameter parameterMobileUrl = CreateParameter(myCommand, "@MobileUrl", SqlDbType.NVarChar, 100);
             parameterMobileUrl.Value = mobileUrl;
             myCommand.Parameters.Add(parameterMobileUrl);
 
-            SqlParameter parameterViewOrder = new SqlParameter("@ViewOrder", SqlDbType.Int, 4);
+            DbParameter parameterViewOrder = CreateParameter(myCommand, "@ViewOrder", SqlDbType.Int, 4);
             parameterViewOrder.Value = viewOrder;
             myCommand.Parameters.Add(parameterViewOrder);
 
-            SqlParameter parameterTarget = new SqlParameter("@Target", SqlDbType.Char,10);
+            DbParameter parameterTarget = CreateParameter(myCommand, "@Target", SqlDbType.Char,10);
             parameterTarget.Value = target;
             myCommand.Parameters.Add(parameterTarget);
                
@@ -167,40 +171,41 @@ namespace BelteRio.GNL.Data
                 userName = "unknown";
             }
             
-	        SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand myCommand = new SqlCommand("Portal_UpdateLink", myConnection);
+	        DbConnection myConnection = CreateConnection();
+            DbCommand myCommand = GetStoredProcCommand("Portal_UpdateLink");
+            myCommand.Connection = myConnection;
             
             myCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parameterItemID = new SqlParameter("@ItemID", SqlDbType.Int, 4);
+            DbParameter parameterItemID = CreateParameter(myCommand, "@ItemID", SqlDbType.Int, 4);
             parameterItemID.Value = itemId;
             myCommand.Parameters.Add(parameterItemID);
 
-            SqlParameter parameterUserName = new SqlParameter("@UserName", SqlDbType.NVarChar, 100);
+            DbParameter parameterUserName = CreateParameter(myCommand, "@UserName", SqlDbType.NVarChar, 100);
             parameterUserName.Value = userName;
             myCommand.Parameters.Add(parameterUserName);
 
-            SqlParameter parameterTitle = new SqlParameter("@Title", SqlDbType.NVarChar, 100);
+            DbParameter parameterTitle = CreateParameter(myCommand, "@Title", SqlDbType.NVarChar, 100);
             parameterTitle.Value = title;
             myCommand.Parameters.Add(parameterTitle);
 
-            SqlParameter parameterDescription = new SqlParameter("@Description", SqlDbType.NVarChar, 100);
+            DbParameter parameterDescription = CreateParameter(myCommand, "@Description", SqlDbType.NVarChar, 100);
             parameterDescription.Value = description;
             myCommand.Parameters.Add(parameterDescription);
 
-            SqlParameter parameterUrl = new SqlParameter("@Url", SqlDbType.NVarChar, 100);
+            DbParameter parameterUrl = CreateParameter(myCommand, "@Url", SqlDbType.NVarChar, 100);
             parameterUrl.Value = url;
             myCommand.Parameters.Add(parameterUrl);
 
-            SqlParameter parameterMobileUrl = new SqlParameter("@MobileUrl", SqlDbType.NVarChar, 100);
+            DbParameter parameterMobileUrl = CreateParameter(myCommand, "@MobileUrl", SqlDbType.NVarChar, 100);
             parameterMobileUrl.Value = mobileUrl;
             myCommand.Parameters.Add(parameterMobileUrl);
 
-            SqlParameter parameterViewOrder = new SqlParameter("@ViewOrder", SqlDbType.Int, 4);
+            DbParameter parameterViewOrder = CreateParameter(myCommand, "@ViewOrder", SqlDbType.Int, 4);
             parameterViewOrder.Value = viewOrder;
             myCommand.Parameters.Add(parameterViewOrder);
 
-            SqlParameter parameterTarget = new SqlParameter("@Target", SqlDbType.Char,10);
+            DbParameter parameterTarget = CreateParameter(myCommand, "@Target", SqlDbType.Char,10);
             parameterTarget.Value = target;
             myCommand.Parameters.Add(parameterTarget);
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Data.Common;
-using System.Data.SqlClient;
 using System.Configuration;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
@@ -11,7 +10,7 @@ namespace BelteRio.GNL.Data
     /// <summary>
     /// Visitor session logs, reached two ways. Save and Find go through the base-class helpers and
     /// can join the caller's transaction. The AddLOG through GetPortalCount methods each open their
-    /// own SqlConnection from the "connectionString" app setting, outside any transaction.
+    /// own connection from the database (DALDatabase), outside any transaction.
     /// </summary>
     public class LogsDAL : MaintainableDAL
     {
@@ -100,28 +99,29 @@ namespace BelteRio.GNL.Data
         public long AddLOG(string SessionIP, DateTime SessionStart, string Platform, string Browser, string Host)
         {
 
-            SqlConnection objConn = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand objCmd = new SqlCommand("AddLOG", objConn);
+            DbConnection objConn = CreateConnection();
+            DbCommand objCmd = GetStoredProcCommand("AddLOG");
+            objCmd.Connection = objConn;
             objCmd.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parLogID = new SqlParameter("@LogID", SqlDbType.BigInt);
+            DbParameter parLogID = CreateParameter(objCmd, "@LogID", SqlDbType.BigInt);
             parLogID.Direction = ParameterDirection.Output;
             objCmd.Parameters.Add(parLogID);
             // With Size set, SqlClient sends at most 20 characters, so a longer IP is cut.
             // Platform, Browser and Host are capped at 100 the same way.
-            SqlParameter parSessionIP = new SqlParameter("@SessionIP", SqlDbType.Char, 20);
+            DbParameter parSessionIP = CreateParameter(objCmd, "@SessionIP", SqlDbType.Char, 20);
             parSessionIP.Value = SessionIP;
             objCmd.Parameters.Add(parSessionIP);
-            SqlParameter parSessionStart = new SqlParameter("@SessionStart", SqlDbType.DateTime);
+            DbParameter parSessionStart = CreateParameter(objCmd, "@SessionStart", SqlDbType.DateTime);
             parSessionStart.Value = SessionStart;
             objCmd.Parameters.Add(parSessionStart);
-            SqlParameter parPlatform = new SqlParameter("@Platform", SqlDbType.Char, 100);
+            DbParameter parPlatform = CreateParameter(objCmd, "@Platform", SqlDbType.Char, 100);
             parPlatform.Value = Platform;
             objCmd.Parameters.Add(parPlatform);
-            SqlParameter parBrowser = new SqlParameter("@Browser", SqlDbType.Char, 100);
+            DbParameter parBrowser = CreateParameter(objCmd, "@Browser", SqlDbType.Char, 100);
             parBrowser.Value = Browser;
             objCmd.Parameters.Add(parBrowser);
-            SqlParameter parHost = new SqlParameter("@Host", SqlDbType.Char, 100);
+            DbParameter parHost = CreateParameter(objCmd, "@Host", SqlDbType.Char, 100);
             parHost.Value = Host;
             objCmd.Parameters.Add(parHost);
 
@@ -154,14 +154,15 @@ namespace BelteRio.GNL.Data
         public void LogKISI(string LogID, string kisiID)
         {
 
-            SqlConnection objConn = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand objCmd = new SqlCommand("PRC_LOGS_Log", objConn);
+            DbConnection objConn = CreateConnection();
+            DbCommand objCmd = GetStoredProcCommand("PRC_LOGS_Log");
+            objCmd.Connection = objConn;
             objCmd.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parLogID = new SqlParameter("@LogID", SqlDbType.UniqueIdentifier);
+            DbParameter parLogID = CreateParameter(objCmd, "@LogID", SqlDbType.UniqueIdentifier);
             parLogID.Value = Converter.ConvertFromString(LogID);
             objCmd.Parameters.Add(parLogID);
-            SqlParameter parKisiID = new SqlParameter("@KisiID", SqlDbType.UniqueIdentifier);
+            DbParameter parKisiID = CreateParameter(objCmd, "@KisiID", SqlDbType.UniqueIdentifier);
             parKisiID.Value = Converter.ConvertFromString(kisiID);
             objCmd.Parameters.Add(parKisiID);
             try
@@ -188,14 +189,15 @@ namespace BelteRio.GNL.Data
         /// </summary>
         public void EndLOG(string LogID,DateTime? SessionEnd)
         {
-            SqlConnection objConn = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand objCmd = new SqlCommand("EndLOG", objConn);
+            DbConnection objConn = CreateConnection();
+            DbCommand objCmd = GetStoredProcCommand("EndLOG");
+            objCmd.Connection = objConn;
             objCmd.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parLogID = new SqlParameter("@LogID", SqlDbType.VarChar);
+            DbParameter parLogID = CreateParameter(objCmd, "@LogID", SqlDbType.VarChar);
             parLogID.Value = LogID;
             objCmd.Parameters.Add(parLogID);
-            SqlParameter parSessionEnd= new SqlParameter("@SessionEnd", SqlDbType.DateTime);
+            DbParameter parSessionEnd= CreateParameter(objCmd, "@SessionEnd", SqlDbType.DateTime);
             parSessionEnd.Value = SessionEnd;
             objCmd.Parameters.Add(parSessionEnd);
             try
@@ -225,9 +227,11 @@ namespace BelteRio.GNL.Data
         public DataSet GetLOG()
         {
 
-            SqlConnection objConn = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand objCmd = new SqlCommand("GetLog", objConn);
-            SqlDataAdapter objDa = new SqlDataAdapter(objCmd);
+            DbConnection objConn = CreateConnection();
+            DbCommand objCmd = GetStoredProcCommand("GetLog");
+            objCmd.Connection = objConn;
+            DbDataAdapter objDa = GetDataAdapter();
+            objDa.SelectCommand = objCmd;
             objCmd.CommandType = CommandType.StoredProcedure;
             DataSet ds = new DataSet();
             objDa.Fill(ds);
@@ -239,15 +243,16 @@ namespace BelteRio.GNL.Data
         /// The caller owns the returned reader. CommandBehavior.CloseConnection ties the connection
         /// to it, so the connection is released only when the reader is closed or disposed.
         /// </summary>
-        public SqlDataReader GetSingleLOG(int id)
+        public DbDataReader GetSingleLOG(int id)
         {
 
-            SqlConnection objConn = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand objCmd = new SqlCommand("GetSingleLog", objConn);
+            DbConnection objConn = CreateConnection();
+            DbCommand objCmd = GetStoredProcCommand("GetSingleLog");
+            objCmd.Connection = objConn;
             objCmd.CommandType = CommandType.StoredProcedure;
 
 
-            SqlParameter parLogID = new SqlParameter("@LogID", SqlDbType.BigInt);
+            DbParameter parLogID = CreateParameter(objCmd, "@LogID", SqlDbType.BigInt);
             parLogID.Value = id;
             objCmd.Parameters.Add(parLogID);
             objConn.Open();
@@ -255,15 +260,16 @@ namespace BelteRio.GNL.Data
 
 
         }
-        public SqlDataReader GetLOGbyIP(string ip)
+        public DbDataReader GetLOGbyIP(string ip)
         {
 
-            SqlConnection objConn = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand objCmd = new SqlCommand("GetLogByIP", objConn);
+            DbConnection objConn = CreateConnection();
+            DbCommand objCmd = GetStoredProcCommand("GetLogByIP");
+            objCmd.Connection = objConn;
             objCmd.CommandType = CommandType.StoredProcedure;
 
 
-            SqlParameter parip = new SqlParameter("@IP", SqlDbType.Char, 20);
+            DbParameter parip = CreateParameter(objCmd, "@IP", SqlDbType.Char, 20);
             parip.Value = ip;
             objCmd.Parameters.Add(parip);
             objConn.Open();
@@ -275,42 +281,46 @@ namespace BelteRio.GNL.Data
         /// Has the same reader ownership as GetSingleLOG, as do the three reader methods that
         /// follow.
         /// </summary>
-        public SqlDataReader GetLOGBugun()
+        public DbDataReader GetLOGBugun()
         {
 
-            SqlConnection objConn = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand objCmd = new SqlCommand("GetLogBugun", objConn);
+            DbConnection objConn = CreateConnection();
+            DbCommand objCmd = GetStoredProcCommand("GetLogBugun");
+            objCmd.Connection = objConn;
             objCmd.CommandType = CommandType.StoredProcedure;
             objConn.Open();
             return objCmd.ExecuteReader(CommandBehavior.CloseConnection);
 
 
         }
-        public SqlDataReader GetLOGBugunUser()
+        public DbDataReader GetLOGBugunUser()
         {
 
-            SqlConnection objConn = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand objCmd = new SqlCommand("GetLogBugunUser", objConn);
+            DbConnection objConn = CreateConnection();
+            DbCommand objCmd = GetStoredProcCommand("GetLogBugunUser");
+            objCmd.Connection = objConn;
             objCmd.CommandType = CommandType.StoredProcedure;
             objConn.Open();
             return objCmd.ExecuteReader(CommandBehavior.CloseConnection);
 
         }
-        public SqlDataReader GetLOGBugunMisafir()
+        public DbDataReader GetLOGBugunMisafir()
         {
 
-            SqlConnection objConn = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand objCmd = new SqlCommand("GetLogBugunMisafir", objConn);
+            DbConnection objConn = CreateConnection();
+            DbCommand objCmd = GetStoredProcCommand("GetLogBugunMisafir");
+            objCmd.Connection = objConn;
             objCmd.CommandType = CommandType.StoredProcedure;
             objConn.Open();
             return objCmd.ExecuteReader(CommandBehavior.CloseConnection);
 
         }
-        public SqlDataReader GetPortalCount()
+        public DbDataReader GetPortalCount()
         {
 
-            SqlConnection objConn = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand objCmd = new SqlCommand("GetPortalCount", objConn);
+            DbConnection objConn = CreateConnection();
+            DbCommand objCmd = GetStoredProcCommand("GetPortalCount");
+            objCmd.Connection = objConn;
             objCmd.CommandType = CommandType.StoredProcedure;
             objConn.Open();
             return objCmd.ExecuteReader(CommandBehavior.CloseConnection);

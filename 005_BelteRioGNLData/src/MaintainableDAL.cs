@@ -567,9 +567,9 @@ namespace BelteRio.GNL.Data
             {
                 using(IDataReader idr = this.ExecuteReader(cmd))
                 {
-                    // The cast requires the provider to return a SqlDataReader. HasRows lets an
+                    // The cast requires the provider to return a DbDataReader. HasRows lets an
                     // empty result yield null instead of an empty DataTable.
-                    if(((System.Data.SqlClient.SqlDataReader)(idr)).HasRows)
+                    if(((System.Data.Common.DbDataReader)(idr)).HasRows)
                     {
                         result = new DataTable();
                         result.Load(idr);                        

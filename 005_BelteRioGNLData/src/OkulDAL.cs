@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.Common;
-using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using BelteRio.GNL.Enumeration;
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using System.Data.SqlClient;
 using System.Collections.Generic;
 
 namespace BelteRio.GNL.Data

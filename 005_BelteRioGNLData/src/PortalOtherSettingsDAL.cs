@@ -1,12 +1,12 @@
 using System;
 
-using System.Data.SqlClient;
+using System.Data.Common;
 using System.Configuration;
 using System.Data;
 
 namespace BelteRio.GNL.Data
 {
-    public class PortalOtherSettingsDAL
+    public class PortalOtherSettingsDAL : DAL
     {
         /// <summary>
         /// Gets list of other settings.
@@ -15,10 +15,12 @@ namespace BelteRio.GNL.Data
         public DataSet GetPortalOtherSettings()
         {
             // the sql connection to the database
-            SqlConnection connection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
+            DbConnection connection = CreateConnection();
 
             // do the fill operation
-            SqlDataAdapter adapter = new SqlDataAdapter("GetPortalOtherSettings", connection);
+            DbDataAdapter adapter = GetDataAdapter();
+            adapter.SelectCommand = GetStoredProcCommand("GetPortalOtherSettings");
+            adapter.SelectCommand.Connection = connection;
             // The command runs as a stored procedure, so the text passed to the adapter is the
             // procedure name and not a SQL statement.
             adapter.SelectCommand.CommandType = CommandType.StoredProcedure;
@@ -37,18 +39,19 @@ namespace BelteRio.GNL.Data
         public void AddPortalOtherSettings(string name, string attr)
         {
             //Create an SQL command
-            SqlConnection connection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand cmd = new SqlCommand("AddPortalOtherSettings", connection);
+            DbConnection connection = CreateConnection();
+            DbCommand cmd = GetStoredProcCommand("AddPortalOtherSettings");
+            cmd.Connection = connection;
             cmd.CommandType = CommandType.StoredProcedure;
 
             // build parameters for the procedure /
-            SqlParameter param1 = new SqlParameter("@SettingName", SqlDbType.Char, 25);
+            DbParameter param1 = CreateParameter(cmd, "@SettingName", SqlDbType.Char, 25);
             param1.Value = name;
             cmd.Parameters.Add(param1);
 
             // The attribute is sent as a fixed 100-character value and is space-padded on the
             // server side.
-            SqlParameter param2 = new SqlParameter("@SettingAttribute", SqlDbType.Char, 100);
+            DbParameter param2 = CreateParameter(cmd, "@SettingAttribute", SqlDbType.Char, 100);
             param2.Value = attr;
             cmd.Parameters.Add(param2);
 
@@ -74,12 +77,13 @@ namespace BelteRio.GNL.Data
         public string GetSinglePortalOtherSettings(string name)
         {
             //Create an SQL command
-            SqlConnection connection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand cmd = new SqlCommand("GetSinglePortalOtherSettings", connection);
+            DbConnection connection = CreateConnection();
+            DbCommand cmd = GetStoredProcCommand("GetSinglePortalOtherSettings");
+            cmd.Connection = connection;
             cmd.CommandType = CommandType.StoredProcedure;
 
             // build parameters for the procedure /
-            SqlParameter param1 = new SqlParameter("@SettingName", SqlDbType.Char, 25);
+            DbParameter param1 = CreateParameter(cmd, "@SettingName", SqlDbType.Char, 25);
             param1.Value = name;
             cmd.Parameters.Add(param1);
 
@@ -89,7 +93,7 @@ namespace BelteRio.GNL.Data
 
             // CloseConnection makes closing the reader also close the connection, so rdr.Close
             // below releases both.
-            SqlDataReader rdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            DbDataReader rdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
             // Only the first row is read; any further rows for the same name are ignored.
             rdr.Read();
 
@@ -116,16 +120,17 @@ namespace BelteRio.GNL.Data
         public void UpdatePortalOtherSettings(string name, string attr)
         {
             //Create an SQL command
-            SqlConnection connection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand cmd = new SqlCommand("UpdatePortalOtherSettings", connection);
+            DbConnection connection = CreateConnection();
+            DbCommand cmd = GetStoredProcCommand("UpdatePortalOtherSettings");
+            cmd.Connection = connection;
             cmd.CommandType = CommandType.StoredProcedure;
 
             // build parameters for the procedure /
-            SqlParameter param1 = new SqlParameter("@SettingName", SqlDbType.Char, 25);
+            DbParameter param1 = CreateParameter(cmd, "@SettingName", SqlDbType.Char, 25);
             param1.Value = name;
             cmd.Parameters.Add(param1);
 
-            SqlParameter param2 = new SqlParameter("@SettingAttribute", SqlDbType.Char, 100);
+            DbParameter param2 = CreateParameter(cmd, "@SettingAttribute", SqlDbType.Char, 100);
             param2.Value = attr;
             cmd.Parameters.Add(param2);
 
@@ -148,14 +153,15 @@ namespace BelteRio.GNL.Data
         public void DeletePortalOtherSettings(string name)
         {
             //Create an SQL command
-            SqlConnection connection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
+            DbConnection connection = CreateConnection();
             // This calls the UpdatePortalOtherSettings procedure with only @SettingName; the call
             // succeeds only if that procedure accepts @SettingAttribute being absent.
-            SqlCommand cmd = new SqlCommand("UpdatePortalOtherSettings", connection);
+            DbCommand cmd = GetStoredProcCommand("UpdatePortalOtherSettings");
+            cmd.Connection = connection;
             cmd.CommandType = CommandType.StoredProcedure;
 
             // build parameters for the procedure /
-            SqlParameter param1 = new SqlParameter("@SettingName", SqlDbType.Char, 25);
+            DbParameter param1 = CreateParameter(cmd, "@SettingName", SqlDbType.Char, 25);
             param1.Value = name;
             cmd.Parameters.Add(param1);
 

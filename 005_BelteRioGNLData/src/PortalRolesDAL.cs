@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using System.Data.Common;
 using System.Configuration;
 using System.Collections;
 using BelteRio.GNL.Data;
@@ -41,27 +41,28 @@ namespace BelteRio.GNL.Data
         public int AddPortal_Roles(int portalID, string roleName)
         {
             int _return = -1;
-            SqlConnection myConnection =
-                new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
+            DbConnection myConnection =
+                CreateConnection();
 
-            SqlCommand myCommand = new SqlCommand("AddPortal_Roles", myConnection);
+            DbCommand myCommand = GetStoredProcCommand("AddPortal_Roles");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter paramRoleID = myCommand.CreateParameter();
+            DbParameter paramRoleID = myCommand.CreateParameter();
             paramRoleID.ParameterName = "@RoleID";
-            paramRoleID.SqlDbType = System.Data.SqlDbType.Int;
+            paramRoleID.DbType = DbType.Int32;
             paramRoleID.Direction = System.Data.ParameterDirection.Output;
             myCommand.Parameters.Add(paramRoleID);
 
-            SqlParameter paramPortalID = myCommand.CreateParameter();
+            DbParameter paramPortalID = myCommand.CreateParameter();
             paramPortalID.ParameterName = "@PortalID";
-            paramPortalID.SqlDbType = System.Data.SqlDbType.Int;
+            paramPortalID.DbType = DbType.Int32;
             paramPortalID.Value = portalID;
             myCommand.Parameters.Add(paramPortalID);
 
-            SqlParameter paramRoleName = myCommand.CreateParameter();
+            DbParameter paramRoleName = myCommand.CreateParameter();
             paramRoleName.ParameterName = "@RoleName";
-            paramRoleName.SqlDbType = System.Data.SqlDbType.NVarChar;
+            paramRoleName.DbType = DbType.String;
             paramRoleName.Value = roleName;
             myCommand.Parameters.Add(paramRoleName);
 
@@ -75,7 +76,7 @@ namespace BelteRio.GNL.Data
                 _return = Int32.Parse(paramRoleID.Value.ToString());
                 return _return;
             }
-            catch (SqlException e)
+            catch (DbException e)
             {
                 throw e;
             }
@@ -107,15 +108,16 @@ namespace BelteRio.GNL.Data
         public int DeletePortal_Roles(int roleID)
         {
             int _return = -1;
-            SqlConnection myConnection =
-                new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
+            DbConnection myConnection =
+                CreateConnection();
 
-            SqlCommand myCommand = new SqlCommand("DeletePortal_Roles", myConnection);
+            DbCommand myCommand = GetStoredProcCommand("DeletePortal_Roles");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter paramRoleID = myCommand.CreateParameter();
+            DbParameter paramRoleID = myCommand.CreateParameter();
             paramRoleID.ParameterName = "@RoleID";
-            paramRoleID.SqlDbType = System.Data.SqlDbType.Int;
+            paramRoleID.DbType = DbType.Int32;
             paramRoleID.Value = roleID;
             myCommand.Parameters.Add(paramRoleID);
 
@@ -125,7 +127,7 @@ namespace BelteRio.GNL.Data
                 _return = myCommand.ExecuteNonQuery();
                 return _return;
             }
-            catch (SqlException e)
+            catch (DbException e)
             {
                 throw e;
             }
@@ -142,18 +144,19 @@ namespace BelteRio.GNL.Data
         /// If ExecuteReader succeeds, the connection belongs to the returned reader. Closing the
         /// reader closes the connection.
         /// </summary>
-        public SqlDataReader GetSinglePortal_RolesSqlDataReader(int roleID)
+        public DbDataReader GetSinglePortal_RolesSqlDataReader(int roleID)
         {
-            SqlDataReader _return = null;
-            SqlConnection myConnection =
-                new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
+            DbDataReader _return = null;
+            DbConnection myConnection =
+                CreateConnection();
 
-            SqlCommand myCommand = new SqlCommand("GetSinglePortal_Roles", myConnection);
+            DbCommand myCommand = GetStoredProcCommand("GetSinglePortal_Roles");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter paramRoleID = myCommand.CreateParameter();
+            DbParameter paramRoleID = myCommand.CreateParameter();
             paramRoleID.ParameterName = "@RoleID";
-            paramRoleID.SqlDbType = System.Data.SqlDbType.Int;
+            paramRoleID.DbType = DbType.Int32;
             paramRoleID.Value = roleID;
             myCommand.Parameters.Add(paramRoleID);
 
@@ -163,7 +166,7 @@ namespace BelteRio.GNL.Data
                 _return = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
 
             }
-            catch (SqlException e)
+            catch (DbException e)
             {
 
                 throw e;
@@ -186,18 +189,19 @@ namespace BelteRio.GNL.Data
         /// Returns an open reader bound to its connection through CloseConnection; the caller must
         /// close it.
         /// </summary>
-        public SqlDataReader GetAllUsersByRoleIDSqlDataReader(int roleID)
+        public DbDataReader GetAllUsersByRoleIDSqlDataReader(int roleID)
         {
-            SqlDataReader _return = null;
-            SqlConnection myConnection =
-                new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
+            DbDataReader _return = null;
+            DbConnection myConnection =
+                CreateConnection();
 
-            SqlCommand myCommand = new SqlCommand("Portal_GetAllUsersByRoleID", myConnection);
+            DbCommand myCommand = GetStoredProcCommand("Portal_GetAllUsersByRoleID");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter paramRoleID= myCommand.CreateParameter();
+            DbParameter paramRoleID= myCommand.CreateParameter();
             paramRoleID.ParameterName = "@RoleID";
-            paramRoleID.SqlDbType = System.Data.SqlDbType.Int;
+            paramRoleID.DbType = DbType.Int32;
             paramRoleID.Value = roleID;
             myCommand.Parameters.Add(paramRoleID);
 
@@ -207,7 +211,7 @@ namespace BelteRio.GNL.Data
                 _return = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
 
             }
-            catch (SqlException e)
+            catch (DbException e)
             {
 
                 throw e;
@@ -226,13 +230,14 @@ namespace BelteRio.GNL.Data
             return _return;
         }
 
-        public SqlDataReader GetAllPortal_RolesSqlDataReader()
+        public DbDataReader GetAllPortal_RolesSqlDataReader()
         {
-            SqlDataReader _return = null;
-            SqlConnection myConnection =
-                new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
+            DbDataReader _return = null;
+            DbConnection myConnection =
+                CreateConnection();
 
-            SqlCommand myCommand = new SqlCommand("GetAllPortal_Roles", myConnection);
+            DbCommand myCommand = GetStoredProcCommand("GetAllPortal_Roles");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
 
             try
@@ -241,7 +246,7 @@ namespace BelteRio.GNL.Data
                 _return = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
 
             }
-            catch (SqlException e)
+            catch (DbException e)
             {
 
                 throw e;
@@ -257,21 +262,22 @@ namespace BelteRio.GNL.Data
         }
         #endregion
 
-        public SqlDataReader GetPortalRoles(int portalId)
+        public DbDataReader GetPortalRoles(int portalId)
         {
-            SqlConnection myConnection =
-                new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand myCommand =
-                new SqlCommand("Portal_GetPortalRoles", myConnection);
+            DbConnection myConnection =
+                CreateConnection();
+            DbCommand myCommand =
+                GetStoredProcCommand("Portal_GetPortalRoles");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parameterPortalID =
-                new SqlParameter("@PortalID", SqlDbType.Int, 4);
+            DbParameter parameterPortalID =
+                CreateParameter(myCommand, "@PortalID", SqlDbType.Int, 4);
             parameterPortalID.Value = portalId;
             myCommand.Parameters.Add(parameterPortalID);
 
             myConnection.Open();
-            SqlDataReader result =
+            DbDataReader result =
                 myCommand.ExecuteReader(CommandBehavior.CloseConnection);
 
             return result;
@@ -281,38 +287,40 @@ namespace BelteRio.GNL.Data
         /// Returns an open reader bound to its connection through CloseConnection; the caller must
         /// close or dispose it.
         /// </summary>
-        public SqlDataReader Portal_GetSingleUsers_AktifSonTarihbyKISI(int kisiid)
+        public DbDataReader Portal_GetSingleUsers_AktifSonTarihbyKISI(int kisiid)
         {
-            SqlConnection myConnection =
-                new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand myCommand =
-                new SqlCommand("Portal_GetSingleUsers_AktifSonTarihbyKISI", myConnection);
+            DbConnection myConnection =
+                CreateConnection();
+            DbCommand myCommand =
+                GetStoredProcCommand("Portal_GetSingleUsers_AktifSonTarihbyKISI");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parameterKISIID =
-                new SqlParameter("@KISIID", SqlDbType.Int, 4);
+            DbParameter parameterKISIID =
+                CreateParameter(myCommand, "@KISIID", SqlDbType.Int, 4);
             parameterKISIID.Value = kisiid;
             myCommand.Parameters.Add(parameterKISIID);
 
             myConnection.Open();
-            SqlDataReader result =
+            DbDataReader result =
                 myCommand.ExecuteReader(CommandBehavior.CloseConnection);
 
             return result;
         }
 
-        public SqlDataReader Portal_GetSingleUsers_AktifbyKISI(int kisiid)
+        public DbDataReader Portal_GetSingleUsers_AktifbyKISI(int kisiid)
         {
-            SqlConnection myConnection = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand myCommand = new SqlCommand("Portal_GetSingleUsers_AktifbyKISI", myConnection);
+            DbConnection myConnection = CreateConnection();
+            DbCommand myCommand = GetStoredProcCommand("Portal_GetSingleUsers_AktifbyKISI");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parameterKISIID = new SqlParameter("@KISIID", SqlDbType.Int, 4);
+            DbParameter parameterKISIID = CreateParameter(myCommand, "@KISIID", SqlDbType.Int, 4);
             parameterKISIID.Value = kisiid;
             myCommand.Parameters.Add(parameterKISIID);
 
             myConnection.Open();
-            SqlDataReader result = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
+            DbDataReader result = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
 
             return result;
         }
@@ -320,19 +328,21 @@ namespace BelteRio.GNL.Data
 
         public int GetRoleCount(int roleId)
         {
-            SqlConnection myConnection =
-                new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlDataAdapter myCommand =
-                new SqlDataAdapter("GetRoleCount", myConnection);
+            DbConnection myConnection =
+                CreateConnection();
+            DbDataAdapter myCommand =
+                GetDataAdapter();
+            myCommand.SelectCommand = GetStoredProcCommand("GetRoleCount");
+            myCommand.SelectCommand.Connection = myConnection;
             myCommand.SelectCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parameterRoleId =
-                new SqlParameter("@RoleID", SqlDbType.Int, 4);
+            DbParameter parameterRoleId =
+                CreateParameter(myCommand.SelectCommand, "@RoleID", SqlDbType.Int, 4);
             parameterRoleId.Value = roleId;
             myCommand.SelectCommand.Parameters.Add(parameterRoleId);
 
-            SqlParameter parameterCount =
-                new SqlParameter("@Count", SqlDbType.Int, 4);
+            DbParameter parameterCount =
+                CreateParameter(myCommand.SelectCommand, "@Count", SqlDbType.Int, 4);
             parameterCount.Direction = ParameterDirection.Output;
             myCommand.SelectCommand.Parameters.Add(parameterCount);
 
@@ -347,24 +357,25 @@ namespace BelteRio.GNL.Data
 
         public int AddRole(int portalId, string roleName)
         {
-            SqlConnection myConnection =
-                new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand myCommand =
-                new SqlCommand("Portal_AddRole", myConnection);
+            DbConnection myConnection =
+                CreateConnection();
+            DbCommand myCommand =
+                GetStoredProcCommand("Portal_AddRole");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parameterPortalID =
-                new SqlParameter("@PortalID", SqlDbType.Int, 4);
+            DbParameter parameterPortalID =
+                CreateParameter(myCommand, "@PortalID", SqlDbType.Int, 4);
             parameterPortalID.Value = portalId;
             myCommand.Parameters.Add(parameterPortalID);
 
-            SqlParameter parameterRoleName =
-                new SqlParameter("@RoleName", SqlDbType.NVarChar, 50);
+            DbParameter parameterRoleName =
+                CreateParameter(myCommand, "@RoleName", SqlDbType.NVarChar, 50);
             parameterRoleName.Value = roleName;
             myCommand.Parameters.Add(parameterRoleName);
 
-            SqlParameter parameterRoleId =
-                new SqlParameter("@RoleID", SqlDbType.Int, 4);
+            DbParameter parameterRoleId =
+                CreateParameter(myCommand, "@RoleID", SqlDbType.Int, 4);
             parameterRoleId.Direction = ParameterDirection.Output;
             myCommand.Parameters.Add(parameterRoleId);
 
@@ -386,14 +397,15 @@ namespace BelteRio.GNL.Data
 
         public void DeleteRole(int roleId)
         {
-            SqlConnection myConnection =
-                new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand myCommand =
-                new SqlCommand("Portal_DeleteRole", myConnection);
+            DbConnection myConnection =
+                CreateConnection();
+            DbCommand myCommand =
+                GetStoredProcCommand("Portal_DeleteRole");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parameterRoleId =
-                new SqlParameter("@RoleID", SqlDbType.Int, 4);
+            DbParameter parameterRoleId =
+                CreateParameter(myCommand, "@RoleID", SqlDbType.Int, 4);
             parameterRoleId.Value = roleId;
             myCommand.Parameters.Add(parameterRoleId);
 
@@ -420,19 +432,20 @@ namespace BelteRio.GNL.Data
 
             try
             {
-                SqlConnection myConnection =
-                    new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-                SqlCommand myCommand =
-                    new SqlCommand("Portal_AddUserRole", myConnection);
+                DbConnection myConnection =
+                    CreateConnection();
+                DbCommand myCommand =
+                    GetStoredProcCommand("Portal_AddUserRole");
+                myCommand.Connection = myConnection;
                 myCommand.CommandType = CommandType.StoredProcedure;
 
-                SqlParameter parameterRoleId =
-                    new SqlParameter("@RoleID", SqlDbType.Int, 4);
+                DbParameter parameterRoleId =
+                    CreateParameter(myCommand, "@RoleID", SqlDbType.Int, 4);
                 parameterRoleId.Value = roleId;
                 myCommand.Parameters.Add(parameterRoleId);
 
-                SqlParameter parameterUserId =
-                    new SqlParameter("@UserID", SqlDbType.UniqueIdentifier);
+                DbParameter parameterUserId =
+                    CreateParameter(myCommand, "@UserID", SqlDbType.UniqueIdentifier);
                 parameterUserId.Value = Converter.ConvertFromString(userId);
                 myCommand.Parameters.Add(parameterUserId);
 
@@ -458,19 +471,20 @@ namespace BelteRio.GNL.Data
 
         public void DeleteUserRole(int roleId, int userId)
         {
-            SqlConnection myConnection =
-                new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand myCommand =
-                new SqlCommand("Portal_DeleteUserRole", myConnection);
+            DbConnection myConnection =
+                CreateConnection();
+            DbCommand myCommand =
+                GetStoredProcCommand("Portal_DeleteUserRole");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parameterRoleId =
-                new SqlParameter("@RoleID", SqlDbType.Int, 4);
+            DbParameter parameterRoleId =
+                CreateParameter(myCommand, "@RoleID", SqlDbType.Int, 4);
             parameterRoleId.Value = roleId;
             myCommand.Parameters.Add(parameterRoleId);
 
-            SqlParameter parameterUserId =
-                new SqlParameter("@UserID", SqlDbType.Int, 4);
+            DbParameter parameterUserId =
+                CreateParameter(myCommand, "@UserID", SqlDbType.Int, 4);
             parameterUserId.Value = userId;
             myCommand.Parameters.Add(parameterUserId);
 
@@ -491,16 +505,17 @@ namespace BelteRio.GNL.Data
         /// <summary>
         /// The returned reader keeps the connection open until the caller closes it.
         /// </summary>
-        public SqlDataReader GetUsers()
+        public DbDataReader GetUsers()
         {
-            SqlConnection myConnection =
-                new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand myCommand =
-                new SqlCommand("Portal_GetUsers", myConnection);
+            DbConnection myConnection =
+                CreateConnection();
+            DbCommand myCommand =
+                GetStoredProcCommand("Portal_GetUsers");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
 
             myConnection.Open();
-            SqlDataReader result =
+            DbDataReader result =
                 myCommand.ExecuteReader(CommandBehavior.CloseConnection);
 
             return result;
@@ -518,16 +533,17 @@ namespace BelteRio.GNL.Data
             return _return;
         }
 
-        public SqlDataReader GetPortal_UserByIsActive()
+        public DbDataReader GetPortal_UserByIsActive()
         {
-            SqlConnection myConnection =
-                new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand myCommand =
-                new SqlCommand("GetPortal_UserByIsActive", myConnection);
+            DbConnection myConnection =
+                CreateConnection();
+            DbCommand myCommand =
+                GetStoredProcCommand("GetPortal_UserByIsActive");
+            myCommand.Connection = myConnection;
             myCommand.CommandType = CommandType.StoredProcedure;
 
             myConnection.Open();
-            SqlDataReader result =
+            DbDataReader result =
                 myCommand.ExecuteReader(CommandBehavior.CloseConnection);
 
             return result;

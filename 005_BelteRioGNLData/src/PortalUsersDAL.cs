@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
-using System.Data.SqlClient;
+using System.Data.Common;
 using System.Configuration;
 using System.Data;
 using BelteRio.GNL.Enumeration;
@@ -240,15 +240,16 @@ namespace BelteRio.GNL.Data
         /// <returns></returns>
         public string[] GetRoles(string email)
         {
-            SqlConnection conn = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand cmd = new SqlCommand("Portal_GetRolesByUser", conn);
+            DbConnection conn = CreateConnection();
+            DbCommand cmd = GetStoredProcCommand("Portal_GetRolesByUser");
+            cmd.Connection = conn;
             cmd.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter userName = new SqlParameter("@Email", SqlDbType.NVarChar, 100);
+            DbParameter userName = CreateParameter(cmd, "@Email", SqlDbType.NVarChar, 100);
             userName.Value = email;
             cmd.Parameters.Add(userName);
 
-            SqlDataReader rdr = null;
+            DbDataReader rdr = null;
             ArrayList alRoles = null;
 
             try
@@ -283,31 +284,32 @@ namespace BelteRio.GNL.Data
         /// <param name="isActive">bool</param>
         public string AddUser(string kisiID, string userName, string password, bool isActive, string ALRINIAKodu)
         {
-            SqlConnection conn = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand cmd = new SqlCommand("Portal_AddUser", conn);
+            DbConnection conn = CreateConnection();
+            DbCommand cmd = GetStoredProcCommand("Portal_AddUser");
+            cmd.Connection = conn;
             cmd.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter param1 = new SqlParameter("@KisiID", SqlDbType.UniqueIdentifier);
+            DbParameter param1 = CreateParameter(cmd, "@KisiID", SqlDbType.UniqueIdentifier);
             param1.Value = Converter.ConvertFromString(kisiID);
             cmd.Parameters.Add(param1);
 
-            SqlParameter param2 = new SqlParameter("@UserName", SqlDbType.NVarChar, 100);
+            DbParameter param2 = CreateParameter(cmd, "@UserName", SqlDbType.NVarChar, 100);
             param2.Value = userName;
             cmd.Parameters.Add(param2);
 
-            SqlParameter param3 = new SqlParameter("@Password", SqlDbType.NVarChar, 50);
+            DbParameter param3 = CreateParameter(cmd, "@Password", SqlDbType.NVarChar, 50);
             param3.Value = password;
             cmd.Parameters.Add(param3);
 
-            SqlParameter param4 = new SqlParameter("@IsActive", SqlDbType.Bit);
+            DbParameter param4 = CreateParameter(cmd, "@IsActive", SqlDbType.Bit);
             param4.Value = isActive;
             cmd.Parameters.Add(param4);
 
-            SqlParameter param6 = new SqlParameter("@ALRINIAKodu", SqlDbType.BigInt);
+            DbParameter param6 = CreateParameter(cmd, "@ALRINIAKodu", SqlDbType.BigInt);
             param6.Value = ALRINIAKodu;
             cmd.Parameters.Add(param6);
 
-            SqlParameter paramOut = new SqlParameter("@UserID", SqlDbType.UniqueIdentifier);
+            DbParameter paramOut = CreateParameter(cmd, "@UserID", SqlDbType.UniqueIdentifier);
             paramOut.Direction = ParameterDirection.Output;
             cmd.Parameters.Add(paramOut);
 
@@ -343,39 +345,40 @@ namespace BelteRio.GNL.Data
         public int AddUserByAktive(string fullName, int kisiID, string email, string password, bool isAktive, string soru, string cevap)
         {
 
-            SqlConnection conn = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand cmd = new SqlCommand("Portal_AddUserByAktive", conn);
+            DbConnection conn = CreateConnection();
+            DbCommand cmd = GetStoredProcCommand("Portal_AddUserByAktive");
+            cmd.Connection = conn;
             cmd.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter param1 = new SqlParameter("@Name", SqlDbType.NVarChar, 50);
+            DbParameter param1 = CreateParameter(cmd, "@Name", SqlDbType.NVarChar, 50);
             param1.Value = fullName;
             cmd.Parameters.Add(param1);
 
-            SqlParameter param2 = new SqlParameter("@KisiID", SqlDbType.Int);
+            DbParameter param2 = CreateParameter(cmd, "@KisiID", SqlDbType.Int);
             param2.Value = kisiID;
             cmd.Parameters.Add(param2);
 
-            SqlParameter param3 = new SqlParameter("@Email", SqlDbType.NVarChar, 100);
+            DbParameter param3 = CreateParameter(cmd, "@Email", SqlDbType.NVarChar, 100);
             param3.Value = email;
             cmd.Parameters.Add(param3);
 
-            SqlParameter param4 = new SqlParameter("@Password", SqlDbType.NVarChar, 50);
+            DbParameter param4 = CreateParameter(cmd, "@Password", SqlDbType.NVarChar, 50);
             param4.Value = password;
             cmd.Parameters.Add(param4);
 
-            SqlParameter param5 = new SqlParameter("@isAktive", SqlDbType.Bit);
+            DbParameter param5 = CreateParameter(cmd, "@isAktive", SqlDbType.Bit);
             param5.Value = isAktive;
             cmd.Parameters.Add(param5);
 
-            SqlParameter param6 = new SqlParameter("@Soru", SqlDbType.NVarChar, 100);
+            DbParameter param6 = CreateParameter(cmd, "@Soru", SqlDbType.NVarChar, 100);
             param6.Value = soru;
             cmd.Parameters.Add(param6);
 
-            SqlParameter param7 = new SqlParameter("@Cevap", SqlDbType.NVarChar, 100);
+            DbParameter param7 = CreateParameter(cmd, "@Cevap", SqlDbType.NVarChar, 100);
             param7.Value = cevap;
             cmd.Parameters.Add(param7);
 
-            SqlParameter param8 = new SqlParameter("@UserID", SqlDbType.Int);
+            DbParameter param8 = CreateParameter(cmd, "@UserID", SqlDbType.Int);
             param8.Direction = ParameterDirection.Output;
             cmd.Parameters.Add(param8);
 
@@ -460,13 +463,14 @@ namespace BelteRio.GNL.Data
         }
 
 
-        public SqlDataReader GetSinglePortalUserByKISIID(int id)
+        public DbDataReader GetSinglePortalUserByKISIID(int id)
         {
-            SqlConnection conn = new SqlConnection(System.Configuration.ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand cmd = new SqlCommand("GetPortal_UserByKISIID", conn);
+            DbConnection conn = CreateConnection();
+            DbCommand cmd = GetStoredProcCommand("GetPortal_UserByKISIID");
+            cmd.Connection = conn;
             cmd.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter param1 = new SqlParameter("@KISIID", SqlDbType.Int);
+            DbParameter param1 = CreateParameter(cmd, "@KISIID", SqlDbType.Int);
             param1.Value = id;
             cmd.Parameters.Add(param1);
 
@@ -474,17 +478,18 @@ namespace BelteRio.GNL.Data
             return cmd.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
-        public SqlDataReader GetLogPortal_UserByKisiIDLogIDSqlDataReader(int id, int LogID)
+        public DbDataReader GetLogPortal_UserByKisiIDLogIDSqlDataReader(int id, int LogID)
         {
-            SqlConnection conn = new SqlConnection(System.Configuration.ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand cmd = new SqlCommand("GetLogPortal_UserByKISIIDLogID", conn);
+            DbConnection conn = CreateConnection();
+            DbCommand cmd = GetStoredProcCommand("GetLogPortal_UserByKISIIDLogID");
+            cmd.Connection = conn;
             cmd.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter param1 = new SqlParameter("@KISIID", SqlDbType.Int);
+            DbParameter param1 = CreateParameter(cmd, "@KISIID", SqlDbType.Int);
             param1.Value = id;
             cmd.Parameters.Add(param1);
 
-            SqlParameter param2 = new SqlParameter("@LogID", SqlDbType.Int);
+            DbParameter param2 = CreateParameter(cmd, "@LogID", SqlDbType.Int);
             param2.Value = LogID;
             cmd.Parameters.Add(param2);
 
@@ -500,19 +505,20 @@ namespace BelteRio.GNL.Data
         /// Bu fonksiyon emaile uygun user döndürür.
         /// </summary>
         /// <param name="email">CODE_User tablosundaki userName alanındaki kayd.</param>
-        /// <returns>SqlDataReader</returns>
-        public SqlDataReader GetSingleUser(string email)
+        /// <returns>DbDataReader</returns>
+        public DbDataReader GetSingleUser(string email)
         {
-            SqlConnection conn = new SqlConnection(System.Configuration.ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand cmd = new SqlCommand("Portal_GetSingleUser", conn);
+            DbConnection conn = CreateConnection();
+            DbCommand cmd = GetStoredProcCommand("Portal_GetSingleUser");
+            cmd.Connection = conn;
             cmd.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter param1 = new SqlParameter("@Email", SqlDbType.NVarChar, 100);
+            DbParameter param1 = CreateParameter(cmd, "@Email", SqlDbType.NVarChar, 100);
             param1.Value = email;
             cmd.Parameters.Add(param1);
 
             conn.Open();
-            SqlDataReader sdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            DbDataReader sdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
 
             return sdr;
         }
@@ -522,19 +528,20 @@ namespace BelteRio.GNL.Data
         /// Bu fonksiyon userID'ye uygun user döndürür.
         /// </summary>
         /// <param name="userID">Kullanıcı ID</param>
-        /// <returns>SqlDataReader</returns>
-        public SqlDataReader GetSingleUserByUserID(string userID)
+        /// <returns>DbDataReader</returns>
+        public DbDataReader GetSingleUserByUserID(string userID)
         {
-            SqlConnection conn = new SqlConnection(System.Configuration.ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand cmd = new SqlCommand("Portal_GetSingleUserByUserID", conn);
+            DbConnection conn = CreateConnection();
+            DbCommand cmd = GetStoredProcCommand("Portal_GetSingleUserByUserID");
+            cmd.Connection = conn;
             cmd.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter param1 = new SqlParameter("@userID", SqlDbType.UniqueIdentifier);
+            DbParameter param1 = CreateParameter(cmd, "@userID", SqlDbType.UniqueIdentifier);
             param1.Value = Converter.ConvertFromString(userID);
             cmd.Parameters.Add(param1);
 
             conn.Open();
-            SqlDataReader sdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            DbDataReader sdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
 
             return sdr;
         }
@@ -543,19 +550,20 @@ namespace BelteRio.GNL.Data
         /// Bu fonksiyon emaile uygun role bunlarını döndürüyor.
         /// </summary>
         /// <param name="email">CODE_User tablosundaki userName alanındaki kayd.</param>
-        /// <returns>SqlDataReader</returns>
-        public SqlDataReader GetRolesByUser(string email)
+        /// <returns>DbDataReader</returns>
+        public DbDataReader GetRolesByUser(string email)
         {
-            SqlConnection conn = new SqlConnection(System.Configuration.ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand cmd = new SqlCommand("Portal_GetRolesByUser", conn);
+            DbConnection conn = CreateConnection();
+            DbCommand cmd = GetStoredProcCommand("Portal_GetRolesByUser");
+            cmd.Connection = conn;
             cmd.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter param1 = new SqlParameter("@Email", SqlDbType.NVarChar, 100);
+            DbParameter param1 = CreateParameter(cmd, "@Email", SqlDbType.NVarChar, 100);
             param1.Value = email;
             cmd.Parameters.Add(param1);
 
             conn.Open();
-            SqlDataReader sdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            DbDataReader sdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
 
             return sdr;
         }
@@ -566,11 +574,12 @@ namespace BelteRio.GNL.Data
         /// <param name="userId">userId</param>
         public void DeleteUser(int userId)
         {
-            SqlConnection conn = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand cmd = new SqlCommand("Portal_DeleteUser", conn);
+            DbConnection conn = CreateConnection();
+            DbCommand cmd = GetStoredProcCommand("Portal_DeleteUser");
+            cmd.Connection = conn;
             cmd.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter param1 = new SqlParameter("@UserID", SqlDbType.Int);
+            DbParameter param1 = CreateParameter(cmd, "@UserID", SqlDbType.Int);
             param1.Value = userId;
             cmd.Parameters.Add(param1);
 
@@ -595,19 +604,20 @@ namespace BelteRio.GNL.Data
         public int Onayla(string email, int kisiID)
         {
 
-            SqlConnection conn = new SqlConnection(System.Configuration.ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand cmd = new SqlCommand("Onayla", conn);
+            DbConnection conn = CreateConnection();
+            DbCommand cmd = GetStoredProcCommand("Onayla");
+            cmd.Connection = conn;
             cmd.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter param1 = new SqlParameter("@Email", SqlDbType.NVarChar, 100);
+            DbParameter param1 = CreateParameter(cmd, "@Email", SqlDbType.NVarChar, 100);
             param1.Value = email;
             cmd.Parameters.Add(param1);
 
-            SqlParameter param2 = new SqlParameter("@KISIID", SqlDbType.Int);
+            DbParameter param2 = CreateParameter(cmd, "@KISIID", SqlDbType.Int);
             param2.Value = kisiID;
             cmd.Parameters.Add(param2);
 
-            SqlParameter paramOut = new SqlParameter("@UserID", SqlDbType.Int);
+            DbParameter paramOut = CreateParameter(cmd, "@UserID", SqlDbType.Int);
             paramOut.Direction = ParameterDirection.Output;
             cmd.Parameters.Add(paramOut);
 
@@ -634,15 +644,16 @@ namespace BelteRio.GNL.Data
 
         public bool ActivateUser(string name, int id)
         {
-            SqlConnection conn = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand cmd = new SqlCommand("ActivateUser", conn);
+            DbConnection conn = CreateConnection();
+            DbCommand cmd = GetStoredProcCommand("ActivateUser");
+            cmd.Connection = conn;
             cmd.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter param1 = new SqlParameter("@Email", SqlDbType.NVarChar, 100);
+            DbParameter param1 = CreateParameter(cmd, "@Email", SqlDbType.NVarChar, 100);
             param1.Value = name;
             cmd.Parameters.Add(param1);
 
-            SqlParameter param2 = new SqlParameter("@UserID", SqlDbType.Int, 4);
+            DbParameter param2 = CreateParameter(cmd, "@UserID", SqlDbType.Int, 4);
             param2.Value = id;
             cmd.Parameters.Add(param2);
 
@@ -668,19 +679,20 @@ namespace BelteRio.GNL.Data
         /// <param name="password">string</param>
         public void UpdateUser(string userId, string email, string password)
         {
-            SqlConnection conn = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlCommand cmd = new SqlCommand("Portal_UpdateUser", conn);
+            DbConnection conn = CreateConnection();
+            DbCommand cmd = GetStoredProcCommand("Portal_UpdateUser");
+            cmd.Connection = conn;
             cmd.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter param1 = new SqlParameter("@UserID", SqlDbType.UniqueIdentifier);
+            DbParameter param1 = CreateParameter(cmd, "@UserID", SqlDbType.UniqueIdentifier);
             param1.Value = Converter.ConvertFromString(userId);
             cmd.Parameters.Add(param1);
 
-            SqlParameter param2 = new SqlParameter("@Email", SqlDbType.NVarChar, 100);
+            DbParameter param2 = CreateParameter(cmd, "@Email", SqlDbType.NVarChar, 100);
             param2.Value = email;
             cmd.Parameters.Add(param2);
 
-            SqlParameter param3 = new SqlParameter("@Password", SqlDbType.NVarChar, 50);
+            DbParameter param3 = CreateParameter(cmd, "@Password", SqlDbType.NVarChar, 50);
             param3.Value = password;
             cmd.Parameters.Add(param3);
 
@@ -703,11 +715,13 @@ namespace BelteRio.GNL.Data
 
         public DataSet GetMEMIlceIDByUserId(string userID)
         {
-            SqlConnection conn = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlDataAdapter da = new SqlDataAdapter("Portal_GetMEMIlceIDByUserId", conn);
+            DbConnection conn = CreateConnection();
+            DbDataAdapter da = GetDataAdapter();
+            da.SelectCommand = GetStoredProcCommand("Portal_GetMEMIlceIDByUserId");
+            da.SelectCommand.Connection = conn;
             da.SelectCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter param1 = new SqlParameter("@UserID", SqlDbType.UniqueIdentifier);
+            DbParameter param1 = CreateParameter(da.SelectCommand, "@UserID", SqlDbType.UniqueIdentifier);
             param1.Value = GuidIDConverter(userID);
             da.SelectCommand.Parameters.Add(param1);
 
@@ -719,11 +733,13 @@ namespace BelteRio.GNL.Data
 
         public string[] GetRolesByUserId(string userID)
         {
-            SqlConnection conn = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
-            SqlDataAdapter da = new SqlDataAdapter("Portal_GetRolesByUserId", conn);
+            DbConnection conn = CreateConnection();
+            DbDataAdapter da = GetDataAdapter();
+            da.SelectCommand = GetStoredProcCommand("Portal_GetRolesByUserId");
+            da.SelectCommand.Connection = conn;
             da.SelectCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter param1 = new SqlParameter("@UserID", SqlDbType.UniqueIdentifier);
+            DbParameter param1 = CreateParameter(da.SelectCommand, "@UserID", SqlDbType.UniqueIdentifier);
             param1.Value = GuidIDConverter(userID);
             da.SelectCommand.Parameters.Add(param1);
             DataSet ds = new DataSet();
@@ -759,21 +775,22 @@ namespace BelteRio.GNL.Data
         /// </summary>
         /// <param name="kisiID"></param>
         /// <returns></returns>
-        public SqlDataReader GetUserIDByKisiID(int kisiID)
+        public DbDataReader GetUserIDByKisiID(int kisiID)
         {
-            SqlDataReader identityReader = null;
+            DbDataReader identityReader = null;
 
-            SqlConnection conn = new SqlConnection(ConfigurationManager.AppSettings["connectionString"]);
+            DbConnection conn = CreateConnection();
 
-            SqlCommand cmdToGetID = new SqlCommand("getUserIDByKisiID", conn);
+            DbCommand cmdToGetID = GetStoredProcCommand("getUserIDByKisiID");
+            cmdToGetID.Connection = conn;
 
             cmdToGetID.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parameter = cmdToGetID.CreateParameter();
+            DbParameter parameter = cmdToGetID.CreateParameter();
 
             parameter.ParameterName = "@kisiID";
 
-            parameter.SqlDbType = SqlDbType.Int;
+            parameter.DbType = DbType.Int32;
 
             parameter.Value = kisiID;
 
@@ -785,7 +802,7 @@ namespace BelteRio.GNL.Data
                 identityReader = cmdToGetID.ExecuteReader(CommandBehavior.CloseConnection);
 
             }
-            catch (SqlException e)
+            catch (DbException e)
             {
                 throw e;
             }

@@ -1,4 +1,3 @@
-using ES.DATAACCESS.ProcedureTableAdapter;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;

@@ -1,5 +1,4 @@
 using System.Data.Common;
-using System.Data.SqlClient;
 using BelteRio.GNL.Data;
 
 namespace BelteRio.KA.Data

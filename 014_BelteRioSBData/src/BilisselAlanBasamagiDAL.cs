@@ -1,4 +1,3 @@
-using System.Data.SqlClient;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using BelteRio.GNL.Data;

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Data.Common;
 using System.Collections;
 using Microsoft.Practices.EnterpriseLibrary.Data;

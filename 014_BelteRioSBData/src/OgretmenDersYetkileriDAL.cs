@@ -10,7 +10,6 @@ using KAData = BelteRio.KA.Data;
 
 using ENUM_Seviye =  BelteRio.GNL.Enumeration.Seviyeler;
 using ENUM_EgitimYillari =  BelteRio.GNL.Enumeration.EgitimYillari;
-using ENUM_SoruTipleri =  BelteRio.GNL.Enumeration.SoruTipleri; 
 
 #endregion
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic; 
 using System.Collections; 
 using System.Data; 
-using System.Data.SqlClient; 
 using System.Data.Common; 
 using Microsoft.Practices.EnterpriseLibrary.Data; 
 using BelteRio.GNL.Data; 

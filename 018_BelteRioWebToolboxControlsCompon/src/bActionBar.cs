@@ -23,7 +23,18 @@ namespace BelteRio.Web.ToolboxControls.Component
                                         Custom2,
                                         Custom3,
                                         Custom4,
-                                        Custom5
+                                        Custom5,
+                                        Custom6,
+                                        // Further types the pages use; they have no skin, and their default text is read from an "ActionBar_" + name key.
+                                        Accept, Add, Aktar, AnaKurumOnay, Anasayfa, Apply, Ara, BACK, Back, BagliKurumEkle, BagliKurumSifre, BagliKurumXls,
+                                        CLOSE, Calculate, Cikis, ClearOrNew, Clone_Soru, Close, CokluOrtam, Confirm, Copy, Custom, DELETE, Default, Deploy,
+                                        DersYetkileri, Detail, Download, Duplicate, Duzenle, EDIT, EditSelected, Excel, Excel_xlsx, General, Get, GoBack,
+                                        Indir, Info, Insert, Iptal, Kapat, Kaydet, LOGOUT, Main, NEW, NextRecord, OgrenciSinavYerleri, OkulMekanlari, Onay,
+                                        Onayla, OrtakSinavOkullari, PRINT, Pasif, Paste, PreviousRecord, Printer, Question, REPORT, RETURN, Rapor, Refresh,
+                                        Reject, Remove, RemoveColumns, Report, ReportPrint, Reset, RestoreDefaults, Run, SAVE, SM_SELECT, SPECIAL1, SaveAs,
+                                        SinavOgrencisiCSVYukle, SinavYeriDagit, SinavYeriIptal, SinavYeriOgrenciGruplandir, SoruYasamDongusu, Statistic,
+                                        Statistics, Tamam, Up, Update, View, Worksheet, XlsxExport, Yazdir, back, selectCustom, stnd_Ekle,
+                                        stnd_EkleVeSayfayaGit, stnd_Iptal, stnd_Kapat, stnd_YeniKaydet
 
     }
 
@@ -162,6 +173,16 @@ namespace BelteRio.Web.ToolboxControls.Component
 
             base.Render(output);
 
+        }
+
+        /// <summary>
+        /// The list is changed in place and may have been stored before tracking began (the page
+        /// parser reads ButtonList while building the bar), so it is marked to be saved every time.
+        /// </summary>
+        protected override object SaveViewState()
+        {
+            if (ViewState["ButtonList"] != null) ViewState.SetItemDirty("ButtonList", true);
+            return base.SaveViewState();
         }
 
         protected override void CreateChildControls()
@@ -367,7 +388,8 @@ namespace BelteRio.Web.ToolboxControls.Component
                 case ActionBarButtonType.Gizle:
                     return BelteRio.GNL.Business.ResourceManager.GetString("ActionBar_Hide");
                 default:
-                    return "";
+                    // The other types take their text from the same kind of key, e.g. "ActionBar_Close".
+                    return BelteRio.GNL.Business.ResourceManager.GetString("ActionBar_" + type.ToString());
             }
         }
         private string getSkinID(ActionBarButtonType type)

@@ -21,6 +21,15 @@ namespace BelteRio.Web.ToolboxControls.Component
         ButtonEdit = 7,
         ButtonDelete = 8,
         SelectionColumn = 9,
-        Template = 99
+        Template = 99,
+        // Other names the pages use for the same column types.
+        BOUND = BoundColumn, Bound = BoundColumn, BoundColumnRestorable = BoundColumn, BoundColumnWebEdit = BoundColumn, BoundField = BoundColumn,
+        ButonColumn = BoundColumn, Data = BoundColumn, Default = BoundColumn, GridBoundColumn = BoundColumn, HiddenField = BoundColumn,
+        Label = BoundColumn, Literal = BoundColumn, Normal = BoundColumn, PlainText = BoundColumn, Standart = BoundColumn, String = BoundColumn,
+        Text = BoundColumn, TextBox = BoundColumn, UnVisible = BoundColumn, bBoundColumn = BoundColumn, bGridBoundColumn = BoundColumn,
+        CHECKBOX = CheckBox, Check = CheckBox,
+        ClientSelectColumn = SelectionColumn, MultiSelect = SelectionColumn,
+        Control = Template, Custom = Template, CustomTemplateHiddenColumn = Template, GridTemplateColumn = Template, TemplateColumn = Template,
+        TemplateColumnRestorable = Template, bTemplateColumn = Template
     }
 }

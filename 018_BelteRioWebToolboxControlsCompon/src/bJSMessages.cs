@@ -8,7 +8,16 @@ namespace BelteRio.Web.ToolboxControls.Component
 {
     public enum WarningMessageType
     {
-        Low, Medium, High
+        Low, Medium, High, UYARI, Warning
+    }
+
+    /// <summary>
+    /// Kind of confirm box a page asks bMessageBox.getConfirmMessage for; the browser confirm has one
+    /// look, so the kind does not change the script.
+    /// </summary>
+    public enum MessageBoxType
+    {
+        Default, CONFIRM
     }
 
     /// <summary>

@@ -110,5 +110,15 @@ namespace BelteRio.Web.ToolboxControls.Component
 
             return msg;
         }
+
+        public string getConfirmMessage(string message, string title)
+        {
+            return getConfirmMessage(message, title, 0);
+        }
+
+        public string getConfirmMessage(string message, string title, MessageBoxType messageBoxType)
+        {
+            return getConfirmMessage(message, title, 0);
+        }
     }
 }

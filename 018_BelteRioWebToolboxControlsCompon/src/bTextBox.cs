@@ -326,7 +326,9 @@ namespace BelteRio.Web.ToolboxControls.Component
             Text,
             Integer,
             Float,
-            Currency
+            Currency,
+            // Other names the pages use for the same formats.
+            None = Text, Int32 = Integer, Number = Integer, Decimal = Float, Amount = Currency
         }
     }
 }

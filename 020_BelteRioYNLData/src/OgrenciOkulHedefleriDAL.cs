@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data.Common;
 using System.Data;
-using System.Data.SqlClient;
 using BelteRio.GNL.Data;
 
 namespace BelteRio.YNL.Data

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Data.Common;
 using System.Data;
-using System.Data.SqlClient;
 using BelteRio.GNL.Data;
 using BelteRio.GNL.Enumeration;
 

@@ -6,7 +6,6 @@ using BelteRio.KA.Data;
 using System.Data;
 using System.Collections.Generic;
 using System.Data.Common;
-using BelteRio.KA.Business.GUIModels;
 
 namespace BelteRio.KA.Business.Entities
 {

@@ -1,0 +1,18 @@
+using System;
+
+namespace BelteRio.GNL.Business.Entities
+{
+    /// <summary>
+    /// Parameter holder for one DersHavuzlari row, turned into XML by
+    /// XMLConverter.MakeXmlForDersHavuzlari. Written from that caller: only the members it reads.
+    /// </summary>
+    [Serializable]
+    public class DersHavuzlariPRM
+    {
+        public string dersHavuzuID = string.Empty;
+        public string okulSeviyeID = string.Empty;
+        public string okulDersID = string.Empty;
+        public decimal haftalikDersSaati;
+        public string DersAdi = string.Empty;
+    }
+}

@@ -1,0 +1,10 @@
+namespace BelteRio.GNL.Enumeration
+{
+    /// <summary>
+    /// Kind of an SMS message.
+    /// </summary>
+    public enum SMSMesajTipleri
+    {
+        YeniSinavSonuclari = 1
+    }
+}

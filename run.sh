@@ -1,0 +1,109 @@
+#!/usr/bin/env bash
+# Runs the project on this machine, from the checkout's root:
+#   ./run.sh test       builds (see BUILD), starts MariaDB if it is not running, runs the tests,
+#                       stops what it started; exits non-zero when a build or a test fails
+#   ./run.sh db-start   starts MariaDB (creates .run/db and loads db/*.sql on first run)
+#   ./run.sh db-stop    stops MariaDB
+# Settings (environment): DB_PORT (3307), DB_NAME (belterio), DB_USER (belterio), DB_PASSWORD ('').
+# The tests' connection string (tests/BelteRio.Tests/App.config) names the same database and user.
+set -euo pipefail
+cd "$(dirname "$0")"
+ROOT=$PWD
+RUN=$ROOT/.run
+DB_PORT=${DB_PORT:-3307}
+DB_NAME=${DB_NAME:-belterio}
+DB_USER=${DB_USER:-belterio}
+DB_PASSWORD=${DB_PASSWORD:-}
+DB_DATA=$RUN/db
+DB_SOCK=$RUN/db.sock
+DB_PID=$RUN/db.pid
+DB_LOADED=$RUN/db.loaded
+TESTS=tests/BelteRio.Tests
+# What `test` builds: the test project and what it references, until every part of BelteRio.slnx builds.
+BUILD=${BUILD:-$TESTS/BelteRio.Tests.csproj}
+NUGET_PACKAGES=${NUGET_PACKAGES:-$HOME/.nuget/packages}
+
+db_running() {
+  [ -f "$DB_PID" ] && kill -0 "$(cat "$DB_PID")" 2>/dev/null
+}
+
+sql() {
+  mariadb --user=root --socket="$DB_SOCK" --default-character-set=utf8mb4 "$@"
+}
+
+# Creates the data folder on first run, starts mariadbd in the background and waits for it;
+# (re)creates the database from db/*.sql when it is missing or those files changed.
+db_start() {
+  if db_running; then
+    echo "MariaDB already running (pid $(cat "$DB_PID"), port $DB_PORT)"
+  else
+    mkdir -p "$RUN"
+    if [ ! -d "$DB_DATA/mysql" ]; then
+      rm -rf "$DB_DATA" "$DB_LOADED"
+      mariadb-install-db --user=root --datadir="$DB_DATA" --lower-case-table-names=1 \
+        --skip-test-db > "$RUN/db-install.log" 2>&1 || { cat "$RUN/db-install.log"; return 1; }
+    fi
+    mariadbd --user=root --datadir="$DB_DATA" --port="$DB_PORT" --socket="$DB_SOCK" \
+      --bind-address=127.0.0.1 --skip-name-resolve --lower-case-table-names=1 \
+      --log-error="$RUN/db.log" < /dev/null > /dev/null 2>&1 &
+    echo $! > "$DB_PID"
+    for _ in $(seq 60); do
+      sql -e 'SELECT 1' > /dev/null 2>&1 && break
+      db_running || { tail -20 "$RUN/db.log"; rm -f "$DB_PID"; return 1; }
+      sleep 0.5
+    done
+    sql -e 'SELECT 1' > /dev/null || { tail -20 "$RUN/db.log"; return 1; }
+    echo "MariaDB started (pid $(cat "$DB_PID"), port $DB_PORT, data $DB_DATA)"
+  fi
+  local sum
+  sum=$(cat db/*.sql | md5sum)
+  if [ "$(cat "$DB_LOADED" 2>/dev/null)" != "$sum" ]; then
+    echo "Loading db/*.sql into $DB_NAME"
+    sql -e "DROP DATABASE IF EXISTS \`$DB_NAME\`;
+      CREATE DATABASE \`$DB_NAME\` CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci;
+      CREATE USER IF NOT EXISTS '$DB_USER'@'127.0.0.1';
+      ALTER USER '$DB_USER'@'127.0.0.1' IDENTIFIED BY '$DB_PASSWORD';
+      GRANT ALL ON \`$DB_NAME\`.* TO '$DB_USER'@'127.0.0.1';"
+    local f
+    for f in $(LC_ALL=C ls db/*.sql); do
+      sql "$DB_NAME" < "$f" || { echo "db: $f failed to load"; rm -f "$DB_LOADED"; return 1; }
+    done
+    echo "$sum" > "$DB_LOADED"
+  fi
+}
+
+db_stop() {
+  if db_running; then
+    local pid
+    pid=$(cat "$DB_PID")
+    kill "$pid"
+    while kill -0 "$pid" 2>/dev/null; do sleep 0.2; done
+    echo "MariaDB stopped"
+  fi
+  rm -f "$DB_PID"
+}
+
+run_tests() {
+  dotnet build "$BUILD"
+  local started=
+  db_running || started=1
+  [ -z "$started" ] || trap db_stop EXIT
+  db_start
+  local bin=$TESTS/bin/Debug/net48
+  # The tests read their connection string from App.config; point it at DB_PORT.
+  sed -i "s/Port=[0-9]*;/Port=$DB_PORT;/" "$bin/BelteRio.Tests.dll.config"
+  local out=$RUN/tests.out status=0
+  mono "$NUGET_PACKAGES/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" \
+    "$bin/BelteRio.Tests.dll" -noshadow 2>&1 | tee "$out" || status=$?
+  # Closing line in the plain form: N passed, N failed, N skipped.
+  sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/p' "$out" |
+    tail -1 | { read -r t e f s && echo "tests: $((t - f - s)) passed, $((f + e)) failed, $s skipped"; } || true
+  return "$status"
+}
+
+case "${1:-}" in
+  test) run_tests ;;
+  db-start) db_start ;;
+  db-stop) db_stop ;;
+  *) echo "usage: $0 test | db-start | db-stop" >&2; exit 2 ;;
+esac
