@@ -5,9 +5,10 @@ namespace BelteRio.GNL.Business
 {
     /// <summary>
     /// The portal's tab and module layout, a typed DataSet read from the portal configuration XML
-    /// by Configuration.GetSiteSettings. Written from its callers in this part (Redirect,
-    /// PortalSecurity): only the tables, columns and finders they use. Modules are nested in their
-    /// tab in the XML, joined on TabId.
+    /// by Configuration.GetSiteSettings. Written from its callers (Redirect, PortalSecurity,
+    /// PortalSettings, Main.Master): only the tables, columns and finders they use. Modules are
+    /// nested in their tab in the XML, joined on TabId; each column is a child element of its row
+    /// (root SiteConfiguration, rows Tab and Module). Columns with a default may be left out.
     /// </summary>
     public class SiteConfiguration : DataSet
     {
@@ -46,6 +47,12 @@ namespace BelteRio.GNL.Business
             {
                 this.Columns.Add("TabId", typeof(int));
                 this.Columns.Add("AccessRoles", typeof(string));
+                this.Columns.Add("TabName", typeof(string));
+                this.Columns.Add("TabOrder", typeof(int)).DefaultValue = 0;
+                this.Columns.Add("ParentId", typeof(int)).DefaultValue = -1;
+                this.Columns.Add("Icon", typeof(string));
+                this.Columns.Add("ShowInMenu", typeof(bool)).DefaultValue = true;
+                this.Columns.Add("LisansTipleri", typeof(string));
                 this.PrimaryKey = new DataColumn[] { this.TabIdColumn };
             }
 
@@ -86,6 +93,42 @@ namespace BelteRio.GNL.Business
                 get { return this["AccessRoles"].ToString(); }
             }
 
+            public string TabName
+            {
+                get { return this["TabName"].ToString(); }
+            }
+
+            public int TabOrder
+            {
+                get { return (int)this["TabOrder"]; }
+            }
+
+            /// <summary>
+            /// -1 for a top menu tab, else the TabId of the tab whose menu item holds this one.
+            /// </summary>
+            public int ParentId
+            {
+                get { return (int)this["ParentId"]; }
+            }
+
+            public string Icon
+            {
+                get { return this["Icon"].ToString(); }
+            }
+
+            public bool ShowInMenu
+            {
+                get { return (bool)this["ShowInMenu"]; }
+            }
+
+            /// <summary>
+            /// ";"-separated LisansTipleri values that enable the tab's menu item; empty for all.
+            /// </summary>
+            public string LisansTipleri
+            {
+                get { return this["LisansTipleri"].ToString(); }
+            }
+
             public ModuleRow[] GetModuleRows()
             {
                 return (ModuleRow[])this.GetChildRows(this.Table.ChildRelations[RELATION_TAB_MODULE]);
@@ -104,7 +147,11 @@ namespace BelteRio.GNL.Business
                 this.Columns.Add("TabId", typeof(int));
                 this.Columns.Add("ModuleTitle", typeof(string));
                 this.Columns.Add("EditRoles", typeof(string));
-                this.Columns.Add("TabIndex", typeof(int));
+                this.Columns.Add("TabIndex", typeof(int)).DefaultValue = 0;
+                this.Columns.Add("PaneName", typeof(string)).DefaultValue = "ContentPane";
+                this.Columns.Add("DesktopSrc", typeof(string));
+                this.Columns.Add("VisibleRoles", typeof(string));
+                this.Columns.Add("ShowInMenu", typeof(bool)).DefaultValue = true;
                 this.PrimaryKey = new DataColumn[] { this.Columns["ModuleId"] };
             }
 
@@ -135,6 +182,11 @@ namespace BelteRio.GNL.Business
             {
             }
 
+            public int ModuleId
+            {
+                get { return (int)this["ModuleId"]; }
+            }
+
             public string ModuleTitle
             {
                 get { return this["ModuleTitle"].ToString(); }
@@ -145,9 +197,35 @@ namespace BelteRio.GNL.Business
                 get { return this["EditRoles"].ToString(); }
             }
 
+            /// <summary>
+            /// The module's place in its tab: the tabIndex query value that opens it.
+            /// </summary>
             public int TabIndex
             {
                 get { return (int)this["TabIndex"]; }
+            }
+
+            public string PaneName
+            {
+                get { return this["PaneName"].ToString(); }
+            }
+
+            /// <summary>
+            /// The ~/ path of the module's .ascx.
+            /// </summary>
+            public string DesktopSrc
+            {
+                get { return this["DesktopSrc"].ToString(); }
+            }
+
+            public string VisibleRoles
+            {
+                get { return this["VisibleRoles"].ToString(); }
+            }
+
+            public bool ShowInMenu
+            {
+                get { return (bool)this["ShowInMenu"]; }
             }
 
             public TabRow TabRow

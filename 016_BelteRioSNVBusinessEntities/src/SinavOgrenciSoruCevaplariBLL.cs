@@ -360,13 +360,14 @@ namespace BelteRio.SNV.Business.Entities
 
             string sinavSinifID, tcKimlikNo;
             Dictionary<long, long> dict;
-            DataTable dt;
+            DataTable dt, ogrenciler;
+            SinavOptikFormlariBLL sinavOptikFormlariBll;
 
             try
             {
                 invalidTCKimlikNo = "";
-                SinavOptikFormlariBLL sinavOptikFormlariBll = sinavOptikFormlari.Find(delegate(SinavOptikFormlariBLL sinavOptikForm) { return sinavOptikForm.SinavOptikFormID == sinavOptikFormId; });
-                DataTable ogrenciler = FindOgrencilerWithCevaplarForOptikDosyaID(sinavOptikFormlari, sinavOptikFormId, sinavOptikDosyaId);
+                sinavOptikFormlariBll = sinavOptikFormlari.Find(delegate(SinavOptikFormlariBLL sinavOptikForm) { return sinavOptikForm.SinavOptikFormID == sinavOptikFormId; });
+                ogrenciler = FindOgrencilerWithCevaplarForOptikDosyaID(sinavOptikFormlari, sinavOptikFormId, sinavOptikDosyaId);
                 sinavSinifID = GetSinavSinifForMekanIdNull(sinavId);
                 #region Create xml for TcKimlikNo
                 dict = CreateTcKimlikNoDictionary(ogrenciler);

@@ -186,7 +186,7 @@ namespace BelteRio.KA.Business.Entities
         /// <param name="id">Id alanının değeri</param>
         public void Delete(string id)
         {
-            (new OgretimProgramiIcerikOzellikleriDAL().Delete(id));
+            new OgretimProgramiIcerikOzellikleriDAL().Delete(id);
         }
 
     }

@@ -68,20 +68,20 @@ namespace BelteRio.SB.Business.Entities
                 return;
             }
 
-            KomisyonID = dataRow[KomisyonDAL.FIELD_KOMISYON_ID].ToString();
+            KomisyonID = dataRow[DAL.FIELD_KOMISYON_ID].ToString();
             // This line and ConvertToParameterArray use the field okulSoruBankaID directly rather
             // than the property. The two behave the same here because the property has no logic.
-            okulSoruBankaID = dataRow[KomisyonDAL.FIELD_OKULSORUBANKAID].ToString();
-            KomisyonAdi = dataRow[KomisyonDAL.FIELD_KOMISYONADI].ToString();
+            okulSoruBankaID = dataRow[DAL.FIELD_OKULSORUBANKAID].ToString();
+            KomisyonAdi = dataRow[DAL.FIELD_KOMISYONADI].ToString();
         }
 
         public override IDictionary ConvertToParameterArray()
         {
             IDictionary parameters = new Dictionary<string, object>();
 
-            parameters.Add(KomisyonDAL.FIELD_KOMISYON_ID, KomisyonID);
-            parameters.Add(KomisyonDAL.FIELD_OKULSORUBANKAID, okulSoruBankaID);
-            parameters.Add(KomisyonDAL.FIELD_KOMISYONADI, KomisyonAdi);
+            parameters.Add(DAL.FIELD_KOMISYON_ID, KomisyonID);
+            parameters.Add(DAL.FIELD_OKULSORUBANKAID, okulSoruBankaID);
+            parameters.Add(DAL.FIELD_KOMISYONADI, KomisyonAdi);
 
             return parameters;
         }

@@ -99,30 +99,30 @@ namespace BelteRio.SB.Business.Entities
             {
                 return;
             }
-                SoruYasamDongusuID = dataRow[SoruYasamDongusuDAL.FIELD_SORUYASAMDONGUSUID].ToString();
-                SoruID = dataRow[SoruYasamDongusuDAL.FIELD_SORUID].ToString();
+                SoruYasamDongusuID = dataRow[DAL.FIELD_SORUYASAMDONGUSUID].ToString();
+                SoruID = dataRow[DAL.FIELD_SORUID].ToString();
             // The state column must come back as a boxed short. An int or DBNull throws
             // InvalidCastException, because unboxing needs the exact type.
-            SoruYasamDongusuDurumID = (SoruYasamDongusuDurumlari)(short)dataRow[SoruYasamDongusuDAL.FIELD_SORUYASAMDONGUSUDURUMID];
+            SoruYasamDongusuDurumID = (SoruYasamDongusuDurumlari)(short)dataRow[DAL.FIELD_SORUYASAMDONGUSUDURUMID];
             // Direct unboxing cast, so a DBNull date throws InvalidCastException here instead of
             // becoming a default value.
-            Tarih = (DateTime)dataRow[SoruYasamDongusuDAL.FIELD_TARIH];
-            Aciklama = dataRow[SoruYasamDongusuDAL.FIELD_ACIKLAMA].ToString();
-            SoruKullanimYeriID = dataRow[SoruYasamDongusuDAL.FIELD_SORUKULLANIMYERIID].ToString();
-            UserID = dataRow[SoruYasamDongusuDAL.FIELD_USERID].ToString();
+            Tarih = (DateTime)dataRow[DAL.FIELD_TARIH];
+            Aciklama = dataRow[DAL.FIELD_ACIKLAMA].ToString();
+            SoruKullanimYeriID = dataRow[DAL.FIELD_SORUKULLANIMYERIID].ToString();
+            UserID = dataRow[DAL.FIELD_USERID].ToString();
         }
 
         public override IDictionary ConvertToParameterArray()
         {
             IDictionary parameters = new Dictionary<string,object>();
 
-                parameters.Add(SoruYasamDongusuDAL.FIELD_SORUYASAMDONGUSUID, SoruYasamDongusuID);
-                parameters.Add(SoruYasamDongusuDAL.FIELD_SORUID, SoruID);
-            parameters.Add(SoruYasamDongusuDAL.FIELD_SORUYASAMDONGUSUDURUMID, SoruYasamDongusuDurumID);
-            parameters.Add(SoruYasamDongusuDAL.FIELD_TARIH, Tarih);
-            parameters.Add(SoruYasamDongusuDAL.FIELD_ACIKLAMA, Aciklama);
-            parameters.Add(SoruYasamDongusuDAL.FIELD_SORUKULLANIMYERIID, SoruKullanimYeriID);
-            parameters.Add(SoruYasamDongusuDAL.FIELD_USERID, UserID);
+                parameters.Add(DAL.FIELD_SORUYASAMDONGUSUID, SoruYasamDongusuID);
+                parameters.Add(DAL.FIELD_SORUID, SoruID);
+            parameters.Add(DAL.FIELD_SORUYASAMDONGUSUDURUMID, SoruYasamDongusuDurumID);
+            parameters.Add(DAL.FIELD_TARIH, Tarih);
+            parameters.Add(DAL.FIELD_ACIKLAMA, Aciklama);
+            parameters.Add(DAL.FIELD_SORUKULLANIMYERIID, SoruKullanimYeriID);
+            parameters.Add(DAL.FIELD_USERID, UserID);
 
             return parameters;
         }

@@ -213,43 +213,43 @@ namespace BelteRio.SB.Business.Entities
                 return;
             }
 
-            SoruID = dataRow[SorularDAL.FIELD_SORUID].ToString();
-            OkulSoruBankaID = dataRow[SorularDAL.FIELD_OKULSORUBANKAID].ToString();
-            SoruTuru = (SoruTurleri)(Convert.ToInt32(dataRow[SorularDAL.FIELD_SORUTURID].ToString()));
-            SoruDurumu = (SoruDurumlari)(Convert.ToInt32(dataRow[SorularDAL.FIELD_SORUDURUMID].ToString()));
-            CevapYerlesimSekili = (CevapYerlesimSekilleri)(Convert.ToInt32(dataRow[SorularDAL.FIELD_CEVAPYERLESIMSEKILID].ToString()));
-            SoruSinifi = (SoruSiniflari)(Convert.ToInt32(dataRow[SorularDAL.FIELD_SORUSINIFID].ToString()));
-            SoruGrubu = (SoruGruplari)(Convert.ToInt32(dataRow[SorularDAL.FIELD_SORUGRUPID].ToString()));
-            OgretmenDersYetkiID = dataRow[SorularDAL.FIELD_OGRETMENDERSYETKIID].ToString();
-            DugumID = dataRow[SorularDAL.FIELD_DUGUMID].ToString();
-            IsAktif = Convert.ToBoolean(dataRow[SorularDAL.FIELD_ISAKTIF].ToString());
+            SoruID = dataRow[DAL.FIELD_SORUID].ToString();
+            OkulSoruBankaID = dataRow[DAL.FIELD_OKULSORUBANKAID].ToString();
+            SoruTuru = (SoruTurleri)(Convert.ToInt32(dataRow[DAL.FIELD_SORUTURID].ToString()));
+            SoruDurumu = (SoruDurumlari)(Convert.ToInt32(dataRow[DAL.FIELD_SORUDURUMID].ToString()));
+            CevapYerlesimSekili = (CevapYerlesimSekilleri)(Convert.ToInt32(dataRow[DAL.FIELD_CEVAPYERLESIMSEKILID].ToString()));
+            SoruSinifi = (SoruSiniflari)(Convert.ToInt32(dataRow[DAL.FIELD_SORUSINIFID].ToString()));
+            SoruGrubu = (SoruGruplari)(Convert.ToInt32(dataRow[DAL.FIELD_SORUGRUPID].ToString()));
+            OgretmenDersYetkiID = dataRow[DAL.FIELD_OGRETMENDERSYETKIID].ToString();
+            DugumID = dataRow[DAL.FIELD_DUGUMID].ToString();
+            IsAktif = Convert.ToBoolean(dataRow[DAL.FIELD_ISAKTIF].ToString());
             // This column is unboxed straight to decimal, so it must hold a decimal value. DBNull
             // or another numeric type throws InvalidCastException here, and the fractional part is
             // dropped before the converter maps it, for example 3.7 becomes 3.
-            ZorlukDerecesi = ZorlukDerecesiConverter.GetZorlukDerecesi((int)((decimal)dataRow[SorularDAL.FIELD_ZORLUKDERECESI]));
-            AyirtEtmeGuclugu = Convert.ToDecimal(dataRow[SorularDAL.FIELD_AYIRTETMEGUCLUGU].ToString ());
-            SoruTarihi = Convert.ToDateTime(dataRow[SorularDAL.FIELD_SORUTARIHI].ToString());
-            SoruKodu = dataRow[SorularDAL.FIELD_SORUKODU].ToString();
-            AnahtarKelimeler = dataRow[SorularDAL.FIELD_ANAHTARKELIMELER].ToString();
+            ZorlukDerecesi = ZorlukDerecesiConverter.GetZorlukDerecesi((int)((decimal)dataRow[DAL.FIELD_ZORLUKDERECESI]));
+            AyirtEtmeGuclugu = Convert.ToDecimal(dataRow[DAL.FIELD_AYIRTETMEGUCLUGU].ToString ());
+            SoruTarihi = Convert.ToDateTime(dataRow[DAL.FIELD_SORUTARIHI].ToString());
+            SoruKodu = dataRow[DAL.FIELD_SORUKODU].ToString();
+            AnahtarKelimeler = dataRow[DAL.FIELD_ANAHTARKELIMELER].ToString();
 
             // A DataRow indexer returns DBNull.Value rather than null for an empty cell, so this
             // check always passes. DBNull.ToString() yields an empty string.
-            if (dataRow[SorularDAL.FIELD_SORUTASNIFNO] != null)
+            if (dataRow[DAL.FIELD_SORUTASNIFNO] != null)
             {
-                SoruTasnifNo = dataRow[SorularDAL.FIELD_SORUTASNIFNO].ToString();
+                SoruTasnifNo = dataRow[DAL.FIELD_SORUTASNIFNO].ToString();
             }
 
-            if (dataRow[SorularDAL.FIELD_BAGLISORUID] != null)
+            if (dataRow[DAL.FIELD_BAGLISORUID] != null)
             {
-                BagliSoruID = dataRow[SorularDAL.FIELD_BAGLISORUID].ToString();
+                BagliSoruID = dataRow[DAL.FIELD_BAGLISORUID].ToString();
             }
 
-            IsFenrario = Convert.ToBoolean(dataRow[SorularDAL.FIELD_ISBILSA].ToString());
-            bilgisayarNo = Convert.ToInt32(dataRow[SorularDAL.FIELD_BILGISAYARNO].ToString());
-            cevapSikHizalama = (CevapSikHizalama)(Convert.ToInt32(dataRow[SorularDAL.FIELD_CEVAPSIKHIZALAMA].ToString()));
+            IsFenrario = Convert.ToBoolean(dataRow[DAL.FIELD_ISBILSA].ToString());
+            bilgisayarNo = Convert.ToInt32(dataRow[DAL.FIELD_BILGISAYARNO].ToString());
+            cevapSikHizalama = (CevapSikHizalama)(Convert.ToInt32(dataRow[DAL.FIELD_CEVAPSIKHIZALAMA].ToString()));
             SP_DersID = dataRow["DersID"].ToString();
             // Only this column maps DBNull explicitly to an empty string.
-            OgretmenID = dataRow[SorularDAL.FIELD_OGRETMENID] != DBNull.Value ? dataRow[SorularDAL.FIELD_OGRETMENID].ToString() : "";
+            OgretmenID = dataRow[DAL.FIELD_OGRETMENID] != DBNull.Value ? dataRow[DAL.FIELD_OGRETMENID].ToString() : "";
         }
 
         /// <summary>
@@ -261,26 +261,26 @@ namespace BelteRio.SB.Business.Entities
         {
             IDictionary parameters = new Dictionary<string,object>();
 
-            parameters.Add(SorularDAL.FIELD_SORUID, SoruID);
-            parameters.Add(SorularDAL.FIELD_OKULSORUBANKAID, OkulSoruBankaID);
-            parameters.Add(SorularDAL.FIELD_SORUTURID, SoruTuru);
-            parameters.Add(SorularDAL.FIELD_SORUDURUMID, SoruDurumu);
-            parameters.Add(SorularDAL.FIELD_CEVAPYERLESIMSEKILID, CevapYerlesimSekili);
-            parameters.Add(SorularDAL.FIELD_SORUSINIFID, SoruSinifi);
-            parameters.Add(SorularDAL.FIELD_SORUGRUPID, SoruGrubu);
-            parameters.Add(SorularDAL.FIELD_OGRETMENDERSYETKIID, ogretmenDersYetkiID);
-            parameters.Add(SorularDAL.FIELD_DUGUMID, DugumID);
-            parameters.Add(SorularDAL.FIELD_ISAKTIF, IsAktif);
-            parameters.Add(SorularDAL.FIELD_ZORLUKDERECESI, ZorlukDerecesi);
-            parameters.Add(SorularDAL.FIELD_AYIRTETMEGUCLUGU, AyirtEtmeGuclugu);
-            parameters.Add(SorularDAL.FIELD_SORUTARIHI, SoruTarihi);
-            parameters.Add(SorularDAL.FIELD_SORUKODU, SoruKodu);
-            parameters.Add(SorularDAL.FIELD_ANAHTARKELIMELER, AnahtarKelimeler);
-            parameters.Add(SorularDAL.FIELD_SORUTASNIFNO, SoruTasnifNo);
-            parameters.Add(SorularDAL.FIELD_BAGLISORUID, BagliSoruID);
-            parameters.Add(SorularDAL.FIELD_ISBILSA, IsFenrario);
-            parameters.Add(SorularDAL.FIELD_CEVAPSIKHIZALAMA, CevapSikHizalama);
-            parameters.Add(SorularDAL.FIELD_OGRETMENID, OgretmenID);
+            parameters.Add(DAL.FIELD_SORUID, SoruID);
+            parameters.Add(DAL.FIELD_OKULSORUBANKAID, OkulSoruBankaID);
+            parameters.Add(DAL.FIELD_SORUTURID, SoruTuru);
+            parameters.Add(DAL.FIELD_SORUDURUMID, SoruDurumu);
+            parameters.Add(DAL.FIELD_CEVAPYERLESIMSEKILID, CevapYerlesimSekili);
+            parameters.Add(DAL.FIELD_SORUSINIFID, SoruSinifi);
+            parameters.Add(DAL.FIELD_SORUGRUPID, SoruGrubu);
+            parameters.Add(DAL.FIELD_OGRETMENDERSYETKIID, ogretmenDersYetkiID);
+            parameters.Add(DAL.FIELD_DUGUMID, DugumID);
+            parameters.Add(DAL.FIELD_ISAKTIF, IsAktif);
+            parameters.Add(DAL.FIELD_ZORLUKDERECESI, ZorlukDerecesi);
+            parameters.Add(DAL.FIELD_AYIRTETMEGUCLUGU, AyirtEtmeGuclugu);
+            parameters.Add(DAL.FIELD_SORUTARIHI, SoruTarihi);
+            parameters.Add(DAL.FIELD_SORUKODU, SoruKodu);
+            parameters.Add(DAL.FIELD_ANAHTARKELIMELER, AnahtarKelimeler);
+            parameters.Add(DAL.FIELD_SORUTASNIFNO, SoruTasnifNo);
+            parameters.Add(DAL.FIELD_BAGLISORUID, BagliSoruID);
+            parameters.Add(DAL.FIELD_ISBILSA, IsFenrario);
+            parameters.Add(DAL.FIELD_CEVAPSIKHIZALAMA, CevapSikHizalama);
+            parameters.Add(DAL.FIELD_OGRETMENID, OgretmenID);
 
             return parameters;
         }

@@ -1,11 +1,8 @@
-using System.Data.SqlClient;
 using System.Collections.Generic;
 using BelteRio.OD.Enumeration;
 using BelteRio.GNL.Enumeration;
 using BelteRio.YNL.Enumaration;
 using BelteRio.GNL.Business;
-using BelteRio.YNL.Data.SqlServer.BelteRio;
-using BelteRio.GNL.Data.SqlServer;
 namespace BelteRio.YNL.Business.Entities
 {
    /// <summary>

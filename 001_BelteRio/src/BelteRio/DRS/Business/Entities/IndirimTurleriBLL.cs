@@ -90,11 +90,11 @@ namespace BelteRio.DRS.Business.Entities
 
             // DBNull becomes an empty string here, so the ID and name never come back null after
             // loading.
-            this.IndirimTurID = (dataRow[IndirimTurleriDAL.FIELD_INDIRIMTURID].ToString());
-            this.IndirimTuru = (dataRow[IndirimTurleriDAL.FIELD_INDIRIMTURU].ToString());
+            this.IndirimTurID = (dataRow[DAL.FIELD_INDIRIMTURID].ToString());
+            this.IndirimTuru = (dataRow[DAL.FIELD_INDIRIMTURU].ToString());
             // An unboxing cast that throws on DBNull or on any column type other than decimal, so
             // the rate column must always hold a decimal.
-            this.IndirimOrani = (decimal)(dataRow[IndirimTurleriDAL.FIELD_INDIRIMORANI]);
+            this.IndirimOrani = (decimal)(dataRow[DAL.FIELD_INDIRIMORANI]);
         }
         
         /// <summary>
@@ -109,9 +109,9 @@ namespace BelteRio.DRS.Business.Entities
 
             IDictionary htValues = new Dictionary<string, object>();
             // Sending the ID lets the data layer choose between insert and update on Save.
-            htValues.Add(IndirimTurleriDAL.FIELD_INDIRIMTURID, this.IndirimTurID);
-            htValues.Add(IndirimTurleriDAL.FIELD_INDIRIMTURU, this.IndirimTuru);
-            htValues.Add(IndirimTurleriDAL.FIELD_INDIRIMORANI, this.IndirimOrani);
+            htValues.Add(DAL.FIELD_INDIRIMTURID, this.IndirimTurID);
+            htValues.Add(DAL.FIELD_INDIRIMTURU, this.IndirimTuru);
+            htValues.Add(DAL.FIELD_INDIRIMORANI, this.IndirimOrani);
 
             return htValues;
         }

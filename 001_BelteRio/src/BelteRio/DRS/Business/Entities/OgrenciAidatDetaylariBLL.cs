@@ -130,19 +130,19 @@ namespace BelteRio.DRS.Business.Entities
 
             // ToString turns DBNull into an empty string, so string fields never come back null
             // after loading from a row.
-            this.OgrenciAidatDetayID = (dataRow[OgrenciAidatDetaylariDAL.FIELD_OGRENCIAIDATDETAYID].ToString());
-            this.OgrenciAidatBilgiID = (dataRow[OgrenciAidatDetaylariDAL.FIELD_OGRENCIAIDATBILGIID].ToString());
-            this.BelgeNumarasi = (dataRow[OgrenciAidatDetaylariDAL.FIELD_BELGENUMARASI].ToString());
+            this.OgrenciAidatDetayID = (dataRow[DAL.FIELD_OGRENCIAIDATDETAYID].ToString());
+            this.OgrenciAidatBilgiID = (dataRow[DAL.FIELD_OGRENCIAIDATBILGIID].ToString());
+            this.BelgeNumarasi = (dataRow[DAL.FIELD_BELGENUMARASI].ToString());
             // A DBNull due date makes this cast throw InvalidCastException, so the column must
             // never be null when loading.
-            this.VadeTarihi = (DateTime)(dataRow[OgrenciAidatDetaylariDAL.FIELD_VADETARIHI]);
+            this.VadeTarihi = (DateTime)(dataRow[DAL.FIELD_VADETARIHI]);
             // The unboxing cast needs the column to come back as exactly decimal; a null or a
             // value of another numeric type throws here.
-            this.Tutar = (decimal)(dataRow[OgrenciAidatDetaylariDAL.FIELD_TUTAR]);
-            this.Aciklama = (dataRow[OgrenciAidatDetaylariDAL.FIELD_ACIKLAMA].ToString());
+            this.Tutar = (decimal)(dataRow[DAL.FIELD_TUTAR]);
+            this.Aciklama = (dataRow[DAL.FIELD_ACIKLAMA].ToString());
             // A DBNull bank flag throws on this cast, so rows without a value cannot be loaded
             // into the entity.
-            this.IsBanka = (bool)(dataRow[OgrenciAidatDetaylariDAL.FIELD_ISBANKA]);
+            this.IsBanka = (bool)(dataRow[DAL.FIELD_ISBANKA]);
         }
         
         /// <summary>
@@ -160,15 +160,15 @@ namespace BelteRio.DRS.Business.Entities
             IDictionary htValues = new Dictionary<string, object>();
             // The detail ID is always sent, so the data layer decides from it whether Save inserts
             // or updates.
-            htValues.Add(OgrenciAidatDetaylariDAL.FIELD_OGRENCIAIDATDETAYID, this.OgrenciAidatDetayID);
-            htValues.Add(OgrenciAidatDetaylariDAL.FIELD_OGRENCIAIDATBILGIID, this.OgrenciAidatBilgiID);
-            htValues.Add(OgrenciAidatDetaylariDAL.FIELD_BELGENUMARASI, this.BelgeNumarasi);
+            htValues.Add(DAL.FIELD_OGRENCIAIDATDETAYID, this.OgrenciAidatDetayID);
+            htValues.Add(DAL.FIELD_OGRENCIAIDATBILGIID, this.OgrenciAidatBilgiID);
+            htValues.Add(DAL.FIELD_BELGENUMARASI, this.BelgeNumarasi);
             // A due date never set is DateTime.MinValue, which some SQL date types reject, so set
             // it before saving.
-            htValues.Add(OgrenciAidatDetaylariDAL.FIELD_VADETARIHI, this.VadeTarihi);
-            htValues.Add(OgrenciAidatDetaylariDAL.FIELD_TUTAR, this.Tutar);
-            htValues.Add(OgrenciAidatDetaylariDAL.FIELD_ACIKLAMA, this.Aciklama);
-            htValues.Add(OgrenciAidatDetaylariDAL.FIELD_ISBANKA, this.IsBanka);
+            htValues.Add(DAL.FIELD_VADETARIHI, this.VadeTarihi);
+            htValues.Add(DAL.FIELD_TUTAR, this.Tutar);
+            htValues.Add(DAL.FIELD_ACIKLAMA, this.Aciklama);
+            htValues.Add(DAL.FIELD_ISBANKA, this.IsBanka);
 
             return htValues;
         }
