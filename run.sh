@@ -4,7 +4,11 @@
 #                       stops what it started; exits non-zero when a build or a test fails
 #   ./run.sh db-start   starts MariaDB (creates .run/db and loads db/*.sql on first run)
 #   ./run.sh db-stop    stops MariaDB
-# Settings (environment): DB_PORT (3307), DB_NAME (belterio), DB_USER (belterio), DB_PASSWORD ('').
+#   ./run.sh start      builds the site, starts MariaDB, fastcgi-mono-server4 and nginx on 127.0.0.1,
+#                       and prints the address to open
+#   ./run.sh stop       stops what start started (by the pids it recorded)
+# Settings (environment): PORT (8080, the site's), FASTCGI_PORT (9009), DB_PORT (3307; the site's
+# Web.config names 3307), DB_NAME (belterio), DB_USER (belterio), DB_PASSWORD ('').
 # The tests' connection string (tests/BelteRio.Tests/App.config) names the same database and user.
 set -euo pipefail
 cd "$(dirname "$0")"
@@ -83,6 +87,72 @@ db_stop() {
   rm -f "$DB_PID"
 }
 
+SITE=$ROOT/008_BelteRio/src
+PORT=${PORT:-8080}
+FASTCGI_PORT=${FASTCGI_PORT:-9009}
+WEB_PID=$RUN/fastcgi.pid
+NGINX_CONF=$RUN/nginx.conf
+NGINX_PID=$RUN/nginx.pid
+
+site_start() {
+  dotnet build 008_BelteRio/BelteRio.WellaRix.csproj
+  db_start
+  mkdir -p "$RUN/nginx"
+  if ! { [ -f "$WEB_PID" ] && kill -0 "$(cat "$WEB_PID")" 2>/dev/null; }; then
+    MONO_IOMAP=all fastcgi-mono-server4 --applications=/:"$SITE" --socket=tcp:127.0.0.1:"$FASTCGI_PORT" \
+      < /dev/null > "$RUN/fastcgi.log" 2>&1 &
+    echo $! > "$WEB_PID"
+  fi
+  cat > "$NGINX_CONF" <<CONF
+worker_processes 1;
+pid $NGINX_PID;
+error_log $RUN/nginx/error.log;
+events { worker_connections 64; }
+http {
+  include /etc/nginx/mime.types;
+  access_log $RUN/nginx/access.log;
+  client_body_temp_path $RUN/nginx/body;
+  fastcgi_temp_path $RUN/nginx/fastcgi;
+  proxy_temp_path $RUN/nginx/proxy;
+  uwsgi_temp_path $RUN/nginx/uwsgi;
+  scgi_temp_path $RUN/nginx/scgi;
+  client_max_body_size 50m;
+  server {
+    listen 127.0.0.1:$PORT;
+    root $SITE;
+    index login.aspx;
+    location / {
+      fastcgi_pass 127.0.0.1:$FASTCGI_PORT;
+      include /etc/nginx/fastcgi_params;
+      fastcgi_param PATH_INFO "";
+      fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+    }
+  }
+}
+CONF
+  if ! { [ -f "$NGINX_PID" ] && kill -0 "$(cat "$NGINX_PID")" 2>/dev/null; }; then
+    nginx -c "$NGINX_CONF" -p "$RUN/nginx"
+  fi
+  for _ in $(seq 120); do
+    curl -s -o /dev/null "http://127.0.0.1:$PORT/login.aspx" && break
+    sleep 0.5
+  done
+  echo "Site started: open http://127.0.0.1:$PORT/login.aspx"
+}
+
+site_stop() {
+  if [ -f "$NGINX_PID" ] && kill -0 "$(cat "$NGINX_PID")" 2>/dev/null; then
+    kill "$(cat "$NGINX_PID")"
+  fi
+  rm -f "$NGINX_PID"
+  if [ -f "$WEB_PID" ] && kill -0 "$(cat "$WEB_PID")" 2>/dev/null; then
+    kill "$(cat "$WEB_PID")"
+  fi
+  rm -f "$WEB_PID"
+  db_stop
+  echo "Site stopped"
+}
+
 run_tests() {
   dotnet build "$BUILD"
   local started=
@@ -105,5 +175,7 @@ case "${1:-}" in
   test) run_tests ;;
   db-start) db_start ;;
   db-stop) db_stop ;;
-  *) echo "usage: $0 test | db-start | db-stop" >&2; exit 2 ;;
+  start) site_start ;;
+  stop) site_stop ;;
+  *) echo "usage: $0 test | start | stop | db-start | db-stop" >&2; exit 2 ;;
 esac

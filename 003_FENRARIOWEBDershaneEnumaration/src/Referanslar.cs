@@ -20,6 +20,12 @@ namespace FENRARIO.WEBDershane.Enumaration
         Brosur = 3,
 
         [Description("Referanslar_Okul")]
-        Okul = 4
+        Okul = 4,
+
+        /// <summary>
+        /// Other spellings the callers use; each is a second name of the member it is set to.
+        /// </summary>
+        [Description("Referanslar_Diger")]
+        Reklam = Diger
     }
 }

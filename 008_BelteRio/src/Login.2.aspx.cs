@@ -32,8 +32,6 @@ using BelteRio.Enumeration;
 using BelteRio.GNL.Data;
 using BelteRio.IZL.Enumeration;
 
-using FENRARIO.WEBDershane.Business.DersYiliIslemleri;
-using FENRARIO.WEBDershane.Business.PDFIslemleri;
 using BelteRio.SNV.Data;
 using BelteRio.KA.Business;
 using BelteRio.SNV.Business;
@@ -41,9 +39,7 @@ using BelteRio.SB.Enumeration;
 using BelteRio.OD.Business;
 using BelteRio.OD.Enumeration;
 using FENRARIO.WEBDershane.Business;
-using BelteRio.YNL.Enumeration;
 using FENRARIO.WEBDershane.Data;
-using FENRARIO.WEBDershane.Business.Entities;
 using BelteRio.Web.ToolboxControls.Component;
 public class DesktopModules_login : PortalModuleControl
 {

@@ -19,13 +19,11 @@ using BelteRio.KA.Data;
 
 using BelteRio.SNV.Business.Entities;
 
-using TavlaDataUtilities = BelteRio.SNV.Business.TavlaDataUtilities;
 
 using Telerik.WebControls;
 using BelteRio.Web.ToolboxControls.Component;
 using BelteRio.WellaRix.DesktopModules.Sabitler;
 using BelteRio.WellaRix.DesktopModules.Ogretmen;
-using Telerik.Web.Design;
 
 using BelteRio.SNV.Enumeration;
 

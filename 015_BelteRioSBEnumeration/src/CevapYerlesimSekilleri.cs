@@ -23,6 +23,60 @@ namespace BelteRio.SB.Enumeration
         [Description("CevapYerlesimSekilleri_Sutunlu5")]
         Sutunlu5 = 7,
         [Description("CevapYerlesimSekilleri_Klasik")]
-        Klasik = 8
+        Klasik = 8,
+
+        /// <summary>
+        /// Other spellings the callers use; each is a second name of the member it is set to.
+        /// </summary>
+        [Description("CevapYerlesimSekilleri_AyriSatirlarda")]
+        AltAlta = AyriSatirlarda,
+        [Description("CevapYerlesimSekilleri_IkiliGruplama")]
+        Ikili = IkiliGruplama,
+        [Description("CevapYerlesimSekilleri_IkiliGruplama")]
+        Ikiler = IkiliGruplama,
+        [Description("CevapYerlesimSekilleri_TekSatirda")]
+        YanYana = TekSatirda,
+        [Description("CevapYerlesimSekilleri_TekSatirda")]
+        YanyanaveYatay = TekSatirda,
+        [Description("CevapYerlesimSekilleri_Sutunlu2")]
+        TekSutunlu2 = Sutunlu2,
+        [Description("CevapYerlesimSekilleri_Sutunlu2")]
+        SutunluIkiSik = Sutunlu2,
+        [Description("CevapYerlesimSekilleri_Sutunlu2")]
+        Alt4Alt = Sutunlu2,
+        [Description("CevapYerlesimSekilleri_Sutunlu2")]
+        Sutunlu = Sutunlu2,
+        [Description("CevapYerlesimSekilleri_Sutunlu2")]
+        FaceAltAlta = Sutunlu2,
+        [Description("CevapYerlesimSekilleri_Sutunlu3")]
+        TekSutunlu3 = Sutunlu3,
+        [Description("CevapYerlesimSekilleri_Sutunlu3")]
+        SutunluUcSik = Sutunlu3,
+        [Description("CevapYerlesimSekilleri_Sutunlu3")]
+        Alt5Alt = Sutunlu3,
+        [Description("CevapYerlesimSekilleri_Sutunlu3")]
+        SutunluIkili = Sutunlu3,
+        [Description("CevapYerlesimSekilleri_Sutunlu3")]
+        FaceIkili = Sutunlu3,
+        [Description("CevapYerlesimSekilleri_Sutunlu4")]
+        TekSutunlu4 = Sutunlu4,
+        [Description("CevapYerlesimSekilleri_Sutunlu4")]
+        SutunluDortSik = Sutunlu4,
+        [Description("CevapYerlesimSekilleri_Sutunlu4")]
+        Iki4Uust = Sutunlu4,
+        [Description("CevapYerlesimSekilleri_Sutunlu4")]
+        SutunluUc = Sutunlu4,
+        [Description("CevapYerlesimSekilleri_Sutunlu4")]
+        FaceUcLu = Sutunlu4,
+        [Description("CevapYerlesimSekilleri_Sutunlu5")]
+        TekSutunlu5 = Sutunlu5,
+        [Description("CevapYerlesimSekilleri_Sutunlu5")]
+        SutunluBesSik = Sutunlu5,
+        [Description("CevapYerlesimSekilleri_Sutunlu5")]
+        Iki5Uust = Sutunlu5,
+        [Description("CevapYerlesimSekilleri_Sutunlu5")]
+        SutunluYatay = Sutunlu5,
+        [Description("CevapYerlesimSekilleri_Sutunlu5")]
+        FaceYanYana = Sutunlu5
     }
 }

@@ -41,6 +41,22 @@ namespace BelteRio.SB.Enumeration
         /// KlasikSoru is 0, so an unset answer reads as the open-ended marker.
         /// </summary>
         [Category("KS"), Description("SoruDogruCevaplari_KlasikSoru")]
-        KlasikSoru = 0
+        KlasikSoru = 0,
+
+        /// <summary>
+        /// Other spellings the callers use; each is a second name of the member it is set to.
+        /// </summary>
+        [Category("IO"), Description("SoruDogruCevaplari_ASikki")]
+        SoruCevabiA = IO_ASikki,
+        [Category("LISE"), Description("SoruDogruCevaplari_ASikki")]
+        CokluSecmeli = LISE_ASikki,
+        [Category("DY"), Description("SoruDogruCevaplari_Dogru")]
+        DogruYanlis = Dogru,
+        [Category("DY"), Description("SoruDogruCevaplari_Yanlis")]
+        CevapYok = Yanlis,
+        [Category("KS"), Description("SoruDogruCevaplari_KlasikSoru")]
+        Bilgi = KlasikSoru,
+        [Category("KS"), Description("SoruDogruCevaplari_KlasikSoru")]
+        KisaCevap = KlasikSoru
     }
 }

@@ -18,6 +18,26 @@ namespace BelteRio.SB.Enumeration
         [Description("SoruDurumlari_AdaySoru")]
         AdaySoru=5,
         [Description("SoruDurumlari_HazirSoru")]
-        HazirSoru = 6
+        HazirSoru = 6,
+
+        /// <summary>
+        /// Other spellings the callers use; each is a second name of the member it is set to.
+        /// </summary>
+        [Description("SoruDurumlari_HamSoru")]
+        Taslak = HamSoru,
+        [Description("SoruDurumlari_OnayBekliyor")]
+        AnaKurumOnayında = OnayBekliyor,
+        [Description("SoruDurumlari_OnayBekliyor")]
+        ParametreOnayi = OnayBekliyor,
+        [Description("SoruDurumlari_AdaySoru")]
+        Onaylandi = AdaySoru,
+        [Description("SoruDurumlari_AdaySoru")]
+        Onaylanmis = AdaySoru,
+        [Description("SoruDurumlari_Onaylanmadi")]
+        IadeEdildi = Onaylanmadi,
+        [Description("SoruDurumlari_PilotSoru")]
+        OnaylanmisSinavdaKullanilmis = PilotSoru,
+        [Description("SoruDurumlari_HazirSoru")]
+        Yayinlanmis = HazirSoru
     }
 }

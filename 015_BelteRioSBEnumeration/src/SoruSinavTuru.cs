@@ -14,7 +14,15 @@ namespace BelteRio.SB.Enumeration
         [Description("SoruSinavTuru_YGSSorusu")]
         YGSSorusu = 3,
         [Description("SoruSinavTuru_LYSSorusu")]
-        LYSSorusu = 4
+        LYSSorusu = 4,
+        [Description("SoruSinavTuru_Diğer")]
+        Okul_Ici = Diger,
+        [Description("SoruSinavTuru_SBSSorusu")]
+        SBS = SBSSorusu,
+        [Description("SoruSinavTuru_YGSSorusu")]
+        YGS = YGSSorusu,
+        [Description("SoruSinavTuru_LYSSorusu")]
+        LYS = LYSSorusu
     }
     
 }

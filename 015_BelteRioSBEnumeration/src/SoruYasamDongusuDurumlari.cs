@@ -27,6 +27,18 @@ namespace BelteRio.SB.Enumeration
         [Description("SoruYasamDongusuDurumlari_SoruIptal")]
         SoruIptal = 11,
         [Description("SoruYasamDongusuDurumlari_SoruKullanildi")]
-        SoruKullanildi = 20
+        SoruKullanildi = 20,
+        [Description("SoruYasamDongusuDurumlari_YeniSoruKayit")]
+        HazirlamaAsamasinda = YeniSoruKayit,
+        [Description("SoruYasamDongusuDurumlari_YeniSoruKayit")]
+        SoruOlusturuldu = YeniSoruKayit,
+        [Description("SoruYasamDongusuDurumlari_SoruUzerindeDegisiklik")]
+        SoruDuzenlendi = SoruUzerindeDegisiklik,
+        [Description("SoruYasamDongusuDurumlari_SoruIptal")]
+        Iptal = SoruIptal,
+        [Description("SoruYasamDongusuDurumlari_KazanimUzerindeDegisiklik")]
+        SoruKazanimlarSecimTamamlandi = KazanimUzerindeDegisiklik,
+        [Description("SoruYasamDongusuDurumlari_KaynakcaUzerindeDegisiklik")]
+        SoruKaynakcalarSecildi = KaynakcaUzerindeDegisiklik
     }
 }

@@ -17,6 +17,14 @@ namespace BelteRio.SB.Enumeration
         [Description("ZorlukDereceleri_Zor")]
         Zor = 40,
         [Description("ZorlukDereceleri_CokZor")]
-        CokZor = 20
+        CokZor = 20,
+
+        /// <summary>
+        /// Other spellings the callers use; each is a second name of the member it is set to.
+        /// </summary>
+        [Description("ZorlukDereceleri_CokKolay")]
+        Cok_Kolay = CokKolay,
+        [Description("ZorlukDereceleri_CokZor")]
+        Cok_Zor = CokZor
     }
 }
