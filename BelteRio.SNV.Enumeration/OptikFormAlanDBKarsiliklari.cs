@@ -4,7 +4,8 @@ namespace BelteRio.SNV.Enumeration
 {
     /// <summary>
     /// Database meaning of an optical form field, as stored in OptikFormAlanDBKarsilikID and
-    /// named in AlanAdi. Category is the column name the read data has for the field.
+    /// named in AlanAdi; the names are also column names, so each name has its own number.
+    /// Category is the column the read data has for the field, shared by the names of one field.
     /// </summary>
     public enum OptikFormAlanDBKarsiliklari
     {
@@ -34,38 +35,16 @@ namespace BelteRio.SNV.Enumeration
         Kburtx4OgrenOptikOgrencinotckm1 = 12,
         [Category("KburomsSnvOptikOmxsinavogrencitc"), Description("OptikFormAlanDBKarsiliklari_KburomsSnvOptikOmxsinavogrencitc")]
         KburomsSnvOptikOmxsinavogrencitc = 13,
-        [Category("CINSIYET"), Description("OptikFormAlanDBKarsiliklari_CINSIYET")]
-        CINSIYET = 14,
-        [Category("CINSIYET"), Description("OptikFormAlanDBKarsiliklari_CINSIYET")]
-        CinsiyetKodu = CINSIYET,
-        [Category("CINSIYET"), Description("OptikFormAlanDBKarsiliklari_CINSIYET")]
-        Cinsiyet = CINSIYET,
-        [Category("CINSIYET"), Description("OptikFormAlanDBKarsiliklari_CINSIYET")]
-        Cinsiyeti = CINSIYET,
-        [Category("CINSIYET"), Description("OptikFormAlanDBKarsiliklari_CINSIYET")]
-        Ogrenci_OgrenciCinsiyet = CINSIYET,
+        [Category("CINSIYET"), Description("OptikFormAlanDBKarsiliklari_CinsiyetKodu")]
+        CinsiyetKodu = 14,
         [Category("TurNo"), Description("OptikFormAlanDBKarsiliklari_TurNo")]
         TurNo = 15,
-        [Category("KITAPCIKTURU"), Description("OptikFormAlanDBKarsiliklari_KITAPCIKTURU")]
-        KITAPCIKTURU = 16,
-        [Category("KITAPCIKTURU"), Description("OptikFormAlanDBKarsiliklari_KITAPCIKTURU")]
-        KitapcikTurKod = KITAPCIKTURU,
-        [Category("KITAPCIKTURU"), Description("OptikFormAlanDBKarsiliklari_KITAPCIKTURU")]
-        KitapcikTipi = KITAPCIKTURU,
-        [Category("KITAPCIKTURU"), Description("OptikFormAlanDBKarsiliklari_KITAPCIKTURU")]
-        KitapcikTuru = KITAPCIKTURU,
-        [Category("KITAPCIKTURU"), Description("OptikFormAlanDBKarsiliklari_KITAPCIKTURU")]
-        BOLUM_KITAPCIK_TURU = KITAPCIKTURU,
-        [Category("KITAPCIKTURU"), Description("OptikFormAlanDBKarsiliklari_KITAPCIKTURU")]
-        KitapcikTur = KITAPCIKTURU,
+        [Category("KITAPCIKTURU"), Description("OptikFormAlanDBKarsiliklari_KitapcikTurKod")]
+        KitapcikTurKod = 16,
         [Category("Kburtx5OgrenOptikogrenciokulno"), Description("OptikFormAlanDBKarsiliklari_Kburtx5OgrenOptikogrenciokulno")]
         Kburtx5OgrenOptikogrenciokulno = 17,
-        [Category("OKULKODU"), Description("OptikFormAlanDBKarsiliklari_OKULKODU")]
-        OKULKODU = 18,
-        [Category("OKULKODU"), Description("OptikFormAlanDBKarsiliklari_OKULKODU")]
-        OkulKodu = OKULKODU,
-        [Category("OKULKODU"), Description("OptikFormAlanDBKarsiliklari_OKULKODU")]
-        OKUL_KODU = OKULKODU,
+        [Category("OKULKODU"), Description("OptikFormAlanDBKarsiliklari_OkulKodu")]
+        OkulKodu = 18,
         [Category("Kburtx0OgrenOptikogrenciokulad"), Description("OptikFormAlanDBKarsiliklari_Kburtx0OgrenOptikogrenciokulad")]
         Kburtx0OgrenOptikogrenciokulad = 19,
         [Category("YeniOkuluAlani"), Description("OptikFormAlanDBKarsiliklari_YeniOkuluAlani")]
@@ -74,107 +53,123 @@ namespace BelteRio.SNV.Enumeration
         OkulKoduAlani = 21,
         [Category("Alrinia_Kod_Ogrenci_No_Tc"), Description("OptikFormAlanDBKarsiliklari_Alrinia_Kod_Ogrenci_No_Tc")]
         Alrinia_Kod_Ogrenci_No_Tc = 22,
+        [Category("KITAPCIKTURU"), Description("OptikFormAlanDBKarsiliklari_KitapcikTipi")]
+        KitapcikTipi = 23,
         [Category("OgrenciALRINIAKodu"), Description("OptikFormAlanDBKarsiliklari_OgrenciALRINIAKodu")]
-        OgrenciALRINIAKodu = 23,
+        OgrenciALRINIAKodu = 24,
+        [Category("CINSIYET"), Description("OptikFormAlanDBKarsiliklari_Cinsiyet")]
+        Cinsiyet = 25,
+        [Category("TCKIMLIKNO"), Description("OptikFormAlanDBKarsiliklari_TCKimlikNo")]
+        TCKimlikNo = 26,
         [Category("TCKIMLIKNO"), Description("OptikFormAlanDBKarsiliklari_TCKIMLIKNO")]
-        TCKIMLIKNO = 24,
-        [Category("TCKIMLIKNO"), Description("OptikFormAlanDBKarsiliklari_TCKIMLIKNO")]
-        TCKimlikNo = TCKIMLIKNO,
-        [Category("TCKIMLIKNO"), Description("OptikFormAlanDBKarsiliklari_TCKIMLIKNO")]
-        TC_KIMLIK_NO = TCKIMLIKNO,
-        [Category("TCKIMLIKNO"), Description("OptikFormAlanDBKarsiliklari_TCKIMLIKNO")]
-        Ogrenci_TCNo = TCKIMLIKNO,
-        [Category("OGRENCINO"), Description("OptikFormAlanDBKarsiliklari_OGRENCINO")]
-        OGRENCINO = 25,
-        [Category("OGRENCINO"), Description("OptikFormAlanDBKarsiliklari_OGRENCINO")]
-        OGRENCINUMARASI = OGRENCINO,
-        [Category("OGRENCINO"), Description("OptikFormAlanDBKarsiliklari_OGRENCINO")]
-        OgrenciNo = OGRENCINO,
-        [Category("OGRENCINO"), Description("OptikFormAlanDBKarsiliklari_OGRENCINO")]
-        OGRENCI_NO = OGRENCINO,
-        [Category("OGRENCINO"), Description("OptikFormAlanDBKarsiliklari_OGRENCINO")]
-        Ogrenci_OgrenciNo = OGRENCINO,
-        [Category("OGRENCINO"), Description("OptikFormAlanDBKarsiliklari_OGRENCINO")]
-        OgrenciNumarasi = OGRENCINO,
-        [Category("ADISOYADI"), Description("OptikFormAlanDBKarsiliklari_ADISOYADI")]
-        ADISOYADI = 26,
-        [Category("ADISOYADI"), Description("OptikFormAlanDBKarsiliklari_ADISOYADI")]
-        ADSOYAD = ADISOYADI,
-        [Category("ADISOYADI"), Description("OptikFormAlanDBKarsiliklari_ADISOYADI")]
-        OgrenciAdiSoyadi = ADISOYADI,
-        [Category("ADISOYADI"), Description("OptikFormAlanDBKarsiliklari_ADISOYADI")]
-        AdiSoyadi = ADISOYADI,
+        TCKIMLIKNO = 27,
+        [Category("OGRENCINO"), Description("OptikFormAlanDBKarsiliklari_OGRENCINUMARASI")]
+        OGRENCINUMARASI = 28,
+        [Category("ADISOYADI"), Description("OptikFormAlanDBKarsiliklari_ADSOYAD")]
+        ADSOYAD = 29,
+        [Category("OKULKODU"), Description("OptikFormAlanDBKarsiliklari_OKULKODU")]
+        OKULKODU = 30,
         [Category("TELEFON"), Description("OptikFormAlanDBKarsiliklari_TELEFON")]
-        TELEFON = 27,
-        [Category("TELEFON"), Description("OptikFormAlanDBKarsiliklari_TELEFON")]
-        CEPTELEFONU = TELEFON,
+        TELEFON = 31,
+        [Category("CINSIYET"), Description("OptikFormAlanDBKarsiliklari_CINSIYET")]
+        CINSIYET = 32,
         [Category("SINIF"), Description("OptikFormAlanDBKarsiliklari_SINIF")]
-        SINIF = 28,
-        [Category("SINIF"), Description("OptikFormAlanDBKarsiliklari_SINIF")]
-        SinifKodu = SINIF,
-        [Category("SINIF"), Description("OptikFormAlanDBKarsiliklari_SINIF")]
-        BOLUM_SINIF = SINIF,
-        [Category("SINIF"), Description("OptikFormAlanDBKarsiliklari_SINIF")]
-        Sinif = SINIF,
+        SINIF = 33,
         [Category("SUBE"), Description("OptikFormAlanDBKarsiliklari_SUBE")]
-        SUBE = 29,
-        [Category("SUBE"), Description("OptikFormAlanDBKarsiliklari_SUBE")]
-        BOLUM_SUBE = SUBE,
+        SUBE = 34,
+        [Category("KITAPCIKTURU"), Description("OptikFormAlanDBKarsiliklari_KITAPCIKTURU")]
+        KITAPCIKTURU = 35,
         [Category("SORUSAYISI"), Description("OptikFormAlanDBKarsiliklari_SORUSAYISI")]
-        SORUSAYISI = 30,
+        SORUSAYISI = 36,
         [Category("EGITIMYILI"), Description("OptikFormAlanDBKarsiliklari_EGITIMYILI")]
-        EGITIMYILI = 31,
+        EGITIMYILI = 37,
         [Category("OGRENCIADI"), Description("OptikFormAlanDBKarsiliklari_OGRENCIADI")]
-        OGRENCIADI = 32,
-        [Category("OGRENCIADI"), Description("OptikFormAlanDBKarsiliklari_OGRENCIADI")]
-        Adi = OGRENCIADI,
-        [Category("OGRENCIADI"), Description("OptikFormAlanDBKarsiliklari_OGRENCIADI")]
-        OGRENCI_ADI = OGRENCIADI,
-        [Category("OGRENCIADI"), Description("OptikFormAlanDBKarsiliklari_OGRENCIADI")]
-        Ogrenci_OgrenciAdi = OGRENCIADI,
+        OGRENCIADI = 38,
         [Category("SINAVSINIFI"), Description("OptikFormAlanDBKarsiliklari_SINAVSINIFI")]
-        SINAVSINIFI = 33,
+        SINAVSINIFI = 39,
         [Category("OGRENCISINIFI"), Description("OptikFormAlanDBKarsiliklari_OGRENCISINIFI")]
-        OGRENCISINIFI = 34,
+        OGRENCISINIFI = 40,
         [Category("AKTIF"), Description("OptikFormAlanDBKarsiliklari_AKTIF")]
-        AKTIF = 35,
+        AKTIF = 41,
         [Category("SINIFID"), Description("OptikFormAlanDBKarsiliklari_SINIFID")]
-        SINIFID = 36,
+        SINIFID = 42,
         [Category("OGRETIMSEKLI"), Description("OptikFormAlanDBKarsiliklari_OGRETIMSEKLI")]
-        OGRETIMSEKLI = 37,
+        OGRETIMSEKLI = 43,
         [Category("OGRENIMDURUMKODU"), Description("OptikFormAlanDBKarsiliklari_OGRENIMDURUMKODU")]
-        OGRENIMDURUMKODU = 38,
+        OGRENIMDURUMKODU = 44,
         [Category("PUAN"), Description("OptikFormAlanDBKarsiliklari_PUAN")]
-        PUAN = 39,
+        PUAN = 45,
         [Category("SURE"), Description("OptikFormAlanDBKarsiliklari_SURE")]
-        SURE = 40,
+        SURE = 46,
+        [Category("OGRENCIADI"), Description("OptikFormAlanDBKarsiliklari_Adi")]
+        Adi = 47,
         [Category("OdaKatilimciNo"), Description("OptikFormAlanDBKarsiliklari_OdaKatilimciNo")]
-        OdaKatilimciNo = 41,
+        OdaKatilimciNo = 48,
+        [Category("KITAPCIKTURU"), Description("OptikFormAlanDBKarsiliklari_KitapcikTuru")]
+        KitapcikTuru = 49,
+        [Category("CINSIYET"), Description("OptikFormAlanDBKarsiliklari_Cinsiyeti")]
+        Cinsiyeti = 50,
+        [Category("SINIF"), Description("OptikFormAlanDBKarsiliklari_SinifKodu")]
+        SinifKodu = 51,
+        [Category("OGRENCINO"), Description("OptikFormAlanDBKarsiliklari_OgrenciNo")]
+        OgrenciNo = 52,
+        [Category("SUBE"), Description("OptikFormAlanDBKarsiliklari_BOLUM_SUBE")]
+        BOLUM_SUBE = 53,
+        [Category("SINIF"), Description("OptikFormAlanDBKarsiliklari_BOLUM_SINIF")]
+        BOLUM_SINIF = 54,
         [Category("KITAPCIK_SIRA_NO"), Description("OptikFormAlanDBKarsiliklari_KITAPCIK_SIRA_NO")]
-        KITAPCIK_SIRA_NO = 42,
+        KITAPCIK_SIRA_NO = 55,
+        [Category("TCKIMLIKNO"), Description("OptikFormAlanDBKarsiliklari_TC_KIMLIK_NO")]
+        TC_KIMLIK_NO = 56,
         [Category("BOLUM_USER"), Description("OptikFormAlanDBKarsiliklari_BOLUM_USER")]
-        BOLUM_USER = 43,
+        BOLUM_USER = 57,
+        [Category("KITAPCIKTURU"), Description("OptikFormAlanDBKarsiliklari_BOLUM_KITAPCIK_TURU")]
+        BOLUM_KITAPCIK_TURU = 58,
+        [Category("OGRENCIADI"), Description("OptikFormAlanDBKarsiliklari_OGRENCI_ADI")]
+        OGRENCI_ADI = 59,
+        [Category("OKULKODU"), Description("OptikFormAlanDBKarsiliklari_OKUL_KODU")]
+        OKUL_KODU = 60,
         [Category("OGRENCI_SOYADI"), Description("OptikFormAlanDBKarsiliklari_OGRENCI_SOYADI")]
-        OGRENCI_SOYADI = 44,
-        [Category("OGRENCI_SOYADI"), Description("OptikFormAlanDBKarsiliklari_OGRENCI_SOYADI")]
-        Ogrenci_OgrenciSoyadi = OGRENCI_SOYADI,
+        OGRENCI_SOYADI = 61,
+        [Category("OGRENCINO"), Description("OptikFormAlanDBKarsiliklari_OGRENCI_NO")]
+        OGRENCI_NO = 62,
+        [Category("OGRENCINO"), Description("OptikFormAlanDBKarsiliklari_Ogrenci_OgrenciNo")]
+        Ogrenci_OgrenciNo = 63,
+        [Category("OGRENCIADI"), Description("OptikFormAlanDBKarsiliklari_Ogrenci_OgrenciAdi")]
+        Ogrenci_OgrenciAdi = 64,
+        [Category("OGRENCI_SOYADI"), Description("OptikFormAlanDBKarsiliklari_Ogrenci_OgrenciSoyadi")]
+        Ogrenci_OgrenciSoyadi = 65,
+        [Category("TCKIMLIKNO"), Description("OptikFormAlanDBKarsiliklari_Ogrenci_TCNo")]
+        Ogrenci_TCNo = 66,
         [Category("Ogrenci_BabaAdi"), Description("OptikFormAlanDBKarsiliklari_Ogrenci_BabaAdi")]
-        Ogrenci_BabaAdi = 45,
+        Ogrenci_BabaAdi = 67,
         [Category("Ogrenci_AnaAdi"), Description("OptikFormAlanDBKarsiliklari_Ogrenci_AnaAdi")]
-        Ogrenci_AnaAdi = 46,
+        Ogrenci_AnaAdi = 68,
+        [Category("CINSIYET"), Description("OptikFormAlanDBKarsiliklari_Ogrenci_OgrenciCinsiyet")]
+        Ogrenci_OgrenciCinsiyet = 69,
         [Category("Ogrenci_YigindakiSiraNo"), Description("OptikFormAlanDBKarsiliklari_Ogrenci_YigindakiSiraNo")]
-        Ogrenci_YigindakiSiraNo = 47,
+        Ogrenci_YigindakiSiraNo = 70,
         [Category("Ogrenci_YigindakiSiraNoUzunCevap"), Description("OptikFormAlanDBKarsiliklari_Ogrenci_YigindakiSiraNoUzunCevap")]
-        Ogrenci_YigindakiSiraNoUzunCevap = 48,
+        Ogrenci_YigindakiSiraNoUzunCevap = 71,
         [Category("Ogrenci_DogumTarihi"), Description("OptikFormAlanDBKarsiliklari_Ogrenci_DogumTarihi")]
-        Ogrenci_DogumTarihi = 49,
+        Ogrenci_DogumTarihi = 72,
         [Category("Ogrenci_SinavYYYYAD"), Description("OptikFormAlanDBKarsiliklari_Ogrenci_SinavYYYYAD")]
-        Ogrenci_SinavYYYYAD = 50,
+        Ogrenci_SinavYYYYAD = 73,
+        [Category("ADISOYADI"), Description("OptikFormAlanDBKarsiliklari_OgrenciAdiSoyadi")]
+        OgrenciAdiSoyadi = 74,
         [Category("KitapcikId"), Description("OptikFormAlanDBKarsiliklari_KitapcikId")]
-        KitapcikId = 51,
+        KitapcikId = 75,
         [Category("KitapcikAdi"), Description("OptikFormAlanDBKarsiliklari_KitapcikAdi")]
-        KitapcikAdi = 52,
+        KitapcikAdi = 76,
+        [Category("SINIF"), Description("OptikFormAlanDBKarsiliklari_Sinif")]
+        Sinif = 77,
+        [Category("KITAPCIKTURU"), Description("OptikFormAlanDBKarsiliklari_KitapcikTur")]
+        KitapcikTur = 78,
+        [Category("OGRENCINO"), Description("OptikFormAlanDBKarsiliklari_OgrenciNumarasi")]
+        OgrenciNumarasi = 79,
         [Category("SinifKoduRumuzu"), Description("OptikFormAlanDBKarsiliklari_SinifKoduRumuzu")]
-        SinifKoduRumuzu = 53
+        SinifKoduRumuzu = 80,
+        [Category("ADISOYADI"), Description("OptikFormAlanDBKarsiliklari_AdiSoyadi")]
+        AdiSoyadi = 81
     }
 }

@@ -32,6 +32,24 @@ namespace BelteRio.GNL.Business
         }
 
         /// <summary>
+        /// Hands a module loaded by another one the values it works on; a module that takes any
+        /// overrides it.
+        /// </summary>
+        public virtual void SetParameters(string parameter1, string parameter2)
+        {
+        }
+
+        /// <summary>
+        /// Set in a module's OnInit: the hosting baseLoader page keeps its view state in the
+        /// session instead of the page.
+        /// </summary>
+        public bool EnableServerSideViewState
+        {
+            get { return Context.Items[baseLoader.SERVER_SIDE_VIEWSTATE] != null; }
+            set { Context.Items[baseLoader.SERVER_SIDE_VIEWSTATE] = value ? (object)true : null; }
+        }
+
+        /// <summary>
         /// The user's exams, the ones Main.Master lists in its exam menu (the DataSet it keeps in
         /// Session[SESSION_KEY_SINAV_BILGISI]), as an IDLIST of their SinavIDs.
         /// </summary>

@@ -19,7 +19,9 @@ public class Redirect
         Menu_UyeOl,
         Menu_Duyurular,
         Menu_SinavYonetimi_SinavDuyuruDetayGoster,
-        Menu_SinavYonetimi_Sinavlarim
+        Menu_SinavYonetimi_Sinavlarim,
+        Default,
+        DuyuruDetay
     }
 
     public enum Sinavlar
@@ -188,7 +190,8 @@ public class Redirect
         Menu_KullaniciBilgileri,
         Menu_KullaniciBilgisiEdit,
         Menu_DersHavuzuEdit,
-        Menu_KurumTanimlama
+        Menu_KurumTanimlama,
+        URL_OGRENCISIFREDEGISTIR
     }
 
     public enum BilgiYukleme

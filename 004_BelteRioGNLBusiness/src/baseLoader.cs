@@ -24,6 +24,27 @@ namespace BelteRio.GNL.Business
         /// </summary>
         protected bool enableGZIPCompression = System.Configuration.ConfigurationManager.AppSettings["enableGZIPCompression"] == "true";
 
+        /// <summary>
+        /// Context.Items key of PortalModuleControl.EnableServerSideViewState.
+        /// </summary>
+        internal const string SERVER_SIDE_VIEWSTATE = "EnableServerSideViewState";
+
+        private PageStatePersister pageStatePersister;
+
+        /// <summary>
+        /// The session when a module asked for server-side view state before the state was first
+        /// loaded or saved, else the page's hidden field; the choice holds for the request.
+        /// </summary>
+        protected override PageStatePersister PageStatePersister
+        {
+            get
+            {
+                if (pageStatePersister == null)
+                    pageStatePersister = Context.Items[SERVER_SIDE_VIEWSTATE] != null ? new SessionPageStatePersister(this) : base.PageStatePersister;
+                return pageStatePersister;
+            }
+        }
+
         protected override void OnInit(EventArgs e)
         {
             PortalSettings portalSettings = (PortalSettings)HttpContext.Current.Items["PortalSettings"];

@@ -9,7 +9,6 @@ using BelteRio.GNL.Enumeration;
 using BelteRio.SNV.Business.Entities;
 using Telerik.WebControls;
 using BelteRio.Web.ToolboxControls.Component;
-using Masters = BelteRio.GNL.Business.Entities.Masters;
 using System.Data.Common;
 using Ionic.Zip;
 using System.Text;

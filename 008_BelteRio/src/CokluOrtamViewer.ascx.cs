@@ -22,7 +22,6 @@ using BelteRio.Web.ToolboxControls.Component;
 using BelteRio.SNV.Business;
 using CuteEditor;
 using System.Web.Services.Protocols;
-using BelteRio.SNV.Business.Entities.ValueObject;
 #endregion
 
 public partial class DesktopModules_SB_CokluOrtamViewer : PortalModuleControl

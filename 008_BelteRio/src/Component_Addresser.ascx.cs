@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using BelteRio.GNL.Business;
 using System.Data.SqlClient;
-using BelteRio.OD.Business.DataAccess;
 using BelteRio.GNL.Business.Entities;
 using System.Data.Common;
 #endregion

@@ -7,7 +7,6 @@ using BelteRio.GNL.Business;
 using BelteRio.GNL.Business.Entities;
 using BelteRio.GNL.Enumeration;
 using System.Web;
-using BelteRio.Web.ToolboxControls.Entities;
 
 public class Component_Kisi_OgrenciAdres : PortalModuleControl
 {

@@ -4,7 +4,6 @@ using System.Text;
 using System.Web.UI.WebControls;
 using BelteRio.GNL.Business;
 using BelteRio.GNL.Business.Entities;
-using DAL = BelteRio.GNL.Business.Entities.DersBLL.DAL;
 using BelteRio.Web.ToolboxControls.Component;
 
 /// <summary>
@@ -13,6 +12,7 @@ using BelteRio.Web.ToolboxControls.Component;
 /// </summary>
 public class DesktopModules_Sabitler_DersBilgisi : PortalModuleControl
 {
+    private static readonly BelteRio.GNL.Data.DersDAL DAL = DersBLL.DAL;
     protected Telerik.WebControls.RadAjaxManager RAM;
     protected bLoadingPanel loadingPanelDersler;
     protected Panel pnlDersler;
@@ -82,7 +82,7 @@ public class DesktopModules_Sabitler_DersBilgisi : PortalModuleControl
         lnkBtnSil.OnClientClick = "if(BGrid.MasterTableView.SelectedRows.length == 0 )\n{" + mb.getInformationMessage("OkulBilgisi_DersSecimiMsg") + " return false;}else {\n" + lnkBtnSil.OnClientClick + "\n}";
         // The delete confirmation is set as a separate onclick attribute next to the selection
         // check above.
-        lnkBtnSil.Attributes.Add("onclick", mb.getConfirmMessage("Silme_Msg", "Silme_Hdr", ConfirmMessageType.Delete));
+        lnkBtnSil.Attributes.Add("onclick", mb.getConfirmMessage("Silme_Msg", "Silme_Hdr"));
     }
     #region [ Grid ]
     private bGrid grdDersler;

@@ -10,18 +10,10 @@ using Telerik.WebControls;
 
 using BelteRio.GNL.Business;
 using BelteRio.KA.Business;
-using BelteRio.KA.Business.Entities.KazanimlarBLL;
-using BelteRio.GNL.Business.Entities.OkullarBLL;
-using BelteRio.SNV.Business.Entities.SinavOkullariBLL;
-using BelteRio.SNV.Business.Entities.SinavDersleriBLL;
-using BelteRio.SNV.Business.Entities.SinavOgrencileriBLL;
+using BelteRio.GNL.Business.Entities;
+using BelteRio.SNV.Business.Entities;
 
-using BelteRio.GNL.Business.Entities.KisilerBLL;
-using BelteRio.GNL.Business.Entities.OkulBLL;
-using BelteRio.SNV.Business.Entities.SinavBLL;
-using BelteRio.SB.Business.Entities.SinavSoruBankasiBLL;
 using BelteRio.SB.Enumeration;
-using BelteRio.SB.Enumeration.EntityIDsEnu;
 using BelteRio.Web.ToolboxControls.Component;
 
 /// <summary>
@@ -31,6 +23,7 @@ using BelteRio.Web.ToolboxControls.Component;
 public class DesktopModules_Reports_Sinav_OgrenciListeleriRpt : PortalModuleControl
 {
     const string SIRA_VALUE = "Sira";
+    private static readonly BelteRio.GNL.Data.KisilerDAL DAL = KisilerBLL.DAL;
 
     protected bGrid grdOgrenciler;
     protected bActionBar actionBar;

@@ -5,10 +5,8 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using BelteRio.GNL.Business;
-using BelteRio.SB.Business.Entities.SorularBLL;
-using BelteRio.SB.Business.Entities.SoruOnaylariBLL;
-using BelteRio.GNL.Business.Entities.OkuyanHataBLL;
-using BelteRio.GNL.Business.Entities.KisilerBLL;
+using BelteRio.SB.Business.Entities;
+using BelteRio.GNL.Business.Entities;
 using BelteRio.Web.ToolboxControls.Component;
 
 /// <summary>
@@ -85,8 +83,8 @@ public class DesktopModules_SB_IadeEdilenSorular : PortalModuleControl
         // Bound columns take a header resource key, a data field and a unique name. The last
         // argument is the width in percent.
         grdSorular.ColumnList.Add(bGridColumnType.GridBoundColumn, HEADER_SIRA, "", SIRA_VALUE, SIRA_VALUE, true, Unit.Percentage(5));
-        grdSorular.ColumnList.Add(bGridColumnType.GridBoundColumn, HEADER_ADI, "", DAL.FIELD_ADI, DAL.FIELD_ADI, true, Unit.Percentage(10));
-        grdSorular.ColumnList.Add(bGridColumnType.GridBoundColumn, HEADER_SOYADI, "", DAL.FIELD_SOYADI, DAL.FIELD_SOYADI, true, Unit.Percentage(10));
+        grdSorular.ColumnList.Add(bGridColumnType.GridBoundColumn, HEADER_ADI, "", KisilerBLL.DAL.FIELD_ADI, KisilerBLL.DAL.FIELD_ADI, true, Unit.Percentage(10));
+        grdSorular.ColumnList.Add(bGridColumnType.GridBoundColumn, HEADER_SOYADI, "", KisilerBLL.DAL.FIELD_SOYADI, KisilerBLL.DAL.FIELD_SOYADI, true, Unit.Percentage(10));
 
         grdSorular.ColumnList.Add(bGridColumnType.GridBoundColumn, HEADER_BILGISAYARNO, "", SorularBLL.DAL.FIELD_BILGISAYARNO, SorularBLL.DAL.FIELD_BILGISAYARNO, true, Unit.Percentage(5));
         

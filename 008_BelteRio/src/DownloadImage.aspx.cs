@@ -7,24 +7,26 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using System.Data.SqlClient;
+using System.Data.Common;
+using Microsoft.Practices.EnterpriseLibrary.Data;
 
 using BelteRio.GNL.Business;
 public partial class DesktopModules_SB_DownloadImage : System.Web.UI.Page
 {
     protected override void OnInit(EventArgs e)
     {
-        using (SqlConnection cn = new SqlConnection(ConfigurationManager.AppSettings["ConnectionString"]))
+        using (DbConnection cn = DatabaseFactory.CreateDatabase().CreateConnection())
         {
             cn.Open();
 
             String fileid = Request.QueryString["fileid"].ToString();
 
-            using (SqlCommand cmd = new SqlCommand(
-                "select * from SB_Images where id=@p0", cn))
+            using (DbCommand cmd = DatabaseFactory.CreateDatabase().GetSqlStringCommand(
+                "select * from SB_Images where id=@p0"))
             {
-                cmd.Parameters.AddWithValue("@p0", fileid);
-                using (SqlDataReader dr = cmd.ExecuteReader())
+                cmd.Connection = cn;
+                DatabaseFactory.CreateDatabase().AddInParameter(cmd, "@p0", DbType.String, fileid);
+                using (DbDataReader dr = cmd.ExecuteReader())
                 {
                     if (!dr.Read()) return;
 

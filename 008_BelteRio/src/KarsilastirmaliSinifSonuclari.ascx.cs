@@ -4,30 +4,24 @@ using BelteRio.GNL.Enumeration;
 using BelteRio.GNL.Business;
 using BelteRio.GNL.Business.Entities;
 using BelteRio.GNL.Data;
-using BelteRio.GNL.Data.DataSets;
 
 using BelteRio.SNV.Business.Entities;
 using BelteRio.SNV.Data;
-using BelteRio.SNV.Data.DataSets;
 using BelteRio.SNV.Enumeration;
 
 using BelteRio.KA.Business.Entities;
 using BelteRio.KA.Data;
-using BelteRio.KA.Data.DataSets;
 
 using BelteRio.YNL.Business.Entities;
 using BelteRio.YNL.Data;
-using BelteRio.YNL.Data.DataSets;
 using BelteRio.YNL.Enumaration;
 
 using BelteRio.SB.Business.Entities;
 using BelteRio.SB.Data;
-using BelteRio.SB.Data.DataSets;
 using FENRARIO.WEBDershane.Business;
 
 using BelteRio.OD.Business;
 using BelteRio.OD.Business.Entities;
-using BelteRio.OD.Data.TableAdapters;
 
 
 using System.Data;
@@ -43,8 +37,6 @@ using iTextSharp.text.pdf;
 using BelteRio.OD.Enumeration;
 using BelteRio.SB.Enumeration;
 using BelteRio.YNL.Business;
-using BelteRio.GNL.Data.TableAdapters;
-using BelteRio.SNV.Data.TableAdapters;
 
 public partial class DesktopModules_Reports_OD_KarsilastirmaliSinifSonuclari : PortalModuleControl
 {

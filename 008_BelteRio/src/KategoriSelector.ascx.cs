@@ -8,8 +8,6 @@ using System.Web.UI.HtmlControls;
 using BelteRio.Web.ToolboxControls.Component;
 using BelteRio.SNV.Business.Entities;
 using BelteRio.GNL.Business;
-using BelteRio.Web.ToolboxControls.Component.core;
-using BelteRio.Web.ToolboxControls.Component.enums;
 using BelteRio.OD.Business.Entities;
 using RadGridItemCollection = Telerik.WebControls.GridItemCollection;
 using GridDataItem = Telerik.WebControls.GridDataItem;

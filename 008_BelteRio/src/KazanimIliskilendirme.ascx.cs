@@ -116,7 +116,7 @@ public partial class UserControls_KazanimIliskilendirme : PortalModuleControl
                 "if(BGrid.MasterTableView.SelectedRows.length == 0 )\n{" +
                 messageBox.getInformationMessage("KazanimSecimi_LutfenKazanimSeciniz") +
                 " return false;}else {\n" + actionBarKazanim.ButtonList[2].ClientOnClick +
-                messageBox.getConfirmMessage("Silme_Msg", "Silme_Hdr", ConfirmDialogType.YesNo) + "\n}";
+                messageBox.getConfirmMessage("Silme_Msg", "Silme_Hdr") + "\n}";
 
         // Only the search button turns this on; changing the course or the tab turns it off again.
         IsArama = false;

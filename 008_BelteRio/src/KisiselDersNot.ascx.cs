@@ -10,7 +10,6 @@ using System.Web.UI.WebControls.WebParts;
 using BelteRio.GNL.Business;
 using BelteRio.IZL.Business;
 using Telerik.WebControls;
-using BelteRio.UI.Binding;
 using BelteRio.GNL.Enumeration;
 
     public partial class DesktopModules_Izleme_KisiselDersNot : PortalModuleControl

@@ -19,17 +19,14 @@ using DALayer5 = BelteRio.GNL.Data.DAL;
 using BelteRio.SB.Business.Entities;
 using BelteRio.SB.Business;
 using BelteRio.SB.Enumeration;
-using DALayer = BelteRio.SB.Data.DAL;
 
 using BelteRio.KA.Business.Entities;
 using BelteRio.KA.Business;
 using BelteRio.KA.Enumeration;
-using DALayer4 = BelteRio.KA.Data.DAL;
 
 using BelteRio.SNV.Business.Entities;
 using BelteRio.SNV.Business;
 using BelteRio.SNV.Enumeration;
-using DALayer3 = BelteRio.SNV.Data.DAL;
 
 using BelteRio.Web.ToolboxControls.Component;
 using Ionic.Zip;

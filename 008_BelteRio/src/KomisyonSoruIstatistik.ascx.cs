@@ -3,7 +3,6 @@ using System.Data;
 using System.Web.UI.WebControls;
 using BelteRio.GNL.Business;
 using BelteRio.GNL.Business.Entities;
-using BelteRio.GNL.Business.Security;
 using BelteRio.SB.Business.Entities;
 using BelteRio.SB.Enumeration;
 using BelteRio.Web.ToolboxControls.Component;

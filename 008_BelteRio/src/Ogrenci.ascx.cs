@@ -25,9 +25,7 @@ using BelteRio.Enumeration;
 
 using BelteRio.OD.Business.Entities;
 
-using BelteRio.OD.Business.Filters;
 
-using BelteRio.OD.Business.DataQuery;
 
 using BelteRio.OD.Data;
 
@@ -35,13 +33,10 @@ using BelteRio.OD.Enumeration;
 
 using BelteRio.SNV.Business;
 
-using BelteRio.SNV.Business.DataQuery;
 
 using BelteRio.SNV.Business.Entities;
 
-using BelteRio.SNV.Business.Filters;
 
-using BelteRio.SNV.Business.Interface;
 
 using BelteRio.SNV.Enumeration;
 
@@ -53,9 +48,7 @@ using BelteRio.SB.Business;
 
 using BelteRio.SB.Business.Entities;
 
-using BelteRio.SB.Business.Filters;
 
-using BelteRio.SB.Business.DataQuery;
 
 using BelteRio.SB.Data;
 
@@ -63,9 +56,7 @@ using BelteRio.SB.Enumeration;
 
 using BelteRio.YNL.Business.Entities;
 
-using BelteRio.YNL.Business.Filters;
 
-using BelteRio.YNL.Business.DataQuery;
 
 using BelteRio.YNL.Data;
 

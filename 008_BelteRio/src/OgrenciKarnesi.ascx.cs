@@ -16,7 +16,6 @@ using BelteRio.Web.ToolboxControls.Component;
 
 using BelteRio.KA.Business.Entities;
 using BelteRio.OD.Enumeration;
-using FENRARIO.WEBDershane.Business.Entities;
 using Enum = System.Enum;
 using Convert = System.Convert;
 

@@ -9,12 +9,10 @@ using System.Web.UI.HtmlControls;
 
 using BelteRio.GNL.Business;
 using BelteRio.GNL.Business.Entities;
-using BelteRio.GNL.Business.Enumaration;
 using BelteRio.SB.Business.Entities;
 using BelteRio.SNV.Business.Entities;
 using BelteRio.SNV.Enumeration;
 using BelteRio.SB.Enumeration;
-using BelteRio.GNL.Business.Web.RadControlHelpers;
 using BelteRio.GNL.Enumeration;
 using BelteRio.KA.Business;
 using Microsoft.Reporting.WebForms;

@@ -15,11 +15,10 @@ using BelteRio.GNL.Enumeration;
 using BelteRio.GNL.Business.Entities;
 using BelteRio.KA.Business.Entities;
 using BelteRio.Enumeration;
-using Redirect = BelteRio.GNL.Enumeration.Redirect;
-using SoruKitapciklariDAL = BelteRio.SB.Business.Entities.SoruKitapciklariBLL.DAL;
 
 public partial class DesktopModules_SB_OgretmenSoruKitapciklari : BelteRio.GNL.Business.PortalModuleControl
 {
+    private static readonly BelteRio.SB.Data.SoruKitapciklariDAL SoruKitapciklariDAL = SoruKitapciklariBLL.DAL;
     #region EVENTS
 
 

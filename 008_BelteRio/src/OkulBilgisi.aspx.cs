@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Data.Common;
 
-using Telerik.RadGridUtils;
 using Telerik.WebControls;
 using BelteRio.GNL.Business;
 using BelteRio.GNL.Business.Entities;

@@ -15,7 +15,6 @@ using BelteRio.SB.Business.Entities;
 using BelteRio.SB.Enumeration;
 
 using Telerik.WebControls;
-using Telerik.WebControls.RadGridUtils;
 
 /// <summary>
 /// Tüm kürsündeki sorular sorular

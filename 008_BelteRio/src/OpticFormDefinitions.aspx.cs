@@ -9,7 +9,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Telerik.WebControls;
-using Telerik.WebControls.GridUtils;
 using BelteRio.Enumeration;
 using BelteRio.GNL.Business;
 using BelteRio.GNL.Enumeration;
@@ -122,7 +121,7 @@ public class SinavOptikFormlari : PortalModuleControl
             bActionBarOptikFormTanimlari.ButtonList.Add(ActionBarButtonType.Delete);
             // The Delete confirmation runs in the browser. When no row is selected, it shows an
             // information message and cancels the postback.
-            bActionBarOptikFormTanimlari.ButtonList[0].ClientOnClick = "if(SelectedRowsCount() == 0)\n{" + new bMessageBox(this).getInformationMessage("OptikFormTanimlari_FormSecimiMsg") + " return false;}else{" + new bMessageBox(this).getConfirmMessage("OptikFormTanimlari_FormSilmeMsg", "OptikFormTanimlari_FormSilmeTtl", ShowType.Question) + "}";
+            bActionBarOptikFormTanimlari.ButtonList[0].ClientOnClick = "if(SelectedRowsCount() == 0)\n{" + new bMessageBox(this).getInformationMessage("OptikFormTanimlari_FormSecimiMsg") + " return false;}else{" + new bMessageBox(this).getConfirmMessage("OptikFormTanimlari_FormSilmeMsg", "OptikFormTanimlari_FormSilmeTtl") + "}";
             bActionBarOptikFormTanimlari.ButtonList.Add(ActionBarButtonType.Save);
             bActionBarOptikFormTanimlari.ButtonList.Add(ActionBarButtonType.Ok);
             // Save and Ok skip page validation. The range checks are done on the server in

@@ -7,7 +7,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
 using BelteRio.GNL.Business;
-using BelteRio.SNV.Business.Entities.SinavOgrencileriBLL;
 using BelteRio.SNV.Enumeration;
 using BelteRio.SNV.Business;
 using BelteRio.GNL.Enumeration;

@@ -9,10 +9,10 @@ using System.Web.UI.HtmlControls;
 using BelteRio.GNL.Business;
 using BelteRio.SNV.Business.Entities;
 using BelteRio.Web.ToolboxControls.Component;
-using DAL = BelteRio.SNV.Business.Entities.SinavKitapcikSorulariBLL.DAL;
 
 public class DesktopModules_Sinav_SinavDersSoruSelector : PortalModuleControl
 {
+    private static readonly BelteRio.SNV.Data.SinavKitapcikSorulariDAL DAL = SinavKitapcikSorulariBLL.DAL;
     public delegate void SinavSoruSelectorEventHandler(object sender, SinavSoruSelectorEventArgs e);
     event SinavSoruSelectorEventHandler fx;
     /// <summary>

@@ -5,11 +5,9 @@ using System.Web.SessionState;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using BelteRio.SNV.Business.Entities;
-using BelteRio.SNV.Business.Entities.DAL;
 using BelteRio.Web.ToolboxControls.Component;
 using BelteRio.GNL.Business;
 using BelteRio.GNL.Business.Entities;
-using BelteRio.GNL.Business.Entities.DAL;
 using BelteRio.SNV.Enumeration;
 using Telerik.WebControls;
 

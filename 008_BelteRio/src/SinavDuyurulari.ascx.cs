@@ -108,7 +108,7 @@ public partial class DesktopModules_Sinav_SinavDuyurulari : PortalModuleControl
             "{" +
                 "if(hasSinav() == true)\n" +
                 "{\n" +
-                    new bMessageBox(this).getConfirmMessage("SinavDuyurulari_DevamMsg", "SinavDuyurulari_DevamTtl", bMessageBox.MessageBoxType.Default) + "\n" +
+                    new bMessageBox(this).getConfirmMessage("SinavDuyurulari_DevamMsg", "SinavDuyurulari_DevamTtl", MessageBoxType.Default) + "\n" +
                 "}" +
                 "else" +
                 "{ " + 

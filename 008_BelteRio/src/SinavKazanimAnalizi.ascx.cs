@@ -10,13 +10,9 @@ using Microsoft.Reporting.WebForms;
 
 using BelteRio.GNL.Business;
 using BelteRio.GNL.Business.Entities;
-using BelteRio.GNL.Data.DataObjects;
-using BelteRio.GNL.Data.Database;
 
 using BelteRio.SNV.Business;
 using BelteRio.SNV.Business.Entities;
-using BelteRio.SNV.Data.DataObjects;
-using BelteRio.SNV.Data.Database;
 
 using BelteRio.KA.Business;
 

@@ -16,7 +16,6 @@ using BelteRio.SB.Enumeration;
 using BelteRio.SNV.Business.Entities;
 using BelteRio.SNV.Data;
 using BelteRio.SNV.Enumeration;
-using BelteRio.Web.ToolboxControls.Helper;
 using OptikFormAlanDBKarsiliklari = BelteRio.SNV.Enumeration.OptikFormAlanDBKarsiliklari;
 using KitapcikTurleri = BelteRio.SNV.Enumeration.KitapcikTurleri;
 

@@ -6,7 +6,6 @@ using System.Web;
 using System.Web.Services;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using Telerik.RadGridUtils;
 using Telerik.WebControls;
 
 using BelteRio.GNL.Business;

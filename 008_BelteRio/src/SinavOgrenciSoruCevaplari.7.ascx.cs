@@ -14,9 +14,7 @@ using System.Drawing;
 
 using System.Text;
 using FENRARIO.WEBDershane.Data;
-using FENRARIO.WEBDershane.Data.Dataset;
 
-using BelteRio.SNV.Data.DSOptikFormPdf;
 using System.Linq;
 using BelteRio.SNV.Business;
 using Ionic.Zip;

@@ -8,7 +8,6 @@ using BelteRio.GNL.Business;
 using BelteRio.GNL.Data;
 using BelteRio.GNL.Enumeration;
 using BelteRio.SNV.Business.Entities;
-using BelteRio.SNV.Business.Security;
 using BelteRio.Web.ToolboxControls.Component;
 using Telerik.WebControls;
 using System.Data;
@@ -17,16 +16,12 @@ using System.Drawing;
 using BelteRio.SB.Business.Entities;
 using System.Text;
 using BelteRio.SNV.Enumeration;
-using BelteRio.GNL.Business.Security;
 using BelteRio.SNV.Business;
-using BelteRio.SNV.Business.Enumeration;
 using BelteRio.GNL.Business.Entities;
 using BelteRio.SNV.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using BelteRio.SNV.Business.Entities.Helpers;
 using FENRARIO.WEBDershane.Business;
 using FENRARIO.WEBDershane.Data;
-using FENRARIO.WEBDershane.Data.ConstKeys;
 using Ionic.Zip;
 
 public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : PortalModuleControl, IPostBackEventHandler

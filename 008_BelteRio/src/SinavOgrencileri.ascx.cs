@@ -19,6 +19,7 @@ public partial class DesktopModules_Sinav_SinavOgrencileri : PortalModuleControl
     private const string BtnyenileId = "bButton_Yenile";
 
     public Control UpdateControl;
+    protected bActionBar bActionBar;
 
     public delegate void UpdateDataEventHandler(object sender, UpdateDataEventArgs e);
     public class UpdateDataEventArgs : EventArgs

@@ -1,11 +1,8 @@
 using System;
 using System.Text;
 using BelteRio.GNL.Business;
-using BelteRio.Web.ToolboxControls.Components;
 using BelteRio.Web.ToolboxControls.Component;
 using System.Data;
-using BelteRio.Web.ToolboxControls.DataGrid;
-using BelteRio.Web.ToolboxControls.DataGrid.BoundedControl;
 
 using System.Xml;
 using BelteRio.GNL.Business.Entities;

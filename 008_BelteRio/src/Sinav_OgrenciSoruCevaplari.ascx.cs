@@ -3,19 +3,15 @@ using System.Collections.Generic;
 using System.Data;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using BelteRio.Configuration;
 using BelteRio.GNL.Business;
 using BelteRio.GNL.Enumeration;
 using BelteRio.SB.Business.Entities;
 using BelteRio.SB.Enumeration;
 using BelteRio.SNV.Business.Entities;
-using BelteRio.SNV.DataSources;
-using BelteRio.SNV.DataSources.Tables;
 using BelteRio.SNV.Enumeration;
 using BelteRio.Web.ToolboxControls.Component;
 using Telerik.WebControls;
 using Convert=System.Convert;
-using SBDAL=BelteRio.SB.Data.ProcedureAccess;
 using PortalModuleControl=BelteRio.GNL.Business.PortalModuleControl;
 
 public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : PortalModuleControl, IPostBackEventHandler

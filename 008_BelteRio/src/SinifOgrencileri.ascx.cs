@@ -10,15 +10,15 @@ using Microsoft.Reporting.WebForms;
 
 using BelteRio.GNL.Business;
 using BelteRio.GNL.Business.Entities;
-using SiniflarDAL = BelteRio.GNL.Business.Entities.SiniflarBLL.DAL;
-using OgrencilerDAL = BelteRio.GNL.Business.Entities.OgrencilerBLL.DAL;
-using KisilerDAL = BelteRio.GNL.Business.Entities.KisilerBLL.DAL;
-using PortalUsersDAL = BelteRio.GNL.Business.Entities.PortalUsersBLL.DAL;
 using BelteRio.GNL.Enumeration;
 using BelteRio.Web.ToolboxControls.Component;
 
 public partial class DesktopModules_Sinav_SinifOgrencileri : PortalModuleControl
 {
+    private static readonly BelteRio.GNL.Data.SiniflarDAL SiniflarDAL = SiniflarBLL.DAL;
+    private static readonly BelteRio.GNL.Data.OgrencilerDAL OgrencilerDAL = OgrencilerBLL.DAL;
+    private static readonly BelteRio.GNL.Data.KisilerDAL KisilerDAL = KisilerBLL.DAL;
+    private static readonly BelteRio.GNL.Data.PortalUsersDAL PortalUsersDAL = PortalUsersBLL.DAL;
     #region Properties
     private string SinifId
     {

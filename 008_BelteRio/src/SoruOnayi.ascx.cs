@@ -7,7 +7,6 @@ using BelteRio.KA.Business;
 using BelteRio.SB.Business.Entities;
 using BelteRio.SB.Enumeration;
 using BelteRio.Web.ToolboxControls.Component;
-using BelteRio.Web.ToolboxControls.Component.Telerik;
 
 public partial class DesktopModules_SB_SoruOnayi : PortalModuleControl
 {

@@ -12,15 +12,14 @@ using BelteRio.SB.Business.Entities;
 using BelteRio.GNL.Business.Entities;
 using BelteRio.SB.Enumeration;
 using BelteRio.GNL.Enumeration;
-using Redirect = BelteRio.GNL.Enumeration.Redirect;
 using BelteRio.Enumeration;
-using KomisyonUyeDAL = BelteRio.SB.Business.Entities.KomisyonUyeBLL.DAL;
-using SorularDAL = BelteRio.SB.Business.Entities.SorularBLL.DAL;
-using KisilerDAL = BelteRio.GNL.Business.Entities.KisilerBLL.DAL;
-using DersDAL = BelteRio.GNL.Business.Entities.DersBLL.DAL;
 
 public partial class DesktopModules_SB_SoruOnayi_SoruSecimi : PortalModuleControl
 {
+    private static readonly BelteRio.SB.Data.KomisyonUyeDAL KomisyonUyeDAL = KomisyonUyeBLL.DAL;
+    private static readonly BelteRio.SB.Data.SorularDAL SorularDAL = SorularBLL.DAL;
+    private static readonly BelteRio.GNL.Data.KisilerDAL KisilerDAL = KisilerBLL.DAL;
+    private static readonly BelteRio.GNL.Data.DersDAL DersDAL = DersBLL.DAL;
     #region CONSTANTS
 
     private const string HEADER_SIRA = "#";

@@ -8,7 +8,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
 using BelteRio.GNL.Business;
-using BelteRio.GNL.Data.GeneralDAL;
 using BelteRio.Web.ToolboxControls.Component;
 using BelteRio.SB.Business.Entities;
 using Telerik.WebControls;

@@ -6,14 +6,11 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using BelteRio.GNL.Web;
 using BelteRio.GNL.Business;
 using RadGrid = Telerik.WebControls.RadGrid;
 using BelteRio.OD.Business.Entities;
 using BelteRio.GNL.Business.Entities;
 using BelteRio.Web.ToolboxControls.Component;
-using BelteRio.Web.ToolboxControls.Component.core;
-using BelteRio.Web.ToolboxControls.Component.enums;
 using BelteRio.OD.Enumeration;
 using BelteRio.SNV.Business.Entities;
 

@@ -48,8 +48,8 @@ namespace BelteRio.SB.Enumeration
         /// </summary>
         [Category("IO"), Description("SoruDogruCevaplari_ASikki")]
         SoruCevabiA = IO_ASikki,
-        [Category("LISE"), Description("SoruDogruCevaplari_ASikki")]
-        CokluSecmeli = LISE_ASikki,
+        [Category("KS"), Description("SoruDogruCevaplari_KlasikSoru")]
+        CokluSecmeli = KlasikSoru,
         [Category("DY"), Description("SoruDogruCevaplari_Dogru")]
         DogruYanlis = Dogru,
         [Category("DY"), Description("SoruDogruCevaplari_Yanlis")]

@@ -18,8 +18,8 @@ namespace BelteRio.SB.Enumeration
         /// </summary>
         [Description("SoruTurleri_CoktanSecmeli")]
         Siklı = CoktanSecmeli,
-        [Description("SoruTurleri_CoktanSecmeli")]
-        CokluSecmeli = CoktanSecmeli,
+        [Description("SoruTurleri_Klasik")]
+        CokluSecmeli = Klasik,
         [Description("SoruTurleri_CoktanSecmeli")]
         SecmeliSorular = CoktanSecmeli,
         [Description("SoruTurleri_CoktanSecmeli")]

@@ -14,5 +14,13 @@ namespace BelteRio.GNL.Business.Entities
         public string okulDersID = string.Empty;
         public decimal haftalikDersSaati;
         public string DersAdi = string.Empty;
+        public int SeviyeID;
+        public bool YeniDersHavuzu;
+        public bool IsWebServiceVisible;
+
+        /// <summary>
+        /// Session key under which EgitimYiliBilgisi hands the parameters to DersHavuzuEdit.
+        /// </summary>
+        public const string SESSION_KEY = "DersHavuzlariPRM";
     }
 }

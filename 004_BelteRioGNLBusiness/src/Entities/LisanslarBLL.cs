@@ -1,5 +1,8 @@
+using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using BelteRio.GNL.Data;
+using BelteRio.GNL.Enumeration;
 
 namespace BelteRio.GNL.Business.Entities
 {
@@ -15,6 +18,14 @@ namespace BelteRio.GNL.Business.Entities
 
 		#endregion
 
+		#region Properties
+
+		public string KurumID = string.Empty;
+		public LisansTipleri LisansTipi;
+		public string Detay = string.Empty;
+
+		#endregion
+
 		#region Public Methods
 
 		/// <summary>
@@ -23,6 +34,18 @@ namespace BelteRio.GNL.Business.Entities
 		public static DataSet Find(string kurumID)
 		{
 			return DAL.Find(kurumID);
+		}
+
+		/// <summary>
+		/// Kurumun lisansini kaydeder; returns the KurumID.
+		/// </summary>
+		public string Save()
+		{
+			IDictionary parameterArray = new Dictionary<string, object>();
+			parameterArray.Add(DAL.FIELD_KURUMID, KurumID);
+			parameterArray.Add(DAL.FIELD_LISANSTIPID, (int)LisansTipi);
+			parameterArray.Add(DAL.FIELD_DETAY, Detay);
+			return DAL.Save(parameterArray);
 		}
 
 		#endregion

@@ -131,6 +131,56 @@ namespace BelteRio.GNL.Business.Entities
             DAL.Save(xmlDoc, transaction);
         }
 
+        public string Save(DbTransaction transaction)
+        {
+            return DAL.Save(ConvertToParameterArray(), transaction);
+        }
+
+        public string SaveForOgrenciYakinlari(DbTransaction transaction)
+        {
+            return DAL.SaveForOgrenciYakinlari(ConvertToParameterArray(), transaction);
+        }
+
+        /// <summary>
+        /// Removes this UserID/RoleID link in its own transaction.
+        /// </summary>
+        public void Delete()
+        {
+            DbTransaction transaction = DAL.GetTransaction();
+            try
+            {
+                DAL.Delete(ConvertToParameterArray(), transaction);
+                transaction.Commit();
+            }
+            catch
+            {
+                transaction.Rollback();
+                throw;
+            }
+        }
+
+        public void DeleteByUserId(string userId, DbTransaction transaction)
+        {
+            DAL.DeleteByUserId(userId, transaction);
+        }
+
+        public List<PortalRolesBLL> FindByUserID(string userId)
+        {
+            List<PortalRolesBLL> roles = new List<PortalRolesBLL>();
+            using (IDataReader reader = DAL.FindByUserIdUseReader(userId))
+            {
+                while (reader.Read())
+                {
+                    PortalRolesBLL role = new PortalRolesBLL();
+                    role.UserRoleID = reader[DAL.FIELD_USERROLEID].ToString();
+                    role.UserID = reader[DAL.FIELD_USERID].ToString();
+                    role.RoleID = Convert.ToInt32(reader[DAL.FIELD_ROLEID]);
+                    roles.Add(role);
+                }
+            }
+            return roles;
+        }
+
         #endregion
     }
 }

@@ -14,7 +14,6 @@ namespace BelteRio.WellaRix
     using BelteRio.GNL.Business.Entities;
     using System.Data;
     using System.Data.Common;
-    using belteRio.BelteRio_Web;
     #endregion
 
     public partial class DesktopModules_Sabitler_EgitimYiliBilgisi : PortalModuleControl
@@ -97,7 +96,7 @@ namespace BelteRio.WellaRix
 
                 actionBarDersHavuzlari.ButtonList[1].ClientOnClick = "if(BGrid.MasterTableView.SelectedRows.length == 0 )\n{" + _Msg.getInformationMessage("DersHavuzuBilgisi_DersHavuzuSecimiMsg") + " return false;}";
 
-                actionBarDersHavuzlari.ButtonList[2].ClientOnClick = "if(BGrid.MasterTableView.SelectedRows.length == 0 )\n{" + _Msg.getInformationMessage("DersHavuzuBilgisi_DersHavuzuSecimiMsg") + " return false;} else {" + _Msg.getConfirmMessage("Silme_Msg", "Silme_Hdr", MessageIconType.Notice) + "}";
+                actionBarDersHavuzlari.ButtonList[2].ClientOnClick = "if(BGrid.MasterTableView.SelectedRows.length == 0 )\n{" + _Msg.getInformationMessage("DersHavuzuBilgisi_DersHavuzuSecimiMsg") + " return false;} else {" + _Msg.getConfirmMessage("Silme_Msg", "Silme_Hdr") + "}";
 
                 LoadEgitimDonemleri();
                 CreateSeviyeTabs();                

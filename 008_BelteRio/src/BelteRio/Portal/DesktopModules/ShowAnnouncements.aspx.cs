@@ -7,7 +7,6 @@ using BelteRio.GNL.Business;
 using BelteRio.GNL.Data;
 using BelteRio.KA.Business;
 using BelteRio.KA.Data;
-using System.Data.SqlClient;
 
 namespace BelteRio.Portal.DesktopModules
 {
@@ -39,7 +38,7 @@ namespace BelteRio.Portal.DesktopModules
             {
                 
                 AnnouncementsDAL dal = new AnnouncementsDAL();
-                SqlDataReader sqdr = dal.GetSingleAnnouncement(id);
+                System.Data.Common.DbDataReader sqdr = dal.GetSingleAnnouncement(id);
                 if (sqdr.HasRows)
                 {
                     sqdr.Read();                    

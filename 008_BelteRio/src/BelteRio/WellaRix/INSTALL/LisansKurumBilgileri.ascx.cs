@@ -12,8 +12,6 @@ using BelteRio.GNL.Business.Entities;
 using BelteRio.GNL.Business;
 using BelteRio.GNL.Data;
 using BelteRio.GNL.Enumeration;
-using BelteRio.Enumeration.INSTALL;
-using BelteRio.GNL.Business.Entities.CustomEntities;
 using BelteRio.Web.ToolboxControls.Component;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
@@ -328,19 +326,19 @@ namespace BelteRio.WellaRix.INSTALL
                         String tmp = String.Empty;
                         switch (bils.lisansError)
                         {
-                            case FenrarioLisans.LisansErrors.GecersizKurumID:
+                            case FenrarioLisans.LisansErrors.KurumID:
                                 tmp = ResourceManager.GetString("LISANS_KurumID");
                                 break;
-                            case FenrarioLisans.LisansErrors.GecersizHDDSerialNumarasi:
+                            case FenrarioLisans.LisansErrors.HddSerial:
                                 tmp = ResourceManager.GetString("LISANS_HDDSerial");
                                 break;
-                            case FenrarioLisans.LisansErrors.KurumSayisiDogrulanamadi:
+                            case FenrarioLisans.LisansErrors.KurumSayisi:
                                 tmp = ResourceManager.GetString("LISANS_KurumSayisi");
                                 break;
-                            case FenrarioLisans.LisansErrors.LisansTipiDogrulanamadi:
+                            case FenrarioLisans.LisansErrors.LisansTipi:
                                 tmp = ResourceManager.GetString("LISANS_LisansTipi");
                                 break;
-                            case FenrarioLisans.LisansErrors.UsingAnotherLocation:
+                            case FenrarioLisans.LisansErrors.usingAnotherLocation:
                                 tmp = ResourceManager.GetString("LISANS_UsingAnotherLocation");
                                 break;
 

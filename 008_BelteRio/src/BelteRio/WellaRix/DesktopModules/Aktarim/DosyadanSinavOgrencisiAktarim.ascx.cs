@@ -9,11 +9,9 @@ using System.Web.UI.HtmlControls;
 using BelteRio.GNL.Business;
 
 using BelteRio.GNL.Enumeration;
-using BelteRio.GNL.Data.Entities;
 using BelteRio.GNL.Business.Entities;
 using BelteRio.SNV.Business;
 using BelteRio.SNV.Business.Entities;
-using BelteRio.SNV.Data.Entities;
 using BelteRio.WellaRix.AppCode;
 using BelteRio.Web.ToolboxControls.Component;
 using Telerik.WebControls;

@@ -10,10 +10,10 @@ using System.Collections.Generic;
 using BelteRio.GNL.Business.Entities;
 using BelteRio.KA.Business;
 
-using ws = BelteRio.WellaRix.ws.evrorio.com;
 
 namespace BelteRio.WellaRix.DesktopModules.Aktarim
 {
+    using ws = BelteRio.WellaRix.ws.evrorio.com;
     public class YeniOgretimProgramlari : BelteRio.GNL.Business.PortalModuleControl
     {
         #region Classes
@@ -526,7 +526,7 @@ namespace BelteRio.WellaRix.DesktopModules.Aktarim
             try
             {
                 ws.XmlDocService dersHvzService = new ws.XmlDocService();
-                List<decimal> yenienOgretimProgramlari =
+                List<DugumBLL> yenienOgretimProgramlari =
                     DugumBLL.FindExistOgretimProgramlari(currentUser.RealOkulID, (int)currentUser.EgitimYili);
                 String xmlDersHavuzlari =
                     KA_XMLConverter.MakeXmlForNewOgretimProgramlari(yenienOgretimProgramlari);

@@ -20,7 +20,6 @@ using BelteRio.GNL.Business;
 
 using BelteRio.GNL.Business.Entities;
 
-using BelteRio.GNL.Business.Filters;
 
 using BelteRio.GNL.Data;
 

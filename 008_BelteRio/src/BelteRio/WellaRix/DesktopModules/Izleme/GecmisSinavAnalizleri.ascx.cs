@@ -8,13 +8,10 @@ using BelteRio.Web.ToolboxControls.Component;
 using Telerik.WebControls;
 using System.Xml.Xsl;
 using BelteRio.WellaRix.DesktopModules.Reports.OD.Selectors;
-using BelteRio.Enumeration.Util;
 using BelteRio.SNV.Enumeration;
 using BelteRio.WellaRix.DesktopModules.Selectors;
 using FENRARIO.WEBDershane.Business;
 using BelteRio.SNV.Business.Entities;
-using BelteRio.GNL.Business.Util;
-using BelteRio.Web.Components.Telerik.ComponentGrid;
 namespace BelteRio.WellaRix.DesktopModules.Izleme
 {
     public partial class GecmisSinavAnalizleri : PortalModuleControl

@@ -3,7 +3,6 @@ using BelteRio.GNL.Business;
 using BelteRio.GNL.Business.Entities;
 using BelteRio.GNL.Enumeration;
 using BelteRio.WellaRix.DesktopModules.Reports;
-using BelteRio.WellaRix.DesktopModules.Reports.IZL;
 using BelteRio.WellaRix.DesktopModules.Reports.OD;
 using BelteRio.WellaRix.DesktopModules.Reports.OD.Selectors;
 using Microsoft.Reporting.WebForms;

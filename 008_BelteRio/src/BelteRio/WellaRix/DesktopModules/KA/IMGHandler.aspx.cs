@@ -1,5 +1,4 @@
 using BelteRio.KA.Business.Entities;
-using BelteRio.KA.Data.DataAccessLayer;
 using System;
 using System.Web;
 using System.Web.Security;

@@ -3,7 +3,6 @@ using CuteEditor;
 using BelteRio.GNL.Business;
 using BelteRio.Web.ToolboxControls.Component;
 using System.Web.UI.WebControls;
-using BelteRio.GNL.Business.Entities.OgretimProgramiIliskiliOzelliklerBLL;
 using BelteRio.GNL.Enumeration;
 
 namespace BelteRio.WellaRix.DesktopModules.KA

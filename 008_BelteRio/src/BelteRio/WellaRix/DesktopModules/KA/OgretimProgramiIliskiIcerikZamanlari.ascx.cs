@@ -74,7 +74,7 @@ namespace BelteRio.WellaRix.DesktopModules.KA
             baslangic = currentUser.OkulGrubu == OkulGrup.Ilkogretim ? Seviyeler.Sinif1 : Seviyeler.Hazirlik;
             // For example, an OgretimSuresi of 4 gives the enum value 14 as the last level. The
             // loop then includes every enum value between the start and 14.
-            bitis = currentUser.OkulGrubu == OkulGrup.Ilkogretim ? Seviyeler.Sinif8 : (Seviyeler)(new OkulBLL(currentUser.OkulID).OgretimSuresi + 10);
+            bitis = currentUser.OkulGrubu == OkulGrup.Ilkogretim ? Seviyeler.Sinif8 : (Seviyeler)(Convert.ToInt32(OkulBLL.Get(currentUser.OkulID)[OkulBLL.DAL.FIELD_OGRETIMSURESI]) + 10);
 
             for (BelteRio.GNL.Enumeration.Seviyeler i = baslangic; i <= bitis; i++)
             {
@@ -250,7 +250,7 @@ namespace BelteRio.WellaRix.DesktopModules.KA
             // Empty content leaves whatever HTML soruDiv already shows.
             if (oBLL.IliskiIcerik.Length > 0)
             {
-                String str = OgretimProgramiIliskiIcerikleriBLL.ByteArrayToString(oBLL.IliskiIcerik, OgretimProgramiIliskiIcerikleriBLL.EncodingType.Unicode);
+                String str = SinavOgrenciSoruCevaplariBLL.ByteArrayToString(oBLL.IliskiIcerik, SinavOgrenciSoruCevaplariBLL.EncodingType.Unicode);
                 str = str.Replace("[ServerDownloadPath]/DownloadImage.Aspx", this.Page.Request.Url.Scheme + "://" + this.Page.Request.Url.Authority + this.Page.ResolveUrl("~/DesktopModules/SB/DownloadImage.Aspx"));
                 soruDiv.InnerHtml = str;
             }            

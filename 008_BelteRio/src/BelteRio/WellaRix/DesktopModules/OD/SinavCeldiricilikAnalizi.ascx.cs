@@ -12,13 +12,13 @@ using BelteRio.SNV.Business.Entities;
 using BelteRio.OD.Business;
 using BelteRio.OD.Business.App_Entities;
 using BelteRio.Web.ToolboxControls.Component;
-using DAL = BelteRio.OD.Business.App_Entities.SinavCeldiricilikAnaliziBLL.DAL;
 
 namespace BelteRio.WellaRix.DesktopModules.OD
 {
     public class SinavCeldiricilikAnalizi : PortalModuleControl
     {
         private bGrid GrdCeldiricilikAnalizi;
+        private static readonly BelteRio.OD.Data.SinavCeldiricilikAnaliziDAL DAL = BelteRio.OD.Business.App_Entities.SinavCeldiricilikAnaliziBLL.DAL;
         protected Panel pnlCeldiricilikAnalizi;
         protected bActionBar abCeldiricilikAnalizi;
 

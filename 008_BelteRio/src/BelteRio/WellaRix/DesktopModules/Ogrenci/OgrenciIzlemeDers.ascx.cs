@@ -17,7 +17,6 @@ using FENRARIO.WEBDershane.Data;
 
 using BelteRio.IZL.Business;
 using BelteRio.IZL.Enumeration;
-using BelteRio.IZL.Business.Entities;
 
 using BelteRio.SNV.Business;
 using BelteRio.SNV.Business.Entities;

@@ -11,8 +11,6 @@ using System.Web.UI.HtmlControls;
 using Telerik.WebControls;
 
 using BelteRio.GNL.Business;
-using BelteRio.GNL.Data.TableAdapters;
-using BelteRio.GNL.Data.DataSets;
 using BelteRio.GNL.Business.Entities;
 using BelteRio.SNV.Business.Entities;
 using BelteRio.SNV.Enumeration;

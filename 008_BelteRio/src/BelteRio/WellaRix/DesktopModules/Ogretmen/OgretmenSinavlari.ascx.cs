@@ -4,15 +4,10 @@ using System.Web.UI.WebControls;
 
 using BelteRio.Web.ToolboxControls.Component;
 using BelteRio.GNL.Business;
-using BelteRio.GNL.Business.Entities.KullanicilarBLL;
-using BelteRio.SNV.Business.Entities.SinavlarBLL;
 using BelteRio.GNL.Enumeration;
-using BelteRio.GNL.Business.Permissions.KooperePermission;
 using BelteRio.KA.Business;
-using BelteRio.KA.Business.Entities.KitaplarBLL;
 using System.Data;
 using Telerik.WebControls;
-using BelteRio.SNV.Business.Entities.SinifSubelerimBLL;
 
 namespace BelteRio.WellaRix.DesktopModules.Ogretmen
 {

@@ -16,7 +16,6 @@ using System.Security.Permissions;
 
 using System.Security.Cryptography;
 
-using BelteRio.IZL.Business.Entities;
 
 using BelteRio.WellaRix.ReportExecution2005;
 using BelteRio.WellaRix.ReportServer2005;

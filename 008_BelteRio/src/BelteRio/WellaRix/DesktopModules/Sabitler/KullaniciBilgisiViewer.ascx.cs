@@ -12,7 +12,6 @@ using BelteRio.GNL.Business.Entities;
 using BelteRio.GNL.Enumeration;
 using BelteRio.SB.Business.Entities;
 using BelteRio.Web.ToolboxControls.Component;
-using FENRARIO.Enumeration;
 
 namespace BelteRio.WellaRix.DesktopModules.Sabitler
 {

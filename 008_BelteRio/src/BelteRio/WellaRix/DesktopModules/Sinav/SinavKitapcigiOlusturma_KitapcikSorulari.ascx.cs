@@ -989,7 +989,7 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
         }
         private string tdWidth = string.Empty;
 
-        private void loadSecenekNoTexts(SB.Enumeration.CevapYerlesimSekilleri cys)
+        private void loadSecenekNoTexts(BelteRio.SB.Enumeration.CevapYerlesimSekilleri cys)
         {
             switch (cys)
             {

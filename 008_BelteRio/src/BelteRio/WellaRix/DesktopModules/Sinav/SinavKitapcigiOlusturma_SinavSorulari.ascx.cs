@@ -12,7 +12,6 @@ using BelteRio.SB.Enumeration;
 using BelteRio.SB.Business.Entities;
 using BelteRio.SNV.Enumeration;
 using BelteRio.GNL.Business.Entities;
-using BelteRio.Web.ToolboxControls.Base;
 using System.Data;
 using BelteRio.GNL.Enumeration;
 using Microsoft.Practices.EnterpriseLibrary.Data;

@@ -14,7 +14,6 @@ using BelteRio.SNV.Enumeration;
 using BelteRio.SNV.Data;
 using BelteRio.SB.Business.Entities;
 using BelteRio.SB.Data;
-using BelteRio.SB.Enum;
 using BelteRio.KA.Business;
 
 namespace BelteRio.WellaRix.DesktopModules.Sinav

@@ -7,22 +7,12 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
 using BelteRio.Web.ToolboxControls.Component;
-using BelteRio.GNL.Business.Entities.RolTipiTasnifBLL;
 using System.Data.SqlClient;
 using BelteRio.SB.Enumeration;
 using BelteRio.SB.Business;
 using BelteRio.SB.Data;
-using BelteRio.GNL.Business.Enumeration;
-using BelteRio.SB.Business.Entities.SoruBLL;
-using BelteRio.Base.DataProvider.SQLDAL;
-using BelteRio.Base.DataProvider.Helpers;
 using BelteRio.GNL.Business.Entities;
-using BelteRio.SB.Enumeration.Managed;
-using BelteRio.IZL.Business.Entities;
 using BelteRio.SNV.Enumeration;
-using BelteRio.SB.Business.Entities.SinavBLL;
-using BelteRio.Base.Constants.Managed;
-using BelteRio.Web.ToolboxControls.K12Component;
 
 namespace BelteRio.WellaRix.DesktopModules.Sinav
 {

@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using System.Web.UI.WebControls;
 using BelteRio.SNV.Business.Entities;
-using BelteRio.SNV.Business.Entities.DAL;
 using BelteRio.GNL.Business;
 using System.Xml;
 using System.IO;

@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using Telerik.WebControls;
 
 using BelteRio.GNL.Business;
-using BelteRio.GNL.Business.EntityManagers;
 using BelteRio.GNL.Business.Entities;
 using BelteRio.GNL.Enumeration;
 

@@ -7,7 +7,6 @@ using System.Xml;
 using Telerik.WebControls;
 
 using BelteRio.GNL.Business;
-using BelteRio.GNL.Business.EntityManagers;
 using BelteRio.GNL.Business.Entities;
 using BelteRio.GNL.Data;
 using BelteRio.Web.ToolboxControls.Component;

@@ -5,13 +5,11 @@ using System.Web.UI.WebControls;
 using BelteRio.GNL.Business;
 using BelteRio.Web.ToolboxControls;
 using BelteRio.Web.ToolboxControls.Component;
-using BelteRio.Web.Components.Telerik.ComponentGrid;
 using BelteRio.IZL.Business;
 using BelteRio.IZL.Enumeration;
 using System.Data;
 using BelteRio.SNV.Business.Entities;
 using BelteRio.SB.Business.Entities;
-using BelteRio.IZL.Business.CustomEntities;
 
 namespace BelteRio.WellaRix.DesktopModules.Izleme.ScreenParts
 {

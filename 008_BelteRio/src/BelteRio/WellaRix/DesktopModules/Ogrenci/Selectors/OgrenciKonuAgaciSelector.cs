@@ -9,7 +9,6 @@ using Telerik.WebControls;
 
 using BelteRio.GNL.Business;
 using BelteRio.KA.Business;
-using BelteRio.KA.Business.Entities.OgretimProgramiBLL;
 using BelteRio.Web.ToolboxControls.Component;
 
 namespace BelteRio.WellaRix.DesktopModules.Ogrenci.Selectors

@@ -17,18 +17,6 @@ using BelteRio.OD.Data;
 using BelteRio.OD.Enumeration;
 
 
-using BelteRio.OD.Business.Entities.ReportParameterBLL;
-using BelteRio.OD.Business.Entities.ReportParameterBLL.Gecmis_Sinavlar_Ilce;
-using BelteRio.OD.Business.Entities.ReportParameterBLL.Ogrenci_Karnesi;
-using BelteRio.OD.Business.Entities.ReportParameterBLL.Ogrenci_Listeleri;
-using BelteRio.OD.Business.Entities.ReportParameterBLL.Soru_Analizleri;
-using BelteRio.OD.Business.Entities.ReportParameterBLL.Sinif_Analizleri;
-using BelteRio.OD.Business.Entities.ReportParameterBLL.Ilce_Listeleri;
-using BelteRio.OD.Business.Entities.ReportParameterBLL.Ogrenci_Karnesi.Test.YGS;
-using BelteRio.OD.Business.Entities.ReportParameterBLL.Ogrenci_Karnesi.Test.YGS.Haftalik;
-using BelteRio.OD.Business.Entities.ReportParameterBLL.Ogrenci_Karnesi.Test.LYS;
-using BelteRio.OD.Business.Entities.ReportParameterBLL.Ogrenci_Karnesi.Test.LYS.Haftalik;
-using BelteRio.OD.Business.Entities.ReportParameterBLL.Tum_Listeler;
 
 
 #endregion

@@ -10,8 +10,6 @@ using System.Web.UI.WebControls;
 using BelteRio.OD.Business;
 using BelteRio.GNL.Business;
 using BelteRio.OD.Business.Entities;
-using BelteRio.OD.Business.Entities.CalismaSonuclariBLL;
-using BelteRio.OD.Business.Entities.KonuAnaliziBLL;
 using BelteRio.GNL.Business.Entities;
 using BelteRio.SNV.Business.Entities;
 using BelteRio.SNV.Business;
@@ -20,8 +18,6 @@ using BelteRio.SB.Business.Entities;
 using BelteRio.KA.Business;
 using BelteRio.KA.Data;
 using BelteRio.Enumeration;
-using BelteRio.OD.Enumeration.Dosya;
-using BelteRio.OD.Business.Entities.CalismaSonuclariBLL.OkulAnaliziBLL;
 using BelteRio.SNV.Enumeration;
 using BelteRio.GNL.Enumeration;
 

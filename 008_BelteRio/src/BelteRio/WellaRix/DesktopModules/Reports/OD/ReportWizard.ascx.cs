@@ -4,14 +4,10 @@ using System;
 using Telerik.WebControls;
 using BelteRio.Web.ToolboxControls.Component;
 using BelteRio.Enumeration;
-using BelteRio.OD.Business.SinavRaporlari;
-using BelteRio.GNL.Business.Standart;
-using BelteRio.OD.Business.Enums;
 using System.Web.UI;
 using BelteRio.IZL.Business;
 using BelteRio.OD.Business;
 using BelteRio.KA.Business;
-using BelteRio.SinavYonetimi.Business;
 using BelteRio.GNL.Business;
 using FENRARIO.WEBDershane.Business;
 

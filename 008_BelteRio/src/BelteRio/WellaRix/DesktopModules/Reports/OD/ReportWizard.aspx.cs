@@ -11,10 +11,8 @@ using BelteRio.SNV.Data;
 using BelteRio.SNV.Enumeration;
 using BelteRio.OD.Business;
 using BelteRio.OD.Data;
-using BelteRio.OD.Enumaration;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using BelteRio.GNL.Enumeration;
-using BelteRio.Web.ToolboxControls.Telerik;
 using Microsoft.Reporting.WebForms;
 
 namespace BelteRio.WellaRix.DesktopModules.Reports.OD
@@ -23,34 +21,6 @@ namespace BelteRio.WellaRix.DesktopModules.Reports.OD
     {
         #region Declartions
 
-        /// <summary>
-        /// The category choices supply the kxml parameter. Handlers select all categories before
-        /// reading it.
-        /// </summary>
-        protected DesktopModules_Reports_OD_Selectors_KategoriSelector KategoriSelectorMain;        // Kategori selector
-        /// <summary>
-        /// The class choices supply the xml parameter that every report here receives.
-        /// </summary>
-        protected DesktopModules_Reports_OD_SinifSelector SinifSelector;
-        /// <summary>
-        /// Its value is sent as SinavPuanTipID and its text as PuanTipKodu.
-        /// </summary>
-        protected Web.ToolboxControls.Component.bDropDownList bDropDownList_OkulIciListeler_OgrenciListeleri_SinifSiraliListe_SadecePuan;                  // Sadece puan siralama combo box
-        protected Web.ToolboxControls.Component.bDropDownList bDropDownList_OkulIciListeler_OgrenciListeleri_SinifSiraliListe_SadecePuan_Siralama;                  // Sadece puan siralama combo box
-        protected Web.ToolboxControls.Component.bDropDownList bDropDownList_OkulIciListeler_OgrenciListeleriDers_OkulSiraliListe;                                  // Okula gore siralama sinav puanlar
-        protected Web.ToolboxControls.Component.bDropDownList bDropDownList_OkulIciListeler_OgrenciListeleriDers_OkulSiraliListe_Siralama;                                  // Okula gore siralama sinav puanlar
-        protected Web.ToolboxControls.Component.bDropDownList bDropDownList_OkulIciListeler_OgrenciListeleriDers_SinifSiraliListe;                  // Sinifa gore siralama sinav puanlar
-        protected Web.ToolboxControls.Component.bDropDownList bDropDownList_OkulIciListeler_OgrenciListeleriDers_SinifSiraliListe_Siralama;                  // Sinifa gore siralama sinav puanlar
-        protected Web.ToolboxControls.Component.bDropDownList bDropDownList_OkulIciListeler_OgrenciListeleriDers_SinifSiraliListeSiralamaYok;                  // Sinifa gore siralama sinav puanlar
-        protected Web.ToolboxControls.Component.bDropDownList bDropDownList_OkulIciListeler_OgrenciListeleriDers_SinifSiraliListeSiralamaYok_Siralama;                  // Sinifa gore siralama sinav puanlar
-        protected Web.ToolboxControls.Component.bDropDownList bDropDownList_OkulIciListeler_OgrenciListeleriDers_BireyselGeriBeslemeRaporu;                          // Bireysel geri besleme raporu siralama
-        protected Web.ToolboxControls.Component.bDropDownList bDropDownList_OkulIciListeler_OgrenciListeleriDers_BireyselGeriBeslemeRaporu_Kazanim;            // Bireysel geri besleme kazanim raporu siralama
-
-        /// <summary>
-        /// This holds the active exam. Each handler reloads it with Get before reading SinavTurID
-        /// or DogruSilenYanlisSayisi.
-        /// </summary>
-        private SinavlarBLL sinavlarBLL;
         #endregion Declartions
 
         #region Sınıf Raporu Button Events
