@@ -40,14 +40,10 @@ namespace BelteRio.GNL.Business
         }
 
         /// <summary>
-        /// Set in a module's OnInit: the hosting baseLoader page keeps its view state in the
-        /// session instead of the page.
+        /// Set by modules in OnInit to ask for the page's view state to be kept on the server. The
+        /// view state stays in the page: Mono's SessionPageStatePersister is not implemented.
         /// </summary>
-        public bool EnableServerSideViewState
-        {
-            get { return Context.Items[baseLoader.SERVER_SIDE_VIEWSTATE] != null; }
-            set { Context.Items[baseLoader.SERVER_SIDE_VIEWSTATE] = value ? (object)true : null; }
-        }
+        public bool EnableServerSideViewState;
 
         /// <summary>
         /// The user's exams, the ones Main.Master lists in its exam menu (the DataSet it keeps in

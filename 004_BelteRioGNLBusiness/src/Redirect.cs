@@ -21,7 +21,10 @@ public class Redirect
         Menu_SinavYonetimi_SinavDuyuruDetayGoster,
         Menu_SinavYonetimi_Sinavlarim,
         Default,
-        DuyuruDetay
+        DuyuruDetay,
+        Anasayfa,
+        Ana,
+        HOME
     }
 
     public enum Sinavlar
@@ -63,7 +66,12 @@ public class Redirect
         Menu_OgrenciListeleri,
         Menu_OgrenciYakinlari,
         Menu_SinavYonetimi_SinaviGorebilecekOgretmenler,
-        Menu_SinavYonetimi_OrtakSinavSecimi
+        Menu_SinavYonetimi_OrtakSinavSecimi,
+        SinavDegerlendirme,
+        SinavDetay,
+        SinavIncele,
+        OgrenciArama,
+        KitapcikOlusturma
     }
 
     public enum SoruBankasi
@@ -106,7 +114,9 @@ public class Redirect
         Menu_SB_CodeCogsEdit,
         Menu_SB_TasnifNoArama,
         Menu_SB_OgretmenSorulariGunluk,
-        Menu_SB_Vitamin
+        Menu_SB_Vitamin,
+        SorularBanka,
+        taslakCozumGonder
     }
 
     public enum OgretimProgrami
@@ -126,7 +136,8 @@ public class Redirect
         Menu_KonuAnalizleriGenelIstatistikleri,
         Menu_OgretimProgramiDegisimleri,
         Menu_KazanimSecimi,
-        Menu_OgretimProgramiKopyalama
+        Menu_OgretimProgramiKopyalama,
+        Plan
     }
 
     public enum WebDershane

@@ -8,7 +8,8 @@ namespace BelteRio.GNL.Business
     /// by Configuration.GetSiteSettings. Written from its callers (Redirect, PortalSecurity,
     /// PortalSettings, Main.Master): only the tables, columns and finders they use. Modules are
     /// nested in their tab in the XML, joined on TabId; each column is a child element of its row
-    /// (root SiteConfiguration, rows Tab and Module). Columns with a default may be left out.
+    /// (root SiteConfiguration, rows Tab and Module). The int and bool columns must be present;
+    /// a missing string column reads as "".
     /// </summary>
     public class SiteConfiguration : DataSet
     {
@@ -48,10 +49,10 @@ namespace BelteRio.GNL.Business
                 this.Columns.Add("TabId", typeof(int));
                 this.Columns.Add("AccessRoles", typeof(string));
                 this.Columns.Add("TabName", typeof(string));
-                this.Columns.Add("TabOrder", typeof(int)).DefaultValue = 0;
-                this.Columns.Add("ParentId", typeof(int)).DefaultValue = -1;
+                this.Columns.Add("TabOrder", typeof(int));
+                this.Columns.Add("ParentId", typeof(int));
                 this.Columns.Add("Icon", typeof(string));
-                this.Columns.Add("ShowInMenu", typeof(bool)).DefaultValue = true;
+                this.Columns.Add("ShowInMenu", typeof(bool));
                 this.Columns.Add("LisansTipleri", typeof(string));
                 this.PrimaryKey = new DataColumn[] { this.TabIdColumn };
             }
@@ -147,11 +148,11 @@ namespace BelteRio.GNL.Business
                 this.Columns.Add("TabId", typeof(int));
                 this.Columns.Add("ModuleTitle", typeof(string));
                 this.Columns.Add("EditRoles", typeof(string));
-                this.Columns.Add("TabIndex", typeof(int)).DefaultValue = 0;
-                this.Columns.Add("PaneName", typeof(string)).DefaultValue = "ContentPane";
+                this.Columns.Add("TabIndex", typeof(int));
+                this.Columns.Add("PaneName", typeof(string));
                 this.Columns.Add("DesktopSrc", typeof(string));
                 this.Columns.Add("VisibleRoles", typeof(string));
-                this.Columns.Add("ShowInMenu", typeof(bool)).DefaultValue = true;
+                this.Columns.Add("ShowInMenu", typeof(bool));
                 this.PrimaryKey = new DataColumn[] { this.Columns["ModuleId"] };
             }
 

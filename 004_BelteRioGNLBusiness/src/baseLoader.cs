@@ -8,7 +8,7 @@ namespace BelteRio.GNL.Business
     /// Base of the pages that host a module (DesktopDefault, bWindowLoader, Popup): on Init it
     /// loads the module(s) of the request's active tab (PortalSettings, built by Global from the
     /// tabid and tabIndex query values) into the pane that each names (ContentPane), found in the
-    /// page, or in its master page when it has one. A user outside the tab's or the module's roles
+    /// page or in the content of its master page. A user outside the tab's or the module's roles
     /// is sent to the access denied page.
     /// </summary>
     public class baseLoader : Page
@@ -24,27 +24,6 @@ namespace BelteRio.GNL.Business
         /// </summary>
         protected bool enableGZIPCompression = System.Configuration.ConfigurationManager.AppSettings["enableGZIPCompression"] == "true";
 
-        /// <summary>
-        /// Context.Items key of PortalModuleControl.EnableServerSideViewState.
-        /// </summary>
-        internal const string SERVER_SIDE_VIEWSTATE = "EnableServerSideViewState";
-
-        private PageStatePersister pageStatePersister;
-
-        /// <summary>
-        /// The session when a module asked for server-side view state before the state was first
-        /// loaded or saved, else the page's hidden field; the choice holds for the request.
-        /// </summary>
-        protected override PageStatePersister PageStatePersister
-        {
-            get
-            {
-                if (pageStatePersister == null)
-                    pageStatePersister = Context.Items[SERVER_SIDE_VIEWSTATE] != null ? new SessionPageStatePersister(this) : base.PageStatePersister;
-                return pageStatePersister;
-            }
-        }
-
         protected override void OnInit(EventArgs e)
         {
             PortalSettings portalSettings = (PortalSettings)HttpContext.Current.Items["PortalSettings"];
@@ -58,11 +37,23 @@ namespace BelteRio.GNL.Business
                     Response.Redirect("~/Admin/AccessDenied.aspx", true);
 
                 pageTitle = moduleSettings.ModuleTitle;
-                Control pane = (this.Master != null ? (Control)this.Master : this).FindControl(moduleSettings.PaneName);
+                Control pane = FindPane(this, moduleSettings.PaneName);
                 pane.Controls.Add(this.LoadControl(moduleSettings.DesktopSrc));
             }
 
             base.OnInit(e);
+        }
+
+        /// <summary>
+        /// The control with the pane's ID under parent, looked up through the naming containers
+        /// (a master page's content place holders are ones).
+        /// </summary>
+        private Control FindPane(Control parent, string paneName)
+        {
+            Control pane = parent.FindControl(paneName);
+            for (int i = 0; pane == null && i < parent.Controls.Count; i++)
+                pane = FindPane(parent.Controls[i], paneName);
+            return pane;
         }
     }
 }

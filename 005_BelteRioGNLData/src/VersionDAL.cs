@@ -63,12 +63,12 @@ namespace BelteRio.GNL.Data
         {
             DataRow _version = null;
 
-            DataSet _ds = ExecuteDataSet(CommandType.Text, "IF OBJECT_ID (N'dbo.GNL_Version', N'U') IS NOT NULL " +
-                                                           "SELECT [VersionNumber], [VersionDate] FROM GNL_Version " +
-                                                           "WHERE [VersionDate]=(SELECT MAX([VersionDate]) FROM GNL_Version) " +
-                                                           "ORDER BY substring('     ', 1, 10-len(VersionNumber)) + VersionNumber DESC " +
-                                                           "ELSE "+
-                                                           "SELECT '1.0.0.1' AS VersionNumber,GETDATE() AS VersionDate");
+            // Mended to reach MariaDB (as the data classes are): the SQL Server text in its plain
+            // MariaDB form. GNL_Version always exists there (db/02_gnl_portal.sql), so the
+            // IF OBJECT_ID ... ELSE '1.0.0.1' branch for a database without it falls away.
+            DataSet _ds = ExecuteDataSet(CommandType.Text, "SELECT VersionNumber, VersionDate FROM GNL_Version " +
+                                                           "WHERE VersionDate=(SELECT MAX(VersionDate) FROM GNL_Version) " +
+                                                           "ORDER BY CONCAT(SUBSTRING('     ', 1, 10-CHAR_LENGTH(VersionNumber)), VersionNumber) DESC");
             // Returns null when the query yields no table or no rows.
             if (_ds.Tables.Count > 0 && _ds.Tables[0].Rows.Count > 0)
                 _version = _ds.Tables[0].Rows[0];

@@ -18,6 +18,9 @@ using Telerik.WebControls.RadUploadUtils;
 
 public partial class DesktopModules_SB_CokluOrtamIcerikUploader : PortalModuleControl
 {
+    protected bActionBar actionBar;
+    protected RadAjaxManager RAM;
+    protected RadUpload FileUpload1;
     #region Props
 
     #region currentSoruID
@@ -107,7 +110,7 @@ public partial class DesktopModules_SB_CokluOrtamIcerikUploader : PortalModuleCo
 
             if(BLL.DosyaUzantisi == "jpg" || BLL.DosyaUzantisi == "jpeg" || BLL.DosyaUzantisi == "gif" || 
                 BLL.DosyaUzantisi == "JPG" || BLL.DosyaUzantisi == "JPEG" || BLL.DosyaUzantisi == "GIF")
-                BLL.CokluOrtamTuru = CokluOrtamTurleri.Image;
+                BLL.CokluOrtamTuru = CokluOrtamTurleri.Resim;
             else
                 BLL.CokluOrtamTuru = CokluOrtamTurleri.Video;
 
@@ -131,7 +134,7 @@ public partial class DesktopModules_SB_CokluOrtamIcerikUploader : PortalModuleCo
     private void WriteIcerik(SoruCokluOrtamIcerikleriBLL BLL)
     {
         actionBar.ButtonList[1].Enabled = true;
-        if (BLL.CokluOrtamTuru == CokluOrtamTurleri.Image)
+        if (BLL.CokluOrtamTuru == CokluOrtamTurleri.Resim)
             loadPicture(BLL);
         else
             loadVideo(BLL);

@@ -19,6 +19,13 @@ using System.Web.Services;
 
 public partial class DesktopModules_SB_CokluOrtamlar : PortalModuleControl
 {
+    protected bDropDownList ddlCokluOrtamTipi;
+    protected Repeater dlVideos;
+    protected bLabel lblSayfaBilgisi;
+    protected bLabel lblSonuc;
+    protected bLinkButton lnkBtnGeri;
+    protected bLinkButton lnkBtnIleri;
+    protected bTextBox txtAnahtarKelime;
     /// <summary>
     /// Page size for the search; the paging arithmetic in loadCokluOrtamlar and the "from ... to
     /// ..." label both derive from it.
@@ -113,10 +120,10 @@ public partial class DesktopModules_SB_CokluOrtamlar : PortalModuleControl
             bLinkButton tempLinkButton = (bLinkButton)Item.FindControl("lblTxtAdi");
             
             // returning false stops the link's postback, so clicking only opens the popup window.
-            tempLinkButton.OnClientClick = "showRadWindow('" + redirect.URLbWindow(Redirect.SoruBankasi.CokluOrtamDetayBilgi) + "&ss=500' ,'" + ((HiddenField)Item.FindControl("hdnSoruID")).Value + "');return false;";
+            tempLinkButton.OnClientClick = "showRadWindow('" + redirect.URLbWindow(Redirect.SoruBankasi.Menu_CokluOrtamGostericisi) + "&ss=500' ,'" + ((HiddenField)Item.FindControl("hdnSoruID")).Value + "');return false;";
 
             //Panellere de her tiklamada pencere aciliyor
-            ((Panel)Item.FindControl("pnlVideo")).Attributes.Add("onclick", "showRadWindow('" + redirect.URLbWindow(Redirect.SoruBankasi.CokluOrtamDetayBilgi) + "&ss=500' ,'" + ((HiddenField)Item.FindControl("hdnSoruID")).Value + "')");
+            ((Panel)Item.FindControl("pnlVideo")).Attributes.Add("onclick", "showRadWindow('" + redirect.URLbWindow(Redirect.SoruBankasi.Menu_CokluOrtamGostericisi) + "&ss=500' ,'" + ((HiddenField)Item.FindControl("hdnSoruID")).Value + "')");
 
             decimal OrtalamaPuan = 0;
 

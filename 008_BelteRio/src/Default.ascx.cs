@@ -905,7 +905,7 @@ public class DesktopModules_SB_Ogretmenler : BelteRio.GNL.Business.PortalModuleC
                 OgretmenNew();
                 break;
             case ActionBarButtonType.Main:
-                Response.Redirect(BelteRio.GNL.Enumeration.Redirect.URL(BelteRio.GNL.Enumeration.Redirect.AnaSayfa), false);
+                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default), false);
                 break;
         }
     }

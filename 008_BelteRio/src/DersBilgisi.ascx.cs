@@ -213,7 +213,7 @@ public class DesktopModules_Sabitler_DersBilgisi : PortalModuleControl
             case ActionBarButtonType.Back:
                 // Passing false to Redirect lets the request finish normally instead of aborting
                 // the thread.
-                this.Response.Redirect(redirect.URL(Redirect.AnaSayfa), false);
+                this.Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default), false);
                 break;
             default:
                 this.grdDersler.Rebind();
@@ -226,7 +226,7 @@ public class DesktopModules_Sabitler_DersBilgisi : PortalModuleControl
         switch (e.Button.Type)
         {
             case ActionBarButtonType.Back:
-                this.Response.Redirect(redirect.URL(Redirect.AnaSayfa), false);
+                this.Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default), false);
                 break;
         }
     }

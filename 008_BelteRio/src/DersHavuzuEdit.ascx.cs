@@ -20,6 +20,15 @@ using BelteRio.SB.Business.Entities;
 
 public partial class DesktopModules_Sabitler_DersHavuzuEdit : PortalModuleControl
 {
+    protected bTextBox BTextBoxDersAdi;
+    protected bActionBar actionBar;
+    protected bCheckBox chkWebServiceVisible;
+    protected bDropDownList ddlModelSec;
+    protected bDropDownList ddlOkulDersleri;
+    protected bDropDownList ddlSeviye;
+    protected HtmlTableRow trModel;
+    protected HtmlTableRow trWebServiceVisible;
+    protected bTextBox txtHDS;
     #region Properties
     /// <summary>
     /// Edit parameters, copied from Session into ViewState on the first load. This lets postbacks

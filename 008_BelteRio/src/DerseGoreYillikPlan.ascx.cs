@@ -69,7 +69,7 @@ public partial class DesktopModules_Reports_KA_DerseGoreYillikPlan : PortalModul
         switch (e.Button.Type)
         {
             case ActionBarButtonType.Back:
-                Response.Redirect(redirect.URL(Redirect.AnaSayfa));
+                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
                 break;
             case ActionBarButtonType.Report:
                 Page.Validate();

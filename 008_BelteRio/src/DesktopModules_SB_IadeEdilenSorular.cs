@@ -59,7 +59,7 @@ public class DesktopModules_SB_IadeEdilenSorular : PortalModuleControl
         { 
             // Set only on first load. The hidden field keeps the value across postbacks through
             // view state.
-            hdnSoruGostermeURL.Value = redirect.URLbWindow(Redirect.SoruBankasi.SoruGosterme);
+            hdnSoruGostermeURL.Value = redirect.URLbWindow(Redirect.SoruBankasi.Menu_SoruViewer);
         }
     }
     #endregion

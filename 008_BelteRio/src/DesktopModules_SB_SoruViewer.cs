@@ -76,7 +76,7 @@ public class DesktopModules_SB_SoruViewer : PortalModuleControl
         {
             // Everything here runs only on the first request; the controls keep their values
             // through view state on postbacks.
-            hdnCokluOrtamURL.Value = redirect.URLbWindow(Redirect.SoruBankasi.SoruBankasi_SoruGosterTC);
+            hdnCokluOrtamURL.Value = redirect.URLbWindow(Redirect.SoruBankasi.Menu_CokluOrtamGostericisi);
 
             actionBar.ButtonList.Add(ActionBarButtonType.Custom, "SoruViewer_CokluOrtamGoser");
             actionBar.ButtonList.Add(ActionBarButtonType.Close);

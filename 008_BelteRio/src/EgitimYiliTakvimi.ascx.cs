@@ -413,7 +413,7 @@ public class DesktopModules_Sabitler_EgitimYiliTakvimi : PortalModuleControl
 				break;
 
 			case ActionBarButtonType.Yazdir:
-				Response.Redirect(redirect.URL(Redirect.AnaSayfa.AnaSayfa));
+				Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
 				break;
 
 			default:

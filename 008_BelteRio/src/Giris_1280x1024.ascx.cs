@@ -254,35 +254,35 @@ public class DesktopModules_SoruGirisi : PortalModuleControl
 
     protected void btnKonuSecimi_OnClick(object sender, EventArgs e)
     {
-        String targetUrl = redirect.URLbWindow(Redirect.SoruBankasi.AktifKonuSecimi) + "&" + SorularBLL.DAL.FIELD_DUGUMID + "=" + HttpUtility.UrlEncode(currentDugumID);
+        String targetUrl = redirect.URLbWindow(Redirect.SoruBankasi.Menu_SB_AktifKonuSecimiSoruGirisi) + "&" + SorularBLL.DAL.FIELD_DUGUMID + "=" + HttpUtility.UrlEncode(currentDugumID);
 
         Page.ClientScript.RegisterStartupScript(GetType(), "konusecimi", "window.onload = function(){ RadShowWindow('" + HttpUtility.JavaScriptStringEncode(targetUrl) + "', 480, 420);return false;}", true);
     }
 
     protected void btnTasnifNoArama_OnClick(object sender, EventArgs e)
     {
-        String targetUrl = redirect.URLbWindow(Redirect.SoruBankasi.AltKonuSoruArama);
+        String targetUrl = redirect.URLbWindow(Redirect.SoruBankasi.Menu_SB_TasnifNoArama);
 
         Page.ClientScript.RegisterStartupScript(GetType(), "soruarama", "window.onload = function(){ RadShowWindow('" + targetUrl + "', 700, 580);return false;}", true);
     }
 
     protected void btnGunlukSorular_OnClick(object sender, EventArgs e)
     {
-        String targetUrl = redirect.URLbWindow(Redirect.SoruBankasi.GunlukSorular);
+        String targetUrl = redirect.URLbWindow(Redirect.SoruBankasi.Menu_SB_OgretmenSorulariGunluk);
 
         Page.ClientScript.RegisterStartupScript(GetType(), "gunluksorular", "window.onload = function(){ RadShowWindow('" + targetUrl + "', 800, 600);return false;}", true);
     }
 
     protected void btnSoruDurumu_OnClick(object sender, EventArgs e)
     {
-        String targetUrl = redirect.URLbWindow(Redirect.SoruBankasi.SoruDurumlari);
+        String targetUrl = redirect.URLbWindow(Redirect.SoruBankasi.Menu_SB_SoruYasamDongusuAsamalari);
 
         Page.ClientScript.RegisterStartupScript(GetType(), "konusecimi", "window.onload = function(){ RadShowWindow('" + targetUrl + "', 800, 600);return false;}", true);
     }
 
     protected void btnSoruKazanimEkle_OnClick(object sender, EventArgs e)
     {
-        String targetUrl = redirect.URLbWindow(Redirect.SoruBankasi.SoruKazanimEkle);
+        String targetUrl = redirect.URLbWindow(Redirect.SoruBankasi.Menu_SB_SoruKazanimSecimi);
 
         targetUrl += "&" + SorularBLL.DAL.FIELD_SORUID + "=" + HttpUtility.UrlEncode(currentSoruID) + "&" + SorularBLL.DAL.FIELD_DUGUMID + "=" + HttpUtility.UrlEncode(currentDugumID) + "&" + 
             EgitimDonemleriBLL.DAL.FIELD_EGITIMYILIID+"="+((Int32)base.currentUser.EgitimYili).ToString();
@@ -292,7 +292,7 @@ public class DesktopModules_SoruGirisi : PortalModuleControl
 
     protected void imgBagliSoru_OnClick(object sender, EventArgs e)
     {
-        String targetUrl = redirect.URLbWindow(Redirect.SoruBankasi.BagliSoruEkle);
+        String targetUrl = redirect.URLbWindow(Redirect.SoruBankasi.Menu_SB_BagliSoruSecimi);
 
         targetUrl += "&" + SorularBLL.DAL.FIELD_BAGLISORUID + "=" + HttpUtility.UrlEncode(hdnBagliSoru.Value) + "&" + SorularBLL.DAL.FIELD_SORUID + "=" + HttpUtility.UrlEncode(currentSoruID) + "&" + SorularBLL.DAL.FIELD_DUGUMID + "=" + HttpUtility.UrlEncode(currentDugumID);
 
@@ -301,7 +301,7 @@ public class DesktopModules_SoruGirisi : PortalModuleControl
 
     protected void btnKaynakEkle_OnClick(object sender, EventArgs e)
     {
-        String targetUrl = redirect.URLbWindow(Redirect.SoruBankasi.KaynakEkle);
+        String targetUrl = redirect.URLbWindow(Redirect.SoruBankasi.Menu_SB_SoruKaynakcalariniSecme);
 
         targetUrl += "&" + SorularBLL.DAL.FIELD_SORUID + "=" + currentSoruID;
 
@@ -376,7 +376,7 @@ public class DesktopModules_SoruGirisi : PortalModuleControl
 
                 saveSoru();
                 
-                String targetUrl = redirect.URLbWindow(Redirect.SoruBankasi.SoruAktarimOzellikleri);
+                String targetUrl = redirect.URLbWindow(Redirect.SoruBankasi.Menu_SB_AktarimAktifKonuSecimi);
 
                 targetUrl += "&" + SorularBLL.DAL.FIELD_SORUID + "=" + HttpUtility.UrlEncode(currentSoruID) + "&"+ 
                     SorularBLL.DAL.FIELD_OKULSORUBANKAID+"="+base.currentUser.AktifSoruBankaID+"&"+
@@ -398,7 +398,7 @@ public class DesktopModules_SoruGirisi : PortalModuleControl
                 break;
             case ActionBarButtonType.CokluOrtam:
                 #region Coklu Ortam
-                targetUrl = redirect.URLbWindow(Redirect.SoruBankasi.CokluOrtamEkleme);
+                targetUrl = redirect.URLbWindow(Redirect.SoruBankasi.Menu_CokluOrtamIcerikUploader);
 
                 targetUrl += "&" + SorularBLL.DAL.FIELD_SORUID + "=" + currentSoruID;
 
@@ -406,7 +406,7 @@ public class DesktopModules_SoruGirisi : PortalModuleControl
 #endregion
                 break;
             case ActionBarButtonType.SoruYasamDongusu:
-                targetUrl = redirect.URLbWindow(Redirect.SoruBankasi.SoruYasamDongusu);
+                targetUrl = redirect.URLbWindow(Redirect.SoruBankasi.Menu_SB_SoruYasamDongusu);
 
                 targetUrl += "&" + SorularBLL.DAL.FIELD_SORUID + "=" + currentSoruID;
 

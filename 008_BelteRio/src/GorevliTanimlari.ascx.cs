@@ -104,7 +104,7 @@ public class DesktopModules_Sinav_GorevliTanimlari : PortalModuleControl
 
         bMessageBox message = new bMessageBox(this);
         actionBar.ButtonList[0].ClientOnClick = "if(SelectedRowsCount() == 0)\n{" + message.getInformationMessage("GorevliTanimlari_GorevliSecimiMsg") + " return false;}";
-        actionBar.ButtonList[2].ClientOnClick = "showWindow('" + redirect.URLbWindow(Web.Redirect.Sinavlar.GorevliTanimlari) + "');";
+        actionBar.ButtonList[2].ClientOnClick = "showWindow('" + redirect.URLbWindow(Redirect.Sinavlar.Menu_SinavYonetimi_OgretmenSinavGorevlisiSecimi) + "');";
         actionBar.ButtonList[3].ClientOnClick = "if(SelectedRowsCount() == 0)\n{" + message.getInformationMessage("GorevliTanimlari_GorevliSecimiMsg") + " return false;}";
 
         actionBarKullanici.ButtonList.Add(ActionBarButtonType.Save);
@@ -149,7 +149,7 @@ public class DesktopModules_Sinav_GorevliTanimlari : PortalModuleControl
                 break;
 
             case ActionBarButtonType.Close:
-                Response.Redirect(redirect.URL(Web.Redirect.AnaSayfa.DefaultPage));
+                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
                 break;
         }
     }

@@ -237,7 +237,7 @@ public partial class DesktopModules_OD_Katsayilar : PortalModuleControl
 
                 // This redirect is outside the try blocks, so it is not caught by the
                 // error-message handlers.
-                Response.Redirect(redirect.URL(Redirect.AnaSayfa));
+                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
 
                 break;
         }

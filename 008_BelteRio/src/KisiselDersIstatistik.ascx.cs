@@ -19,6 +19,8 @@ using Telerik.Charting.Styles;
 
     public partial class DesktopModules_Izleme_KisiselDersIstatistik : PortalModuleControl
     {
+        protected RadChart chart;
+        protected DropDownList ddlRaporlar;
         public int chartWidth
         {
             get 
@@ -35,7 +37,7 @@ using Telerik.Charting.Styles;
         {
             if (!this.Page.IsPostBack)
             {
-                this.chart.Width = Unit.Pixel(chartWidth);
+                this.chart.Width = System.Web.UI.WebControls.Unit.Pixel(chartWidth);
                 fillReportOptions();
 
                 ddlRaporlar.SelectedIndex = 0;

@@ -14,6 +14,7 @@ using BelteRio.GNL.Enumeration;
 
     public partial class DesktopModules_Izleme_KisiselDersNot : PortalModuleControl
     {
+        protected BelteRio.Web.ToolboxControls.Component.bGrid grdOgrenciler;
         protected void Page_Load(object sender, EventArgs e)
         {
             if (!this.Page.IsPostBack)

@@ -81,7 +81,7 @@ public partial class DesktopModules_Izleme_KisiselSinav : PortalModuleControl
         {
             GridDataItem dataItem = (GridDataItem)BGrid1.SelectedItems[0];
 
-            string redirectPath = redirect.URL(Redirect.Izleme.KisiselSinavDetay);
+            string redirectPath = redirect.URL(Redirect.Izleme.Menu_Izleme_KisiselSinavDetay);
             // The grid must expose SinavOgrenciID and SinavID columns, or these lookups fail.
             redirectPath += "&sinavOgrenciid=" + ((GridEditableItem)dataItem)["SinavOgrenciID"].Text;
 

@@ -17,6 +17,8 @@ using BelteRio.OD.Business.Entities;
 
 public partial class DesktopModules_SB_KitapcikKonulariSecimi : PortalModuleControl
 {
+    protected DesktopModules_SB_KonuSecimi konuSecimi;
+    protected bActionBar actionBarKitapcikKonulariSecimi;
     #region Event Handlers
     protected override void OnInit(EventArgs e)
     {
@@ -52,7 +54,7 @@ public partial class DesktopModules_SB_KitapcikKonulariSecimi : PortalModuleCont
                 }               
             case ActionBarButtonType.stnd_Iptal:
                 {                   
-                    Response.Redirect(redirect.URL(Redirect.AnaSayfa.Index), false);                  
+                    Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default), false);                  
                     break;
                 }
         }
@@ -79,7 +81,7 @@ public partial class DesktopModules_SB_KitapcikKonulariSecimi : PortalModuleCont
 
             Session[SoruKitapciklariBLL.SESSION_KEY_SECILI_KONULAR] = listeKonuKodu;
             
-            string url = redirect.URL(Redirect.SoruBankasi.SBSinavDizileriKriterButunu);
+            string url = redirect.URL(Redirect.SoruBankasi.Menu_KitapcikSorulariSecimi);
             Response.Redirect(url);
         }
     }

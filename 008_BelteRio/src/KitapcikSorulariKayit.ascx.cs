@@ -34,6 +34,11 @@ using iTextSharp.text.pdf;
 
 public partial class DesktopModules_SB_KitapcikSorulariKayit : PortalModuleControl
 {
+    protected bGrid grdKitapcikSorulari;
+    protected bTextBox txtKitapcikAdi, txtKitapcikAciklamasi, BTextBox_SoruBaslangicNo;
+    protected bCheckBox bCheckbox_ZipFile, bCheckbox_TasnifNo, bCheckbox_Kazanim, bCheckbox_Cozum;
+    protected bDropDownList bDropDownList_TasnifNo, bDropDownList_WordSablon;
+    protected bActionBar actionBarKitapcikSorulari;
     private string SoruKitapcikID
     {
         get { return ViewState[SoruKitapciklariBLL.DAL.FIELD_SORUKITAPCIKID].ToString(); }
@@ -128,7 +133,7 @@ public partial class DesktopModules_SB_KitapcikSorulariKayit : PortalModuleContr
             btnView.OnClientClick = "View('" + ((Telerik.WebControls.GridDataItem)item)[KitapcikSorulariBLL.DAL.FIELD_SORUID].Text + "');return false;";
             LinkButton btnChange = (LinkButton)((Telerik.WebControls.GridDataItem)item)["Change"].FindControl("btnChange");
             btnChange.OnClientClick = "Change('" + ((Telerik.WebControls.GridDataItem)item)[KitapcikSorulariBLL.DAL.FIELD_KITAPCIKSORULARIID].Text + "','" +
-                ((Telerik.WebControls.GridDataItem)item)[DersBLL.DAL.FIELD_DERS_ID].Text + "','" + getSeviyeler() + "','" + redirect.URLbWindow(Redirect.Sinavlar.KonuSecimi) + "',1);return false;";
+                ((Telerik.WebControls.GridDataItem)item)[DersBLL.DAL.FIELD_DERS_ID].Text + "','" + getSeviyeler() + "','" + redirect.URLbWindow(Redirect.SoruBankasi.Menu_SB_AktifKonuSecimiSoruGirisi) + "',1);return false;";
 
         }
     }

@@ -220,7 +220,7 @@ public class DesktopModules_SB_KitapcikSorulariSecimi : PortalModuleControl
         // throw.
         for (int i = 0; i < Konular.Count; i++)
         {
-            System.Xml.XmlElement xmlNode = XMLparameter.Add("Dugumler");
+            System.Xml.XmlElement xmlNode = XMLparameter.Add("Dugumler", null);
             XMLparameter.AddAttribute(xmlNode, "DugumID", Konular[i].ToString());
         }
 
@@ -248,8 +248,8 @@ public class DesktopModules_SB_KitapcikSorulariSecimi : PortalModuleControl
         XMLParameter XMLparameter = new XMLParameter(BelteRio.Enumeration.XMLRootTag.IDLIST.ToString());
         for (int i = 0; i < bTreeview_Users.CheckedNodes.Count; i++)
         {
-            System.Xml.XmlElement xmlNode = XMLparameter.Add("Ogretmen");
-            XMLparameter.AddAttribute(xmlNode, "OgretmenID", bTreeview_Users.CheckedNodes[i].Value.ToString());
+            System.Xml.XmlElement xmlNode = XMLparameter.Add("Ogretmen", null);
+            XMLparameter.AddAttribute(xmlNode, "OgretmenID", ((RadTreeNode)bTreeview_Users.CheckedNodes[i]).Value.ToString());
         }
         return XMLparameter.ToString();
     }
@@ -280,7 +280,7 @@ public class DesktopModules_SB_KitapcikSorulariSecimi : PortalModuleControl
                     // the query string of the page that opens it.
                     string kitapcikId = KitapcikSorulariKaydet(ds);
 
-                    string url = redirect.URL(Redirect.SoruBankasi.KitapcikSorulariFromAras) + "&" + KitapcikSorulariBLL.DAL.FIELD_SORUKITAPCIKID + "=" + kitapcikId;
+                    string url = redirect.URL(Redirect.SoruBankasi.Menu_KitapcikSorulariKayit) + "&" + KitapcikSorulariBLL.DAL.FIELD_SORUKITAPCIKID + "=" + kitapcikId;
                     // Response.Redirect ends the response by throwing ThreadAbortException inside
                     // this try block. That exception passes through the catch and is raised again
                     // at the end of it.

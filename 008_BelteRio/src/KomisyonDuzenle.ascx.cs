@@ -92,7 +92,7 @@ public class DesktopModules_KomisyonDuzenle : PortalModuleControl
         // server-side handlers then assume SelectedIDs[0] exists.
         actionBar.ButtonList[2].ClientOnClick += "if(KomisyonlarGrid.MasterTableView.SelectedRows.length == 0)\n{ "
             + MessageAlert.getInformationMessage("Komisyonlar_KomisyonSecimiMsg") + " return false;}"
-            + "else{" + MessageAlert.getConfirmMessage("Silme_Msg", "Silme_Hdr", eDisplayType.Warning) + "}";
+            + "else{" + MessageAlert.getConfirmMessage("Silme_Msg", "Silme_Hdr") + "}";
 
         // Uyeler gridi ActionBar ayarlanıyor.
         actionBarUyeler.ButtonList.Add(ActionBarButtonType.New);
@@ -103,7 +103,7 @@ public class DesktopModules_KomisyonDuzenle : PortalModuleControl
             + MessageAlert.getInformationMessage("Komisyonlar_KomisyonSecimiMsg") + " return false;}";
         actionBarUyeler.ButtonList[1].ClientOnClick += "if(KomisyonUyeleriGrid.MasterTableView.SelectedRows.length == 0)\n{ "
             + MessageAlert.getInformationMessage("Komisyonlar_KomisyonUyeleriSecimiMsg") + " return false;}"
-            + "else{" + MessageAlert.getConfirmMessage("Silme_Msg", "Silme_Hdr", eDisplayType.Warning) + "}";
+            + "else{" + MessageAlert.getConfirmMessage("Silme_Msg", "Silme_Hdr") + "}";
 
         // Dersler gridi ActionBar ayarlanıyor.
         actionBarDersler.ButtonList.Add(ActionBarButtonType.New);
@@ -112,7 +112,7 @@ public class DesktopModules_KomisyonDuzenle : PortalModuleControl
             + MessageAlert.getInformationMessage("Komisyonlar_KomisyonSecimiMsg") + " return false;}";
         actionBarDersler.ButtonList[1].ClientOnClick += "if(KomisyonDersleriGrid.MasterTableView.SelectedRows.length == 0)\n{ "
             + MessageAlert.getInformationMessage("Komisyonlar_KomisyonDersleriSecimiMsg") + " return false;}"
-            + "else{" + MessageAlert.getConfirmMessage("Silme_Msg", "Silme_Hdr", eDisplayType.Warning) + "}";
+            + "else{" + MessageAlert.getConfirmMessage("Silme_Msg", "Silme_Hdr") + "}";
 
 
     }
@@ -126,7 +126,7 @@ public class DesktopModules_KomisyonDuzenle : PortalModuleControl
         switch (e.Button.Type)
         {
             case ActionBarButtonType.Close:
-                Response.Redirect(redirect.URL(Redirect.AnaSayfa.AnaSayfa));
+                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
                 break;
             case ActionBarButtonType.New:
                 NewKomisyon();
@@ -434,7 +434,7 @@ public class DesktopModules_KomisyonDuzenle : PortalModuleControl
         Komisyon.KomisyonAdi = tmpKomisyonBLL.KomisyonAdi;
 
         Session[KomisyonlarPRM.SESSION_KEY] = Komisyon;
-        string scriptString = "showWindow('" + redirect.URLbWindow(Redirect.SoruBankasi.KomisyonDuzenle) + "');";
+        string scriptString = "showWindow('" + redirect.URLbWindow(Redirect.SoruBankasi.Menu_KomisyonEkleme) + "');";
         this.RAM.ResponseScripts.Add(scriptString);
     }
 
@@ -448,7 +448,7 @@ public class DesktopModules_KomisyonDuzenle : PortalModuleControl
         Komisyon.KomisyonAdi = string.Empty;
 
         Session[KomisyonlarPRM.SESSION_KEY] = Komisyon;
-        string scriptString = "showWindow('" + redirect.URLbWindow(Redirect.SoruBankasi.KomisyonDuzenle) + "');";
+        string scriptString = "showWindow('" + redirect.URLbWindow(Redirect.SoruBankasi.Menu_KomisyonEkleme) + "');";
         this.RAM.ResponseScripts.Add(scriptString);
     }
 
@@ -487,7 +487,7 @@ public class DesktopModules_KomisyonDuzenle : PortalModuleControl
         Komisyon.KomisyonAdi = tmpKomisyonBLL.KomisyonAdi;
 
         Session[KomisyonlarPRM.SESSION_KEY] = Komisyon;
-        string scriptString = "showWindow('" + redirect.URLbWindow(Redirect.SoruBankasi.KomisyonDersleri) + "');";
+        string scriptString = "showWindow('" + redirect.URLbWindow(Redirect.SoruBankasi.Menu_KomisyonDersEkleme) + "');";
         this.RAM.ResponseScripts.Add(scriptString);
     }
 
@@ -524,7 +524,7 @@ public class DesktopModules_KomisyonDuzenle : PortalModuleControl
         Session[KomisyonlarPRM.SESSION_KEY] = Komisyon;
         // Members are picked in a separate window opened by showWindowForOgretmen, while the other
         // dialogs use showWindow.
-        string scriptString = "showWindowForOgretmen('" + redirect.URLbWindow(Redirect.SoruBankasi.KomisyonUyeleri) + "');";
+        string scriptString = "showWindowForOgretmen('" + redirect.URLbWindow(Redirect.SoruBankasi.Menu_KomisyonUyeEkleme) + "');";
         this.RAM.ResponseScripts.Add(scriptString);
     }
 

@@ -83,7 +83,7 @@ public class DesktopModules_Reports_SB_KomisyonSoruIstatistik : PortalModuleCont
         switch (e.Button.Type)
         {
             case ActionBarButtonType.Cancel:
-                Response.Redirect(redirect.URL(Redirect.AnaSayfa));
+                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
                 break;
             case ActionBarButtonType.Statistics:
                 raporGoruntule();

@@ -372,8 +372,8 @@ public class DesktopModules_Reports_KA_KonuAnalizleriGenelIstatistikleri : Porta
 
         TableHeaderRow tRow = new TableHeaderRow();
         tRow.BorderStyle = BorderStyle.Solid;
-        tRow.BorderWidth = Unit.Pixel(1);
-        tRow.Width = Unit.Percentage(90);
+        tRow.BorderWidth = System.Web.UI.WebControls.Unit.Pixel(1);
+        tRow.Width = System.Web.UI.WebControls.Unit.Percentage(90);
 
         TableHeaderCell cell = null;
 
@@ -386,7 +386,7 @@ public class DesktopModules_Reports_KA_KonuAnalizleriGenelIstatistikleri : Porta
             cell.ColumnSpan = 0;
             // Integer division: 3 columns give 33% each and 2 give 50%. This throws if the list is
             // empty.
-            cell.Width = Unit.Percentage(100 / listHeders.Count);
+            cell.Width = System.Web.UI.WebControls.Unit.Percentage(100 / listHeders.Count);
             cell.CssClass = "th";
 
             tRow.Cells.Add(cell);

@@ -147,7 +147,7 @@ public class DesktopModules_Sabitler_KullaniciBilgisi : PortalModuleControl
     {
         switch (e.Button.Type)
         {
-            case ActionBarButtonType.Close: Response.Redirect(this.redirect.URL(Redirect.AnaSayfa.AnaSayfa)); break;
+            case ActionBarButtonType.Close: Response.Redirect(this.redirect.URL(Redirect.AnaSayfa.Default)); break;
             case ActionBarButtonType.Save: SaveUser(); break;
         }
     }

@@ -61,11 +61,11 @@ public class DesktopModules_Sabitler_KullaniciSecimi : PortalModuleControl
             case ActionBarButtonType.EditSelected:
                 // The selected user's ID is handed to the details page through the session.
                 Session[SelectedUser] = grdKullanicilar.SelectedIDs[0].ToString();
-                Response.Redirect(redirect.URL(Redirect.Sabitler.KullaniciBilgileri));
+                Response.Redirect(redirect.URL(Redirect.Sabitler.Menu_KullaniciBilgileri));
                 break;
 
             case ActionBarButtonType.Exit:
-                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Varsayılan));
+                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
                 break;
 
             case ActionBarButtonType.Detail:

@@ -39,7 +39,7 @@ public partial class DesktopModules_Reports_SB_KullanimIstatistikleriRpt : Belte
         {
             case ActionBarButtonType.Cikis:
                 // The exit button leaves the module for the home page.
-                this.Response.Redirect(redirect.URL(Redirect.AnaSayfa));
+                this.Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
                 break;
 
             case ActionBarButtonType.Rapor:

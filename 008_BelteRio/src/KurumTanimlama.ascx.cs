@@ -541,7 +541,7 @@ public partial class DesktopModules_Sabitler_KurumTanimlama : PortalModuleContro
             #endregion
             case ActionBarButtonType.Back:
                 #region Back
-                Response.Redirect(redirect.URL(Redirect.AnaSayfa));
+                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
                 break;
             #endregion
             default:

@@ -21,6 +21,10 @@ using Convert = System.Convert;
 
 public partial class DesktopModules_Reports_OD_OgrenciKarnesi : BelteRio.GNL.Business.PortalModuleControl
 {
+    protected DesktopModules_Reports_OD_SinifSelector SinifSelector;
+    protected bActionBar actionBar;
+    protected bDropDownList BDropDownList_KarneTuru;
+    protected bDropDownList ddlSiralamaTuru;
     /// <summary>
     /// Builds the controls only on the first request; on postbacks the dropdowns and class selector
     /// keep their state, so rebinding here would reset the user's choices before the click handlers

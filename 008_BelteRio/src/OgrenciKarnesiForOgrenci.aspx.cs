@@ -475,7 +475,7 @@ public class DesktopModules_Reports_OD_OgrenciKarnesiForOgrenci : BelteRio.GNL.B
                 break;
             case ActionBarButtonType.Cancel:
                 // Cancel leaves the page. Redirect ends the response, so the break is not reached.
-                Response.Redirect(redirect.URL(Redirect.AnaSayfa));
+                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
                 break;
         }
     }

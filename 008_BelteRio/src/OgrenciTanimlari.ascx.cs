@@ -266,9 +266,9 @@ public partial class DesktopModules_Sinav_OgrenciTanimlari : PortalModuleControl
             bDropDownList_Referanslar.DataSourceEnum = typeof(Referanslar);
 
 
-            string url = redirect.URLbWindow(Redirect.WebDershane.DersProgramlarim);
+            string url = redirect.URLbWindow(Redirect.WebDershane.Menu_DersProgramiTanimlama);
             BButton_DersProgrami.OnClientClick = "RadShowWindow('" + url + "&Popup=1', 800, 600); return false;";
-            url = redirect.URLbWindow(Redirect.WebDershane.WebDershaneTanimlari);
+            url = redirect.URLbWindow(Redirect.WebDershane.Menu_Tanimlamalar);
             BButtonGeldigiOkul.OnClientClick = "RadShowWindow('" + url + "&Popup=1&Tab=0', 600, 400); return false;";
             BButton_Evraklar.OnClientClick = "RadShowWindow('" + url + "&Popup=1&Tab=1', 600, 400); return false;";
             BButton_Ucret.OnClientClick = "RadShowWindow('" + url + "&Popup=1&Tab=2', 600, 400); return false;";
@@ -521,7 +521,7 @@ public partial class DesktopModules_Sinav_OgrenciTanimlari : PortalModuleControl
                 bDropDownList_Referanslar.SelectedValue = ((int)ogrA.Referans).ToString();
                 bDropDownList_Brans.SelectedValueInt32 = (int)ogrA.Brans;
 
-                string url = redirect.URLbWindow(Redirect.WebDershane.Evraklarim);
+                string url = redirect.URLbWindow(Redirect.WebDershane.Menu_OgrenciEvraklari);
                 bButton_OgrenciEvraklari.Enabled = true;
                 bButton_OgrenciEvraklari.OnClientClick = "RadShowWindow('" + url + "&ID=" + OgrenciID + "', 300, 400); return false;";
             }
@@ -1756,7 +1756,7 @@ public partial class DesktopModules_Sinav_OgrenciTanimlari : PortalModuleControl
         {
             case ActionBarButtonType.Close:
                 if (!ForEdit)
-                    Response.Redirect(redirect.URL(Redirect.AnaSayfa.AnaSayfa));
+                    Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
                 else
                     Response.Redirect(redirect.URL(Redirect.Sinavlar.OgrenciArama) + "&osid=" + OkulSeviyeID + "&sid=" + SinifID);
                 break;
@@ -1799,7 +1799,7 @@ public partial class DesktopModules_Sinav_OgrenciTanimlari : PortalModuleControl
         switch (e.Button.Type)
         {
             case ActionBarButtonType.New:
-                url = redirect.URLbWindow(Redirect.Sinavlar.OgrenciYakinlari);
+                url = redirect.URLbWindow(Redirect.Sinavlar.Menu_OgrenciYakinlari);
                 url += "&" + OgrenciYakinlariBLL.DAL.FIELD_OGRENCIID + "=" + OgrenciID;
                 Page.ClientScript.RegisterStartupScript(GetType(), "ogrenciYakini", "window.onload = function(){ RadShowWindow('" + url + "', 700, 600);return false;}", true);
 
@@ -1808,7 +1808,7 @@ public partial class DesktopModules_Sinav_OgrenciTanimlari : PortalModuleControl
                 if (grdOgrenciYakinlari.SelectedItems.Count == 0)
                     return;
 
-                url = redirect.URLbWindow(Redirect.Sinavlar.OgrenciYakinlari);
+                url = redirect.URLbWindow(Redirect.Sinavlar.Menu_OgrenciYakinlari);
                 url += "&" + OgrenciYakinlariBLL.DAL.FIELD_OGRENCIID + "=" + OgrenciID;
                 url += "&" + OgrenciYakinlariBLL.DAL.FIELD_OGRENCIYAKINLARIID + "=" + ((GridDataItem)grdOgrenciYakinlari.SelectedItems[0])[OgrenciYakinlariBLL.DAL.FIELD_OGRENCIYAKINLARIID].Text;
                 url += "&" + OgrenciYakinlariBLL.DAL.FIELD_KISIID + "=" + ((GridDataItem)grdOgrenciYakinlari.SelectedItems[0])[OgrenciYakinlariBLL.DAL.FIELD_KISIID].Text;

@@ -136,7 +136,7 @@ public partial class DesktopModules_Sinav_OgrenciYakinlari : PortalModuleControl
     {
         switch (e.Button.Type)
         {
-            case ActionBarButtonType.Cancel: Response.Redirect(redirect.URL(Redirect.AnaSayfa)); break;
+            case ActionBarButtonType.Cancel: Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default)); break;
             case ActionBarButtonType.Save: SaveUser(); break;
         }
     }

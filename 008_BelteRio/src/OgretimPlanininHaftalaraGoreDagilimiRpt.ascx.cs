@@ -12,6 +12,10 @@ using BelteRio.GNL.Business.Entities;
 
 public partial class DesktopModules_Reports_KA_OgretimPlanininHaftalaraGoreDagilimiRpt : BelteRio.GNL.Business.PortalModuleControl
 {
+    protected bDropDownList bDdlSeviye;
+    protected bDropDownList bDdlDers;
+    protected bActionBar bActBar;
+    protected bTreeView tvOgretimProgrami;
     protected void Page_Load(object sender, EventArgs e)
     {
         if (!IsPostBack)

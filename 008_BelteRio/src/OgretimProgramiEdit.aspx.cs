@@ -26,6 +26,7 @@ public partial class OgretimProgramiEdit : PageBase
     /// controls must be re-added on each postback to keep their state and events.
     /// </summary>
     private PortalModuleControl PortalModuleControl = null;
+    protected PlaceHolder phModells;
 
     #region PAGE_LOAD
     protected void Page_Load(object sender, EventArgs e)

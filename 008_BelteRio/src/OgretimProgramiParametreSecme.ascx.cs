@@ -225,7 +225,7 @@ public class DesktopModules_KA_OgretimProgramiParametreSecme : PortalModuleContr
         // would not execute.
         SaveValuesToSession();
 
-        Response.Redirect(redirect.URL(Redirect.OgretimProgrami.OgretimProgramiModelDetay));
+        Response.Redirect(redirect.URL(Redirect.OgretimProgrami.Menu_SablonsuzPlanGirisi));
     }
 
     protected void btnKazanimKodEkleOp_Click(object sender, EventArgs e)
@@ -256,7 +256,7 @@ public class DesktopModules_KA_OgretimProgramiParametreSecme : PortalModuleContr
     /// <param name="e"></param>
     protected void btnVazgec_Click(object sender, EventArgs e)
     {
-        this.Response.Redirect(this.redirect.URL(Redirect.AnaSayfa.Homepage));
+        this.Response.Redirect(this.redirect.URL(Redirect.AnaSayfa.Default));
     }
     #endregion
 

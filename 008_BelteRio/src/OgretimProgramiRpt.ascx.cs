@@ -162,7 +162,7 @@ public partial class Reports_OgretimProgramiRpt : BelteRio.GNL.Business.PortalMo
         switch (e.Button.Type)
         {
             case ActionBarButtonType.Iptal:
-                Response.Redirect(redirect.URL(BelteRio.GNL.Business.Redirect.AnaSayfa));
+                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
                 break;
             case ActionBarButtonType.Ara:
                 Page.Validate();

@@ -53,7 +53,7 @@ public partial class DesktopModules_Reports_SB_OgretmenSoruIstatistik : PortalMo
         switch (e.Button.Type)
         {
             case ActionBarButtonType.Close:
-                this.Response.Redirect(redirect.URL(Redirect.AnaSayfa));
+                this.Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
                 break;
             case ActionBarButtonType.ReportPrint:
                 raporGoruntule();

@@ -50,7 +50,7 @@ public partial class DesktopModules_SB_OgretmenSoruKitapciklari : BelteRio.GNL.B
         if (item is GridDataItem)
         {
             (((GridDataItem)item)["Download"].FindControl("btnDownload") as bLinkButton).OnClientClick = "Download('" + ((GridDataItem)item)[SoruKitapciklariDAL.FIELD_SORUKITAPCIKID].Text + "');return false;";
-            (((GridDataItem)item)["Edit"].FindControl("btnEdit") as bLinkButton).OnClientClick = "Edit('" + ResolveClientUrl(redirect.URL(Redirect.SoruBankasi.sinavKitapcikEdit)) + "&" + SoruKitapciklariDAL.FIELD_SORUKITAPCIKID + '=' + ((GridDataItem)item)[SoruKitapciklariDAL.FIELD_SORUKITAPCIKID].Text + "');return false;";
+            (((GridDataItem)item)["Edit"].FindControl("btnEdit") as bLinkButton).OnClientClick = "Edit('" + ResolveClientUrl(redirect.URL(Redirect.SoruBankasi.Menu_KitapcikSorulariKayit)) + "&" + SoruKitapciklariDAL.FIELD_SORUKITAPCIKID + '=' + ((GridDataItem)item)[SoruKitapciklariDAL.FIELD_SORUKITAPCIKID].Text + "');return false;";
         }
     }
 

@@ -383,7 +383,7 @@ public class DesktopModules_Sabitler_OkulDersleri : PortalModuleControl
         switch (e.Button.Type)
         {
             case ActionBarButtonType.Back:
-                Response.Redirect(redirect.URL(Redirect.AnaSayfa));
+                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
                 break;         
         }
     }

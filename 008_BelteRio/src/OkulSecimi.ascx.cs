@@ -52,9 +52,9 @@ public class DesktopModules_Sabitler_OkulSecimi : PortalModuleControl
         // Call NeedDataSource() event handler for get -Okul Datatable- and bind on gridview
         grdOkullar.Rebind();
 
-        String okulKullanicilari = redirect.URLbWindow(Redirect.Sinavlar.OkulKullanicilari);
-        String okulOzeti = redirect.URLbWindow(Redirect.Sinavlar.OkulOzeti);
-        String okulBilgileri = redirect.URLbWindow(Redirect.Sabitler.OkulBilgileri);
+        String okulKullanicilari = redirect.URLbWindow(Redirect.Sinavlar.Menu_SinavYonetimi_BagliOkulTanimlari);
+        String okulOzeti = redirect.URLbWindow(Redirect.Sinavlar.Menu_SinavYonetimi_OkulMekanBilgileri);
+        String okulBilgileri = redirect.URLbWindow(Redirect.Sabitler.Menu_OkulBilgisi);
 
         #region Button
         actionBar.ButtonList.Add(ActionBarButtonType.Get);        
@@ -77,10 +77,10 @@ public class DesktopModules_Sabitler_OkulSecimi : PortalModuleControl
         switch (e.Button.Type)
         {
             case ActionBarButtonType.Back:
-                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Anasayfa));
+                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
                 break;
             case ActionBarButtonType.Get:
-                Response.Redirect(redirect.URL(Redirect.Sabitler.OkulBilgileri));
+                Response.Redirect(redirect.URL(Redirect.Sabitler.Menu_OkulBilgisi));
                 break;
             case ActionBarButtonType.Statistic:
                 ReportParameters reportParameters = new ReportParameters();

@@ -73,7 +73,7 @@ public partial class DesktopModules_Izleme_OkulSinav : PortalModuleControl
         {
             GridDataItem selectedItem = (GridDataItem)BGrid1.SelectedItems[0];
 
-            string moduleTab = redirect.URL(Redirect.Izleme.SinavZaman_Sonuc);
+            string moduleTab = redirect.URL(Redirect.Izleme.Menu_Izleme_OkulSinavDetay);
             moduleTab += "&sinavid=" + selectedItem["SinavID"].Text;
 
             Response.Redirect(moduleTab);

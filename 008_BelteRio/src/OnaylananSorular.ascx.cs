@@ -23,6 +23,9 @@ public partial class DesktopModules_SB_OnaylananSorular : PortalModuleControl
 {
     #region control references
     bGrid grdSorular;
+    protected HiddenField hdnSoruGostermeURL;
+    protected bActionBar actionBar;
+    protected Panel pnlSorular;
     #endregion
 
     #region const
@@ -61,7 +64,7 @@ public partial class DesktopModules_SB_OnaylananSorular : PortalModuleControl
     {
         if (!Page.IsPostBack)
         {
-            hdnSoruGostermeURL.Value = redirect.URLbWindow(Redirect.SoruBankasi.GosterSoru);
+            hdnSoruGostermeURL.Value = redirect.URLbWindow(Redirect.SoruBankasi.Menu_SoruViewer);
 
             //Soru Bozma Parametreleri
             //Sorunun Benzerleri Buluns

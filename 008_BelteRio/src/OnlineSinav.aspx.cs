@@ -256,7 +256,7 @@ public class DesktopModules_Sinav_OnlineSinav : PortalModuleControl
 
     protected void btnCikis_Click(object sender, EventArgs e)
     {
-        Response.Redirect(redirect.URL(Redirect.AnaSayfa));
+        Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
     }
 
     protected void ddlSinavDersleri_SelectedIndexChanged(object sender, EventArgs e)
@@ -348,7 +348,7 @@ public class DesktopModules_Sinav_OnlineSinav : PortalModuleControl
             }
 
             string sinavKitapcikSorulariId = ((GridDataItem)item)[SinavKitapcikSorulariBLL.DAL.FIELD_SINAVKITAPCIKSORUID].Text;
-            string url = redirect.URLbWindow(BelteRio.SB.Enumeration.Redirect.SoruBankasi) + "&ID=" + soruID + "&SKSID=" + sinavKitapcikSorulariId;
+            string url = redirect.URLbWindow(Redirect.SoruBankasi.Menu_SB_Vitamin) + "&ID=" + soruID + "&SKSID=" + sinavKitapcikSorulariId;
 
             btnSinav.Attributes.Add("onclick", "return ShowWindow('" + url + "');");
 

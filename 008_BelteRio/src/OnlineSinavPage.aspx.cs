@@ -637,7 +637,7 @@ public class DesktopModules_Sinav_OnlineSinavPage : Page
         {
             this.lblDurum.Visible = true;
             this.btnSinav.Visible = true;
-            string str6 = "../../" + new Redirect().URLbWindow(Redirect.SoruBankasi.CozumKitaptan) + "&ID=" + lbll3.SoruID + "&SKSID=" + this.SelectedSinavKitapcikSoruID;
+            string str6 = "../../" + new Redirect().URLbWindow(Redirect.SoruBankasi.Menu_SB_Vitamin) + "&ID=" + lbll3.SoruID + "&SKSID=" + this.SelectedSinavKitapcikSoruID;
             this.btnSinav.Attributes.Add("onclick", "return ShowWindow('" + str6 + "');");
             switch (num3)
             {

@@ -523,7 +523,7 @@ public class SinavOptikFormlari : PortalModuleControl
             case ActionBarButtonType.Save: SinavOptikFormlariSave(); break;
             // Passing false to Redirect lets the request finish without throwing
             // ThreadAbortException.
-            case ActionBarButtonType.Ok: Response.Redirect(redirect.URL(Redirect.AnaSayfa), false); break;
+            case ActionBarButtonType.Ok: Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default), false); break;
             default: break;
         }
     }

@@ -109,7 +109,7 @@ public partial class Sabitler_KurumBilgisi : PortalModuleControl
                 }
                 break;
             case ActionBarButtonType.Back:
-                Response.Redirect(redirect.URL(Redirect.AnaSayfa.AnaSayfa));
+                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
                 break;
             case ActionBarButtonType.Save:
                 SaveKurum();
@@ -448,7 +448,7 @@ public partial class Sabitler_KurumBilgisi : PortalModuleControl
             }
 
             Response.ClearContent();
-            Response.Redirect(redirect.URL(Redirect.Sabitler.KurumBilgisi));
+            Response.Redirect(redirect.URL(Redirect.Sabitler.Menu_KurumBilgisi));
         }
     }
 
@@ -482,7 +482,7 @@ public partial class Sabitler_KurumBilgisi : PortalModuleControl
             fs.Close();
 
             Response.ClearContent();
-            Response.Redirect(redirect.URL(Redirect.Sabitler.KurumBilgisi));
+            Response.Redirect(redirect.URL(Redirect.Sabitler.Menu_KurumBilgisi));
         }
     }
 }

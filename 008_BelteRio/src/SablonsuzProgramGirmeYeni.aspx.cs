@@ -100,7 +100,7 @@ public partial class DesktopModules_KA_SablonsuzProgramGirmeYeni : PortalModuleC
 									  "{ " + uyariMsg.getInformationMessage("SablonluProgramGirme_DeleteMsg") +
 									  " return false;" + "}" +
 									  "else{\n" +
-									  uyariMsg.getConfirmMessage("SablonluProgramGirme_DeleteConfirmMsg", "SablonluProgramGirme_DeleteConfirmTtl", eMessageIcon.Alert) + "}";
+									  uyariMsg.getConfirmMessage("SablonluProgramGirme_DeleteConfirmMsg", "SablonluProgramGirme_DeleteConfirmTtl") + "}";
 
 			bActionButton btnEdit = bActionBarOgrPrg.ButtonList[2];
 			btnEdit.ClientOnClick = btnEdit.ClientOnClick + "if(getSelectedCount() == 0)\n" +
@@ -121,7 +121,7 @@ public partial class DesktopModules_KA_SablonsuzProgramGirmeYeni : PortalModuleC
 			LoadTaslak();
 			LoadOgretimProgrami();
 
-			hdnKazanimUrl.Value = redirect.URLbWindow(Redirect.OgretimProgrami.KazanimSecim) + "&dhid=" + OgretimProgramiPrm.DersHavuzuID;
+			hdnKazanimUrl.Value = redirect.URLbWindow(Redirect.OgretimProgrami.Menu_KazanimSecimi) + "&dhid=" + OgretimProgramiPrm.DersHavuzuID;
 		}
 
 		LoadModelDuzeyleri();
@@ -222,7 +222,7 @@ public partial class DesktopModules_KA_SablonsuzProgramGirmeYeni : PortalModuleC
 				break;
 
 			case ActionBarButtonType.Refresh:
-				Response.Redirect(redirect.URL(Redirect.AnaSayfa.Home));
+				Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
 				break;
 
 			case ActionBarButtonType.Up:

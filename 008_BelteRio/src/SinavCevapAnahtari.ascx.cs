@@ -94,8 +94,8 @@ public partial class SinavCevapAnahtari : BelteRio.GNL.Business.PortalModuleCont
         AktifSinav = new SinavlarBLL().Get(currentUser.AktifSinavID);
         SinavOgretmen = new SinaviGorebilecekOgretmenlerBLL().Get(currentUser.AktifSinavID, currentUser.Kullanici.OkulOgretmenID);
 
-        soruGirisURL.Value = redirect.URLbWindow(Redirect.SoruBankasi.SoruKolayGiris);
-        soruKazanimURL.Value = redirect.URLbWindow(Redirect.SoruBankasi.KazanimlarNew) + "&EgitimYiliID=" + ((int)currentUser.EgitimYili).ToString();
+        soruGirisURL.Value = redirect.URLbWindow(Redirect.SoruBankasi.Menu_YeniSoruGirisi);
+        soruKazanimURL.Value = redirect.URLbWindow(Redirect.SoruBankasi.Menu_SB_SoruKazanimSecimi) + "&EgitimYiliID=" + ((int)currentUser.EgitimYili).ToString();
         
         ddlSinavOptikFormlari.DataSource = SinavOptikFormlariBLL.FindBySinavID(currentUser.AktifSinavID);
         ddlSinavOptikFormlari.DataTextField = SinavOptikFormlariBLL.DAL.SP_FIELD_OPTIKFORMKODU;

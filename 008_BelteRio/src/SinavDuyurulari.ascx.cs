@@ -132,7 +132,7 @@ public partial class DesktopModules_Sinav_SinavDuyurulari : PortalModuleControl
         switch (e.Button.Type)
         {
             case ActionBarButtonType.GoBack:
-                Response.Redirect(redirect.URL(Redirect.AnaSayfa));
+                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
                 break;
             case ActionBarButtonType.Save:
                 // The permission is checked again on the server, because the button being disabled
@@ -593,7 +593,7 @@ public partial class DesktopModules_Sinav_SinavDuyurulari : PortalModuleControl
                                                   System.Text.Encoding.UTF8, System.Text.Encoding.UTF8,
                                                   kurum.SmtpUserName, kurum.SmtpHost, kurum.SmtpPort,
                                                   kurum.SmtpUserName, kurum.SmtpPassword, kurum.SmtpEnableSsl,
-                                                  BelteRio.GNL.Business.MailSender.SmtpDeliveryMethodType.network);
+                                                  BelteRio.GNL.Business.MailSender.SmtpDeliveryMethodType.Network);
                     foreach (string oi in ogrenciEmailList)
                     {
                         ogrenciMail.To.Add(oi);
@@ -607,7 +607,7 @@ public partial class DesktopModules_Sinav_SinavDuyurulari : PortalModuleControl
                                                   System.Text.Encoding.UTF8, System.Text.Encoding.UTF8,
                                                   kurum.SmtpUserName, kurum.SmtpHost, kurum.SmtpPort,
                                                   kurum.SmtpUserName, kurum.SmtpPassword, kurum.SmtpEnableSsl,
-                                                  BelteRio.GNL.Business.MailSender.SmtpDeliveryMethodType.network);
+                                                  BelteRio.GNL.Business.MailSender.SmtpDeliveryMethodType.Network);
                     foreach (string vi in veliEmailList)
                     {
                         veliMail.To.Add(vi);

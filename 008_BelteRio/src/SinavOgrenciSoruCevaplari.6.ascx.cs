@@ -391,7 +391,7 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : BelteRio.G
 
                 // The false argument stops the redirect from ending the response with a thread
                 // abort.
-                Response.Redirect(redirect.URL(Redirect.AnaSayfa.AnaSayfa), false);
+                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default), false);
 
                 break;
         }

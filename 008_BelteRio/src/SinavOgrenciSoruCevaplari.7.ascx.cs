@@ -273,7 +273,7 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : PortalModu
             bLinkButton_TopluDegerlendirme.Enabled = true;
             RadAjaxTimer1.Stop();
 
-            string rURL = redirect.URL(Redirect.Sinavlar.OptikDosyalari);
+            string rURL = redirect.URL(Redirect.Sinavlar.Menu_SinavYonetimi_SinavOptikDosyalari);
             Response.Redirect(rURL, true);
         }
     }
@@ -346,7 +346,7 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : PortalModu
         if (TopluDegerlendirme_Current > TopluDegerlendirme_Max) {
             RadAjaxTimer2.Stop();
 
-            string rURL = redirect.URL(Redirect.Sinavlar.OptikDosyalari);
+            string rURL = redirect.URL(Redirect.Sinavlar.Menu_SinavYonetimi_SinavOptikDosyalari);
             Response.Redirect(rURL, true);
         }
     }

@@ -13,6 +13,8 @@ using BelteRio.Web.ToolboxControls.Component;
 
 public partial class DesktopModules_Sinav_SinavOgrencileri : PortalModuleControl
 {
+    protected bTextBox bTextBox_OgrendiAdi;
+    protected bTreeView bTreeView_SinavOgrencileri;
     private const string SinavId = "SinavOgrencileri_SinavID";
     private const string TreeviewExpanded = "SinavOgrencileri_TreeViewExpanded";
     private const string TreeviewId = "bTreeView_SinavOgrencileri";

@@ -782,6 +782,7 @@ public partial class DesktopModules_OD_SinavOgrencisi : PortalModuleControl
                 {
                     case SinavTurleri.SinavSistemi_Acik_Kodlu_Yazılı_Okutman:
                     case SinavTurleri.SinavSistemi_Acik_Kodlu_Yazılı_Uzman:
+                    {
                         var textbox = (bTextBox)item[OgrenciSonuclariBLL.DAL.SP_FIELD_OGRENCICEVAP].FindControl(ChangeControlId(item[OgrenciSonuclariBLL.DAL.SP_FIELD_OGRENCICEVAP].ClientID, item[OgrenciSonuclariBLL.DAL.SP_FIELD_OGRENCICEVAP].Parent.ClientID));
                         var sorupuani = item[SinavSorulariBLL.DAL.FIELD_SORUPUANI].Text;
                         if (textbox.Text != string.Empty)
@@ -798,6 +799,7 @@ public partial class DesktopModules_OD_SinavOgrencisi : PortalModuleControl
                             }
                         }
                         break;
+                    }
                     default:
                         {
                             var sinavKitapcikSoruId = item[SinavKitapcikSorulariBLL.DAL.FIELD_SINAVKITAPCIKSORUID].Text;

@@ -448,7 +448,7 @@ public class DesktopModules_SinavOptikDosyalari : PortalModuleControl
                 SinavOptikDosyalariSave();
                 break;
             case ActionBarButtonType.Back:
-                Response.Redirect(redirect.URL(Redirect.AnaSayfa), false);
+                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default), false);
                 break;
         }
     }

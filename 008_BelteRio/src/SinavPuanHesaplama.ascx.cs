@@ -121,13 +121,13 @@ public class SinavPuanHesaplama : PortalModuleControl
 
         if (Request.QueryString["SMS"] != null && Request.QueryString["SMS"] == "1")
         {
-            this.sinavTab.ActiveSinavTabID = (int)Sinavlar.SMS;
+            this.sinavTab.ActiveSinavTabID = (int)SinavTabs.radTabs.SMS;
             // loadSMS rebinds the grid and resets the dropdown. Running it on postbacks would
             // clear the user's selection and choices.
             if (!Page.IsPostBack) loadSMS();
         }
         else
-            this.sinavTab.ActiveSinavTabID = (int)Sinavlar.SinavSonuclariHesaplama;
+            this.sinavTab.ActiveSinavTabID = (int)SinavTabs.radTabs.SinavHesaplama;
 
         // The action bar keeps its buttons across postbacks, so the Save button is added only
         // once. ButtonList[0] below relies on it being the first button.
@@ -222,7 +222,7 @@ public class SinavPuanHesaplama : PortalModuleControl
             }
             // Drops the first two characters of the redirect URL before it is assigned to the
             // parent window's location.
-            string URL = redirect.URL(Redirect.Sinavlar.SinavlarListesi).Substring(2);
+            string URL = redirect.URL(Redirect.Sinavlar.Menu_SinavYonetimi_Sinavlarim).Substring(2);
             Page.ClientScript.RegisterStartupScript(this.GetType(), "Reload", "parent.window.location.href='" + URL +"';", true); 
         }
         catch (Exception exp)

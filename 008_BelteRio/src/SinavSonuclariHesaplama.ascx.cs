@@ -188,7 +188,7 @@ public partial class DesktopModules_OD_SinavSonuclariHesaplama : PortalModuleCon
                 }
                 break;
             case ActionBarButtonType.Exit:
-                Response.Redirect(redirect.URL(Redirect.AnaSayfa));
+                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
                 break;
         }
     }

@@ -108,7 +108,7 @@ public partial class SinavTabs : PortalModuleControl
         switch (tab)
         {
             case radTabs.Sinavlar:
-                url = redirect.URL(Redirect.Sinavlar.SinavTanim);
+                url = redirect.URL(Redirect.Sinavlar.Menu_SinavYonetimi_YeniSinav);
                 break;
             case radTabs.SinavKitapcigi:
                 SinavKitapciklariBLL sinavKitapcik = new SinavKitapciklariBLL();
@@ -122,44 +122,44 @@ public partial class SinavTabs : PortalModuleControl
 
                 if (!bol)
                 {
-                    url = redirect.URL(Redirect.Sinavlar.SinavKitapcigi);
+                    url = redirect.URL(Redirect.Sinavlar.KitapcikOlusturma);
                 }
                 else
                 {
-                    url = redirect.URL(Redirect.Sinavlar.SinavSorular);
+                    url = redirect.URL(Redirect.Sinavlar.Menu_SinavYonetimi_SinavKitapcikViewer);
                 }
                 break;
             case radTabs.CevapAnahtari:
-                url = redirect.URL(Redirect.Sinavlar.CevapAnahtari);
+                url = redirect.URL(Redirect.Sinavlar.Menu_SinavYonetimi_SinavCevapAnahtari);
                 break;
             case radTabs.OptikForm:
-                url = redirect.URL(Redirect.Sinavlar.SinavOptikForm);
+                url = redirect.URL(Redirect.Sinavlar.Menu_SinavYonetimi_SinavOptikFormlari);
                 break;
             case radTabs.OptikDosya:
-                url = redirect.URL(Redirect.Sinavlar.SinavOptikDosyaListe);
+                url = redirect.URL(Redirect.Sinavlar.Menu_SinavYonetimi_SinavOptikDosyalari);
                 break;
             case radTabs.SinavKurumlari:
-                url = redirect.URL(Redirect.Sinavlar.SinavKurumlari);
+                url = redirect.URL(Redirect.Sinavlar.Menu_SinavYonetimi_SinavKurumlari);
                 break;
             case radTabs.OgrenciBilgileri:
-                url = redirect.URL(Redirect.Sinavlar.OgrenciBilgileri);
+                url = redirect.URL(Redirect.Sinavlar.Menu_SinavYonetimi_SinavBilgiToplama);
                 break;
             case radTabs.OgrenciDegerlendirme:
-                url = redirect.URL(Redirect.Sinavlar.OgrenciDegerlendirme);
+                url = redirect.URL(Redirect.Sinavlar.Menu_SinavYonetimi_SinavOgrenciSoruCevaplari);
                 break;
             case radTabs.SinavHesaplama:
-                url = redirect.URL(Redirect.Sinavlar.SinavHesaplama);
+                url = redirect.URL(Redirect.Sinavlar.Menu_SinavYonetimi_SinavPuanHesaplama);
                 url += "&SMS=0";
                 break;
             case radTabs.SinavDuyurulari:
-                url = redirect.URL(Redirect.Sinavlar.SinavDuyurular);
+                url = redirect.URL(Redirect.Sinavlar.Menu_SinavYonetimi_SinavDuyurulari);
                 break;
             case radTabs.OgrenciCevaplari:
-                url = redirect.URL(Redirect.OlcmeDegerlendirme.Genel);
+                url = redirect.URL(Redirect.OlcmeDegerlendirme.Menu_OlcmeDegerlendime_OgrenciCevapGirisi);
                 url += "&fromSinav=1";
                 break;
             case radTabs.SMS:
-                url = redirect.URL(Redirect.Sinavlar.SinavHesaplama);
+                url = redirect.URL(Redirect.Sinavlar.Menu_SinavYonetimi_SinavPuanHesaplama);
                 url += "&SMS=1";
                 break;
         }

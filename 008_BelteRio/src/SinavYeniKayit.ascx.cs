@@ -346,6 +346,6 @@ public class DesktopModules_Sinav_SinavYeniKayit : PortalModuleControl {
     }
 
     protected void lnkCsvDosyasindanSinavaOgrenciAktarimi_Click(object sender, EventArgs e) {
-        Response.Redirect(redirect.URL(Redirect.BilgiYukleme.SINAVAOGRENCIYUKLE));        
+        Response.Redirect(redirect.URL(Redirect.BilgiYukleme.Menu_DosyadanSinavOgrencisiAktarim));        
     }
 }

@@ -60,8 +60,8 @@ public partial class DesktopModules_SinavYerleri_SinavYerleriTanimlama : PortalM
         if (!Page.IsPostBack)
         {
             loadKurumBinalar();
-            String URLbWindow = redirect.URLbWindow(Redirect.Sinavlar.SinavYerleriOkulMekanları);
-            String URLrWindowOrtakSinavSecimi = redirect.URLbWindow(Redirect.Sinavlar.OrtakSinavSecimi);
+            String URLbWindow = redirect.URLbWindow(Redirect.Sinavlar.Menu_SinavYonetimi_OkulMekanBilgileri);
+            String URLrWindowOrtakSinavSecimi = redirect.URLbWindow(Redirect.Sinavlar.Menu_SinavYonetimi_OrtakSinavSecimi);
 
             actionBar.ButtonList.Add(ActionBarButtonType.Kaydet);
             actionBar.ButtonList.Add(ActionBarButtonType.Tamam);
@@ -85,7 +85,7 @@ public partial class DesktopModules_SinavYerleri_SinavYerleriTanimlama : PortalM
             actionBar.ButtonList[1].CausesValidation = false;
             actionBar.ButtonList[2].CausesValidation = false;
 
-            string URLrWindow = redirect.URLbWindow(Redirect.Sinavlar.SinavSecimi);
+            string URLrWindow = redirect.URLbWindow(Redirect.Sinavlar.Menu_SinavYonetimi_SinavSecimi);
             // This replaces the client click of button 2 so it only opens the exam selection
             // window. The trailing "return false" stops the postback.
             actionBar.ButtonList[2].ClientOnClick="RadShowWindow('" + URLrWindow + "', 480, 420);return false;";

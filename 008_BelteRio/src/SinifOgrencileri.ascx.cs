@@ -182,16 +182,16 @@ public partial class DesktopModules_Sinav_SinifOgrencileri : PortalModuleControl
         switch (e.Button.Type)
         {
             case ActionBarButtonType.NEW:
-                Response.Redirect(redirect.URL(Redirect.Sinavlar.SinifList) + "&oid=" + string.Empty + "&osid=" + this.OkulSeviyeId + "&sid=" + this.SinifId);
+                Response.Redirect(redirect.URL(Redirect.Sinavlar.Menu_SinavYonetimi_OgrenciTanimlari) + "&oid=" + string.Empty + "&osid=" + this.OkulSeviyeId + "&sid=" + this.SinifId);
                 break;
             case ActionBarButtonType.EDIT:
-                Response.Redirect(redirect.URL(Redirect.Sinavlar.SinifList) + "&oid=" + this.grdOgrenciler.SelectedIDs[0] + "&osid=" + ((GridDataItem)this.grdOgrenciler.SelectedItems[0])[SiniflarDAL.FIELD_OKULSEVIYEID].Text + "&sid=" + ((GridDataItem)this.grdOgrenciler.SelectedItems[0])[SiniflarDAL.FIELD_SINIFID].Text);
+                Response.Redirect(redirect.URL(Redirect.Sinavlar.Menu_SinavYonetimi_OgrenciTanimlari) + "&oid=" + this.grdOgrenciler.SelectedIDs[0] + "&osid=" + ((GridDataItem)this.grdOgrenciler.SelectedItems[0])[SiniflarDAL.FIELD_OKULSEVIYEID].Text + "&sid=" + ((GridDataItem)this.grdOgrenciler.SelectedItems[0])[SiniflarDAL.FIELD_SINIFID].Text);
                 break;
             case ActionBarButtonType.DELETE:
                 DeleteOgrenci();
                 break;
             case ActionBarButtonType.BACK:
-                Response.Redirect(redirect.URL(Redirect.Sinavlar.SinifInfo) + "&sid=" +  this.SinifId + "&osid=" + this.OkulSeviyeId);
+                Response.Redirect(redirect.URL(Redirect.Sinavlar.Menu_SinavYonetimi_SinifTanimlari) + "&sid=" +  this.SinifId + "&osid=" + this.OkulSeviyeId);
                 break;
             case ActionBarButtonType.PRINT:
                 PrintSinif();

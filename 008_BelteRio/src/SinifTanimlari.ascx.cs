@@ -129,7 +129,7 @@ public class DesktopModules_Sinav_SinifTanimlari : BelteRio.GNL.Business.PortalM
 
         // The room picker opens in a 400 by 400 window; the chosen room comes back through the
         // Ajax manager into RAM_AjaxRequest with its id as the argument.
-        btnSinifMekanBilgisi.OnClientClick = "return ShowWindow('" + redirect.URLbWindow(Redirect.Sinavlar.SalonBilgileri) + "',400,400)";
+        btnSinifMekanBilgisi.OnClientClick = "return ShowWindow('" + redirect.URLbWindow(Redirect.Sinavlar.Menu_SinavYonetimi_MekanSecimi) + "',400,400)";
 
         actionBar.ButtonList.Add(BelteRio.Web.ToolboxControls.Component.ActionBarButtonType.New);
         actionBar.ButtonList.Add(BelteRio.Web.ToolboxControls.Component.ActionBarButtonType.Edit);
@@ -421,7 +421,7 @@ public class DesktopModules_Sinav_SinifTanimlari : BelteRio.GNL.Business.PortalM
                 break;
             case ActionBarButtonType.Custom:
                 // The selected class and level go to the student assignment page as sid and osid.
-                Response.Redirect(redirect.URL(Redirect.Sinavlar.OgrenciAta) + "&sid=" + grdSiniflar.SelectedIDs[0] + "&osid=" + ddlSeviyeler.SelectedValue);
+                Response.Redirect(redirect.URL(Redirect.Sinavlar.Menu_SinavYonetimi_SinifOgrencileri) + "&sid=" + grdSiniflar.SelectedIDs[0] + "&osid=" + ddlSeviyeler.SelectedValue);
                 break;
         }
     }

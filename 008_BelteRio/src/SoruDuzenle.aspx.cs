@@ -12,6 +12,8 @@ using BelteRio.SB.Business.Entities;
 
 public partial class DesktopModules_SB_SoruDuzenle : PortalModuleControl
 {
+    protected CuteEditor.Editor designEditor;
+    protected bActionBar actionBar;
     #region properties
     public string ControlID
     {
@@ -129,7 +131,7 @@ public partial class DesktopModules_SB_SoruDuzenle : PortalModuleControl
         CuteEditor.ToolControl insertcustombutonhere = designEditor.ToolControls["insertcustombutonhere"];
         if (insertcustombutonhere != null)
         {
-            string url = r.URLbWindow(Redirect.SoruBankasi.SBcaDizileriSoruEkle);
+            string url = r.URLbWindow(Redirect.SoruBankasi.Menu_SB_MathMLEdit);
 
             url += "&EditorName=" + designEditor.ClientID;
             url += "&galleryPath=" + Server.UrlEncode(GalleryPath);
@@ -142,7 +144,7 @@ public partial class DesktopModules_SB_SoruDuzenle : PortalModuleControl
             img.Attributes["onclick"] = "RadShowWindow('"+url+"', 700, 500);return false;";
             insertcustombutonhere.Control.Controls.Add(img);
 
-            url = r.URLbWindow(Redirect.SoruBankasi.Geometri);
+            url = r.URLbWindow(Redirect.SoruBankasi.Menu_SB_JGEX);
             url = "RadShowWindow('" + url + "', 720, 430);return false;";
             Image img2 = new Image();
             img2.ToolTip = "Geometry";

@@ -10,6 +10,13 @@ using BelteRio.Web.ToolboxControls.Component;
 
 public partial class DesktopModules_SB_SoruOnayi : PortalModuleControl
 {
+    protected HiddenField hdnCokluOrtamURL;
+    protected DesktopModules_SB_SoruGoster SoruGoster;
+    protected bLabel lblFullDugumName;
+    protected bDropDownList ddlSoruDogruCevaplari;
+    protected bTextBox txtIslemAciklamasi;
+    protected bCheckBox bcheckbox_moveSoru;
+    protected Telerik.WebControls.RadAjaxManager RAM;
     protected string SoruID
     {
         get { return ViewState["SoruID"].ToString(); }
@@ -25,7 +32,7 @@ public partial class DesktopModules_SB_SoruOnayi : PortalModuleControl
     {
         if (!Page.IsPostBack)
         {
-            hdnCokluOrtamURL.Value = redirect.URLbWindow(Redirect.SoruBankasi.SoruOnayi);
+            hdnCokluOrtamURL.Value = redirect.URLbWindow(Redirect.SoruBankasi.Menu_CokluOrtamGostericisi);
             SoruID = Request.QueryString["sid"].ToString();
             KomisyonUyeID = Request.QueryString["kuid"].ToString();
             SoruGoster.SoruID = SoruID;
@@ -119,7 +126,7 @@ public partial class DesktopModules_SB_SoruOnayi : PortalModuleControl
 
             bLinkButton bLinkButtonYuzde = (bLinkButton)this.FindControl("bLinkButtonYuzde_" + i.ToString());
             bLinkButtonYuzde.Text = "%" + derece1 + "-" + derece2 + " " + ResourceManager.GetString("SoruOnayi_Benzerlik") + " (" + derece.ToString() + " " + ResourceManager.GetString("SoruOnayi_AdetSoru") + ")";
-            string url = redirect.URLbWindow(Redirect.SoruBankasi.SoruBenzerlikGrafigi) + "&sid=" + SoruID + "&agirlik=" + (10 - i);
+            string url = redirect.URLbWindow(Redirect.SoruBankasi.Menu_OnaylananSorular) + "&sid=" + SoruID + "&agirlik=" + (10 - i);
             bLinkButtonYuzde.OnClientClick = "return RadShowWindow('" + url + "', 800, 500);";
         }
     }

@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using BelteRio.GNL.Business;
 public partial class DesktopModules_SB_SoruSelector : PortalModuleControl, IPostBackEventHandler
 {
+    protected PlaceHolder sorularPH;
     /// <summary>
     /// Carries the total question count and the newly selected 1-based question number.
     /// </summary>

@@ -13,6 +13,7 @@ using BelteRio.GNL.Business;
 
 public partial class DesktopModules_SB_SoruViewerWord : System.Web.UI.Page 
 {
+    protected System.Web.UI.WebControls.Panel pnlMain;
     protected override void OnInit(EventArgs e)
     {
         base.OnInit(e);

@@ -14,6 +14,9 @@ using Telerik.WebControls;
 
 public partial class DesktopModules_SB_SoruYasamDongusuAsamalari : PortalModuleControl
 {
+    protected bActionBar BActionBar;
+    protected bLabel YasamDongusu_1, YasamDongusu_2, YasamDongusu_3, YasamDongusu_4, YasamDongusu_5;
+    protected bLabel Aciklama_1, Aciklama_2, Aciklama_3, Aciklama_4, Aciklama_5;
     #region PAGE EVENTS
 
     #region Page_Load

@@ -16,6 +16,14 @@ using BelteRio.SNV.Business.Entities;
 
 public partial class DesktopModules_Reports_OD_StandartaUlasamayanOgrenciler : PortalModuleControl
 {
+    protected DesktopModules_Reports_OD_SinifSelector SinifSelector;
+    protected bActionBar actionBar;
+    protected bActionBar actionBarStandard;
+    protected bDropDownList ddlDersAdi;
+    protected bDropDownList ddlDersAdiStandart;
+    protected bDropDownList ddlSiralamaTuru;
+    protected bDropDownList ddlSiralamaTuruStandart;
+    protected bTextBox txtBasariSiniri;
     #region "Events"
     /// <summary>
     /// Control setup runs only on the first request; on postbacks the dropdowns, threshold text and

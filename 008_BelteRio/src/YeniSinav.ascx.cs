@@ -209,7 +209,7 @@ public class DesktopModules_Sinav_YeniSinav : PortalModuleControl
             case ActionBarButtonType.Print:
                 break;
             case ActionBarButtonType.Exit:
-                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Giris));
+                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
                 break;
             default:
                 break;
@@ -370,8 +370,8 @@ public class DesktopModules_Sinav_YeniSinav : PortalModuleControl
         {
             loadSinav();
         }
-        redirect.URLbWindow(Redirect.Sinavlar.SinavBilgisi);
-        bLegendLabel_AktifSinav.Attributes.Add("onclick", "return RadShowWindow('" + redirect.URLbWindow(Redirect.Sinavlar.SinavBilgisi) + "',680,420);");
+        redirect.URLbWindow(Redirect.Sinavlar.Menu_SinavYonetimi_SinavBilgisiViewer);
+        bLegendLabel_AktifSinav.Attributes.Add("onclick", "return RadShowWindow('" + redirect.URLbWindow(Redirect.Sinavlar.Menu_SinavYonetimi_SinavBilgisiViewer) + "',680,420);");
         bLegendLabel_AktifSinav.Attributes.Add("onmouseover", "this.style.cursor='hand';");
 
         bActionBar.ButtonList[1].ConfirmationMessage = "YeniSinav_SinavDeleteMsg";
@@ -860,7 +860,7 @@ public class DesktopModules_Sinav_YeniSinav : PortalModuleControl
 
             btnSinaviGorebilecekOgretmenler.Enabled = true;
             btnSinaviGorebilecekOgretmenler.Attributes.Add("onclick",
-                "RadShowWindow('" + redirect.URLbWindow(Redirect.Sinavlar.SinaviGorebilecekOgretmenler) + "',800,600);return false;"
+                "RadShowWindow('" + redirect.URLbWindow(Redirect.Sinavlar.Menu_SinavYonetimi_SinaviGorebilecekOgretmenler) + "',800,600);return false;"
                 );
 
             blegendLabelDisable.Visible = false;
@@ -907,7 +907,7 @@ public class DesktopModules_Sinav_YeniSinav : PortalModuleControl
         if (sinavID == string.Empty)
             return;
 
-        string url = redirect.URLbWindow(Redirect.Sinavlar.SinavBilgisi);
+        string url = redirect.URLbWindow(Redirect.Sinavlar.Menu_SinavYonetimi_SinavBilgisiViewer);
 
         url += "&" + SinavlarBLL.DAL.FIELD_SINAVTURID + "=" + bDropDownList_SinavTuru.SelectedValue +
             "&" + SinavlarBLL.DAL.FIELD_SEVIYEID + "=" + bDropDownList_SinavSeviyesi.SelectedValue;

@@ -56,7 +56,7 @@ public class DesktopModules_SinavYerleri_SinavOgrenciYerDagitim : PortalModuleCo
                 deploy();
                 break;
             case ActionBarButtonType.Close:
-                Response.Redirect(redirect.URL(Redirect.AnaSayfa));
+                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
                 break;
         }
 

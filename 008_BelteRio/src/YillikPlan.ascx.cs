@@ -299,7 +299,7 @@ public partial class DesktopModules_KA_YillikPlan : PortalModuleControl
 				break;
 
 			case ActionBarButtonType.Cancel:
-				Response.Redirect(redirect.URL(Redirect.AnaSayfa), false);
+				Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default), false);
 				break;
 		}
 	}

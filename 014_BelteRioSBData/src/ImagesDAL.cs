@@ -35,6 +35,7 @@ namespace BelteRio.SB.Data
 		const string PROCEDURE_FIND = "";
 		const string PROCEDURE_DELETE = "";
 		const string PROCEDURE_SAVE = "PRC_SB_Images_Save";
+		const string PROCEDURE_FINDBYPATH = "PRC_SB_Images_FindByPath";
 
 		public readonly string FIELD_ID = "id";
 		public readonly string FIELD_PATH = "path";
@@ -103,6 +104,13 @@ namespace BelteRio.SB.Data
 		{
 			DbCommand command = GetStoredProcCommand(PROCEDURE_FIND);
 
+			return ExecuteDataSet(command);
+		}
+
+		public DataSet FindByPath(string path)
+		{
+			DbCommand command = GetStoredProcCommand(PROCEDURE_FINDBYPATH);
+			AddInParameter(command, FIELD_PATH, DbType.String, path);
 			return ExecuteDataSet(command);
 		}
 

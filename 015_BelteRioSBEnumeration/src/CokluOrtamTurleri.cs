@@ -10,12 +10,6 @@ namespace BelteRio.SB.Enumeration
         [Description("CokluOrtamTipleri_Video")]
         Video = 1,
         [Description("CokluOrtamTipleri_Resim")]
-        Resim = 2,
-
-        /// <summary>
-        /// Other spellings the callers use; each is a second name of the member it is set to.
-        /// </summary>
-        [Description("CokluOrtamTipleri_Resim")]
-        Image = Resim
+        Resim = 2
     }
 }

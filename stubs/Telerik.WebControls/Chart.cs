@@ -35,7 +35,7 @@ namespace Telerik.Charting.Styles
     public class StyleElement { public StyleElement() { Dimensions = new Dimensions(); } public Dimensions Dimensions { get; } }
     public class FillStyle { public Color MainColor { get; set; } public Color SecondColor { get; set; } public FillType FillType { get; set; } }
     public class LineStyle { public float Width { get; set; } public Color Color { get; set; } }
-    public class PointMark { public PointMark() { FillStyle = new FillStyle(); } public bool Visible { get; set; } public FillStyle FillStyle { get; } }
+    public class PointMark { public PointMark() { FillStyle = new FillStyle(); } public bool Visible { get; set; } public FillStyle FillStyle { get; } public string Figure { get; set; } }
     public class LabelAppearance { public bool Visible { get; set; } }
     public class EmptyValue { public EmptyValue() { Line = new LineStyle(); } public LineStyle Line { get; } public EmtyValuesMode Mode { get; set; } }
 

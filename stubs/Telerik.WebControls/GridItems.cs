@@ -200,6 +200,8 @@ namespace Telerik.WebControls
     {
         readonly ArrayList list = new ArrayList();
         public GridItem this[int index] { get { return (GridItem)list[index]; } }
+        /// <summary>The item with this hierarchical index ("3", "3:0_1"), or null.</summary>
+        public GridItem this[string hierarchicalIndex] { get { foreach (GridItem item in list) if (item.ItemIndexHierarchical == hierarchicalIndex) return item; return null; } }
         public int Count { get { return list.Count; } }
         public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
         internal void Add(GridItem item) { list.Add(item); }
@@ -209,6 +211,13 @@ namespace Telerik.WebControls
     public class GridDataItemCollection : GridItemCollection
     {
         public new GridDataItem this[int index] { get { return (GridDataItem)base[index]; } }
+        public new GridDataItem this[string hierarchicalIndex] { get { return (GridDataItem)base[hierarchicalIndex]; } }
+    }
+
+    /// <summary>Hierarchical indexes of items (RadGrid.SelectedIndexes), read as strings.</summary>
+    public class GridIndexCollection : ArrayList
+    {
+        public new string this[int index] { get { return (string)base[index]; } }
     }
 
     /// <summary>Detail table definitions of a table view (markup adds them through IList.Add).</summary>

@@ -93,11 +93,11 @@ namespace Telerik.WebControls
         }
 
         /// <summary>Hierarchical indexes ("3", "3:0_1") of the selected items.</summary>
-        public ArrayList SelectedIndexes
+        public GridIndexCollection SelectedIndexes
         {
             get
             {
-                ArrayList list = new ArrayList();
+                GridIndexCollection list = new GridIndexCollection();
                 foreach (GridItem item in SelectedItems) list.Add(item.ItemIndexHierarchical);
                 return list;
             }

@@ -11,5 +11,10 @@ namespace BelteRio.GNL.Business.Entities
     public class KurumTurBLL
     {
         public static KurumTurDAL DAL = new KurumTurDAL();
+
+        public static System.Data.DataSet Find()
+        {
+            return DAL.Find();
+        }
     }
 }

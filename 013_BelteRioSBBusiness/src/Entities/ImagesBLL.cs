@@ -131,6 +131,11 @@ namespace BelteRio.SB.Business.Entities
             return DAL.Save(ConvertToParameterArray());
         }
 
+        public DataSet FindByPath(string path)
+        {
+            return DAL.FindByPath(path);
+        }
+
         #endregion
     }
 }

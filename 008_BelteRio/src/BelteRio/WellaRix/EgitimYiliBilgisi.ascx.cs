@@ -326,7 +326,7 @@ namespace BelteRio.WellaRix
             switch (e.Button.Type)
             {
                 case ActionBarButtonType.Back:
-                    Response.Redirect(redirect.URL(Redirect.AnaSayfa.AnaSayfa));
+                    Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
                     break;
                 case ActionBarButtonType.Edit:
                     EditDersHavuzu();
@@ -403,7 +403,7 @@ namespace BelteRio.WellaRix
 
                 Session[DersHavuzlariPRM.SESSION_KEY] = _prm;
 
-                string _url = redirect.URLbWindow(Redirect.Sabitler.DersHavuzuFormu);
+                string _url = redirect.URLbWindow(Redirect.Sabitler.Menu_DersHavuzuEdit);
                 _ajaxResponse = "ShowWindow('" + _url + "');";
             }
             else
@@ -443,7 +443,7 @@ namespace BelteRio.WellaRix
 
                 Session[DersHavuzlariPRM.SESSION_KEY] = _prm;
 
-                string _url = redirect.URLbWindow(Redirect.Sabitler.DersHavuzuFormu);
+                string _url = redirect.URLbWindow(Redirect.Sabitler.Menu_DersHavuzuEdit);
                 _ajaxResponse = "ShowWindow('" + _url + "');";
             }
             else

@@ -64,7 +64,7 @@ namespace BelteRio.WellaRix.DesktopModules.Aktarim
             switch (e.Button.Type)
             {
                 case ActionBarButtonType.Clone_Soru: { OgretmenSoruAktar(); break; }
-                case ActionBarButtonType.Anasayfa: { Response.Redirect(redirect.URL(Redirect.AnaSayfa)); break; }
+                case ActionBarButtonType.Anasayfa: { Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default)); break; }
             }
         }
 

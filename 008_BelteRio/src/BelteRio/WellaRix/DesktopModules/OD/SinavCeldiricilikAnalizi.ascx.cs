@@ -116,7 +116,7 @@ namespace BelteRio.WellaRix.DesktopModules.OD
             // four, A to D. With five options the order column and option columns take 5% each (6
             // × 5 = 30%). With four they take 6% each (5 × 6 = 30%). Either way the row fills 100%
             // together with the 70% for category, lesson and topic.
-            if (sinavlar.SeviyeID > 9)
+            if ((int)sinavlar.SeviyeID > 9)
             {
                 GrdCeldiricilikAnalizi.ColumnList.Add(bGridColumnType.UnVisible, ResourceManager.GetString("CeldiricilikAnalizi_Sira"), "", DAL.SP_FIELD_SIRA, DAL.SP_FIELD_SIRA, true, Unit.Percentage(5), HorizontalAlign.Center);
                 GrdCeldiricilikAnalizi.ColumnList.Add(bGridColumnType.UnVisible, ResourceManager.GetString("CeldiricilikAnalizi_A"), "", DAL.SP_FIELD_A, DAL.SP_FIELD_A, true, Unit.Percentage(5), HorizontalAlign.Center);
@@ -218,7 +218,7 @@ namespace BelteRio.WellaRix.DesktopModules.OD
                 case ActionBarButtonType.Exit:
                     // With false, the redirect does not end the response at once, so the rest of
                     // the page lifecycle still runs.
-                    Response.Redirect(redirect.URL(Redirects.Redirect.AnaSayfa), false);
+                    Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default), false);
                     break;
                 default:
                     break;

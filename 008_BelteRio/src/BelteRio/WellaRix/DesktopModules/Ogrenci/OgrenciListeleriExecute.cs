@@ -164,7 +164,7 @@ namespace BelteRio.WellaRix.DesktopModules.Ogrenci
         /// Returns the PDF path set for this certificate, whether or not a PDF is actually written.
         /// SinavTurID is passed in by the caller rather than read from the exam record.
         /// </summary>
-        public String SinavSonucBelgesi(String SinavID, String UserID, BelteRio.SNV.Enumeration.SinavTurleri SinavTurID, bool isOnlyPDF, BelteRio.OD.Enumeration.VeliKarneTurleri? VeliKarneTuru)
+        public String SinavSonucBelgesi(String SinavID, String UserID, BelteRio.SNV.Enumeration.SinavTurleri SinavTurID, bool isOnlyPDF, BelteRio.OD.Enumeration.VeliKarneTurleri? VeliKarneTuru = null)
         {
             ReportParameter[] parms = null;
             ReportParameters rptParam = new ReportParameters();

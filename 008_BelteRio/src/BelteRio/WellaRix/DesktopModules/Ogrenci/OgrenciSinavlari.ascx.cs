@@ -143,7 +143,7 @@ namespace BelteRio.WellaRix.DesktopModules.Ogrenci
                     LinkButton btnSinavDetay = (((GridDataItem)item)["Incele"].FindControl("btnSinavDetay")) as LinkButton;
                     // Exam and user ids come from the row's cells, so both columns must be present
                     // in the master table even if hidden.
-                    string url = redirect.URLbWindow(Redirect.Sinavlar.SinavIceriginiIncele) + "&sid=" + ((GridDataItem)item)[SinavlarBLL.DAL.FIELD_SINAVID].Text + "&uid=" + ((GridDataItem)item)[OgrencilerBLL.DAL.FIELD_USERID].Text;
+                    string url = redirect.URLbWindow(Redirect.Sinavlar.Menu_SinavYonetimi_OnlineSinav) + "&sid=" + ((GridDataItem)item)[SinavlarBLL.DAL.FIELD_SINAVID].Text + "&uid=" + ((GridDataItem)item)[OgrencilerBLL.DAL.FIELD_USERID].Text;
                     
                     // Appends rather than assigns, so any client script already on the button
                     // stays and runs first.

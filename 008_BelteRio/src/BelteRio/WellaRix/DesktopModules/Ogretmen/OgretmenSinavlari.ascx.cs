@@ -4,6 +4,7 @@ using System.Web.UI.WebControls;
 
 using BelteRio.Web.ToolboxControls.Component;
 using BelteRio.GNL.Business;
+using BelteRio.SNV.Business.Entities;
 using BelteRio.GNL.Enumeration;
 using BelteRio.KA.Business;
 using System.Data;

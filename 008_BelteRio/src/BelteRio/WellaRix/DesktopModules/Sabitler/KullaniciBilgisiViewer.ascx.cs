@@ -207,7 +207,7 @@ namespace BelteRio.WellaRix.DesktopModules.Sabitler
 
         protected void bLinkButton_Adi_Click(object sender, EventArgs e)
         {
-            string Url = redirect.URL(Redirect.Sabitler.UserDuzenle);
+            string Url = redirect.URL(Redirect.Sabitler.Menu_KullaniciBilgisiEdit);
             // The false argument keeps the current request running instead of ending it with a
             // thread abort.
             Response.Redirect(Url, false);

@@ -65,7 +65,7 @@ namespace BelteRio.WellaRix.DesktopModules.Selectors
                     if (node.Nodes.Count == 0)
                     {
                         cntr++;
-                        xml = xpList.Add("ID");
+                        xml = xpList.Add("ID", null);
                         sinifID = (ShortGuid)node.Value;
                         xpList.AddAttribute(xml, "SinifID", sinifID.Guid.ToString());
 

@@ -203,7 +203,7 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
             {
                 kullanimYeriDdl.Clear();
 
-                kullanimYeriDdl.DataSourceEnum = typeof(SB.Enumeration.SoruTasnifTuru);
+                kullanimYeriDdl.DataSourceEnum = typeof(BelteRio.SB.Enumeration.SoruTasnifTuru);
 
                 uniteDdl.Clear();
                 uniteDdl.Items.Add(new System.Web.UI.WebControls.ListItem("", "0"));
@@ -279,7 +279,7 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
                         ((bTextBox)((GridEditableItem)item)["PuanDegeri"].FindControl("txtPuanDegeri")).Text = ((GridEditableItem)item)[SinavSorulariBLL.DAL.FIELD_SORUPUANI].Text;
 
                 ((GridEditableItem)item)["checked"].Enabled = !IsDegerlendirildi;
-                ((bLinkButton)((GridEditableItem)item)["SoruDegistir"].FindControl("lnkBtnDegistir")).OnClientClick = "rdirectDegistir('" + ((GridEditableItem)item)[SinavSorulariBLL.DAL.FIELD_SINAVSORUID].Text + "','" + ((GridEditableItem)item)[DersBLL.DAL.FIELD_DERS_ID].Text + "','" + Seviyeler + "','" + redirect.URLbWindow(Redirect.Sinavlar.SoruSec) + "',0);return false;";
+                ((bLinkButton)((GridEditableItem)item)["SoruDegistir"].FindControl("lnkBtnDegistir")).OnClientClick = "rdirectDegistir('" + ((GridEditableItem)item)[SinavSorulariBLL.DAL.FIELD_SINAVSORUID].Text + "','" + ((GridEditableItem)item)[DersBLL.DAL.FIELD_DERS_ID].Text + "','" + Seviyeler + "','" + redirect.URLbWindow(Redirect.Sinavlar.Menu_SinavYonetimi_SinavKitapcigiOlusturma_SoruDegistir) + "',0);return false;";
 
                 if (!Convert.ToBoolean(Convert.ToInt32(((GridEditableItem)item)[SEC_VALUE].Text)))
                     ((bLinkButton)((GridEditableItem)item)["SoruDegistir"].FindControl("lnkBtnDegistir")).Style.Add(HtmlTextWriterStyle.Display, "none");

@@ -144,7 +144,7 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
 
                 }
 
-                string windowAdress = redirect.URLbWindow(Redirect.SoruBankasi.KonuSec);
+                string windowAdress = redirect.URLbWindow(Redirect.SoruBankasi.Menu_SB_AktifKonuSecimiSoruGirisi);
                 string dersID = HttpUtility.JavaScriptStringEncode(DersID);
                 string seviyeler = HttpUtility.JavaScriptStringEncode(Seviyeler);
                 string bankaID = " SORU.OkulSoruBankaID = '" + currentUser.AktifSoruBankaID + "'";

@@ -100,7 +100,7 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
             switch (e.Button.Type)
             {
                 case ActionBarButtonType.Close:
-                    Response.Redirect(redirect.URL(Redirect.AnaSayfa), false);
+                    Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default), false);
                     break;
                 case ActionBarButtonType.Save:
                     break;

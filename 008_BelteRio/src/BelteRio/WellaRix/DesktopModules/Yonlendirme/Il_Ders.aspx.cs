@@ -106,7 +106,7 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
               
                 // The lesson name and level are added to the query string as they stand, without
                 // URL encoding.
-                Response.Redirect(redirect.URL(Redirect.Yonlendirme.IlDersDetay) +
+                Response.Redirect(redirect.URL(Redirect.Yonlendirme.Menu_Yonlendirme_IlDers_Ilce) +
                                     "&Ders=" + dataItem[DersBLL.DAL.FIELD_DERSADI].Text +
                                     "&Seviye=" + ddlSeviye.SelectedValue, false);
             }      

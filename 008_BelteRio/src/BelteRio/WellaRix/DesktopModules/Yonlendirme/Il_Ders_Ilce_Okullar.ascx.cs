@@ -316,7 +316,7 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
             // Passing false as endResponse stops the response from being aborted at this point, so
             // the rest of the page lifecycle still runs after the redirect is issued.
             if (bGrid.SelectedItems.Count > 0)
-                Response.Redirect(redirect.URL(Redirect.Yonlendirme.IL_DERS_KONU) + "&Ders=" + DersAdi + "&Ilce=" + Ilce + "&OkulAdi=" + ((GridEditableItem)(GridDataItem)bGrid.SelectedItems[0])["OkulAdi"].Text + "&Seviye=" + ((GridEditableItem)(GridDataItem)bGrid.SelectedItems[0])["Seviye"].Text, false);
+                Response.Redirect(redirect.URL(Redirect.Yonlendirme.Menu_Yonlendirme_IlDers_Ilce_Okullar_Siniflar) + "&Ders=" + DersAdi + "&Ilce=" + Ilce + "&OkulAdi=" + ((GridEditableItem)(GridDataItem)bGrid.SelectedItems[0])["OkulAdi"].Text + "&Seviye=" + ((GridEditableItem)(GridDataItem)bGrid.SelectedItems[0])["Seviye"].Text, false);
         }
 
         #region Butonlar Clicked
@@ -327,7 +327,7 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
         protected void btnGeri_Click(object sender, EventArgs e)
         {
             // This overload ends the response right away.
-            Response.Redirect(redirect.URL(Redirect.Yonlendirme.IL_KONU) + "&Ders=" + DersAdi + "&Seviye=" + SeviyeKodu);
+            Response.Redirect(redirect.URL(Redirect.Yonlendirme.Menu_Yonlendirme_IlDers_Ilce) + "&Ders=" + DersAdi + "&Seviye=" + SeviyeKodu);
         }
 
 

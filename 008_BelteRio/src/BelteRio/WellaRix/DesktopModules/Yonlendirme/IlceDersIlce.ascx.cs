@@ -100,7 +100,7 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
             {               
                 // Passing false skips ending the response, so the page lifecycle finishes without
                 // a ThreadAbortException.
-                Response.Redirect(redirect.URL(Redirect.Yonlendirme.IlceDersOgretmen) + "&Ders=" + this.DersAdi + "&Ilce=" + ((GridDataItem)bGrid.SelectedItems[0])["Ilce"].Text + "&Seviye=" + this.SeviyeKodu, false);
+                Response.Redirect(redirect.URL(Redirect.Yonlendirme.Menu_Yonlendirme_IlDers_Ilce_Okullar) + "&Ders=" + this.DersAdi + "&Ilce=" + ((GridDataItem)bGrid.SelectedItems[0])["Ilce"].Text + "&Seviye=" + this.SeviyeKodu, false);
             }
         }
         #endregion
@@ -135,7 +135,7 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
         {
             // Ders and Seviye are passed back so the previous page reopens on the same course and
             // grade.
-            Response.Redirect(redirect.URL(Redirect.Yonlendirme.IlceAnaSnav) + "&Ders=" + this.DersAdi + "&Seviye=" + this.SeviyeKodu);
+            Response.Redirect(redirect.URL(Redirect.Yonlendirme.Menu_Yonlendirme_IlDers) + "&Ders=" + this.DersAdi + "&Seviye=" + this.SeviyeKodu);
         }
     }
 }

@@ -24,7 +24,7 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
             {
                 case ActionBarButtonType.Back:
                     // Passing false lets the page lifecycle finish instead of aborting the thread.
-                    Response.Redirect(redirect.URL(Redirect.AnaSayfa.Anasayfa), false);
+                    Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default), false);
                     break;
             }
         }

@@ -54,7 +54,7 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
             {
                 GridDataItem dataItem = (GridDataItem)bGrid.SelectedItems[0];
 
-                string Url = redirect.URL(Redirect.Yonlendirme.OgrenciDersDetay);
+                string Url = redirect.URL(Redirect.Yonlendirme.Menu_Yonlendirme_OgrenciDers_DetayEgitimYili);
                 
                 Response.Redirect(Url);
             }

@@ -72,7 +72,7 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
                 Telerik.WebControls.GridDataItem item = (Telerik.WebControls.GridDataItem)bGrid.SelectedItems[0];
                
 
-                string redirectUrl = redirect.URL(Redirect.Yonlendirme.Ogrenci_Ders_DetayEgitimYili);
+                string redirectUrl = redirect.URL(Redirect.Yonlendirme.Menu_Yonlendirme_OgrenciDers_DetayKonu);
 
                 Response.Redirect(redirectUrl);
             }

@@ -74,7 +74,7 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme {
 
                 GridDataItem dr = (GridDataItem)bGrid.SelectedItems[0];
 
-                string url = redirect.URL(BelteRio.GNL.Business.Redirect.Yonlendirme.YonlendirmeAracSonuc);
+                string url = redirect.URL(Redirect.Yonlendirme.Menu_Yonlendirme_OgrenciDers_DetayKazanim);
 
                 Response.Redirect(url);
 

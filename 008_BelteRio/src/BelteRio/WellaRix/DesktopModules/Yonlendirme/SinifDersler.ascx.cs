@@ -118,7 +118,7 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
         {
             // Sends back the lesson, level and district so the previous page can restore its
             // filter. The school name is not passed.
-            Response.Redirect(redirect.URL(Redirect.Yonlendirme.Ders_Il_Ilceler_Okullar) + "&Ders=" + DersAdi + "&Seviye=" + SeviyeKodu + "&Ilce=" + Ilce);
+            Response.Redirect(redirect.URL(Redirect.Yonlendirme.Menu_Yonlendirme_IlDers_Ilce_Okullar) + "&Ders=" + DersAdi + "&Seviye=" + SeviyeKodu + "&Ilce=" + Ilce);
         }
 
         #endregion
@@ -216,7 +216,7 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
             {
                 // Passing false to Redirect lets the page finish without aborting the thread. The
                 // school, level and class code come from the first selected row.
-                Response.Redirect(redirect.URL(Redirect.Yonlendirme.Siniflar_Dersler_Konular) + "&Ders=" + DersAdi + "&Ilce=" + Ilce + "&OkulAdi=" + ((GridDataItem)bGrid.SelectedItems[0])["OkulAdi"].Text + "&Seviye=" + ((GridDataItem)bGrid.SelectedItems[0])["Seviye"].Text + "&SinifKodu=" + ((GridDataItem)bGrid.SelectedItems[0])["SinifKodu"].Text, false);
+                Response.Redirect(redirect.URL(Redirect.Yonlendirme.Menu_Yonlendirme_IlDers_Ilce_Okullar_Siniflar_Ogrenciler) + "&Ders=" + DersAdi + "&Ilce=" + Ilce + "&OkulAdi=" + ((GridDataItem)bGrid.SelectedItems[0])["OkulAdi"].Text + "&Seviye=" + ((GridDataItem)bGrid.SelectedItems[0])["Seviye"].Text + "&SinifKodu=" + ((GridDataItem)bGrid.SelectedItems[0])["SinifKodu"].Text, false);
             }
         }
 

@@ -113,22 +113,22 @@ namespace BelteRio.WellaRix.DesktopModules.Reports.Izleme
             string keyName = e.DetailTableView.DataKeyNames[0];
             switch (keyName)
             {
-                case BelteRio.GNL.Business.OkulBLL.DAL.FIELD_OKUL_ID:
+                case var _ when keyName == BelteRio.GNL.Business.OkulBLL.DAL.FIELD_OKUL_ID:
                     okulID = dataItem[OkulBLL.DAL.FIELD_OKUL_ID].Text;
                     dataSource = new PerformansBLL().FindOkulDersBasarilari_ByOkulID(okulID);
                     break;
-                case BelteRio.GNL.Business.EgitimDonemleriBLL.DAL.FIELD_EGITIMYILIID:
+                case var _ when keyName == BelteRio.GNL.Business.EgitimDonemleriBLL.DAL.FIELD_EGITIMYILIID:
                     okulID = dataItem[OkulBLL.DAL.FIELD_OKUL_ID].Text;
                     dersID = dataItem[DersBLL.DAL.FIELD_DERS_ID].Text;
                     dataSource = new PerformansBLL().FindOkulDersEgitimYiliBasarilari_ByOkulIDDersID(okulID, dersID);
                     break;
-                case BelteRio.GNL.Business.Entities.SiniflarBLL.DAL.FIELD_SINIFID:
+                case var _ when keyName == BelteRio.GNL.Business.Entities.SiniflarBLL.DAL.FIELD_SINIFID:
                     okulID = dataItem[OkulBLL.DAL.FIELD_OKUL_ID].Text;
                     dersID = dataItem[DersBLL.DAL.FIELD_DERS_ID].Text;
                     egitimYili = (EgitimYillari)Convert.ToInt16(dataItem[EgitimDonemleriBLL.DAL.FIELD_EGITIMYILIID].Text);
                     dataSource = new PerformansBLL().FindOkulDersEgitimYiliSinifBasarilari_ByOkulIDDersIDEgitimYiliID(okulID, dersID, egitimYili);
                     break;
-                case BelteRio.GNL.Business.Entities.PortalUsersBLL.DAL.FIELD_USERID:
+                case var _ when keyName == BelteRio.GNL.Business.Entities.PortalUsersBLL.DAL.FIELD_USERID:
                     okulID = dataItem[OkulBLL.DAL.FIELD_OKUL_ID].Text;
                     dersID = dataItem[DersBLL.DAL.FIELD_DERS_ID].Text;
                     egitimYili = (EgitimYillari)Convert.ToInt16(dataItem[EgitimDonemleriBLL.DAL.FIELD_EGITIMYILIID].Text);
@@ -139,7 +139,7 @@ namespace BelteRio.WellaRix.DesktopModules.Reports.Izleme
                     if (sinifID == "") sinifID = null;
                     dataSource = new PerformansBLL().FindOgrenciDersEgitimYiliBasarilari_ByOkulIDDersIDEgitimYiliIDSinifID(okulID, dersID, egitimYili, sinifID, bRadioButtonList_BasariSirasi.Items[0].Selected);
                     break;
-                case BelteRio.SNV.Business.Entities.SinavOgrencileriBLL.DAL.FIELD_SINAVOGRENCIID:
+                case var _ when keyName == BelteRio.SNV.Business.Entities.SinavOgrencileriBLL.DAL.FIELD_SINAVOGRENCIID:
                     dersID = dataItem[DersBLL.DAL.FIELD_DERS_ID].Text;
                     egitimYili = (EgitimYillari)Convert.ToInt16(dataItem[EgitimDonemleriBLL.DAL.FIELD_EGITIMYILIID].Text);
                     string useriD = dataItem[PortalUsersBLL.DAL.FIELD_USERID].Text;
@@ -163,16 +163,16 @@ namespace BelteRio.WellaRix.DesktopModules.Reports.Izleme
             string keyName = e.DetailTableView.DataKeyNames[0];
             switch (keyName)
             {
-                case BelteRio.GNL.Business.OkulBLL.DAL.FIELD_OKUL_ID:
+                case var _ when keyName == BelteRio.GNL.Business.OkulBLL.DAL.FIELD_OKUL_ID:
                     okulID = dataItem[OkulBLL.DAL.FIELD_OKUL_ID].Text;
                     dataSource = new PerformansBLL().FindOkulSinavBasarilari_ByOkulID(okulID,(SinavTurleri)bDropDownList_Sinavlar.SelectedValueInt32);
                     break;
-                case BelteRio.SNV.Business.Entities.SinavlarBLL.DAL.FIELD_SINAVID:
+                case var _ when keyName == BelteRio.SNV.Business.Entities.SinavlarBLL.DAL.FIELD_SINAVID:
                     okulID = dataItem[OkulBLL.DAL.FIELD_OKUL_ID].Text;
                     sinavID = dataItem[BelteRio.SNV.Business.Entities.SinavlarBLL.DAL.FIELD_SINAVID].Text;
                     dataSource = new PerformansBLL().SinavSinifBasarilari_FindBySinavIDOkulID(sinavID, okulID, bRadioButtonList_BasariSirasi.Items[0].Selected);
                     break;
-                case BelteRio.GNL.Business.Entities.SiniflarBLL.DAL.FIELD_SINIFID:
+                case var _ when keyName == BelteRio.GNL.Business.Entities.SiniflarBLL.DAL.FIELD_SINIFID:
                     okulID = dataItem[OkulBLL.DAL.FIELD_OKUL_ID].Text;
                     sinavID = dataItem[BelteRio.SNV.Business.Entities.SinavlarBLL.DAL.FIELD_SINAVID].Text;
                     // Same decode, trim and null handling as the CD grid's student level: a blank
@@ -181,7 +181,7 @@ namespace BelteRio.WellaRix.DesktopModules.Reports.Izleme
                     if (sinifID == "") sinifID = null;
                     dataSource = new PerformansBLL().SinavSinifOgrenciBasarilari_FindBySinavIDOkulIDSinifID(sinavID, okulID, sinifID, bRadioButtonList_BasariSirasi.Items[0].Selected);
                     break;
-                case BelteRio.SNV.Business.Entities.SinavOgrencileriBLL.DAL.FIELD_SINAVOGRENCIID:
+                case var _ when keyName == BelteRio.SNV.Business.Entities.SinavOgrencileriBLL.DAL.FIELD_SINAVOGRENCIID:
                     // The exam-student ID is decoded and trimmed but never turned to null, so a
                     // blank cell reaches the query as "".
                     string sinavOgrenciID = Server.HtmlDecode(dataItem[BelteRio.SNV.Business.Entities.SinavOgrencileriBLL.DAL.FIELD_SINAVOGRENCIID].Text).Trim();
@@ -200,18 +200,18 @@ namespace BelteRio.WellaRix.DesktopModules.Reports.Izleme
             string keyName = e.DetailTableView.DataKeyNames[0];
             switch (keyName)
             {
-                case BelteRio.GNL.Business.OkulBLL.DAL.FIELD_OKUL_ID:
+                case var _ when keyName == BelteRio.GNL.Business.OkulBLL.DAL.FIELD_OKUL_ID:
                     okulID = dataItem[OkulBLL.DAL.FIELD_OKUL_ID].Text;
                     // Level and class queries here always use the current user's education year,
                     // not a year taken from the row.
                     dataSource = new PerformansBLL().FindOkulEgitimYiliSeviyeBasarilari_ByOkulIDEgitimYiliID(okulID, currentUser.EgitimYili);
                     break;
-                case BelteRio.GNL.Business.Entities.OkulSeviyeleriBLL.DAL.FIELD_SEVIYEID:
+                case var _ when keyName == BelteRio.GNL.Business.Entities.OkulSeviyeleriBLL.DAL.FIELD_SEVIYEID:
                     okulID = dataItem[OkulBLL.DAL.FIELD_OKUL_ID].Text;
                     Seviyeler seviyeID = (Seviyeler)Convert.ToInt16(dataItem[BelteRio.GNL.Business.Entities.OkulSeviyeleriBLL.DAL.FIELD_SEVIYEID].Text);
                     dataSource = new PerformansBLL().FindOkulEgitimYiliSeviyeSinifBasarilari_ByOkulIDEgitimYiliIDSeviyeID(okulID, currentUser.EgitimYili, seviyeID);
                     break;
-                case BelteRio.GNL.Business.Entities.SiniflarBLL.DAL.FIELD_SINIFID:
+                case var _ when keyName == BelteRio.GNL.Business.Entities.SiniflarBLL.DAL.FIELD_SINIFID:
                     string sinifID = dataItem[BelteRio.GNL.Business.Entities.SiniflarBLL.DAL.FIELD_SINIFID].Text;
                     dataSource = new PerformansBLL().FindSinifOgrencileri_BySinifIDEgitimYiliID(sinifID, currentUser.EgitimYili, bRadioButtonList_BasariSirasi.Items[0].Selected);
                     break;
@@ -251,20 +251,20 @@ namespace BelteRio.WellaRix.DesktopModules.Reports.Izleme
             OgrenciIzlemeDers.Visible = false;
             switch (key)
             {
-                case BelteRio.GNL.Business.OkulBLL.DAL.FIELD_OKULADI:
+                case var _ when key == BelteRio.GNL.Business.OkulBLL.DAL.FIELD_OKULADI:
                     okulID = item[OkulBLL.DAL.FIELD_OKUL_ID].Text;
                     loadOkulSeviyeBasariGrafikleri(okulID);
                     break;
-                case BelteRio.GNL.Business.OkulBLL.DAL.FIELD_OKUL_ID:
+                case var _ when key == BelteRio.GNL.Business.OkulBLL.DAL.FIELD_OKUL_ID:
                     okulID = item[OkulBLL.DAL.FIELD_OKUL_ID].Text;
                     Seviyeler seviyeID = (Seviyeler)Convert.ToInt16(item[BelteRio.GNL.Business.Entities.OkulSeviyeleriBLL.DAL.FIELD_SEVIYEID].Text);
                     loadOkulSeviyeSinifBasariGrafikleri(okulID, seviyeID);
                     break;
-                case BelteRio.GNL.Business.Entities.OkulSeviyeleriBLL.DAL.FIELD_SEVIYEID:
+                case var _ when key == BelteRio.GNL.Business.Entities.OkulSeviyeleriBLL.DAL.FIELD_SEVIYEID:
                     string sinifID = item[BelteRio.GNL.Business.Entities.SiniflarBLL.DAL.FIELD_SINIFID].Text;
                     loadOkulSeviyeSinifDersBasariGrafikleri(sinifID);
                     break;
-                case BelteRio.GNL.Business.Entities.SiniflarBLL.DAL.FIELD_SINIFID:
+                case var _ when key == BelteRio.GNL.Business.Entities.SiniflarBLL.DAL.FIELD_SINIFID:
                     string ogrenciID = item[BelteRio.GNL.Business.Entities.OgrencilerBLL.DAL.FIELD_OGRENCIID].Text;
                     OgrenciIzlemeDers.Visible = true;
                     // Gives the student control the client IDs it needs for its print scripts.

@@ -17,6 +17,9 @@ namespace BelteRio.WellaRix.DesktopModules.Reports.SB
 {
     public partial class OgretmenTarihIstatistik : PortalModuleControl
     {
+        protected bDateTimePicker bDateTimePicker_ilkTarih;
+        protected bDateAndTimePicker BDateAndTimePicker_SonTarih;
+        protected bActionBar actionBar;
         #region PageLoad
         protected void Page_Load(object sender, EventArgs e)
         {
