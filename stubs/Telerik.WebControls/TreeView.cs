@@ -197,6 +197,12 @@ namespace Telerik.WebControls
     }
 
     [ParseChildren(true), PersistChildren(false)]
+    /// <summary>A list of nodes (RadTreeView.CheckedNodes), read as nodes.</summary>
+    public class RadTreeNodeList : ArrayList
+    {
+        public new RadTreeNode this[int index] { get { return (RadTreeNode)base[index]; } }
+    }
+
     public class RadTreeView : RadWebControl, INamingContainer, IPostBackDataHandler, IPostBackEventHandler
     {
         static readonly object EventNodeClick = new object(), EventNodeExpand = new object(), EventNodeBound = new object(), EventNodeCheck = new object();
@@ -239,7 +245,7 @@ namespace Telerik.WebControls
             return found;
         }
 
-        public ArrayList CheckedNodes { get { return NodesWhere(n => n.Checked); } }
+        public RadTreeNodeList CheckedNodes { get { RadTreeNodeList l = new RadTreeNodeList(); l.AddRange(NodesWhere(n => n.Checked)); return l; } }
         public ArrayList SelectedNodes { get { return NodesWhere(n => n.Selected); } }
         public RadTreeNode SelectedNode { get { ArrayList s = SelectedNodes; return s.Count > 0 ? (RadTreeNode)s[0] : null; } }
         public RadTreeNode FindNodeByValue(string value) { return Nodes.FindNodeByValue(value); }

@@ -22,6 +22,7 @@ using Ionic.Zip;
 
 namespace BelteRio.WellaRix.DesktopModules.Sinav
 {
+    using SB = global::BelteRio.SB;
     public partial class SinavKitapcigiOlusturma_KitapcikSorulari : BelteRio.GNL.Business.PortalModuleControl
     {
 
@@ -989,7 +990,7 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
         }
         private string tdWidth = string.Empty;
 
-        private void loadSecenekNoTexts(BelteRio.SB.Enumeration.CevapYerlesimSekilleri cys)
+        private void loadSecenekNoTexts(SB.Enumeration.CevapYerlesimSekilleri cys)
         {
             switch (cys)
             {
