@@ -46,6 +46,19 @@ namespace BelteRio.GNL.Business
         public bool EnableServerSideViewState;
 
         /// <summary>
+        /// Set false by modules that write a file of their own into the response (SinavKitapcikViewer's
+        /// Word booklet); the site does not compress its responses.
+        /// </summary>
+        public bool EnableGZIPCompression = true;
+
+        /// <summary>
+        /// Set by the question entry module (Giris_1280x1024) on load: whether the page's form is
+        /// checked for unsaved changes, and whether that check is on now. Nothing else reads them.
+        /// </summary>
+        public bool EnableCheckForm;
+        public bool CheckForm;
+
+        /// <summary>
         /// The user's exams, the ones Main.Master lists in its exam menu (the DataSet it keeps in
         /// Session[SESSION_KEY_SINAV_BILGISI]), as an IDLIST of their SinavIDs.
         /// </summary>

@@ -18,6 +18,7 @@ using System.Xml;
 
 public partial class DesktopModules_Reports_OD_Selectors_KategoriSelector : PortalModuleControl
 {
+    protected bGrid bGrid_Kategori;
 
     public void SelectAllKategori()
     {

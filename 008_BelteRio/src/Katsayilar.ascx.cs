@@ -21,6 +21,10 @@ using System.Globalization;
 public partial class DesktopModules_OD_Katsayilar : PortalModuleControl
 {
     bGrid GrdKatsayilar;
+    protected RadAjaxManager RAM;
+    protected bActionBar abKatsayilar;
+    protected bLoadingPanel lpKatsayilar;
+    protected Panel pnlKatsayilar;
 
     private int KatsayiBaslangicKolonNo
     {

@@ -16,6 +16,9 @@ using Telerik.WebControls;
 
 public partial class DesktopModules_Sinav_MekanSecimi : PortalModuleControl
 {
+    protected bActionBar actionBar;
+    protected bTreeView tvBinalar;
+    protected RadAjaxManager RAM;
 
     protected void Page_Load(object sender, EventArgs e)
     {

@@ -13,6 +13,12 @@ using BelteRio.GNL.Enumeration;
 
 public partial class DesktopModules_Sinav_SinavBilgiToplama : BelteRio.GNL.Business.PortalModuleControl
 {
+    protected Panel pnlPage;
+    protected BelteRio.Web.ToolboxControls.Component.bDropDownList ddlOgrBilgiGirisTuru;
+    protected DesktopModules_Sinav_SinavOgrencileri SinavOgrencileri;
+    protected DesktopModules_Sinav_SinavYeniKayit sinavYeniKayit;
+    protected DesktopModules_Sinav_SinavDahaOnceSinavaGirmisOgrenciler sinavDahaOnceSinavaGirmisOgrenciler;
+    protected DesktopModules_Sinav_SistemdekiOgrencilerdenAktarma sistemdekiOgrencilerdenAktarma;
     /// <summary>
     /// Runs on every request, postbacks included, so the panel shown for the selected entry type is
     /// rebuilt each time before events fire.

@@ -13,6 +13,11 @@ using BelteRio.KA.Business;
 
 public partial class DesktopModules_Sinav_SinavBilgisiViewer : PortalModuleControl
 {
+    protected BelteRio.Web.ToolboxControls.Component.bTextBox txtDuzenleyenKurum, txtSinavKodu, txtSinavAciklamasi, txtSinavTuru;
+    protected BelteRio.Web.ToolboxControls.Component.bDateTimePicker dtpSinavTarihi;
+    protected BelteRio.Web.ToolboxControls.Component.bLinkButton hypAyrintiGoster;
+    protected System.Web.UI.HtmlControls.HtmlGenericControl divAyrinti;
+    protected BelteRio.Web.ToolboxControls.Component.bGrid grdSinavBolumleri, grdSinavKonuDagilimi;
     private const string VIEWSTATE_SINAVID = "VIEWSTATE_SINAVID";
 
     #region Properties

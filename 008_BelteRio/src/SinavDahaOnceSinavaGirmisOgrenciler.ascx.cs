@@ -39,6 +39,9 @@ public partial class DesktopModules_Sinav_SinavDahaOnceSinavaGirmisOgrenciler : 
     #region PRIVATE MEMBERS
 
     private bGrid grdOgrenciler;
+    protected bActionBar actionBar;
+    protected Panel pnlOgrenciler;
+    protected RadAjaxManager RAMX;
 
     #endregion
 

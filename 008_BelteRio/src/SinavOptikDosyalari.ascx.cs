@@ -552,7 +552,7 @@ public class DesktopModules_SinavOptikDosyalari : PortalModuleControl
             List<SinavOptikDosyalariBLL> _optikDosyaList = new List<SinavOptikDosyalariBLL>();
 
             // Zip file aç
-            using (ZipFile zip = ZipFile.Read(bytesFile))
+            using (ZipFile zip = ZipFile.Read(new System.IO.MemoryStream(bytesFile)))
             {
                 foreach (ZipEntry item in zip)
                 {

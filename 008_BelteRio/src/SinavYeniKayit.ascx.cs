@@ -250,7 +250,7 @@ public class DesktopModules_Sinav_SinavYeniKayit : PortalModuleControl {
                     sinavOgrBll.UserID = UserID;
                     sinavOgrBll.SinavKitapcikID = string.Empty;
                     sinavOgrBll.SinavaGirecegiOkulID = string.Empty;
-                    sinavOgrBll.SinavOkulID = sinavOkullariBll.Tables[0].Rows[0][SinavOkullariBLL.FIELD_SINAVOKULID].ToString();
+                    sinavOgrBll.SinavOkulID = sinavOkullariBll.Tables[0].Rows[0][SinavOkullariBLL.DAL.FIELD_SINAVOKULID].ToString();
                     sinavOgrBll.OgrenciNumarasi = 0;
                     sinavOgrBll.MekanYeriSiraNo = 0;
                     sinavOgrBll.SinifKodu = BTextBox_SinavSinifi.Text.Trim();
@@ -277,7 +277,7 @@ public class DesktopModules_Sinav_SinavYeniKayit : PortalModuleControl {
             if(UserID != "") {
                 DataRow portalUser = PortalUsersBLL.Get(UserID);
                 
-                KisiID = portalUser[PortalUsersBLL.FIELD_KISIID].ToString();
+                KisiID = portalUser[PortalUsersBLL.DAL.FIELD_KISIID].ToString();
             }
         }
     }

@@ -104,7 +104,7 @@ public partial class DesktopModules_Sinav_SinifOgrencileri : PortalModuleControl
 
         this.actionBar.ButtonList[3].ClientOnClick = "if(SelectedRowsCount() == 0)\n" +
                                                      "{" + mb.getInformationMessage("SinifOgrencileri_OgrenciSecimiMsg") + " return false;}" +
-                                                        "else{" + mb.getConfirmMessage("SinifOgrencileri_OgrenciSilmeMsg", "SinifOgrencileri_OgrenciSilmeTtl", MessageBoxButtonType.OKCANCEL) + "}";
+                                                        "else{" + mb.getConfirmMessage("SinifOgrencileri_OgrenciSilmeMsg", "SinifOgrencileri_OgrenciSilmeTtl") + "}";
 
         if (!Page.IsPostBack)
         {

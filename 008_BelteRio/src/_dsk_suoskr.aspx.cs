@@ -12,6 +12,10 @@ using BelteRio.SNV.Business.Entities;
 
 public partial class DesktopModules_SinavYerleri_OkulSinavOgrencileri : PortalModuleControl
 {
+    protected BelteRio.Web.ToolboxControls.Component.bActionBar bActionBar;
+    protected BelteRio.Web.ToolboxControls.Component.bTreeView bTreeView_SinavOgrencileri;
+    protected BelteRio.Web.ToolboxControls.Component.bLegendLabel bLegendLabelUyari;
+    protected BelteRio.Web.ToolboxControls.Component.bCheckBox bCheckBox_OkulAdiGorunsun;
     #region BActionBar Properties
 
     /// <summary>

@@ -24,6 +24,13 @@ public partial class DesktopModules_Sinav_MekanTanimlari : PortalModuleControl
     /// </summary>
     private const string PARENT_KEY = "Sinav_MekanTanimlari_PARENT";
     bGrid grdOkullar;
+    protected bTreeView tvBinalar;
+    protected bActionBar actionBar, actionBarPanel;
+    protected Panel pnlInfo, pnlOkulSec;
+    protected HtmlTableRow rowOkulSecim, trMekanTuru, trMekanKodu, trMekanKapasitesi;
+    protected bDropDownList bDropDownList_MekanTuru, bDropDownListMekanTurleri;
+    protected bTextBox txtAciklama, bTextBoxMekanKodu, bTextBox_MekanKapasitesi;
+    protected bRequiredFieldValidator bRequiredFieldValidator_MekanKodu, bRequiredFieldValidator_Kapasite;
 
     #endregion Fields
 

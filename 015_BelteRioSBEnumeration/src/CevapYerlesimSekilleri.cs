@@ -77,6 +77,12 @@ namespace BelteRio.SB.Enumeration
         [Description("CevapYerlesimSekilleri_Sutunlu5")]
         SutunluYatay = Sutunlu5,
         [Description("CevapYerlesimSekilleri_Sutunlu5")]
-        FaceYanYana = Sutunlu5
+        FaceYanYana = Sutunlu5,
+        /// <summary>
+        /// SinavKitapcigiOlusturma_KitapcikSorulari lists the four column layouts as Sutunlu1 to
+        /// Sutunlu4; with Sutunlu2 to Sutunlu4 above, this one is the remaining column layout.
+        /// </summary>
+        [Description("CevapYerlesimSekilleri_Sutunlu5")]
+        Sutunlu1 = Sutunlu5
     }
 }
