@@ -21,10 +21,7 @@ public class Redirect
         Menu_SinavYonetimi_SinavDuyuruDetayGoster,
         Menu_SinavYonetimi_Sinavlarim,
         Default,
-        DuyuruDetay,
-        Anasayfa,
-        Ana,
-        HOME
+        DuyuruDetay
     }
 
     public enum Sinavlar

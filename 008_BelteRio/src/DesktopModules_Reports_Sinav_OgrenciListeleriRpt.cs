@@ -59,7 +59,7 @@ public class DesktopModules_Reports_Sinav_OgrenciListeleriRpt : PortalModuleCont
         switch (e.Button.Type)
         {
             case ActionBarButtonType.Back:
-                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Ana));
+                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
                 break;
             case ActionBarButtonType.Print:
                 // Both reports work on the selected rows only. With nothing selected, a message is

@@ -44,7 +44,7 @@ public class DesktopModules_Reports_Sinav_GorevlilerListesiRpt : BelteRio.GNL.Bu
         switch(e.Button.Type)
         {
             case ActionBarButtonType.RETURN:
-                Response.Redirect(redirect.URL(Redirect.AnaSayfa.HOME));
+                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
                 break;     
             case ActionBarButtonType.PRINT:
                 // Printing is refused with a message when no row is checked; the ID card button

@@ -45,7 +45,7 @@ public class DesktopModules_Reports_Sinav_SinavOkullariListesiRpt : PortalModule
         switch (e.Button.Type)
         {
             case ActionBarButtonType.Exit:
-                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Anasayfa));
+                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
                 break;
             case ActionBarButtonType.Printer:
                 printReport();

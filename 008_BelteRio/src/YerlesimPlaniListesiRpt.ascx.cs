@@ -48,7 +48,7 @@ public class DesktopModules_Reports_Sinav_YerlesimPlaniListesiRpt : BelteRio.GNL
     {
         switch (e.Button.Type)
         {
-            case ActionBarButtonType.RETURN: Response.Redirect(redirect.URL(Redirect.AnaSayfa.HOME)); break;            
+            case ActionBarButtonType.RETURN: Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default)); break;            
             case ActionBarButtonType.PRINT:
                 PrintReport();
                 break;          

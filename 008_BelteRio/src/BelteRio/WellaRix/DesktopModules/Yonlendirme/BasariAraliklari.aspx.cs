@@ -32,7 +32,7 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
                 case ActionBarButtonType.Back:
                     // With false, the redirect is queued and the rest of the page lifecycle still
                     // runs.
-                    Response.Redirect(redirect.URL(Redirect.AnaSayfa.Anasayfa), false);
+                    Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default), false);
                     break;
                 // Delete and Save are accepted but do nothing, so these buttons cause a postback
                 // with no effect.
