@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Runs the project on this machine, from the checkout's root:
-#   ./run.sh test       builds (see BUILD), starts MariaDB if it is not running, runs the tests,
-#                       stops what it started; exits non-zero when a build or a test fails
+#   ./run.sh test       builds (see BUILD), starts MariaDB and the site (what is not running yet),
+#                       runs the tests (some drive the site over HTTP), stops what it started;
+#                       exits non-zero when a build or a test fails
 #   ./run.sh db-start   starts MariaDB (creates .run/db and loads db/*.sql on first run)
 #   ./run.sh db-stop    stops MariaDB
 #   ./run.sh start      builds the site, starts MariaDB, fastcgi-mono-server4 and nginx on 127.0.0.1,
@@ -9,7 +10,7 @@
 #   ./run.sh stop       stops what start started (by the pids it recorded)
 # Settings (environment): PORT (8080, the site's), FASTCGI_PORT (9009), DB_PORT (3307; the site's
 # Web.config names 3307), DB_NAME (belterio), DB_USER (belterio), DB_PASSWORD ('').
-# The tests' connection string (tests/BelteRio.Tests/App.config) names the same database and user.
+# The tests' App.config names the same database and user, and the site's address (PORT).
 set -euo pipefail
 cd "$(dirname "$0")"
 ROOT=$PWD
@@ -23,8 +24,8 @@ DB_SOCK=$RUN/db.sock
 DB_PID=$RUN/db.pid
 DB_LOADED=$RUN/db.loaded
 TESTS=tests/BelteRio.Tests
-# What `test` builds: the test project and what it references, until every part of BelteRio.slnx builds.
-BUILD=${BUILD:-$TESTS/BelteRio.Tests.csproj}
+# What `test` builds: the whole solution (the site and the test project among it).
+BUILD=${BUILD:-BelteRio.slnx}
 NUGET_PACKAGES=${NUGET_PACKAGES:-$HOME/.nuget/packages}
 
 db_running() {
@@ -94,15 +95,25 @@ WEB_PID=$RUN/fastcgi.pid
 NGINX_CONF=$RUN/nginx.conf
 NGINX_PID=$RUN/nginx.pid
 
-site_start() {
-  dotnet build 008_BelteRio/BelteRio.WellaRix.csproj
+running() {
+  [ -f "$1" ] && kill -0 "$(cat "$1")" 2>/dev/null
+}
+
+# Starts MariaDB, fastcgi-mono-server4 and nginx (what is not running yet) and waits until the
+# login page answers; STARTED lists what it started (db, web, nginx), for stop_started.
+STARTED=
+site_run() {
+  running "$DB_PID" || STARTED="$STARTED db"
   db_start
   mkdir -p "$RUN/nginx"
-  if ! { [ -f "$WEB_PID" ] && kill -0 "$(cat "$WEB_PID")" 2>/dev/null; }; then
+  if ! running "$WEB_PID"; then
     MONO_IOMAP=all fastcgi-mono-server4 --applications=/:"$SITE" --socket=tcp:127.0.0.1:"$FASTCGI_PORT" \
       < /dev/null > "$RUN/fastcgi.log" 2>&1 &
     echo $! > "$WEB_PID"
+    STARTED="$STARTED web"
   fi
+  # The site's own folders (bin, App_Data, ...) are not served; "/" and the code's "~/Login.aspx"
+  # (a case-sensitive file system here) lead to login.aspx.
   cat > "$NGINX_CONF" <<CONF
 worker_processes 1;
 pid $NGINX_PID;
@@ -120,7 +131,9 @@ http {
   server {
     listen 127.0.0.1:$PORT;
     root $SITE;
-    index login.aspx;
+    location = / { return 302 /login.aspx; }
+    location = /Login.aspx { return 302 /login.aspx\$is_args\$args; }
+    location ~* ^/(bin|obj|App_Data|App_Code)(/|\$) { return 404; }
     location / {
       fastcgi_pass 127.0.0.1:$FASTCGI_PORT;
       include /etc/nginx/fastcgi_params;
@@ -130,41 +143,67 @@ http {
   }
 }
 CONF
-  if ! { [ -f "$NGINX_PID" ] && kill -0 "$(cat "$NGINX_PID")" 2>/dev/null; }; then
+  if ! running "$NGINX_PID"; then
     nginx -c "$NGINX_CONF" -p "$RUN/nginx"
+    STARTED="$STARTED nginx"
   fi
-  for _ in $(seq 120); do
-    curl -s -o /dev/null "http://127.0.0.1:$PORT/login.aspx" && break
+  # The first request compiles the pages, which takes a while under Mono.
+  local code=
+  for _ in $(seq 240); do
+    code=$(curl -s -o /dev/null -w '%{http_code}' "http://127.0.0.1:$PORT/login.aspx" || true)
+    [ "$code" = 200 ] && break
     sleep 0.5
   done
+  if [ "$code" != 200 ]; then
+    echo "Site did not answer (HTTP $code); see $RUN/fastcgi.log and $RUN/nginx/error.log"
+    return 1
+  fi
+}
+
+site_start() {
+  dotnet build 008_BelteRio/BelteRio.WellaRix.csproj
+  site_run
   echo "Site started: open http://127.0.0.1:$PORT/login.aspx"
 }
 
-site_stop() {
-  if [ -f "$NGINX_PID" ] && kill -0 "$(cat "$NGINX_PID")" 2>/dev/null; then
+web_stop() {
+  if running "$NGINX_PID"; then
     kill "$(cat "$NGINX_PID")"
   fi
   rm -f "$NGINX_PID"
-  if [ -f "$WEB_PID" ] && kill -0 "$(cat "$WEB_PID")" 2>/dev/null; then
+  if running "$WEB_PID"; then
     kill "$(cat "$WEB_PID")"
   fi
   rm -f "$WEB_PID"
+}
+
+site_stop() {
+  web_stop
   db_stop
   echo "Site stopped"
 }
 
+# Stops what site_run started in this run (the site and MariaDB), by their recorded pids.
+stop_started() {
+  case "$STARTED" in *nginx*) running "$NGINX_PID" && kill "$(cat "$NGINX_PID")"; rm -f "$NGINX_PID" ;; esac
+  case "$STARTED" in *web*) running "$WEB_PID" && kill "$(cat "$WEB_PID")"; rm -f "$WEB_PID" ;; esac
+  case "$STARTED" in *db*) db_stop > /dev/null ;; esac
+  STARTED=
+}
+
 run_tests() {
   dotnet build "$BUILD"
-  local started=
-  db_running || started=1
-  [ -z "$started" ] || trap db_stop EXIT
-  db_start
+  trap stop_started EXIT
+  site_run
   local bin=$TESTS/bin/Debug/net48
-  # The tests read their connection string from App.config; point it at DB_PORT.
-  sed -i "s/Port=[0-9]*;/Port=$DB_PORT;/" "$bin/BelteRio.Tests.dll.config"
+  # The tests read their connection string and the site's address from App.config; point them at
+  # DB_PORT and PORT.
+  sed -i -e "s/Port=[0-9]*;/Port=$DB_PORT;/" -e "s#http://127.0.0.1:[0-9]*/#http://127.0.0.1:$PORT/#" \
+    "$bin/BelteRio.Tests.dll.config"
   local out=$RUN/tests.out status=0
   mono "$NUGET_PACKAGES/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" \
     "$bin/BelteRio.Tests.dll" -noshadow 2>&1 | tee "$out" || status=$?
+  stop_started
   # Closing line in the plain form: N passed, N failed, N skipped.
   sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/p' "$out" |
     tail -1 | { read -r t e f s && echo "tests: $((t - f - s)) passed, $((f + e)) failed, $s skipped"; } || true

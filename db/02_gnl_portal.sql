@@ -141,6 +141,21 @@ CREATE TABLE GNL_Siniflar (
   DersProgramiID CHAR(36) NULL
 );
 
+-- Grade levels (SeviyeDAL): SeviyeID is a Seviyeler value.
+CREATE TABLE GNL_Seviyeler (
+  SeviyeID INT NOT NULL PRIMARY KEY,
+  SeviyeAciklama VARCHAR(100) NOT NULL,
+  SeviyeKodu VARCHAR(20) NOT NULL
+);
+
+-- Subjects (DersDAL).
+CREATE TABLE GNL_Dersler (
+  DersID CHAR(36) NOT NULL PRIMARY KEY,
+  DersKodu VARCHAR(20) NOT NULL,
+  DersAdi VARCHAR(100) NOT NULL,
+  DersAciklama VARCHAR(250) NULL
+);
+
 -- Students (OgrencilerDAL): a user in a class.
 CREATE TABLE GNL_Ogrenciler (
   OgrenciID CHAR(36) NOT NULL PRIMARY KEY,

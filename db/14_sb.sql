@@ -11,6 +11,26 @@ CREATE TABLE SB_OkulSoruBankalari (
   isAktif TINYINT(1) NOT NULL DEFAULT 1
 );
 
+-- Questions (SorularDAL): a question of a bank, on a topic (DugumID) of the curriculum.
+CREATE TABLE SB_Sorular (
+  SoruID CHAR(36) NOT NULL PRIMARY KEY,
+  OkulSoruBankaID CHAR(36) NOT NULL,
+  SoruTurID INT NOT NULL,
+  SoruDurumID INT NOT NULL,
+  CevapYerlesimSekilID INT NULL,
+  SoruSinifID INT NULL,
+  SoruGrupID CHAR(36) NULL,
+  OgretmenDersYetkiID CHAR(36) NULL,
+  DugumID CHAR(36) NULL,
+  isAktif TINYINT(1) NOT NULL DEFAULT 1,
+  ZorlukDerecesi INT NULL,
+  AyirtEtmeGuclugu INT NULL,
+  SoruTarihi DATETIME NULL,
+  SoruKodu VARCHAR(50) NULL,
+  AnahtarKelimeler VARCHAR(500) NULL,
+  TasnifNo VARCHAR(50) NULL
+);
+
 DELIMITER $$
 
 -- OkulSoruBankasiDAL.Find_ByUserID: the active banks a user works with: the user's own banks and

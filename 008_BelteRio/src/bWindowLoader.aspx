@@ -3,6 +3,7 @@
 <html>
 <head runat="server">
     <meta http-equiv="Content-Type" content="text/html; charset=utf-8" />
+    <link href="~/App_Themes/Default/Default.css" rel="stylesheet" type="text/css" runat="server" />
     <title id="title" runat="server"></title>
 </head>
 <body>

@@ -60,6 +60,9 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 
         public virtual DbCommand GetStoredProcCommand(string storedProcedureName)
         {
+            // MariaDB names are at most 64 characters: a longer name stands in db/ by its first 64.
+            if (storedProcedureName.Length > 64)
+                storedProcedureName = storedProcedureName.Substring(0, 64);
             return new MySqlCommand(storedProcedureName) { CommandType = CommandType.StoredProcedure };
         }
 

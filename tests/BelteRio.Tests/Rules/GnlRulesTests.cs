@@ -1,12 +1,9 @@
 using System;
 using System.Collections;
-using System.ComponentModel;
 using System.Data;
 using System.Data.Common;
-using System.Globalization;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Xml.Linq;
 using BelteRio.GNL.Business;
 using BelteRio.GNL.Business.Entities;
@@ -18,8 +15,11 @@ namespace BelteRio.Tests.Rules
 {
     /// <summary>
     /// Rules of parts 004 and 005 that the jobs rest on: password encryption (login stores and
-    /// compares Encrypt's output), the licence check, the ID lists the procedures receive, the
-    /// resource fallback and the Guid conversion of every DAL parameter.
+    /// compares Encrypt's output), the licence check, the ID lists the procedures receive and the
+    /// Guid conversion of every DAL parameter. (ResourceManager's fallback to the key is left to
+    /// the site's tests: outside a site, Mono's HttpContext.GetGlobalResourceObject switches the
+    /// process to the machine's web configuration and the DAL tests then lose App.config's
+    /// connection string.)
     /// </summary>
     public class GnlRulesTests
     {
@@ -125,31 +125,6 @@ namespace BelteRio.Tests.Rules
                 xml.AddAttribute(xml.Add("Dugumler", null), "DugumID", id);
 
             Assert.Equal("<IDLIST><Dugumler DugumID=\"a1\" /><Dugumler DugumID=\"b2\" /></IDLIST>", xml.ToString());
-        }
-
-        private enum Ornek
-        {
-            [Description("Ornek_Aciklama")]
-            Aciklamali,
-            Aciklamasiz
-        }
-
-        [Fact]
-        public void ResourceManager_KaynakYoksaAnahtarDoner()
-        {
-            CultureInfo eski = Thread.CurrentThread.CurrentUICulture;
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo("tr-TR");
-            try
-            {
-                Assert.Equal("bGrid_PrevPageText", ResourceManager.GetString("bGrid_PrevPageText"));
-                Assert.Equal("Lisans_Gecersiz", ResourceManager.GetString("Lisans_Gecersiz", "Resource"));
-                Assert.Equal("Ornek_Aciklama", ResourceManager.GetEnumDescription(typeof(Ornek), Ornek.Aciklamali));
-                Assert.Equal("Aciklamasiz", ResourceManager.GetEnumDescription(typeof(Ornek), Ornek.Aciklamasiz));
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentUICulture = eski;
-            }
         }
 
         [Fact]

@@ -1,0 +1,13 @@
+-- OD (olcme ve degerlendirme, scores) area: the results that the main page's personal statistics
+-- read (OgrenciSonuclariDAL, part 012).
+
+-- A student's result in one subject of an exam (OgrenciSonuclariDAL).
+CREATE TABLE OD_OgrenciSonuclari (
+  OgrenciSonucID CHAR(36) NOT NULL PRIMARY KEY,
+  SinavOgrenciID CHAR(36) NOT NULL,
+  SinavDersID CHAR(36) NOT NULL,
+  DogruSayisi INT NOT NULL DEFAULT 0,
+  YanlisSayisi INT NOT NULL DEFAULT 0,
+  BosSayisi INT NOT NULL DEFAULT 0,
+  Net DECIMAL(10,2) NOT NULL DEFAULT 0
+);

@@ -1,0 +1,313 @@
+-- SNV (sinav, exams) area: the tables and procedures that the main page reaches through the SNV
+-- data classes (017): Main.Master's exam list, the exam lists of the home module (Sinavlarim,
+-- OgretmenSinavlari), its exam announcements and the personal subject statistics.
+-- Lists of exams come as an IDLIST (<IDLIST><ID VALUE="SinavID"/>...</IDLIST>, XMLList); its
+-- VALUEs are read with ExtractValue('/IDLIST/ID/@VALUE'), which gives them space-separated.
+
+-- Exam types (SinavTurleriDAL): SinavTurID is a SinavTurleri value.
+CREATE TABLE SNV_SinavTurleri (
+  SinavTurID INT NOT NULL PRIMARY KEY,
+  KurumGrupID INT NULL,
+  SinavTurAdi VARCHAR(100) NOT NULL,
+  SinavTurAciklama VARCHAR(250) NULL,
+  SecenekSayisi INT NOT NULL DEFAULT 5
+);
+
+-- Exams (SinavlarDAL): an exam of a school (OkulID), made by a user (UserID).
+CREATE TABLE SNV_Sinavlar (
+  SinavID CHAR(36) NOT NULL PRIMARY KEY,
+  OkulID CHAR(36) NOT NULL,
+  UserID CHAR(36) NOT NULL,
+  SinavTurID INT NOT NULL,
+  SeviyeID INT NOT NULL,
+  SinavUygulamaSekliID INT NOT NULL,
+  KitapcikTurID INT NOT NULL,
+  SinavKodu VARCHAR(50) NOT NULL,
+  SinavAciklamasi VARCHAR(250) NOT NULL,
+  SinavTarihi DATETIME NOT NULL,
+  SinavBitisTarihi DATETIME NULL,
+  SinavSuresi INT NOT NULL DEFAULT 0,
+  KitapcikSayisi SMALLINT NOT NULL DEFAULT 1,
+  DogruSilenYanlisSayisi SMALLINT NOT NULL DEFAULT 0,
+  PuanlarYuvarlansinMi TINYINT(1) NOT NULL DEFAULT 0,
+  OrtalamaVeSapmaHesaplansinMi TINYINT(1) NOT NULL DEFAULT 0,
+  SiralamadaYasKontroluYapilsinMi TINYINT(1) NOT NULL DEFAULT 0,
+  isDegerlendirildi TINYINT(1) NOT NULL DEFAULT 0,
+  isAlistirma TINYINT(1) NOT NULL DEFAULT 0,
+  OptikFormGirisiYapilabilirMi TINYINT(1) NOT NULL DEFAULT 0,
+  YGSSinavID CHAR(36) NULL,
+  isOtherTeachers TINYINT(1) NOT NULL DEFAULT 0,
+  isOgrenciSinavSoruVisible TINYINT(1) NOT NULL DEFAULT 0,
+  isKayitliSoru TINYINT(1) NOT NULL DEFAULT 0,
+  isKayitliKonu TINYINT(1) NOT NULL DEFAULT 0,
+  SoruNumaralandirmaBicimleriID SMALLINT NOT NULL DEFAULT 0,
+  EgitimYiliID INT NULL,
+  isOgrenciVeliSinavVisible TINYINT(1) NOT NULL DEFAULT 0,
+  isSinavOgrencisiToOgrenciSave TINYINT(1) NOT NULL DEFAULT 0,
+  isVeliSiralamaHidden TINYINT(1) NOT NULL DEFAULT 0,
+  isPuanaGoreSiralama TINYINT(1) NOT NULL DEFAULT 0,
+  SinavSoruSecimTurID SMALLINT NOT NULL DEFAULT 0,
+  isAltKurumHidden TINYINT(1) NOT NULL DEFAULT 0,
+  sonBasilabilirOnayTarihi DATETIME NULL
+);
+
+-- The institutions an exam is held in (SinavKurumlariDAL), through their links (BagliKurumID).
+CREATE TABLE SNV_SinavKurumlari (
+  SinavKurumID CHAR(36) NOT NULL PRIMARY KEY,
+  SinavID CHAR(36) NOT NULL,
+  BagliKurumID CHAR(36) NOT NULL
+);
+
+-- The schools of those institutions that take part (SinavOkullariDAL).
+CREATE TABLE SNV_SinavOkullari (
+  SinavOkulID CHAR(36) NOT NULL PRIMARY KEY,
+  SinavKurumID CHAR(36) NOT NULL,
+  OkulID CHAR(36) NOT NULL
+);
+
+-- The exam's rooms/classes (SinavSiniflariDAL).
+CREATE TABLE SNV_SinavSiniflari (
+  SinavSinifID CHAR(36) NOT NULL PRIMARY KEY,
+  SinavID CHAR(36) NOT NULL,
+  MekanID CHAR(36) NULL,
+  SinifKodu VARCHAR(20) NOT NULL,
+  Aciklama VARCHAR(250) NULL,
+  SinavTarihi DATETIME NULL
+);
+
+-- The exam's students (SinavOgrencileriDAL).
+CREATE TABLE SNV_SinavOgrencileri (
+  SinavOgrenciID CHAR(36) NOT NULL PRIMARY KEY,
+  SinavSinifID CHAR(36) NOT NULL,
+  UserID CHAR(36) NOT NULL,
+  SinavKitapcikID CHAR(36) NULL,
+  SinavaGirecegiOkulID CHAR(36) NULL,
+  SinavOkulID CHAR(36) NULL,
+  OgrenciNumarasi INT NULL,
+  MekanYeriSiraNo INT NULL
+);
+
+-- The subjects an exam may hold (SinavDersSabitleriDAL): SinavDersSabitID per subject (DersID).
+CREATE TABLE SNV_SinavDersSabitleri (
+  SinavDersSabitID INT NOT NULL PRIMARY KEY,
+  BolumKategoriID CHAR(36) NULL,
+  DersID CHAR(36) NOT NULL,
+  Sira INT NOT NULL DEFAULT 0,
+  SoruSayisi INT NOT NULL DEFAULT 0,
+  DersKodu VARCHAR(20) NULL
+);
+
+-- An exam's categories (SinavKategorileriDAL).
+CREATE TABLE SNV_SinavKategorileri (
+  SinavKategoriID CHAR(36) NOT NULL PRIMARY KEY,
+  SinavID CHAR(36) NOT NULL,
+  BolumKategoriID CHAR(36) NULL,
+  AritmetikOrtalama DECIMAL(10,4) NULL,
+  StandartSapma DECIMAL(10,4) NULL
+);
+
+-- An exam's subjects (SinavDersleriDAL), in its categories.
+CREATE TABLE SNV_SinavDersleri (
+  SinavDersID CHAR(36) NOT NULL PRIMARY KEY,
+  SinavKategoriID CHAR(36) NOT NULL,
+  SinavDersSabitID INT NOT NULL,
+  AritmetikOrtalama DECIMAL(10,4) NULL,
+  StandartSapma DECIMAL(10,4) NULL,
+  DersSoruSayisi INT NOT NULL DEFAULT 0,
+  BasariPuani DECIMAL(10,4) NULL,
+  isPrintable TINYINT(1) NOT NULL DEFAULT 1
+);
+
+-- An exam's questions (SinavSorulariDAL), in its subjects.
+CREATE TABLE SNV_SinavSorulari (
+  SinavSoruID CHAR(36) NOT NULL PRIMARY KEY,
+  SinavID CHAR(36) NOT NULL,
+  SoruID CHAR(36) NOT NULL,
+  SinavSoruDurumID INT NOT NULL DEFAULT 0,
+  SinavDersID CHAR(36) NULL,
+  SoruPuani DECIMAL(10,4) NULL
+);
+
+-- Exam announcements (SinavDuyurulariDAL): to a user, or to all users of an institution.
+CREATE TABLE SNV_SinavDuyurulari (
+  SinavDuyuruID CHAR(36) NOT NULL PRIMARY KEY,
+  KurumID CHAR(36) NULL,
+  SinavOkulID CHAR(36) NULL,
+  UserID CHAR(36) NULL,
+  SinavDuyuruTuruID INT NOT NULL,
+  Mesaj TEXT NULL,
+  Baslik VARCHAR(250) NULL,
+  isAktif TINYINT(1) NOT NULL DEFAULT 1,
+  DuyuruTarihi DATETIME NULL
+);
+
+DELIMITER $$
+
+-- SinavlarDAL.Find: the exams of the school's teaching year that the user sees (Main.Master's
+-- exam list): those the school made and those it takes part in. isUserExam is 1 for the user's
+-- own exams (the "MENU_OzelSinavlar" group), else 0; SinavSiniflari and SinavDersleri list the
+-- exam's classes and subjects.
+CREATE PROCEDURE PRC_SNV_Sinavlar_Find(IN OkulID CHAR(36), IN UserID CHAR(36), IN EgitimYiliID INT)
+BEGIN
+  SELECT s.SinavID, s.OkulID, s.UserID, s.SinavTurID, s.SeviyeID, s.SinavUygulamaSekliID, s.SinavKodu,
+         s.SinavAciklamasi, s.SinavTarihi, s.SinavBitisTarihi, s.isDegerlendirildi, s.EgitimYiliID,
+         st.SinavTurAdi, sv.SeviyeKodu,
+         CASE WHEN s.UserID = UserID THEN 1 ELSE 0 END AS isUserExam,
+         COALESCE((SELECT GROUP_CONCAT(ss.SinifKodu ORDER BY ss.SinifKodu SEPARATOR ',')
+                   FROM SNV_SinavSiniflari ss WHERE ss.SinavID = s.SinavID), '') AS SinavSiniflari,
+         COALESCE((SELECT GROUP_CONCAT(d.DersAdi ORDER BY dsb.Sira SEPARATOR ',')
+                   FROM SNV_SinavKategorileri sk
+                   JOIN SNV_SinavDersleri sd ON sd.SinavKategoriID = sk.SinavKategoriID
+                   JOIN SNV_SinavDersSabitleri dsb ON dsb.SinavDersSabitID = sd.SinavDersSabitID
+                   JOIN GNL_Dersler d ON d.DersID = dsb.DersID
+                   WHERE sk.SinavID = s.SinavID), '') AS SinavDersleri
+  FROM SNV_Sinavlar s
+  LEFT JOIN SNV_SinavTurleri st ON st.SinavTurID = s.SinavTurID
+  LEFT JOIN GNL_Seviyeler sv ON sv.SeviyeID = s.SeviyeID
+  WHERE s.EgitimYiliID = EgitimYiliID
+    AND (s.OkulID = OkulID
+         OR EXISTS (SELECT 1 FROM SNV_SinavKurumlari k JOIN SNV_SinavOkullari so ON so.SinavKurumID = k.SinavKurumID
+                    WHERE k.SinavID = s.SinavID AND so.OkulID = OkulID))
+  ORDER BY s.SinavTarihi DESC;
+END$$
+
+-- SinavlarDAL.Find_ByUserIDSinavlarXML: the listed exams with their type (OgretmenSinavlari).
+CREATE PROCEDURE PRC_SNV_Sinavlar_Find_ByUserIDSinavlarXML(IN UserID CHAR(36), IN sinavlarXML LONGTEXT)
+BEGIN
+  SELECT s.SinavID, s.OkulID, s.UserID, s.SinavTurID, s.SeviyeID, s.SinavKodu, s.SinavAciklamasi,
+         s.SinavTarihi, s.SinavBitisTarihi, s.isDegerlendirildi, st.SinavTurAdi
+  FROM SNV_Sinavlar s
+  LEFT JOIN SNV_SinavTurleri st ON st.SinavTurID = s.SinavTurID
+  WHERE FIND_IN_SET(s.SinavID, REPLACE(ExtractValue(sinavlarXML, '/IDLIST/ID/@VALUE'), ' ', ',')) > 0
+  ORDER BY s.SinavTarihi DESC;
+END$$
+
+-- SinavlarDAL.Find_ByUserIDOkulIDSeviyeIDPlrogramModuleKeywordXML (procedure
+-- PRC_SNV_Sinavlar_Find_ByUserIDOkulIDSeviyeIDProgramModuleKeywordXML: MariaDB names are at most
+-- 64 characters, so the procedure bears the first 64 of them): the exam list of Sinavlarim:
+-- the listed exams (sinavXML) of the teaching year, narrowed by the words of KeywordXML
+-- (<KELIMELER><KELIME Value=""/>...</KELIMELER>, each in the code or the description), by
+-- sinavTamamlanmaDurumu (SinavTamamlanmaDurumlari: 1 all, 2 running, 3 not started yet,
+-- 4 finished), by subject (DersID) and by topic (DugumID: a question of the exam on it); a NULL
+-- subject or topic does not narrow. SeviyeID and Prog_Module take no part. isCevaplamis tells
+-- whether the user (a student) has results in the exam; Adi and Soyadi name the exam's maker.
+CREATE PROCEDURE PRC_SNV_Sinavlar_Find_ByUserIDOkulIDSeviyeIDProgramModuleKeyword(
+  IN UserID CHAR(36), IN OkulID CHAR(36), IN SeviyeID INT, IN Prog_Module INT, IN KeywordXML LONGTEXT,
+  IN sinavTamamlanmaDurumu INT, IN DersID CHAR(36), IN DugumID CHAR(36), IN sinavXML LONGTEXT, IN EgitimYiliID INT)
+BEGIN
+  DECLARE kelimeler TEXT DEFAULT TRIM(ExtractValue(KeywordXML, '/KELIMELER/KELIME/@Value'));
+
+  DROP TEMPORARY TABLE IF EXISTS TMP_Sinavlarim;
+  CREATE TEMPORARY TABLE TMP_Sinavlarim (SinavID CHAR(36) NOT NULL PRIMARY KEY, isCevaplamis TINYINT(1) NOT NULL);
+
+  INSERT INTO TMP_Sinavlarim (SinavID, isCevaplamis)
+  SELECT s.SinavID,
+         EXISTS (SELECT 1 FROM SNV_SinavOgrencileri so
+                 JOIN SNV_SinavSiniflari ss ON ss.SinavSinifID = so.SinavSinifID
+                 JOIN OD_OgrenciSonuclari r ON r.SinavOgrenciID = so.SinavOgrenciID
+                 WHERE ss.SinavID = s.SinavID AND so.UserID = UserID)
+  FROM SNV_Sinavlar s
+  WHERE FIND_IN_SET(s.SinavID, REPLACE(ExtractValue(sinavXML, '/IDLIST/ID/@VALUE'), ' ', ',')) > 0
+    AND (EgitimYiliID IS NULL OR s.EgitimYiliID = EgitimYiliID)
+    AND (kelimeler = '' OR NOT EXISTS (
+          SELECT 1 FROM (SELECT SUBSTRING_INDEX(SUBSTRING_INDEX(kelimeler, ' ', n.i), ' ', -1) AS kelime
+                         FROM (SELECT 1 AS i UNION ALL SELECT 2 UNION ALL SELECT 3 UNION ALL SELECT 4 UNION ALL SELECT 5
+                               UNION ALL SELECT 6 UNION ALL SELECT 7 UNION ALL SELECT 8) n
+                         WHERE n.i <= 1 + LENGTH(kelimeler) - LENGTH(REPLACE(kelimeler, ' ', ''))) w
+          WHERE w.kelime <> '' AND s.SinavKodu NOT LIKE CONCAT('%', w.kelime, '%')
+            AND s.SinavAciklamasi NOT LIKE CONCAT('%', w.kelime, '%')))
+    AND (sinavTamamlanmaDurumu IS NULL OR sinavTamamlanmaDurumu = 1
+         OR (sinavTamamlanmaDurumu = 2 AND s.SinavTarihi <= NOW() AND (s.SinavBitisTarihi IS NULL OR s.SinavBitisTarihi >= NOW()))
+         OR (sinavTamamlanmaDurumu = 3 AND s.SinavTarihi > NOW())
+         OR (sinavTamamlanmaDurumu = 4 AND (s.isDegerlendirildi = 1 OR s.SinavBitisTarihi < NOW())))
+    AND (DersID IS NULL OR EXISTS (
+          SELECT 1 FROM SNV_SinavKategorileri sk
+          JOIN SNV_SinavDersleri sd ON sd.SinavKategoriID = sk.SinavKategoriID
+          JOIN SNV_SinavDersSabitleri dsb ON dsb.SinavDersSabitID = sd.SinavDersSabitID
+          WHERE sk.SinavID = s.SinavID AND dsb.DersID = DersID))
+    AND (DugumID IS NULL OR EXISTS (
+          SELECT 1 FROM SNV_SinavSorulari sso JOIN SB_Sorular q ON q.SoruID = sso.SoruID
+          WHERE sso.SinavID = s.SinavID AND q.DugumID = DugumID));
+
+  SELECT s.SinavID, s.OkulID, s.SinavTurID, s.SeviyeID, s.SinavKodu, s.SinavAciklamasi, s.SinavTarihi,
+         s.SinavBitisTarihi, s.isDegerlendirildi, s.isOgrenciSinavSoruVisible, st.SinavTurAdi,
+         k.Adi, k.Soyadi, t.isCevaplamis
+  FROM TMP_Sinavlarim t
+  JOIN SNV_Sinavlar s ON s.SinavID = t.SinavID
+  LEFT JOIN SNV_SinavTurleri st ON st.SinavTurID = s.SinavTurID
+  LEFT JOIN Portal_Users u ON u.UserID = s.UserID
+  LEFT JOIN GNL_Kisiler k ON k.KisiID = u.KisiID
+  ORDER BY s.SinavTarihi DESC;
+
+  DROP TEMPORARY TABLE TMP_Sinavlarim;
+END$$
+
+-- SinavDersleriDAL.Find_BySinavIDs: the subjects of the listed exams, once each.
+CREATE PROCEDURE PRC_SNV_SinavDersleri_Find_BySinavIDs(IN sinavlarXML LONGTEXT)
+BEGIN
+  SELECT d.DersID, d.DersAdi
+  FROM GNL_Dersler d
+  WHERE EXISTS (SELECT 1 FROM SNV_SinavKategorileri sk
+                JOIN SNV_SinavDersleri sd ON sd.SinavKategoriID = sk.SinavKategoriID
+                JOIN SNV_SinavDersSabitleri dsb ON dsb.SinavDersSabitID = sd.SinavDersSabitID
+                WHERE dsb.DersID = d.DersID
+                  AND FIND_IN_SET(sk.SinavID, REPLACE(ExtractValue(sinavlarXML, '/IDLIST/ID/@VALUE'), ' ', ',')) > 0)
+  ORDER BY d.DersAdi;
+END$$
+
+-- SinavDersleriDAL.SinavDersKonulari_Find_BySinavIDs: the topics of the questions of that subject
+-- in the listed exams, once each.
+CREATE PROCEDURE PRC_SNV_SinavDersleri_DersKonulari_Find_BySinavIDs(IN sinavlarXML LONGTEXT, IN DersID CHAR(36))
+BEGIN
+  SELECT dg.DugumID, dg.DugumAciklama
+  FROM KA_Dugumler dg
+  WHERE EXISTS (SELECT 1 FROM SNV_SinavSorulari sso
+                JOIN SB_Sorular q ON q.SoruID = sso.SoruID
+                JOIN SNV_SinavDersleri sd ON sd.SinavDersID = sso.SinavDersID
+                JOIN SNV_SinavDersSabitleri dsb ON dsb.SinavDersSabitID = sd.SinavDersSabitID
+                WHERE q.DugumID = dg.DugumID AND dsb.DersID = DersID
+                  AND FIND_IN_SET(sso.SinavID, REPLACE(ExtractValue(sinavlarXML, '/IDLIST/ID/@VALUE'), ' ', ',')) > 0)
+  ORDER BY dg.DugumSira, dg.DugumAciklama;
+END$$
+
+-- SinavDuyurulariDAL.Find: the exam announcements to the user and to all users of the user's
+-- institution, latest first.
+CREATE PROCEDURE PRC_SNV_SinavDuyurulari_Find(IN UserID CHAR(36))
+BEGIN
+  SELECT d.SinavDuyuruID, d.KurumID, d.SinavOkulID, d.UserID, d.SinavDuyuruTuruID, d.Mesaj, d.Baslik,
+         d.isAktif, d.DuyuruTarihi
+  FROM SNV_SinavDuyurulari d
+  WHERE d.UserID = UserID
+     OR (d.UserID IS NULL AND d.KurumID IN (SELECT u.KurumID FROM Portal_Users u WHERE u.UserID = UserID))
+  ORDER BY d.DuyuruTarihi DESC;
+END$$
+
+-- SinavOgrencileriDAL.FindDersBasariIstatistikleri: the user's success in each subject over the
+-- school's exams of the teaching year: the share of right answers in the subject's questions,
+-- in percent (YuzdeOrani).
+CREATE PROCEDURE PRC_SNV_SinavOgrencileri_FindDersBasariIstatistikleri(IN OkulID CHAR(36), IN UserID CHAR(36), IN EgitimYiliID SMALLINT)
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS TMP_DersBasari;
+  CREATE TEMPORARY TABLE TMP_DersBasari (DersID CHAR(36) NOT NULL PRIMARY KEY, DogruSayisi INT NOT NULL,
+    YanlisSayisi INT NOT NULL, ToplamSoruSayisi INT NOT NULL, YuzdeOrani INT NOT NULL);
+
+  INSERT INTO TMP_DersBasari (DersID, DogruSayisi, YanlisSayisi, ToplamSoruSayisi, YuzdeOrani)
+  SELECT dsb.DersID, SUM(r.DogruSayisi), SUM(r.YanlisSayisi), SUM(sd.DersSoruSayisi),
+         CASE WHEN SUM(sd.DersSoruSayisi) > 0 THEN ROUND(100 * SUM(r.DogruSayisi) / SUM(sd.DersSoruSayisi)) ELSE 0 END
+  FROM SNV_SinavOgrencileri so
+  JOIN SNV_SinavSiniflari ss ON ss.SinavSinifID = so.SinavSinifID
+  JOIN SNV_Sinavlar s ON s.SinavID = ss.SinavID
+  JOIN OD_OgrenciSonuclari r ON r.SinavOgrenciID = so.SinavOgrenciID
+  JOIN SNV_SinavDersleri sd ON sd.SinavDersID = r.SinavDersID
+  JOIN SNV_SinavDersSabitleri dsb ON dsb.SinavDersSabitID = sd.SinavDersSabitID
+  WHERE so.UserID = UserID AND s.OkulID = OkulID AND s.EgitimYiliID = EgitimYiliID
+  GROUP BY dsb.DersID;
+
+  SELECT t.DersID, d.DersAdi, t.DogruSayisi, t.YanlisSayisi, t.ToplamSoruSayisi, t.YuzdeOrani
+  FROM TMP_DersBasari t JOIN GNL_Dersler d ON d.DersID = t.DersID
+  ORDER BY d.DersAdi;
+
+  DROP TEMPORARY TABLE TMP_DersBasari;
+END$$
+
+DELIMITER ;

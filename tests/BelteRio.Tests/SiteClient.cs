@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using System.Xml.Linq;
+using Xunit;
+
+namespace BelteRio.Tests
+{
+    /// <summary>
+    /// A user's browser on the running site (run.sh starts it; App.config's SiteUrl): keeps the
+    /// cookies, opens pages, posts a page's form back with its hidden fields as the browser does.
+    /// </summary>
+    public class SiteClient
+    {
+        /// <summary>The administrator that db/90_seed.sql creates.</summary>
+        public const string KurumKodu = "123456";
+        public const string KullaniciAdi = "admin";
+        public const string Sifre = "admin123";
+
+        public readonly Uri Site = new Uri(SiteUrl());
+        public readonly CookieContainer Cookies = new CookieContainer();
+        public readonly HttpClient Client;
+
+        public SiteClient()
+        {
+            Client = new HttpClient(new HttpClientHandler { CookieContainer = Cookies, AllowAutoRedirect = true });
+            Client.Timeout = TimeSpan.FromMinutes(3);
+        }
+
+        /// <summary>Opens login.aspx and signs in with its login control, as the user does.</summary>
+        public HttpResponseMessage SignIn(string kurumKodu = KurumKodu, string kullaniciAdi = KullaniciAdi, string sifre = Sifre)
+        {
+            string login = Get("login.aspx");
+            return Post("login.aspx", login, new Dictionary<string, string>
+            {
+                { "bTxtAlriniaKodu", kurumKodu }, { "UserName", kullaniciAdi }, { "Password", sifre }, { "LoginButton", "Giriş" }
+            });
+        }
+
+        public string Get(string url)
+        {
+            return Read(Client.GetAsync(new Uri(Site, url)).Result);
+        }
+
+        /// <summary>
+        /// Posts <paramref name="page"/>'s form back to <paramref name="url"/>: its hidden fields, its
+        /// other inputs' current values, and <paramref name="fields"/> given by control ID (the posted
+        /// name ending with "$" + ID, or the ID itself); <paramref name="eventTarget"/> (a control ID)
+        /// raises that control's postback event.
+        /// </summary>
+        public HttpResponseMessage Post(string url, string page, IDictionary<string, string> fields, string eventTarget = null, string eventArgument = "")
+        {
+            Dictionary<string, string> form = new Dictionary<string, string>();
+            foreach (Match m in Regex.Matches(page, "<input[^>]*>"))
+            {
+                string name = Attribute(m.Value, "name"), type = (Attribute(m.Value, "type") ?? "text").ToLowerInvariant();
+                if (name == null || type == "submit" || type == "button" || type == "image"
+                    || ((type == "checkbox" || type == "radio") && !m.Value.Contains("checked")))
+                    continue;
+                form[name] = WebUtility.HtmlDecode(Attribute(m.Value, "value") ?? "");
+            }
+            foreach (KeyValuePair<string, string> field in fields)
+                form[FieldName(page, field.Key)] = field.Value;
+            if (eventTarget != null)
+            {
+                form["__EVENTTARGET"] = FieldName(page, eventTarget);
+                form["__EVENTARGUMENT"] = eventArgument;
+            }
+            return Client.PostAsync(new Uri(Site, url), new FormUrlEncodedContent(form)).Result;
+        }
+
+        /// <summary>The posted name of the page's control whose name is ID or ends with "$" + ID.</summary>
+        public static string FieldName(string page, string id)
+        {
+            Match m = Regex.Match(page, "name=\"((?:[^\"]*\\$)?" + Regex.Escape(id) + ")\"");
+            Assert.True(m.Success, "the page has no field " + id);
+            return m.Groups[1].Value;
+        }
+
+        public static string Read(HttpResponseMessage response)
+        {
+            return response.Content.ReadAsStringAsync().Result;
+        }
+
+        private static string Attribute(string tag, string name)
+        {
+            Match m = Regex.Match(tag, "\\s" + name + "=\"([^\"]*)\"");
+            return m.Success ? m.Groups[1].Value : null;
+        }
+
+        /// <summary>
+        /// App.config's SiteUrl, read from the file: code of System.Web that tests call may turn
+        /// ConfigurationManager to the web configuration under Mono.
+        /// </summary>
+        private static string SiteUrl()
+        {
+            XDocument config = XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+            return config.Root.Element("appSettings").Elements("add")
+                .Single(e => (string)e.Attribute("key") == "SiteUrl").Attribute("value").Value;
+        }
+    }
+}
