@@ -17,30 +17,19 @@ namespace BelteRio.Tests
     /// </summary>
     public class LoginTests
     {
-        private const string KurumKodu = "123456";
-        private const string KullaniciAdi = "admin";
-        private const string Sifre = "admin123";
         private const string Rol = "Admins";
 
-        private readonly Uri site = new Uri(SiteUrl());
-        private readonly CookieContainer cookies = new CookieContainer();
-        private readonly HttpClient client;
-
-        public LoginTests()
-        {
-            client = new HttpClient(new HttpClientHandler { CookieContainer = cookies, AllowAutoRedirect = true });
-            client.Timeout = TimeSpan.FromMinutes(3);
-        }
+        private readonly SiteClient browser = new SiteClient();
 
         [Fact]
         public void Giris_YoneticiAnaSayfayaVeYetkiliOlduguMenuyeUlasir()
         {
-            HttpResponseMessage response = SignIn(KurumKodu, KullaniciAdi, Sifre);
-            string page = Read(response);
+            HttpResponseMessage response = browser.SignIn();
+            string page = SiteClient.Read(response);
 
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
             Assert.EndsWith("/Main.aspx", response.RequestMessage.RequestUri.AbsolutePath);
-            Assert.NotNull(cookies.GetCookies(site)["portalroles"]);
+            Assert.NotNull(browser.Cookies.GetCookies(browser.Site)["portalroles"]);
 
             // The menu lists the tabs and menu modules the administrator's role may open, and no
             // menu module the role may not (the texts are the "Menu" resource keys).
@@ -55,63 +44,20 @@ namespace BelteRio.Tests
 
             // The main page's frame opens the home module, showing the signed-in user.
             Assert.Contains("name=\"mainfrm\"", page);
-            string home = Read(client.GetAsync(new Uri(site, "DesktopDefault.aspx")).Result);
+            string home = browser.Get("DesktopDefault.aspx");
             Assert.Contains("Sistem Yöneticisi", home);
         }
 
         [Fact]
         public void Giris_YanlisSifreyleReddedilir()
         {
-            HttpResponseMessage response = SignIn(KurumKodu, KullaniciAdi, "yanlis-sifre");
-            string page = Read(response);
+            HttpResponseMessage response = browser.SignIn(sifre: "yanlis-sifre");
+            string page = SiteClient.Read(response);
 
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
             Assert.EndsWith("/login.aspx", response.RequestMessage.RequestUri.AbsolutePath);
             Assert.Contains("Giriş Başarısız!", page);
-            Assert.Null(cookies.GetCookies(site)["portalroles"]);
-        }
-
-        /// <summary>
-        /// Opens login.aspx and posts its form back (hidden fields, the login control's fields and
-        /// its button), as the browser does.
-        /// </summary>
-        private HttpResponseMessage SignIn(string kurumKodu, string kullaniciAdi, string sifre)
-        {
-            string login = Read(client.GetAsync(new Uri(site, "login.aspx")).Result);
-
-            Dictionary<string, string> form = new Dictionary<string, string>();
-            foreach (Match m in Regex.Matches(login, "<input type=\"hidden\" name=\"([^\"]+)\"[^>]*value=\"([^\"]*)\""))
-                form[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
-            form[FieldName(login, "bTxtAlriniaKodu")] = kurumKodu;
-            form[FieldName(login, "UserName")] = kullaniciAdi;
-            form[FieldName(login, "Password")] = sifre;
-            form[FieldName(login, "LoginButton")] = "Giriş";
-
-            return client.PostAsync(new Uri(site, "login.aspx"), new FormUrlEncodedContent(form)).Result;
-        }
-
-        /// <summary>The posted name of the login page's input whose name ends with "$" + id.</summary>
-        private static string FieldName(string page, string id)
-        {
-            Match m = Regex.Match(page, "name=\"([^\"]*\\$" + Regex.Escape(id) + ")\"");
-            Assert.True(m.Success, "login.aspx has no field " + id);
-            return m.Groups[1].Value;
-        }
-
-        /// <summary>
-        /// App.config's SiteUrl, read from the file: code of System.Web that other tests call may
-        /// turn ConfigurationManager to the web configuration under Mono.
-        /// </summary>
-        private static string SiteUrl()
-        {
-            XDocument config = XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
-            return config.Root.Element("appSettings").Elements("add")
-                .Single(e => (string)e.Attribute("key") == "SiteUrl").Attribute("value").Value;
-        }
-
-        private static string Read(HttpResponseMessage response)
-        {
-            return response.Content.ReadAsStringAsync().Result;
+            Assert.Null(browser.Cookies.GetCookies(browser.Site)["portalroles"]);
         }
 
         /// <summary>
