@@ -154,8 +154,9 @@ public class DesktopModules_Sinav_YeniSinav : PortalModuleControl
         {
             sinavID = Request.QueryString["sid"].ToString();
 
-            DropDownList dd = (DropDownList)Page.Master.FindControl("sinavlarDdl");
-            dd.SelectedValue = sinavID;
+            // The module runs in DesktopDefault.aspx, framed by the main page: there is no master page.
+            DropDownList dd = (DropDownList)Page.Master?.FindControl("sinavlarDdl");
+            if (dd != null) dd.SelectedValue = sinavID;
             SinavlarBLL sinav = new SinavlarBLL(); sinav.Get(sinavID);
             base.currentUser.AktifSinavID = sinav.SinavID;
             base.currentUser.AktifSinavTuru = sinav.SinavTurID;
@@ -201,7 +202,7 @@ public class DesktopModules_Sinav_YeniSinav : PortalModuleControl
                 saveSinav();
                 Session["SESSION_KEY_SINAV_BILGISI"] = null;
                 Session.Remove("SESSION_KEY_SINAV_BILGISI");
-                ((MainMaster)Page.Master).SinavDoldur();
+                ((MainMaster)Page.Master)?.SinavDoldur();
                 break;
             case ActionBarButtonType.Delete:
                 deleteSinav();

@@ -117,7 +117,8 @@ namespace Telerik.WebControls
         }
     }
 
-    /// <summary>A date picker: an input of the browser's date type whose value posts back.</summary>
+    /// <summary>A date picker: an input of the browser's date type whose value posts back; validators check its date.</summary>
+    [ValidationProperty("DbSelectedDate")]
     public class RadDatePicker : RadWebControl, IPostBackDataHandler
     {
         static readonly object EventSelectedDateChanged = new object();
