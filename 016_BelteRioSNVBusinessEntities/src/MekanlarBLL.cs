@@ -19,7 +19,7 @@ namespace BelteRio.SNV.Business.Entities
         private string _MekanID;
         private string _KatID;
         private MekanTurleri _MekanTurID;
-        private string _MekanKodu;
+        private string _MekanKodu = string.Empty;
         private string _MekanAciklama;
         private short _Kapasite;
 

@@ -60,7 +60,7 @@ namespace BelteRio.Tests
                 if (name == null || type == "submit" || type == "button" || type == "image"
                     || ((type == "checkbox" || type == "radio") && !m.Value.Contains("checked")))
                     continue;
-                form[name] = WebUtility.HtmlDecode(Attribute(m.Value, "value") ?? "");
+                form[name] = WebUtility.HtmlDecode(Attribute(m.Value, "value") ?? (type == "checkbox" || type == "radio" ? "on" : ""));
             }
             foreach (KeyValuePair<string, string> field in fields)
                 form[FieldName(page, field.Key)] = field.Value;
