@@ -390,7 +390,6 @@ public partial class Sabitler_OkulBilgisi : PortalModuleControl
 				OkulBLL okul = new OkulBLL();
 				okul.ConvertToEntity(OkulBLL.Get(OkulId));
 				okul.OgretimSuresi = BTextBox_EgitimSuresi.Int32Value;
-				okul.Save(transaction);
 
 				AdresBLL adres = new AdresBLL(AdresId, Convert.ToInt32(ddlIlceAdi.SelectedValue),
 																			 txtAdres.Text, txtPostaKodu.Text, txtSemt.Text, txtBeldeAdi.Text, txtKoyAdi.Text, true);
@@ -402,7 +401,9 @@ public partial class Sabitler_OkulBilgisi : PortalModuleControl
 				{
 					IletisimBilgiBLL iletisimBilgi = new IletisimBilgiBLL(IletisimBilgiId, AdresId, txtEPosta.Text, txtWebAdresi.Text);
 					IletisimBilgiId = iletisimBilgi.Save(transaction);
+					okul.IletisimBilgiID = IletisimBilgiId;
 				}
+				okul.Save(transaction);
 
 				transaction.Commit();
 
