@@ -12,7 +12,7 @@ CREATE TABLE KA_Dugumler (
   isKazanim TINYINT(1) NOT NULL DEFAULT 0,
   DugumSure INT NULL,
   EgitimBaslangicTarihi DATETIME NULL,
-  DuzeyID INT NULL,
+  DuzeyID CHAR(36) NULL,
   OncekiDugumID CHAR(36) NULL,
   isFenrario TINYINT(1) NOT NULL DEFAULT 0,
   isAktif TINYINT(1) NOT NULL DEFAULT 1,
