@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using BelteRio.GNL.Business.Entities;
+using Xunit;
+
+namespace BelteRio.Tests.Jobs
+{
+    /// <summary>
+    /// The institution's user list (Menu_Kullanicilar, DesktopModules/Sabitler/KullaniciSecimi.ascx)
+    /// through the running site, as the administrator uses it: the grid lists the institution's
+    /// users (PRC_Portal_Users_FindByKurumID); picking one and pressing Edit opens the account
+    /// edit module (Menu_KullaniciBilgileri).
+    /// </summary>
+    public class KullaniciSecimiTests
+    {
+        private const string Modul = "DesktopDefault.aspx?tabid=2&tabindex=9";
+        private const string KurumID = "6b1d2f3a-0001-4c5e-8a9b-000000000001";
+
+        private readonly SiteClient site = new SiteClient();
+
+        public KullaniciSecimiTests()
+        {
+            site.SignIn();
+        }
+
+        [Fact]
+        public void KurumKullanicilariListelenirVeSecilenDuzenlenir()
+        {
+            string sayfa = site.Get(Modul);
+            DataRow[] kullanicilar = PortalUsersBLL.Find_ByKurumID(KurumID).Tables[0].Rows.Cast<DataRow>().ToArray();
+
+            // The seeded users are listed with their user type and their (hidden) user ID.
+            foreach (var beklenen in new[] { new[] { "admin", "Çalışan" }, new[] { "ogretmen", "Öğretmen" }, new[] { "takvim", "Çalışan" } })
+            {
+                DataRow kullanici = kullanicilar.Single(r => r["UserName"].ToString() == beklenen[0]);
+                string satir = SatirHtml(sayfa, beklenen[0]);
+                Assert.Contains(">" + beklenen[1] + "<", satir);
+                Assert.Contains(">" + kullanici["UserID"] + "<", satir);
+                Assert.Contains("checked=\"checked\"", satir);
+            }
+
+            // Pick the teacher, press Edit: the account edit module opens.
+            HttpResponseMessage cevap = site.Post(Modul, sayfa, new Dictionary<string, string>
+            {
+                { "grdKullanicilar", Regex.Match(SatirHtml(sayfa, "ogretmen"), "data-idx=\"([^\"]+)\"").Groups[1].Value }
+            }, "actionBar$__EditSelected");
+            Assert.Contains("DesktopDefault.aspx?tabid=2&tabIndex=10", cevap.RequestMessage.RequestUri.ToString());
+        }
+
+        /// <summary>The grid row (its HTML) that shows the user name.</summary>
+        private static string SatirHtml(string sayfa, string kullaniciAdi)
+        {
+            Match m = Regex.Match(sayfa, "<tr[^>]*data-idx=\"[^\"]+\"[^>]*>(?:(?!</tr>).)*<td>" + Regex.Escape(kullaniciAdi) + "</td>(?:(?!</tr>).)*</tr>", RegexOptions.Singleline);
+            Assert.True(m.Success, "the grid does not list " + kullaniciAdi);
+            return m.Value;
+        }
+    }
+}
