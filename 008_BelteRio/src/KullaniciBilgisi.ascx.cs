@@ -178,15 +178,15 @@ public class DesktopModules_Sabitler_KullaniciBilgisi : PortalModuleControl
         if (base.currentUser.Kullanici.isInRole(Roller.Ogrenci) && txtPassword.Attributes["value"].ToString() == txtKullaniciAdi.Text && kurum.IsOgrenciSifreChange)
         {
             bLegendLabelPassWordChange.Visible = true;
-            ((RadMenu)Page.Master.FindControl("mM")).Enabled = false;
-            ((System.Web.UI.WebControls.ImageButton)Page.Master.FindControl("logo")).Enabled = false;
+            if (Page.Master != null) ((RadMenu)Page.Master.FindControl("mM")).Enabled = false;
+            if (Page.Master != null) ((System.Web.UI.WebControls.ImageButton)Page.Master.FindControl("logo")).Enabled = false;
             actionBar.ButtonList[1].Enabled = false;
         }
         else
         {
             bLegendLabelPassWordChange.Visible = false;
-            ((RadMenu)Page.Master.FindControl("mM")).Enabled = true;
-            ((System.Web.UI.WebControls.ImageButton)Page.Master.FindControl("logo")).Enabled = true;
+            if (Page.Master != null) ((RadMenu)Page.Master.FindControl("mM")).Enabled = true;
+            if (Page.Master != null) ((System.Web.UI.WebControls.ImageButton)Page.Master.FindControl("logo")).Enabled = true;
             actionBar.ButtonList[1].Enabled = true;
         }
 
