@@ -326,6 +326,7 @@ public partial class DesktopModules_Sinav_OgrenciYakinlari : PortalModuleControl
             UserRoleId = ENPortalRoles.SaveForOgrenciYakinlari(trans);
 
             _adres = (Component_Kisi_KisiAdres)FindControl("kisiAdresi");
+            _adres.EntityID = KisiId;
             _adres.save(trans);
 
             trans.Commit();
