@@ -40,12 +40,13 @@ BEGIN
 END$$
 
 -- SiniflarDAL.FindByOkulSeviyeID: the classes of a grade, with the grade (SeviyeID), the number
--- of students (SinifOgrenciSayisi) and the room's text (MekanAciklama).
+-- of students (SinifOgrenciSayisi), the room's text (MekanAciklama) and the class's text
+-- (SP_SINIFACIKLAMA, SinifAciklama) that the student pages' class lists show.
 CREATE OR REPLACE PROCEDURE PRC_GNL_Siniflar_FindByOkulSeviyeID(IN OkulSeviyeID CHAR(36))
 BEGIN
   SELECT s.SinifID, s.OkulSeviyeID, os.SeviyeID, s.MekanID, s.SinifKodu, s.SinifKapasitesi, s.DersProgramiID,
          (SELECT COUNT(*) FROM GNL_Ogrenciler o WHERE o.SinifID = s.SinifID) AS SinifOgrenciSayisi,
-         m.MekanAciklama
+         m.MekanAciklama, s.SinifKodu AS SinifAciklama
   FROM GNL_Siniflar s
   JOIN GNL_OkulSeviyeleri os ON os.OkulSeviyeID = s.OkulSeviyeID
   LEFT JOIN SNV_Mekanlar m ON m.MekanID = s.MekanID

@@ -221,16 +221,7 @@ BEGIN
   DELETE FROM SB_KomisyonDersleri WHERE SB_KomisyonDersleri.KomisyonDersID = KomisyonDersID;
 END$$
 
--- OkulSeviyeleriDAL.Find_ByOkulID (OkulSeviyeleriBLL.Find_ByOkulIDEgitimYiliID): the school's
--- grades in the teaching year, with the grade's text (SeviyeAciklama), lowest grade first.
-CREATE OR REPLACE PROCEDURE PRC_GNL_OkulSeviyeleri_FindByOkulID(IN OkulID CHAR(36), IN EgitimYiliID INT)
-BEGIN
-  SELECT os.OkulSeviyeID, os.OkulID, os.SeviyeID, os.EgitimYiliID, sv.SeviyeAciklama, sv.SeviyeKodu
-  FROM GNL_OkulSeviyeleri os
-  LEFT JOIN GNL_Seviyeler sv ON sv.SeviyeID = os.SeviyeID
-  WHERE os.OkulID = OkulID AND os.EgitimYiliID = EgitimYiliID
-  ORDER BY os.SeviyeID;
-END$$
+-- OkulSeviyeleriDAL.Find_ByOkulID (the grades offered for a course) is in 32_sinif.sql.
 
 -- DersHavuzlariDAL.FindForKomisyonDersleri: the course pools of the school's grade in the year
 -- that no commission of the bank reviews yet.

@@ -33,20 +33,6 @@ VALUES ('6b1d2f3a-4401-4c5e-8a9b-000000000001', '6b1d2f3a-3201-4c5e-8a9b-0000000
 
 DELIMITER $$
 
--- SiniflarDAL.FindByOkulSeviyeID as in 32_sinif.sql, with the class's text (SP_SINIFACIKLAMA,
--- SinifAciklama) that this page's class list shows; to be folded into 32_sinif.sql.
-CREATE OR REPLACE PROCEDURE PRC_GNL_Siniflar_FindByOkulSeviyeID(IN OkulSeviyeID CHAR(36))
-BEGIN
-  SELECT s.SinifID, s.OkulSeviyeID, os.SeviyeID, s.MekanID, s.SinifKodu, s.SinifKapasitesi, s.DersProgramiID,
-         (SELECT COUNT(*) FROM GNL_Ogrenciler o WHERE o.SinifID = s.SinifID) AS SinifOgrenciSayisi,
-         m.MekanAciklama, s.SinifKodu AS SinifAciklama
-  FROM GNL_Siniflar s
-  JOIN GNL_OkulSeviyeleri os ON os.OkulSeviyeID = s.OkulSeviyeID
-  LEFT JOIN SNV_Mekanlar m ON m.MekanID = s.MekanID
-  WHERE s.OkulSeviyeID = OkulSeviyeID
-  ORDER BY s.SinifKodu;
-END$$
-
 -- KisiAdresDAL.find / Save / Delete: the links of a person to its addresses.
 CREATE OR REPLACE PROCEDURE PRC_GNL_KisiAdres_Find(IN KisiID CHAR(36), IN KisiAdresTurID INT)
 BEGIN
