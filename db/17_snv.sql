@@ -311,3 +311,42 @@ BEGIN
 END$$
 
 DELIMITER ;
+
+-- The fields of an optical form (OptikFormDetaylariDAL): a subject's answer field points at its
+-- SinavDersSabitID; Baslangic/Bitis are the columns on the form, *Org the form's defaults.
+CREATE TABLE IF NOT EXISTS SNV_OptikFormDetaylari (
+  OptikFormDetayID INT NOT NULL PRIMARY KEY,
+  OptikFormID INT NOT NULL,
+  OptikFormAlanTurID INT NOT NULL,
+  SinavDersSabitID INT NULL,
+  OptikFormAlanDBKarsilikID INT NULL,
+  Sira INT NOT NULL DEFAULT 0,
+  Baslangic INT NOT NULL DEFAULT 0,
+  Bitis INT NOT NULL DEFAULT 0,
+  BaslangicOrg INT NOT NULL DEFAULT 0,
+  BitisOrg INT NOT NULL DEFAULT 0
+);
+
+DELIMITER $$
+
+-- OptikFormDetaylariDAL.Save: inserts the field with the given id or updates it.
+CREATE OR REPLACE PROCEDURE PRC_SNV_OptikFormDetaylari_Save(INOUT OptikFormDetayID INT, IN OptikFormID INT,
+  IN OptikFormAlanTurID INT, IN SinavDersSabitID INT, IN OptikFormAlanDBKarsilikID INT, IN Sira INT,
+  IN Baslangic INT, IN Bitis INT)
+BEGIN
+  INSERT INTO SNV_OptikFormDetaylari (OptikFormDetayID, OptikFormID, OptikFormAlanTurID, SinavDersSabitID,
+    OptikFormAlanDBKarsilikID, Sira, Baslangic, Bitis, BaslangicOrg, BitisOrg)
+  VALUES (OptikFormDetayID, OptikFormID, OptikFormAlanTurID, SinavDersSabitID, OptikFormAlanDBKarsilikID,
+    Sira, Baslangic, Bitis, Baslangic, Bitis)
+  ON DUPLICATE KEY UPDATE OptikFormID = VALUES(OptikFormID), OptikFormAlanTurID = VALUES(OptikFormAlanTurID),
+    SinavDersSabitID = VALUES(SinavDersSabitID), OptikFormAlanDBKarsilikID = VALUES(OptikFormAlanDBKarsilikID),
+    Sira = VALUES(Sira), Baslangic = VALUES(Baslangic), Bitis = VALUES(Bitis);
+END$$
+
+-- OptikFormDetaylariDAL.Delete: removes one field.
+CREATE OR REPLACE PROCEDURE PRC_SNV_OptikFormDetaylari_Delete(IN OptikFormDetayID INT)
+BEGIN
+  DELETE FROM SNV_OptikFormDetaylari WHERE SNV_OptikFormDetaylari.OptikFormDetayID = OptikFormDetayID;
+END$$
+
+DELIMITER ;
