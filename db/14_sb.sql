@@ -31,6 +31,15 @@ CREATE TABLE SB_Sorular (
   TasnifNo VARCHAR(50) NULL
 );
 
+-- A teacher's permissions on the school's courses (OgretmenDersYetkileriDAL): a question is
+-- written under one of them (SB_Sorular.OgretmenDersYetkiID).
+CREATE TABLE SB_OgretmenDersYetkileri (
+  OgretmenDersYetkiID CHAR(36) NOT NULL PRIMARY KEY,
+  OkulOgretmenID CHAR(36) NOT NULL,
+  OkulDersID CHAR(36) NOT NULL,
+  UNIQUE KEY UK_OgretmenDersYetkileri (OkulOgretmenID, OkulDersID)
+);
+
 DELIMITER $$
 
 -- OkulSoruBankasiDAL.Find_ByUserID: the active banks a user works with: the user's own banks and

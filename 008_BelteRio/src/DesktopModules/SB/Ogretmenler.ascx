@@ -1,8 +1,8 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="DesktopModules_SB_Ogretmenler" %>
 <%@ Register TagPrefix="k" Namespace="BelteRio.WellaRix.DesktopModules.Components.Kisi" Assembly="BelteRio.WellaRix" %>
 <script type="text/javascript">
-    // The teachers grid's row click (the grid posts back on it).
-    function OnRowClick() { return true; }
+    // The teachers grid's row click (the grid posts back on it): the course permissions panel shows.
+    function OnRowClick() { return setOgretmenDersYetkileriHidden(true); }
     // Cancel / New / edit links: show or hide the teacher form and the course permissions panel.
     function setOgretmenHidden() { return true; }
     function setOgretmenVisible(v) { return true; }
