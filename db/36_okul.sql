@@ -102,6 +102,12 @@ BEGIN
   END IF;
 END$$
 
+-- IlceDAL.Find (LookupDAL.Find): every district, by name.
+CREATE OR REPLACE PROCEDURE PRC_GNL_Ilce_Find()
+BEGIN
+  SELECT i.IlceID, i.IlID, i.IlceAdi FROM GNL_Ilceler i ORDER BY i.IlceAdi;
+END$$
+
 -- IlceDAL.Find_ByIlID: the province's districts, by name.
 CREATE OR REPLACE PROCEDURE PRC_GNL_Ilce_Find_ByIlID(IN IlID INT)
 BEGIN

@@ -1,7 +1,9 @@
 -- Import and year-change jobs (issue 11): the year-change of students
--- (DesktopModules/Aktarim/YeniYilOgrenciAktarimIslemleri.ascx, Menu_YeniYilOgrenciAktarimIslemleri).
--- Tables GNL_OkulSeviyeleri, GNL_Siniflar, GNL_Ogrenciler, GNL_Kisiler and Portal_Users are in
--- 02_gnl_portal.sql.
+-- (DesktopModules/Aktarim/YeniYilOgrenciAktarimIslemleri.ascx, Menu_YeniYilOgrenciAktarimIslemleri)
+-- and institutions from a file (DesktopModules/Aktarim/DosyadanKurumAktarim.ascx,
+-- Menu_DosyadanKurumAktarim). Tables GNL_OkulSeviyeleri, GNL_Siniflar, GNL_Ogrenciler, GNL_Kisiler,
+-- Portal_Users, GNL_Kurumlar and GNL_BagliKurumlar are in 02_gnl_portal.sql, GNL_Adresler and
+-- GNL_IletisimBilgileri in 36_okul.sql.
 
 -- Last teaching year (2010-2011) of the seeded school, which no page makes (the pages work in the
 -- current year): its grade 5, class 5-G and two students in it, to take into the new year.
@@ -68,6 +70,42 @@ BEGIN
             NULLIF(ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@OgrenciNumarasi')), ''));
     SET i = i + 1;
   END WHILE;
+END$$
+
+-- KurumDAL.DosyaKurumlariSaveXml: each <Nodes><Dugum ALRINIAKodu KurumAdi IlceID AlriniaKurumTurID/>
+-- </Nodes> not yet known by its code becomes an institution of type KurumTurID under UstKurumID,
+-- with a contact record whose address is in the district.
+CREATE OR REPLACE PROCEDURE PRC_GNL_Kurumlar_DosyaKurumlari_Save_Xml(IN UstKurumID CHAR(36), IN KurumTurID INT,
+  IN XMLData LONGTEXT)
+BEGIN
+  DECLARE n INT DEFAULT ExtractValue(XMLData, 'count(/Nodes/Dugum)');
+  DECLARE i INT DEFAULT 1;
+  DECLARE kod BIGINT;
+  DECLARE kurumID, adresID, iletisimBilgiID CHAR(36);
+  WHILE i <= n DO
+    SET kod = ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@ALRINIAKodu'));
+    IF NOT EXISTS (SELECT 1 FROM GNL_Kurumlar k WHERE k.ALRINIAKodu = kod) THEN
+      SET kurumID = UUID(), adresID = UUID(), iletisimBilgiID = UUID();
+      INSERT INTO GNL_Adresler (AdresID, IlceID)
+      VALUES (adresID, ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@IlceID')));
+      INSERT INTO GNL_IletisimBilgileri (IletisimBilgiID, AdresID) VALUES (iletisimBilgiID, adresID);
+      INSERT INTO GNL_Kurumlar (KurumID, KurumAdi, KurumTurID, AlriniaKurumTurID, IletisimBilgiID, ALRINIAKodu)
+      VALUES (kurumID, ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@KurumAdi')), KurumTurID,
+              ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@AlriniaKurumTurID')), iletisimBilgiID, kod);
+      INSERT INTO GNL_BagliKurumlar (BagliKurumID, UstKurumID, KurumID) VALUES (UUID(), UstKurumID, kurumID);
+    END IF;
+    SET i = i + 1;
+  END WHILE;
+END$$
+
+-- KurumDAL.Remove (KurumBLL.Remove): an institution with its links, contact record and address.
+CREATE OR REPLACE PROCEDURE PRC_UTL_Kurum_Remove(IN KurumID CHAR(36))
+BEGIN
+  DECLARE iletisimBilgiID CHAR(36) DEFAULT (SELECT k.IletisimBilgiID FROM GNL_Kurumlar k WHERE k.KurumID = KurumID);
+  DELETE FROM GNL_BagliKurumlar WHERE GNL_BagliKurumlar.KurumID = KurumID OR GNL_BagliKurumlar.UstKurumID = KurumID;
+  DELETE FROM GNL_Kurumlar WHERE GNL_Kurumlar.KurumID = KurumID;
+  DELETE FROM GNL_Adresler WHERE AdresID = (SELECT b.AdresID FROM GNL_IletisimBilgileri b WHERE b.IletisimBilgiID = iletisimBilgiID);
+  DELETE FROM GNL_IletisimBilgileri WHERE IletisimBilgiID = iletisimBilgiID;
 END$$
 
 DELIMITER ;

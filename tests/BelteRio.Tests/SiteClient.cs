@@ -53,11 +53,29 @@ namespace BelteRio.Tests
         /// </summary>
         public HttpResponseMessage Post(string url, string page, IDictionary<string, string> fields, string eventTarget = null, string eventArgument = "")
         {
+            return Client.PostAsync(new Uri(Site, url), new FormUrlEncodedContent(Form(page, fields, eventTarget, eventArgument))).Result;
+        }
+
+        /// <summary>
+        /// Posts the form as <see cref="Post"/> does, as multipart/form-data with a file chosen in the
+        /// file input whose name ends with "$" + <paramref name="fileInput"/> (an upload's "ID$file0").
+        /// </summary>
+        public HttpResponseMessage PostFile(string url, string page, IDictionary<string, string> fields, string fileInput, string fileName, byte[] content, string eventTarget = null)
+        {
+            MultipartFormDataContent form = new MultipartFormDataContent();
+            foreach (KeyValuePair<string, string> field in Form(page, fields, eventTarget, ""))
+                form.Add(new StringContent(field.Value), field.Key);
+            form.Add(new ByteArrayContent(content), FieldName(page, fileInput), fileName);
+            return Client.PostAsync(new Uri(Site, url), form).Result;
+        }
+
+        private static Dictionary<string, string> Form(string page, IDictionary<string, string> fields, string eventTarget, string eventArgument)
+        {
             Dictionary<string, string> form = new Dictionary<string, string>();
             foreach (Match m in Regex.Matches(page, "<input[^>]*>"))
             {
                 string name = Attribute(m.Value, "name"), type = (Attribute(m.Value, "type") ?? "text").ToLowerInvariant();
-                if (name == null || type == "submit" || type == "button" || type == "image"
+                if (name == null || type == "submit" || type == "button" || type == "image" || type == "file"
                     || ((type == "checkbox" || type == "radio") && !m.Value.Contains("checked")))
                     continue;
                 form[name] = WebUtility.HtmlDecode(Attribute(m.Value, "value") ?? (type == "checkbox" || type == "radio" ? "on" : ""));
@@ -69,7 +87,7 @@ namespace BelteRio.Tests
                 form["__EVENTTARGET"] = FieldName(page, eventTarget);
                 form["__EVENTARGUMENT"] = eventArgument;
             }
-            return Client.PostAsync(new Uri(Site, url), new FormUrlEncodedContent(form)).Result;
+            return form;
         }
 
         /// <summary>The posted name of the page's control whose name is ID or ends with "$" + ID.</summary>
