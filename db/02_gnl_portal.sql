@@ -253,6 +253,22 @@ BEGIN
   ORDER BY o.OkulAdi;
 END$$
 
+-- OkulDAL.Find_ByKurumID: the schools of an institution (OkulSecimi's grid, the first install).
+CREATE PROCEDURE PRC_GNL_Okul_Find_ByKurumID(IN KurumID CHAR(36))
+BEGIN
+  SELECT o.OkulID, o.OkulAdi, o.OgretimSuresi, o.KurumID, o.KurumTurID, o.AlriniaKurumTurID,
+         o.ALRINIAKodu, o.IletisimBilgiID
+  FROM GNL_Okullar o
+  WHERE o.KurumID = KurumID
+  ORDER BY o.OkulAdi;
+END$$
+
+-- OkulDAL.Delete (MaintainableDAL.Delete): removes the school.
+CREATE PROCEDURE PRC_GNL_Okul_Delete(IN OkulID CHAR(36))
+BEGIN
+  DELETE FROM GNL_Okullar WHERE GNL_Okullar.OkulID = OkulID;
+END$$
+
 -- KurumDAL.GetByID (KurumBLL.Get): one institution.
 CREATE PROCEDURE PRC_GNL_Kurum_Get(IN KurumID CHAR(36))
 BEGIN
