@@ -7,6 +7,9 @@ using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using Xunit;
 
+// The job tests share one site and one database: they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace BelteRio.Tests
 {
     /// <summary>
