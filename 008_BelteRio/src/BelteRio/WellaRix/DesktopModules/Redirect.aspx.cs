@@ -44,8 +44,9 @@ namespace BelteRio.WellaRix.DesktopModules
                 return false;
             Uri absolute;
             // An absolute URL is allowed only with http or https and only on the host that served
-            // this request.
-            if (Uri.TryCreate(trimmed, UriKind.Absolute, out absolute))
+            // this request. (Mono reads a path from the root, "/a.aspx", as an absolute file: URI;
+            // such a path is local.)
+            if (!trimmed.StartsWith("/") && Uri.TryCreate(trimmed, UriKind.Absolute, out absolute))
             {
                 return (absolute.Scheme == Uri.UriSchemeHttp || absolute.Scheme == Uri.UriSchemeHttps)
                     && string.Equals(absolute.Host, Request.Url.Host, StringComparison.OrdinalIgnoreCase);
