@@ -263,10 +263,121 @@ BEGIN
   ORDER BY o.OkulAdi;
 END$$
 
+-- OkulDAL.FindByOkulID: the school with its contact record and that record's address.
+CREATE PROCEDURE PRC_GNL_Okullar_FindByOkulID(IN OkulID CHAR(36))
+BEGIN
+  SELECT o.OkulID, o.OkulAdi, o.KurumID, o.KurumTurID, o.AlriniaKurumTurID, o.ALRINIAKodu, o.OgretimSuresi,
+         o.IletisimBilgiID, ib.AdresID
+  FROM GNL_Okullar o
+  LEFT JOIN GNL_IletisimBilgileri ib ON ib.IletisimBilgiID = o.IletisimBilgiID
+  WHERE o.OkulID = OkulID;
+END$$
+
 -- OkulDAL.Delete (MaintainableDAL.Delete): removes the school.
 CREATE PROCEDURE PRC_GNL_Okul_Delete(IN OkulID CHAR(36))
 BEGIN
   DELETE FROM GNL_Okullar WHERE GNL_Okullar.OkulID = OkulID;
+END$$
+
+-- KurumDAL.Save: a new institution gets its id here (or keeps the one given); else it is updated.
+CREATE PROCEDURE PRC_GNL_Kurum_Save(INOUT KurumID CHAR(36), IN KurumAdi VARCHAR(250), IN KurumTurID INT,
+  IN AlriniaKurumTurID INT, IN YerlesimYerID INT, IN IletisimBilgiID CHAR(36), IN ALRINIAKodu BIGINT,
+  IN Acik TINYINT(1), IN HizmeteGirisTarihi DATETIME, IN SMSUserName VARCHAR(50), IN SMSPassword VARCHAR(50),
+  IN Logo LONGBLOB, IN SmtpUserName VARCHAR(100), IN SmtpPassword VARCHAR(100), IN SmtpHost VARCHAR(100),
+  IN SmtpPort INT, IN SmtpEnableSsl TINYINT(1), IN isYeniOgrenciKayitDisable TINYINT(1), IN OnlineSinavLogo LONGBLOB,
+  IN SubKurumSingleUser TINYINT(1), IN OnlineSinavAciklamasi LONGBLOB, IN KurumNitelikID INT,
+  IN isOgrenciSifreChange TINYINT(1))
+BEGIN
+  IF KurumID IS NULL OR NOT EXISTS (SELECT 1 FROM GNL_Kurumlar k WHERE k.KurumID = KurumID) THEN
+    SET KurumID = IFNULL(KurumID, UUID());
+    INSERT INTO GNL_Kurumlar (KurumID, KurumAdi, KurumTurID, AlriniaKurumTurID, YerlesimYerID, IletisimBilgiID,
+      ALRINIAKodu, Acik, HizmeteGirisTarihi, SMSUserName, SMSPassword, Logo, SmtpUserName, SmtpPassword, SmtpHost,
+      SmtpPort, SmtpEnableSsl, isYeniOgrenciKayitDisable, OnlineSinavLogo, SubKurumSingleUser,
+      OnlineSinavAciklamasi, KurumNitelikID, isOgrenciSifreChange)
+    VALUES (KurumID, KurumAdi, KurumTurID, AlriniaKurumTurID, YerlesimYerID, IletisimBilgiID, ALRINIAKodu, Acik,
+      HizmeteGirisTarihi, SMSUserName, SMSPassword, Logo, SmtpUserName, SmtpPassword, SmtpHost, IFNULL(SmtpPort, 25),
+      IFNULL(SmtpEnableSsl, 0), IFNULL(isYeniOgrenciKayitDisable, 0), OnlineSinavLogo, IFNULL(SubKurumSingleUser, 0),
+      OnlineSinavAciklamasi, KurumNitelikID, IFNULL(isOgrenciSifreChange, 0));
+  ELSE
+    UPDATE GNL_Kurumlar k SET k.KurumAdi = KurumAdi, k.KurumTurID = KurumTurID, k.AlriniaKurumTurID = AlriniaKurumTurID,
+      k.YerlesimYerID = YerlesimYerID, k.IletisimBilgiID = IletisimBilgiID, k.ALRINIAKodu = ALRINIAKodu, k.Acik = Acik,
+      k.HizmeteGirisTarihi = HizmeteGirisTarihi, k.SMSUserName = SMSUserName, k.SMSPassword = SMSPassword, k.Logo = Logo,
+      k.SmtpUserName = SmtpUserName, k.SmtpPassword = SmtpPassword, k.SmtpHost = SmtpHost,
+      k.SmtpPort = IFNULL(SmtpPort, 25), k.SmtpEnableSsl = IFNULL(SmtpEnableSsl, 0),
+      k.isYeniOgrenciKayitDisable = IFNULL(isYeniOgrenciKayitDisable, 0), k.OnlineSinavLogo = OnlineSinavLogo,
+      k.SubKurumSingleUser = IFNULL(SubKurumSingleUser, 0), k.OnlineSinavAciklamasi = OnlineSinavAciklamasi,
+      k.KurumNitelikID = KurumNitelikID, k.isOgrenciSifreChange = IFNULL(isOgrenciSifreChange, 0)
+    WHERE k.KurumID = KurumID;
+  END IF;
+END$$
+
+-- KurumDAL.FindByAlriniaKodu: the institution with that code (none when the code is free).
+CREATE PROCEDURE PRC_GNL_Kurum_FindByAlriniaKodu(IN ALRINIAKodu BIGINT)
+BEGIN
+  SELECT k.KurumID, k.KurumAdi, k.KurumTurID, k.AlriniaKurumTurID, k.YerlesimYerID, k.IletisimBilgiID,
+         k.ALRINIAKodu, k.Acik, k.HizmeteGirisTarihi, k.SMSUserName, k.SMSPassword, k.Logo
+  FROM GNL_Kurumlar k
+  WHERE k.ALRINIAKodu = ALRINIAKodu;
+END$$
+
+-- KurumDAL.Delete (the institution page's Delete): the institution with its schools, their
+-- teacher links and question banks, its users with their roles and the persons no other user
+-- has, its links to other institutions, and the contact records and addresses of all of these.
+CREATE PROCEDURE PRC_GNL_Kurum_Delete(IN KurumID CHAR(36))
+BEGIN
+  CREATE TEMPORARY TABLE TMP_IletisimBilgileri AS
+    SELECT k.IletisimBilgiID FROM GNL_Kurumlar k WHERE k.KurumID = KurumID
+    UNION SELECT o.IletisimBilgiID FROM GNL_Okullar o WHERE o.KurumID = KurumID;
+  DELETE FROM GNL_OkulOgretmenler WHERE OkulID IN (SELECT o.OkulID FROM GNL_Okullar o WHERE o.KurumID = KurumID);
+  DELETE FROM SB_OkulSoruBankalari WHERE OkulID IN (SELECT o.OkulID FROM GNL_Okullar o WHERE o.KurumID = KurumID);
+  DELETE FROM GNL_Okullar WHERE GNL_Okullar.KurumID = KurumID;
+  DELETE FROM Portal_UserRoles WHERE UserID IN (SELECT u.UserID FROM Portal_Users u WHERE u.KurumID = KurumID);
+  CREATE TEMPORARY TABLE TMP_Kisiler AS SELECT u.KisiID FROM Portal_Users u WHERE u.KurumID = KurumID;
+  DELETE FROM Portal_Users WHERE Portal_Users.KurumID = KurumID;
+  DELETE FROM GNL_Ogretmenler WHERE OgretmenID IN (SELECT t.KisiID FROM TMP_Kisiler t)
+    AND OgretmenID NOT IN (SELECT u.KisiID FROM Portal_Users u);
+  DELETE FROM GNL_Kisiler WHERE KisiID IN (SELECT t.KisiID FROM TMP_Kisiler t)
+    AND KisiID NOT IN (SELECT u.KisiID FROM Portal_Users u);
+  DELETE FROM GNL_BagliKurumlar WHERE GNL_BagliKurumlar.KurumID = KurumID OR GNL_BagliKurumlar.UstKurumID = KurumID;
+  DELETE FROM GNL_Kurumlar WHERE GNL_Kurumlar.KurumID = KurumID;
+  DELETE FROM GNL_Adresler WHERE AdresID IN (SELECT b.AdresID FROM GNL_IletisimBilgileri b
+                                             JOIN TMP_IletisimBilgileri t ON t.IletisimBilgiID = b.IletisimBilgiID);
+  DELETE FROM GNL_IletisimBilgileri WHERE IletisimBilgiID IN (SELECT t.IletisimBilgiID FROM TMP_IletisimBilgileri t);
+  DROP TEMPORARY TABLE TMP_IletisimBilgileri;
+  DROP TEMPORARY TABLE TMP_Kisiler;
+END$$
+
+-- BagliKurumDAL.Save: links an institution under another (a new link gets its id here).
+CREATE PROCEDURE PRC_GNL_BagliKurumlar_Save(INOUT BagliKurumID CHAR(36), IN UstKurumID CHAR(36), IN KurumID CHAR(36))
+BEGIN
+  IF BagliKurumID IS NULL OR NOT EXISTS (SELECT 1 FROM GNL_BagliKurumlar b WHERE b.BagliKurumID = BagliKurumID) THEN
+    SET BagliKurumID = IFNULL(BagliKurumID, UUID());
+    INSERT INTO GNL_BagliKurumlar (BagliKurumID, UstKurumID, KurumID) VALUES (BagliKurumID, UstKurumID, KurumID);
+  ELSE
+    UPDATE GNL_BagliKurumlar b SET b.UstKurumID = UstKurumID, b.KurumID = KurumID WHERE b.BagliKurumID = BagliKurumID;
+  END IF;
+END$$
+
+-- BagliKurumDAL.GetByID: one link.
+CREATE PROCEDURE PRC_GNL_BagliKurumlar_Get(IN BagliKurumID CHAR(36))
+BEGIN
+  SELECT b.BagliKurumID, b.UstKurumID, b.KurumID FROM GNL_BagliKurumlar b WHERE b.BagliKurumID = BagliKurumID;
+END$$
+
+-- BagliKurumDAL.find: the institutions linked under UstKurumID, with their code, name, type and
+-- start date (BagliOkullar's grid).
+CREATE PROCEDURE PRC_GNL_BagliKurum_Find_ByKurumID(IN UstKurumID CHAR(36))
+BEGIN
+  SELECT b.BagliKurumID, b.UstKurumID, b.KurumID, k.ALRINIAKodu, k.KurumAdi, k.KurumTurID, k.HizmeteGirisTarihi
+  FROM GNL_BagliKurumlar b JOIN GNL_Kurumlar k ON k.KurumID = b.KurumID
+  WHERE b.UstKurumID = UstKurumID
+  ORDER BY k.KurumAdi;
+END$$
+
+-- KurumTurDAL.Find: the institution types.
+CREATE PROCEDURE PRC_GNL_KurumTuru_Find()
+BEGIN
+  SELECT t.KurumTurID, t.KurumTuru, t.KurumGrupID, t.IsOgretimProgramiGir FROM GNL_KurumTur t ORDER BY t.KurumTurID;
 END$$
 
 -- KurumDAL.GetByID (KurumBLL.Get): one institution.
