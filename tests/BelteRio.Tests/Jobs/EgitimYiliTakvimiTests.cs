@@ -24,6 +24,8 @@ namespace BelteRio.Tests.Jobs
         /// <summary>A Wednesday in the second term (6 February - 15 June 2012); its box's ID is yyyyMMdd.</summary>
         private static readonly DateTime Gun = new DateTime(2012, 5, 16);
         private const string Kutu = "20120516";
+        /// <summary>The Sunday after it.</summary>
+        private const string Pazar = "20120520";
 
         private readonly SiteClient site = new SiteClient();
 
@@ -43,6 +45,22 @@ namespace BelteRio.Tests.Jobs
             Kaydet(site.Get(Modul), " ");
             Assert.Equal(" ", Deger(site.Get(Modul), Kutu));
             Assert.Equal("N", TatilKodu(Gun));
+        }
+
+        [Fact]
+        public void PazarKaydedildiktenSonraDaPazarKalir()
+        {
+            site.SignIn(SiteClient.KurumKodu, "takvim", SiteClient.Sifre);
+
+            // Sundays show the letter of TakvimComponent_Pazar_Harf (App_Data/Resources) and are
+            // stored as P; after a save the page reads the letter back and keeps the day locked.
+            Kaydet(site.Get(Modul), " ");
+            string sayfa = site.Get(Modul);
+            Match pazar = Regex.Match(sayfa, "<input[^>]*name=\"[^\"]*\\$" + Pazar + "\"[^>]*>");
+            Assert.True(pazar.Success, "the page has no box for the Sunday " + Pazar);
+            Assert.Contains("value=\"P\"", pazar.Value);
+            Assert.Contains("readonly", pazar.Value);
+            Assert.Equal("P", TatilKodu(new DateTime(2012, 5, 20)));
         }
 
         [Fact]
