@@ -20,6 +20,15 @@ CREATE TABLE Portal_Announcements (
 INSERT INTO Portal_Announcements (ItemID, ModuleID, CreatedByUser, CreatedDate, Title, ExpireDate, Description, ReadFileName) VALUES
   (60901, 100, 'admin', '2011-09-01', 'Kurulum duyurusu', '2030-12-31', 'Portal kuruldu.', 'duyuru60901.htm');
 
+-- Two earlier teaching years of the seeded school, for the main page's year selector (Main.Master
+-- dersYillariDdl): 2010-2011 with one active term, 2009-2010 with none (the selector leaves the
+-- year as it is then). No page of the program makes them yet.
+INSERT INTO GNL_EgitimDonemleri (EgitimDonemiID, OkulID, EgitimYiliID, DonemID, BaslangicTarihi, BitisTarihi, HaftaSayisi, Aktif) VALUES
+  ('6b1d2f3a-6091-4c5e-8a9b-000000000001', '6b1d2f3a-0002-4c5e-8a9b-000000000001', 2010, 1, '2010-09-13', '2011-01-21', 19, 1),
+  ('6b1d2f3a-6091-4c5e-8a9b-000000000002', '6b1d2f3a-0002-4c5e-8a9b-000000000001', 2010, 2, '2011-02-07', '2011-06-17', 19, 0),
+  ('6b1d2f3a-6091-4c5e-8a9b-000000000003', '6b1d2f3a-0002-4c5e-8a9b-000000000001', 2009, 1, '2009-09-14', '2010-01-22', 19, 0),
+  ('6b1d2f3a-6091-4c5e-8a9b-000000000004', '6b1d2f3a-0002-4c5e-8a9b-000000000001', 2009, 2, '2010-02-08', '2010-06-18', 19, 0);
+
 DELIMITER $$
 
 -- AnnouncementsDAL.GetSingleAnnouncement: one announcement, read by ShowAnnouncements.
