@@ -33,13 +33,9 @@ public class DesktopModules_Sabitler_KullaniciSecimi : PortalModuleControl
     /// The grid columns and event handlers are rebuilt on every request, postbacks included,
     /// because they are not kept between requests.
     /// </summary>
-    protected void Page_Init(object sender, EventArgs e)
-    {
-        CreateKullaniciGrid();
-    }
-
     protected void Page_Load(object sender, EventArgs e)
     {
+        CreateKullaniciGrid();
 
         // The action buttons are added only on the first load.
         if (Page.IsPostBack) return;

@@ -4,6 +4,7 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
+using System.Reflection;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -81,6 +82,50 @@ namespace Telerik.WebControls
             if (value == null || value == DBNull.Value) return empty;
             string s = string.IsNullOrEmpty(format) ? Convert.ToString(value) : string.Format(format, value);
             return s.Length == 0 ? empty : s;
+        }
+
+        /// <summary>The column as view state keeps it: its type, the public settings and styles that differ
+        /// from a new column's, and the types of its templates that are built in code (with a
+        /// constructor without parameters).</summary>
+        internal object SaveState()
+        {
+            Hashtable values = new Hashtable();
+            object fresh = Activator.CreateInstance(GetType());
+            foreach (PropertyInfo p in GetType().GetProperties())
+            {
+                if (p.GetSetMethod() == null || p.GetIndexParameters().Length > 0) continue;
+                object v = p.GetValue(this, null);
+                if (Equals(v, p.GetValue(fresh, null))) continue;
+                if (v is ITemplate) { if (v.GetType().GetConstructor(Type.EmptyTypes) != null) values[p.Name] = TypeName(v.GetType()); }
+                else if (v is string || v is bool || v is int || v is Enum || v is string[]) values[p.Name] = v;
+            }
+            return new object[] { TypeName(GetType()), values, StyleState(headerStyle), StyleState(itemStyle), StyleState(footerStyle) };
+        }
+
+        static string TypeName(Type t) { return t.Assembly == typeof(GridColumn).Assembly ? t.FullName : t.FullName + ", " + t.Assembly.GetName().Name; }
+
+        /// <summary>A column made again from what <see cref="SaveState"/> kept.</summary>
+        internal static GridColumn FromState(object state)
+        {
+            object[] s = (object[])state;
+            GridColumn c = (GridColumn)Activator.CreateInstance(Type.GetType((string)s[0], true));
+            foreach (DictionaryEntry e in (Hashtable)s[1])
+            {
+                PropertyInfo p = c.GetType().GetProperty((string)e.Key);
+                if (p.PropertyType != typeof(ITemplate)) p.SetValue(c, e.Value, null);
+                else if (Type.GetType((string)e.Value, false) != null) p.SetValue(c, Activator.CreateInstance(Type.GetType((string)e.Value)), null);
+            }
+            TableItemStyle[] styles = { c.headerStyle, c.itemStyle, c.footerStyle };
+            for (int i = 0; i < 3; i++) if (s[2 + i] != null) ((IStateManager)styles[i]).LoadViewState(s[2 + i]);
+            return c;
+        }
+
+        static object StyleState(TableItemStyle style)
+        {
+            TableItemStyle copy = new TableItemStyle();
+            ((IStateManager)copy).TrackViewState();
+            copy.CopyFrom(style);
+            return ((IStateManager)copy).SaveViewState();
         }
 
         internal static GridItem ItemOf(Control c)

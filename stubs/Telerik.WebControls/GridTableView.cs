@@ -1,7 +1,8 @@
 // Stand-in for Telerik RadGrid (classic): a table view (the master table or a detail table). It
 // renders its data source as an HTML table: command row, header row, one row per data item (with a
 // row under it for detail tables), footer and pager. The rows are rebuilt from view state on
-// postbacks, as ASP.NET's own DataGrid does, so their cells, templates and selection survive.
+// postbacks, as ASP.NET's own DataGrid does, so their cells, templates and selection survive; the
+// columns that the page added in code are kept in view state and come back before the rows.
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -21,6 +22,7 @@ namespace Telerik.WebControls
         readonly GridDataItemCollection items = new GridDataItemCollection();
         readonly ArrayList autoColumns = new ArrayList();
         TableCell noRecordsCell;
+        int markupColumns;
 
         public GridTableView() : this(null) { }
 
@@ -220,6 +222,10 @@ namespace Telerik.WebControls
         protected override void LoadViewState(object savedState)
         {
             base.LoadViewState(savedState);
+            // Columns that the page adds in code (in Page_Load, after this) come back before the rows
+            // do, as RadGrid keeps them; the page's code then finds them by UniqueName.
+            ArrayList cols = (ArrayList)ViewState["_cols"];
+            if (cols != null) for (int i = columns.Count - markupColumns; i < cols.Count; i++) columns.Add(GridColumn.FromState(cols[i]));
             // Rows looked for before the view state arrived are built again from it.
             if (ChildControlsCreated && items.Count == 0 && ViewState["_ic"] != null) ChildControlsCreated = false;
         }
@@ -228,6 +234,17 @@ namespace Telerik.WebControls
         {
             base.TrackViewState();
             ViewState.SetDirty(true);
+            markupColumns = columns.Count;
+        }
+
+        /// <summary>Columns of the markup and of Init code are made again on every request; those added
+        /// later are kept.</summary>
+        protected override object SaveViewState()
+        {
+            ArrayList cols = new ArrayList();
+            for (int i = markupColumns; i < columns.Count; i++) cols.Add(columns[i].SaveState());
+            ViewState["_cols"] = cols.Count == 0 ? null : cols;
+            return base.SaveViewState();
         }
 
         void CreateControlHierarchy(object[] rows, int count)
