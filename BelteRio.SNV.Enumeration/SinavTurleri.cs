@@ -3,330 +3,331 @@ using System.ComponentModel;
 namespace BelteRio.SNV.Enumeration
 {
     /// <summary>
-    /// Exam type as stored in SinavTurID. Category is the role group that lists the type and
-    /// AmbientValue the school group (IO or LISE) it belongs to, as the exam-type lists filter them.
+    /// Exam type as stored in SinavTurID. Category names the role groups that list the type (the
+    /// "Admins" of the exam-type filters and YeniSinav's Roller.Admin) and AmbientValue the school
+    /// group (IO or LISE) it belongs to, as the exam-type lists filter them.
     /// </summary>
     public enum SinavTurleri
     {
         [Description("SinavTurleri_Belirsiz")]
         Belirsiz = 0,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_LGS_2006")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_LGS_2006")]
         LGS_2006 = 1,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_LGS_2007")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_LGS_2007")]
         LGS_2007 = 2,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_ESS")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_ESS")]
         ESS = 3,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_ESS_2")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_ESS_2")]
         ESS_2 = 4,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_TIP11")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_TIP11")]
         TIP11 = 5,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_TIP12")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_TIP12")]
         TIP12 = 6,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_LYS")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_LYS")]
         LYS = 7,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_LYS_2009")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_LYS_2009")]
         LYS_2009 = 8,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_LYS_Diger")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_LYS_Diger")]
         LYS_Diger = 9,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_LYS_Diger_2009")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_LYS_Diger_2009")]
         LYS_Diger_2009 = 10,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_LYS_2007")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_LYS_2007")]
         LYS_2007 = 11,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_ArastirmaSinavi")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_ArastirmaSinavi")]
         ArastirmaSinavi = 12,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_YuksekOgretimSinavi")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_YuksekOgretimSinavi")]
         YuksekOgretimSinavi = 13,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_DenemeSinavi")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_DenemeSinavi")]
         DenemeSinavi = 14,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_DenemeSinavi")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_DenemeSinavi")]
         DENEMESINAVI = DenemeSinavi,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_YaziliSinav")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_YaziliSinav")]
         YaziliSinav = 15,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_YaziliSinav")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_YaziliSinav")]
         YAZILI_SINAV = YaziliSinav,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_YaziliSinav")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_YaziliSinav")]
         YazilSinavi = YaziliSinav,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_YaziliSinav")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_YaziliSinav")]
         YAZILISINAVI = YaziliSinav,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_Deneme")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_Deneme")]
         Deneme = 16,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_Yazili4lisiKarması")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_Yazili4lisiKarması")]
         Yazili4lisiKarması = 17,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_SBSSinavi")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_SBSSinavi")]
         SBSSinavi = 18,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_SBSDENEME")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_SBSDENEME")]
         SBSDENEME = 19,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_SBSDENEME")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_SBSDENEME")]
         SBSDenemesi = SBSDENEME,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_YKSOgretmenSinavi_TYT")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_YKSOgretmenSinavi_TYT")]
         YKSOgretmenSinavi_TYT = 20,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_YKSOgretmenSinavi_S2")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_YKSOgretmenSinavi_S2")]
         YKSOgretmenSinavi_S2 = 21,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_TFYBSinav")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_TFYBSinav")]
         TFYBSinav = 22,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_STeoSinav")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_STeoSinav")]
         STeoSinav = 23,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_STSSinav")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_STSSinav")]
         STSSinav = 24,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_STS_DENEME")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_STS_DENEME")]
         STS_DENEME = 25,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_STS_DENEME")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_STS_DENEME")]
         STSDenemeSinavi = STS_DENEME,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_SB_OnSinav")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_SB_OnSinav")]
         SB_OnSinav = 26,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_SB_NormalSinav")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_SB_NormalSinav")]
         SB_NormalSinav = 27,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_SB_EkSinav")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_SB_EkSinav")]
         SB_EkSinav = 28,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_SBS6")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_SBS6")]
         SBS6 = 29,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_SBS6")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_SBS6")]
         SBS6Sinif = SBS6,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_SBS7")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_SBS7")]
         SBS7 = 30,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_SBS7")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_SBS7")]
         SBS7Sinif = SBS7,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_SBS8")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_SBS8")]
         SBS8 = 31,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_SBS8")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_SBS8")]
         SBS8Sinif = SBS8,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_SBS8")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_SBS8")]
         SBS_8 = SBS8,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_SBS")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_SBS")]
         SBS = 32,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_STS_A")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_STS_A")]
         STS_A = 33,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_STS_B")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_STS_B")]
         STS_B = 34,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_STS_C")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_STS_C")]
         STS_C = 35,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_YGS")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_YGS")]
         YGS = 36,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_STS_OKUL")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_STS_OKUL")]
         STS_OKUL = 37,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_DENEME_SINAV")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_DENEME_SINAV")]
         DENEME_SINAV = 38,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_PAA_ANAOKULU")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_PAA_ANAOKULU")]
         PAA_ANAOKULU = 39,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_SBS_IOKUL")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_SBS_IOKUL")]
         SBS_IOKUL = 40,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_SBS_12")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_SBS_12")]
         SBS_12 = 41,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_OKS")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_OKS")]
         OKS = 42,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_EHB")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_EHB")]
         EHB = 43,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_YBS")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_YBS")]
         YBS = 44,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_DBS")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_DBS")]
         DBS = 45,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_STS")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_STS")]
         STS = 46,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_IOSTS")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_IOSTS")]
         IOSTS = 47,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_IOYazil")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_IOYazil")]
         IOYazil = 48,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_HedefYks")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_HedefYks")]
         HedefYks = 49,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_ArapcaKuranOkumaYazili")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_ArapcaKuranOkumaYazili")]
         ArapcaKuranOkumaYazili = 50,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_TYT")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_TYT")]
         TYT = 51,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_LGS")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_LGS")]
         LGS = 52,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_TYSýnavý")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_TYSýnavý")]
         TYSýnavý = 53,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_AGS")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_AGS")]
         AGS = 54,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_TYTANASINAV")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_TYTANASINAV")]
         TYTANASINAV = 55,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_SBSTAMAMLAYICI")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_SBSTAMAMLAYICI")]
         SBSTAMAMLAYICI = 56,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_SBSANASINAV")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_SBSANASINAV")]
         SBSANASINAV = 57,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_GenelDegerlendirme")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_GenelDegerlendirme")]
         GenelDegerlendirme = 58,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_GenelDegerlHazirlik")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_GenelDegerlHazirlik")]
         GenelDegerlHazirlik = 59,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_LGS_ENSON")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_LGS_ENSON")]
         LGS_ENSON = 60,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_OKS_ENSON")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_OKS_ENSON")]
         OKS_ENSON = 61,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_ORTAOGRETIMBASARI_ENSON")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_ORTAOGRETIMBASARI_ENSON")]
         ORTAOGRETIMBASARI_ENSON = 62,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_Yazili")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_Yazili")]
         Yazili = 63,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_Yazili")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_Yazili")]
         YAZILI = Yazili,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_Performans")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_Performans")]
         Performans = 64,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_TG")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_TG")]
         TG = 65,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_PD")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_PD")]
         PD = 66,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_PS")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_PS")]
         PS = 67,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_MP")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_MP")]
         MP = 68,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_KtS")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_KtS")]
         KtS = 69,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_KtSNET")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_KtSNET")]
         KtSNET = 70,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_HizKtS")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_HizKtS")]
         HizKtS = 71,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_HizKtSNET")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_HizKtSNET")]
         HizKtSNET = 72,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_HizliEnKucukGelisimDegerlendirme")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_HizliEnKucukGelisimDegerlendirme")]
         HizliEnKucukGelisimDegerlendirme = 73,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_OrtaOgretimSeviyeTespitSinavi")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_OrtaOgretimSeviyeTespitSinavi")]
         OrtaOgretimSeviyeTespitSinavi = 74,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_OrtaOgretimGirisSinavi")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_OrtaOgretimGirisSinavi")]
         OrtaOgretimGirisSinavi = 75,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_OkulBazindaBasariDegerlendirme")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_OkulBazindaBasariDegerlendirme")]
         OkulBazindaBasariDegerlendirme = 76,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_DonemSonuSinavi")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_DonemSonuSinavi")]
         DonemSonuSinavi = 77,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_YayinEviSınavOrtaokul")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_YayinEviSınavOrtaokul")]
         YayinEviSınavOrtaokul = 78,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_SinifGeciSinavi")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_SinifGeciSinavi")]
         SinifGeciSinavi = 79,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_YilsonuSinavi")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_YilsonuSinavi")]
         YilsonuSinavi = 80,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_YilsonuTelafiSinavi")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_YilsonuTelafiSinavi")]
         YilsonuTelafiSinavi = 81,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_YayinEviSınavLise")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_YayinEviSınavLise")]
         YayinEviSınavLise = 82,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_OkulSiniflarArasiDeneme")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_OkulSiniflarArasiDeneme")]
         OkulSiniflarArasiDeneme = 83,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_SeviyeBelirlemeSinavi")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_SeviyeBelirlemeSinavi")]
         SeviyeBelirlemeSinavi = 84,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_SinavOnkTYT")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_SinavOnkTYT")]
         SinavOnkTYT = 85,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_SinavTYT")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_SinavTYT")]
         SinavTYT = 86,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_SinavTYTTekrari")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_SinavTYTTekrari")]
         SinavTYTTekrari = 87,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_SinavAYTTekrari")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_SinavAYTTekrari")]
         SinavAYTTekrari = 88,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_SinavOnkTekrarTYT")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_SinavOnkTekrarTYT")]
         SinavOnkTekrarTYT = 89,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_Yaprak_Test")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_Yaprak_Test")]
         Yaprak_Test = 90,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_Eslestirme_Testi")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_Eslestirme_Testi")]
         Eslestirme_Testi = 91,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_Telafi")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_Telafi")]
         Telafi = 92,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_Telafi")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_Telafi")]
         TelafiSinavi = Telafi,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_Ozel")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_Ozel")]
         Ozel = 93,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_GelisimTakip")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_GelisimTakip")]
         GelisimTakip = 94,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_AYT")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_AYT")]
         AYT = 95,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_Konkur")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_Konkur")]
         Konkur = 96,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_StsBr")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_StsBr")]
         StsBr = 97,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_YazilBr")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_YazilBr")]
         YazilBr = 98,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_MerkeziSinav")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_MerkeziSinav")]
         MerkeziSinav = 99,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_SadeceGrafikGosterimi")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_SadeceGrafikGosterimi")]
         SadeceGrafikGosterimi = 100,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_Klasik")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_Klasik")]
         Klasik = 101,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_DosyaYukletmeli")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_DosyaYukletmeli")]
         DosyaYukletmeli = 102,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_SeviyeTespitSinavi")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_SeviyeTespitSinavi")]
         SeviyeTespitSinavi = 103,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_LGS_Test")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_LGS_Test")]
         LGS_Test = 104,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_LGS_Test_Ek")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_LGS_Test_Ek")]
         LGS_Test_Ek = 105,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_PARASUTDENEME")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_PARASUTDENEME")]
         PARASUTDENEME = 106,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_PARASUTSENEME")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_PARASUTSENEME")]
         PARASUTSENEME = 107,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_SINIFISINAVI")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_SINIFISINAVI")]
         SINIFISINAVI = 108,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_ARASINAV_SINIFNOTU")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_ARASINAV_SINIFNOTU")]
         ARASINAV_SINIFNOTU = 109,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_OGRETMENSINAVI")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_OGRETMENSINAVI")]
         OGRETMENSINAVI = 110,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_ILYASINAVI")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_ILYASINAVI")]
         ILYASINAVI = 111,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_LYSDENEME")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_LYSDENEME")]
         LYSDENEME = 112,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_YONETICISINAVI")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_YONETICISINAVI")]
         YONETICISINAVI = 113,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_SinavSistemi_Acik_Kodlu_Yazılı_Uzman")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_SinavSistemi_Acik_Kodlu_Yazılı_Uzman")]
         SinavSistemi_Acik_Kodlu_Yazılı_Uzman = 114,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_SinavSistemi_Acik_Kodlu_Yazılı_Okutman")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_SinavSistemi_Acik_Kodlu_Yazılı_Okutman")]
         SinavSistemi_Acik_Kodlu_Yazılı_Okutman = 115,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_Yeterlik")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_Yeterlik")]
         Yeterlik = 116,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_SinavSistemi_Acik_Kodlu")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_SinavSistemi_Acik_Kodlu")]
         SinavSistemi_Acik_Kodlu = 117,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_SinavGenel")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_SinavGenel")]
         SinavGenel = 118,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_SinavSistemi_N_Y_Tipi")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_SinavSistemi_N_Y_Tipi")]
         SinavSistemi_N_Y_Tipi = 119,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_SinavSistemi_N_D_Tipi")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_SinavSistemi_N_D_Tipi")]
         SinavSistemi_N_D_Tipi = 120,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_SinavSistemi_Ayrik_Kodlu")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_SinavSistemi_Ayrik_Kodlu")]
         SinavSistemi_Ayrik_Kodlu = 121,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_SinavSistemi_O_Y_Tipi")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_SinavSistemi_O_Y_Tipi")]
         SinavSistemi_O_Y_Tipi = 122,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_SinavSistemi_O_D_Tipi")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_SinavSistemi_O_D_Tipi")]
         SinavSistemi_O_D_Tipi = 123,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_Tam_Deneme")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_Tam_Deneme")]
         Tam_Deneme = 124,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_SinavSistemi_Ayrik_Kodlu2")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_SinavSistemi_Ayrik_Kodlu2")]
         SinavSistemi_Ayrik_Kodlu2 = 125,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_Resmi_Portre")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_Resmi_Portre")]
         Resmi_Portre = 126,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_KPSS")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_KPSS")]
         KPSS = 127,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_DYS_Bahcelievler")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_DYS_Bahcelievler")]
         DYS_Bahcelievler = 128,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_DYS_Seckin")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_DYS_Seckin")]
         DYS_Seckin = 129,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_KPSSLisans")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_KPSSLisans")]
         KPSSLisans = 130,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_EvrenselDegerlendirme")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_EvrenselDegerlendirme")]
         EvrenselDegerlendirme = 131,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_SinavSonucDegerlendirme")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_SinavSonucDegerlendirme")]
         SinavSonucDegerlendirme = 132,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_LGSSonucDegerlendirme")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_LGSSonucDegerlendirme")]
         LGSSonucDegerlendirme = 133,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_EvrenselSinav")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_EvrenselSinav")]
         EvrenselSinav = 134,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_Sinav")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_Sinav")]
         Sinav = 135,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_IlkOgretim")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_IlkOgretim")]
         IlkOgretim = 136,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_OdpSchool")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_OdpSchool")]
         OdpSchool = 137,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_AlistirmaSinavi")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_AlistirmaSinavi")]
         AlistirmaSinavi = 138,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_Dershane")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_Dershane")]
         Dershane = 139,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_TeogAlistirmaSinavi")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_TeogAlistirmaSinavi")]
         TeogAlistirmaSinavi = 140,
-        [Category("Admins"), AmbientValue("LISE"), Description("SinavTurleri_GenelSinav")]
+        [Category("Admins;Admin"), AmbientValue("LISE"), Description("SinavTurleri_GenelSinav")]
         GenelSinav = 141,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_TeogYgs")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_TeogYgs")]
         TeogYgs = 142,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_IlkOgretimDegerlendirme")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_IlkOgretimDegerlendirme")]
         IlkOgretimDegerlendirme = 143,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_DorduncuSinifDegerlendirme")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_DorduncuSinifDegerlendirme")]
         DorduncuSinifDegerlendirme = 144,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_SenaryoSinav")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_SenaryoSinav")]
         SenaryoSinav = 145,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_FenrarioDegerlendirme")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_FenrarioDegerlendirme")]
         FenrarioDegerlendirme = 146,
-        [Category("Admins"), AmbientValue("IO"), Description("SinavTurleri_TeogSinav")]
+        [Category("Admins;Admin"), AmbientValue("IO"), Description("SinavTurleri_TeogSinav")]
         TeogSinav = 147
     }
 }

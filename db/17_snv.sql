@@ -271,7 +271,7 @@ BEGIN
 END$$
 
 -- SinavDuyurulariDAL.Find: the exam announcements to the user and to all users of the user's
--- institution, latest first.
+-- institution, and those to the institution as an exam's school (SinavOkulID), latest first.
 CREATE PROCEDURE PRC_SNV_SinavDuyurulari_Find(IN UserID CHAR(36))
 BEGIN
   SELECT d.SinavDuyuruID, d.KurumID, d.SinavOkulID, d.UserID, d.SinavDuyuruTuruID, d.Mesaj, d.Baslik,
@@ -279,6 +279,10 @@ BEGIN
   FROM SNV_SinavDuyurulari d
   WHERE d.UserID = UserID
      OR (d.UserID IS NULL AND d.KurumID IN (SELECT u.KurumID FROM Portal_Users u WHERE u.UserID = UserID))
+     OR (d.UserID IS NULL AND d.SinavOkulID IN (SELECT sok.SinavOkulID FROM SNV_SinavOkullari sok
+                                                JOIN GNL_Okullar o ON o.OkulID = sok.OkulID
+                                                JOIN Portal_Users u ON u.KurumID = o.KurumID
+                                                WHERE u.UserID = UserID))
   ORDER BY d.DuyuruTarihi DESC;
 END$$
 
@@ -347,6 +351,112 @@ END$$
 CREATE OR REPLACE PROCEDURE PRC_SNV_OptikFormDetaylari_Delete(IN OptikFormDetayID INT)
 BEGIN
   DELETE FROM SNV_OptikFormDetaylari WHERE SNV_OptikFormDetaylari.OptikFormDetayID = OptikFormDetayID;
+END$$
+
+DELIMITER ;
+
+-- The exam's building proctors (BinaSorumlulariDAL), as the exam seating assigns them.
+CREATE TABLE SNV_BinaSorumlulari (
+  BinaSorumlulariID CHAR(36) NOT NULL PRIMARY KEY,
+  SinavID CHAR(36) NOT NULL,
+  BinaID CHAR(36) NOT NULL,
+  UserID CHAR(36) NOT NULL,
+  Aciklama VARCHAR(250) NULL
+);
+
+DELIMITER $$
+
+-- SinavDuyurulariDAL.GetByID (SinavDuyurulariBLL.Get): one announcement.
+CREATE PROCEDURE PRC_SNV_SinavDuyurulari_Get(IN SinavDuyuruID CHAR(36))
+BEGIN
+  SELECT d.SinavDuyuruID, d.KurumID, d.SinavOkulID, d.UserID, d.SinavDuyuruTuruID, d.Mesaj, d.Baslik,
+         d.isAktif, d.DuyuruTarihi
+  FROM SNV_SinavDuyurulari d
+  WHERE d.SinavDuyuruID = SinavDuyuruID;
+END$$
+
+-- SinavDuyurulariDAL.Save: writes an announcement (isAktif comes as the text of a bool).
+CREATE PROCEDURE PRC_SNV_SinavDuyurulari_Save(INOUT SinavDuyuruID CHAR(36), IN KurumID CHAR(36), IN SinavOkulID CHAR(36),
+  IN UserID CHAR(36), IN SinavDuyuruTuruID INT, IN Mesaj TEXT, IN Baslik VARCHAR(250), IN isAktif VARCHAR(10),
+  IN DuyuruTarihi DATETIME)
+BEGIN
+  IF SinavDuyuruID IS NULL THEN
+    SET SinavDuyuruID = UUID();
+  END IF;
+  DELETE d FROM SNV_SinavDuyurulari d WHERE d.SinavDuyuruID = SinavDuyuruID;
+  INSERT INTO SNV_SinavDuyurulari (SinavDuyuruID, KurumID, SinavOkulID, UserID, SinavDuyuruTuruID, Mesaj, Baslik, isAktif, DuyuruTarihi)
+  VALUES (SinavDuyuruID, KurumID, SinavOkulID, UserID, SinavDuyuruTuruID, Mesaj, Baslik, isAktif IN ('True', '1'), DuyuruTarihi);
+END$$
+
+-- BinaSorumlulariDAL.saveXML: the building's proctors in the exam become the users of
+-- <Gorevli><GorevliID UserID="..."/>...</Gorevli>.
+CREATE PROCEDURE PRC_SNV_BinaSorumlulari_SaveXML(IN SinavID CHAR(36), IN BinaID CHAR(36), IN UserXML LONGTEXT)
+BEGIN
+  DECLARE n INT DEFAULT ExtractValue(UserXML, 'count(/Gorevli/GorevliID)');
+  DECLARE i INT DEFAULT 1;
+  DELETE b FROM SNV_BinaSorumlulari b WHERE b.SinavID = SinavID AND b.BinaID = BinaID;
+  WHILE i <= n DO
+    INSERT INTO SNV_BinaSorumlulari (BinaSorumlulariID, SinavID, BinaID, UserID)
+    VALUES (UUID(), SinavID, BinaID, ExtractValue(UserXML, CONCAT('/Gorevli/GorevliID[', i, ']/@UserID')));
+    SET i = i + 1;
+  END WHILE;
+END$$
+
+-- BinaSorumlulariDAL.FindSorumluOlanlarByKurumIDSinavID: the exam's proctors in the institution's
+-- buildings with their kind (TIP, a SinavSorumluTurleri value) and their place (SinavYeriAciklama).
+CREATE PROCEDURE PRC_SNV_BinaSorumlulari_FindSorumluOlanlarByKurumIDSinavID(IN KurumID CHAR(36), IN SinavID CHAR(36))
+BEGIN
+  SELECT k.Adi, k.Soyadi, 1 AS TIP, u.UserID, bn.Aciklama AS SinavYeriAciklama, NULL AS SinavOkulID
+  FROM SNV_BinaSorumlulari b
+  JOIN SNV_Binalar bn ON bn.BinaID = b.BinaID
+  JOIN Portal_Users u ON u.UserID = b.UserID
+  JOIN GNL_Kisiler k ON k.KisiID = u.KisiID
+  WHERE b.SinavID = SinavID AND bn.KurumID = KurumID
+  ORDER BY k.Adi, k.Soyadi;
+END$$
+
+-- SinavOgrencileriDAL.Find: the exam's students with their exam class, school and person.
+CREATE PROCEDURE PRC_SNV_SinavOgrencileri_Find(IN SinavID CHAR(36))
+BEGIN
+  SELECT so.SinavOgrenciID, so.SinavSinifID, so.UserID, so.SinavKitapcikID, so.SinavaGirecegiOkulID, so.SinavOkulID,
+         so.OgrenciNumarasi, so.MekanYeriSiraNo, ss.SinifKodu, k.Adi, k.Soyadi, k.TCKimlikNo
+  FROM SNV_SinavOgrencileri so
+  JOIN SNV_SinavSiniflari ss ON ss.SinavSinifID = so.SinavSinifID
+  JOIN Portal_Users u ON u.UserID = so.UserID
+  JOIN GNL_Kisiler k ON k.KisiID = u.KisiID
+  WHERE ss.SinavID = SinavID
+  ORDER BY ss.SinifKodu, so.OgrenciNumarasi, k.Adi, k.Soyadi;
+END$$
+
+-- SinavOgrencileriDAL.SaveAllKurum: the students of the exam's level in every school taking part
+-- (in the exam's teaching year) become the exam's students, each in the exam class of its class
+-- code (made when the exam has none); those already in the exam are kept.
+CREATE PROCEDURE PRC_SNV_SinavOgrencileri_SaveAllKurum(IN SinavID CHAR(36))
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS TMP_KurumOgrencileri;
+  CREATE TEMPORARY TABLE TMP_KurumOgrencileri AS
+  SELECT o.UserID, o.OgrenciNumarasi, sf.SinifKodu, sok.OkulID, sok.SinavOkulID
+  FROM SNV_Sinavlar s
+  JOIN SNV_SinavKurumlari sk ON sk.SinavID = s.SinavID
+  JOIN SNV_SinavOkullari sok ON sok.SinavKurumID = sk.SinavKurumID
+  JOIN GNL_OkulSeviyeleri os ON os.OkulID = sok.OkulID AND os.SeviyeID = s.SeviyeID AND os.EgitimYiliID = s.EgitimYiliID
+  JOIN GNL_Siniflar sf ON sf.OkulSeviyeID = os.OkulSeviyeID
+  JOIN GNL_Ogrenciler o ON o.SinifID = sf.SinifID
+  WHERE s.SinavID = SinavID
+    AND NOT EXISTS (SELECT 1 FROM SNV_SinavOgrencileri x JOIN SNV_SinavSiniflari xs ON xs.SinavSinifID = x.SinavSinifID
+                    WHERE xs.SinavID = SinavID AND x.UserID = o.UserID);
+
+  INSERT INTO SNV_SinavSiniflari (SinavSinifID, SinavID, SinifKodu)
+  SELECT UUID(), SinavID, t.SinifKodu
+  FROM (SELECT DISTINCT SinifKodu FROM TMP_KurumOgrencileri) t
+  WHERE NOT EXISTS (SELECT 1 FROM SNV_SinavSiniflari ss WHERE ss.SinavID = SinavID AND ss.SinifKodu = t.SinifKodu);
+
+  INSERT INTO SNV_SinavOgrencileri (SinavOgrenciID, SinavSinifID, UserID, SinavaGirecegiOkulID, SinavOkulID, OgrenciNumarasi)
+  SELECT UUID(), (SELECT MIN(ss.SinavSinifID) FROM SNV_SinavSiniflari ss WHERE ss.SinavID = SinavID AND ss.SinifKodu = t.SinifKodu),
+         t.UserID, t.OkulID, t.SinavOkulID, t.OgrenciNumarasi
+  FROM TMP_KurumOgrencileri t;
+
+  DROP TEMPORARY TABLE TMP_KurumOgrencileri;
 END$$
 
 DELIMITER ;

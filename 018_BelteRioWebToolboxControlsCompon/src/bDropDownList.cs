@@ -63,7 +63,8 @@ namespace BelteRio.Web.ToolboxControls.Component
 
         /// <summary>
         /// Category (CategoryAttribute, as ResourceManager.GetEnumCategory returns it) of the enum
-        /// members DataSourceEnumCategory lists.
+        /// members DataSourceEnumCategory lists; a member's category may name several, ';'-separated, in
+        /// any case (an enum name such as Roller.Admin's may come back as its alias ADMIN).
         /// </summary>
         public string EnumCategory
         {
@@ -278,7 +279,8 @@ namespace BelteRio.Web.ToolboxControls.Component
                     {
                         object[] cat = enumVal.GetCustomAttributes(typeof(CategoryAttribute), true);
                         if (cat.Length == 0 ? !addDataSourceWithBlankCategory
-                            : ResourceManager.GetEnumCategory(enumType, (Enum)enumoOut) != EnumCategory)
+                            : !Array.Exists(ResourceManager.GetEnumCategory(enumType, (Enum)enumoOut).Split(';'),
+                                c => string.Equals(c, EnumCategory, StringComparison.OrdinalIgnoreCase)))
                             continue;
                     }
                     if (EnumAmbient != "")
