@@ -39,6 +39,8 @@ namespace BelteRio.GNL.Enumeration
         GARTEDORPortalAdmin = 11,
         KurumsalOkulKurumu = 12,
         ProjeOkulu = 13,
-        YaygınÖğretimKurumları = 14
+        // EgitimYiliBilgisi gives this group the grades 1 to 8 and every other group the high-school
+        // grades: it is the primary-school group.
+        YaygınÖğretimKurumları = IO
     }
 }

@@ -460,6 +460,92 @@ BEGIN
   WHERE os.OkulSeviyeID = OkulSeviyeID;
 END$$
 
+-- OkulSeviyeleriDAL.Find_ByOkulIDSeviyeEgitimYili: the school's grade in the teaching year.
+CREATE PROCEDURE PRC_GNL_OkulSeviyeleri_FindByOkulIDSeviyeIDEgitimYiliID(IN OkulID CHAR(36), IN SeviyeID INT, IN EgitimYiliID INT)
+BEGIN
+  SELECT os.OkulSeviyeID, os.OkulID, os.SeviyeID, os.EgitimYiliID
+  FROM GNL_OkulSeviyeleri os
+  WHERE os.OkulID = OkulID AND os.SeviyeID = SeviyeID AND os.EgitimYiliID = EgitimYiliID;
+END$$
+
+-- OkulSeviyeleriDAL.Save: gives the school the grades of its length of teaching in the teaching
+-- year, those it lacks: 1..OgretimSuresi for a primary school (group 1), Sinif9 (11) on for a
+-- high school (the grades EgitimYiliBilgisi shows as tabs).
+CREATE PROCEDURE PRC_GNL_OkulSeviyeleri_Save(IN OkulID CHAR(36), IN EgitimYiliID INT)
+BEGIN
+  DECLARE ilk INT;
+  DECLARE son INT;
+  SELECT IF(kt.KurumGrupID = 1, 1, 11), IF(kt.KurumGrupID = 1, o.OgretimSuresi, 10 + o.OgretimSuresi) INTO ilk, son
+  FROM GNL_Okullar o JOIN GNL_KurumTur kt ON kt.KurumTurID = o.KurumTurID
+  WHERE o.OkulID = OkulID;
+  WHILE ilk <= son DO
+    IF NOT EXISTS (SELECT 1 FROM GNL_OkulSeviyeleri os
+                   WHERE os.OkulID = OkulID AND os.EgitimYiliID = EgitimYiliID AND os.SeviyeID = ilk) THEN
+      INSERT INTO GNL_OkulSeviyeleri (OkulSeviyeID, OkulID, SeviyeID, EgitimYiliID) VALUES (UUID(), OkulID, ilk, EgitimYiliID);
+    END IF;
+    SET ilk = ilk + 1;
+  END WHILE;
+END$$
+
+-- EgitimDonemleriDAL.Find_ByOkulIDEgitimYiliID: the terms of the school's teaching year.
+CREATE PROCEDURE PRC_GNL_EgitimDonemleri_FindByOkulIDEgitimYiliID(IN OkulID CHAR(36), IN EgitimYiliID INT)
+BEGIN
+  SELECT d.EgitimDonemiID, d.OkulID, d.EgitimYiliID, d.DonemID, d.BaslangicTarihi, d.BitisTarihi, d.HaftaSayisi, d.Aktif
+  FROM GNL_EgitimDonemleri d
+  WHERE d.OkulID = OkulID AND d.EgitimYiliID = EgitimYiliID
+  ORDER BY d.DonemID;
+END$$
+
+-- EgitimDonemleriDAL.Save: a new term gets its id here; else it is updated.
+CREATE PROCEDURE PRC_GNL_EgitimDonemleri_Save(INOUT EgitimDonemiID CHAR(36), IN OkulID CHAR(36), IN EgitimYiliID INT,
+  IN DonemID INT, IN BaslangicTarihi DATETIME, IN BitisTarihi DATETIME, IN HaftaSayisi INT, IN Aktif TINYINT(1))
+BEGIN
+  IF EgitimDonemiID IS NULL OR NOT EXISTS (SELECT 1 FROM GNL_EgitimDonemleri d WHERE d.EgitimDonemiID = EgitimDonemiID) THEN
+    SET EgitimDonemiID = IFNULL(EgitimDonemiID, UUID());
+    INSERT INTO GNL_EgitimDonemleri (EgitimDonemiID, OkulID, EgitimYiliID, DonemID, BaslangicTarihi, BitisTarihi, HaftaSayisi, Aktif)
+    VALUES (EgitimDonemiID, OkulID, EgitimYiliID, DonemID, BaslangicTarihi, BitisTarihi, HaftaSayisi, Aktif);
+  ELSE
+    UPDATE GNL_EgitimDonemleri d SET d.OkulID = OkulID, d.EgitimYiliID = EgitimYiliID, d.DonemID = DonemID,
+      d.BaslangicTarihi = BaslangicTarihi, d.BitisTarihi = BitisTarihi, d.HaftaSayisi = HaftaSayisi, d.Aktif = Aktif
+    WHERE d.EgitimDonemiID = EgitimDonemiID;
+  END IF;
+END$$
+
+-- DersYillariDAL.Save: the school's teaching year, once (the existing one's id comes back).
+CREATE PROCEDURE PRC_GNL_DersYillari_Save(INOUT DersYiliID CHAR(36), IN OkulID CHAR(36), IN EgitimYiliID INT)
+BEGIN
+  DECLARE mevcut CHAR(36) DEFAULT NULL;
+  SELECT y.DersYiliID INTO mevcut FROM GNL_DersYillari y WHERE y.OkulID = OkulID AND y.EgitimYiliID = EgitimYiliID LIMIT 1;
+  IF mevcut IS NULL THEN
+    SET DersYiliID = IFNULL(DersYiliID, UUID());
+    INSERT INTO GNL_DersYillari (DersYiliID, OkulID, EgitimYiliID) VALUES (DersYiliID, OkulID, EgitimYiliID);
+  ELSE
+    SET DersYiliID = mevcut;
+  END IF;
+END$$
+
+-- DersHavuzlariDAL.Save: a course of the school at a grade (a new one gets its id here).
+CREATE PROCEDURE PRC_GNL_DersHavuzlari_Save(INOUT DersHavuzuID CHAR(36), IN OkulDersID CHAR(36), IN OkulSeviyeID CHAR(36),
+  IN HaftalikDersSaati DECIMAL(5,2), IN DersAdi VARCHAR(250), IN isWebServiceVisible TINYINT(1))
+BEGIN
+  IF DersHavuzuID IS NULL OR NOT EXISTS (SELECT 1 FROM GNL_DersHavuzlari dh WHERE dh.DersHavuzuID = DersHavuzuID) THEN
+    SET DersHavuzuID = IFNULL(DersHavuzuID, UUID());
+    INSERT INTO GNL_DersHavuzlari (DersHavuzuID, OkulSeviyeID, OkulDersID, HaftalikDersSaati, DersAdi, isWebServiceVisible)
+    VALUES (DersHavuzuID, OkulSeviyeID, OkulDersID, HaftalikDersSaati, DersAdi, isWebServiceVisible);
+  ELSE
+    UPDATE GNL_DersHavuzlari dh SET dh.OkulSeviyeID = OkulSeviyeID, dh.OkulDersID = OkulDersID,
+      dh.HaftalikDersSaati = HaftalikDersSaati, dh.DersAdi = DersAdi, dh.isWebServiceVisible = isWebServiceVisible
+    WHERE dh.DersHavuzuID = DersHavuzuID;
+  END IF;
+END$$
+
+-- DersHavuzlariDAL.Delete (MaintainableDAL.Delete): the course pool with its teaching programmes.
+CREATE PROCEDURE PRC_GNL_DersHavuzlari_Delete(IN DersHavuzuID CHAR(36))
+BEGIN
+  DELETE FROM KA_OgretimProgramlari WHERE KA_OgretimProgramlari.DersHavuzuID = DersHavuzuID;
+  DELETE FROM GNL_DersHavuzlari WHERE GNL_DersHavuzlari.DersHavuzuID = DersHavuzuID;
+END$$
+
 -- OkulOgretmenDAL.Find(okulID, ogretmenID): the person's teacher record in the school.
 CREATE PROCEDURE PRC_GNL_OkulOgretmenleri_FindForOkulOgretmenID(IN OkulID CHAR(36), IN OgretmenID CHAR(36))
 BEGIN

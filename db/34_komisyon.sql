@@ -64,7 +64,9 @@ CREATE TABLE IF NOT EXISTS GNL_DersHavuzlari (
   DersHavuzuID CHAR(36) NOT NULL PRIMARY KEY,
   OkulSeviyeID CHAR(36) NOT NULL,
   OkulDersID CHAR(36) NOT NULL,
-  HaftalikDersSaati INT NULL
+  HaftalikDersSaati INT NULL,
+  DersAdi VARCHAR(250) NOT NULL DEFAULT '',
+  isWebServiceVisible TINYINT(1) NOT NULL DEFAULT 0
 );
 
 -- The seeded school's own question bank, which the institution definition (KurumTanimlama) makes
