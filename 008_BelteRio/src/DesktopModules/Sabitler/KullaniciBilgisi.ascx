@@ -1,5 +1,5 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="DesktopModules_Sabitler_KullaniciBilgisi" %>
-<%@ Register TagPrefix="k" Namespace="BelteRio.WellaRix.DesktopModules.Components.Kisi" Assembly="BelteRio.WellaRix" %>
+<%@ Register TagPrefix="k" TagName="Foto" Src="~/DesktopModules/Components/Kisi/Foto.ascx" %>
 <%@ Register TagPrefix="uc" TagName="KullaniciBilgisiViewer" Src="~/DesktopModules/Sabitler/KullaniciBilgisiViewer.ascx" %>
 <b:bActionBar ID="actionBar" runat="server" OnActionBarClick="actionBar_Click" />
 <b:bLegendLabel ID="bLegendLabelPassWordChange" runat="server" Text="KullaniciBilgisi_SifreDegistir" Visible="false" />

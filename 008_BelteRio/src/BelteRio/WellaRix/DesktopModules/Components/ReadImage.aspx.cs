@@ -66,7 +66,8 @@ namespace BelteRio.WellaRix.DesktopModules.Components
             string imagePath = string.Empty;
             string themeName = this.Page.Theme;
 
-            if (themeName == null)
+            // Mono gives an empty name, not null, for a page without a theme.
+            if (string.IsNullOrEmpty(themeName))
             {
                 themeName = "Default";
             }
