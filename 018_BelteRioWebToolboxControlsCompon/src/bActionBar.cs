@@ -26,12 +26,14 @@ namespace BelteRio.Web.ToolboxControls.Component
                                         Custom5,
                                         Custom6,
                                         // Further types the pages use; they have no skin, and their default text is read from an "ActionBar_" + name key.
-                                        Accept, Add, Aktar, AnaKurumOnay, Anasayfa, Apply, Ara, BACK, Back, BagliKurumEkle, BagliKurumSifre, BagliKurumXls,
-                                        CLOSE, Calculate, Cikis, ClearOrNew, Clone_Soru, Close, CokluOrtam, Confirm, Copy, Custom, DELETE, Default, Deploy,
+                                        // Markup parses a type ignoring case and takes the first match, so Back, Close and Report
+                                        // (the names the pages compare) come before their capitals.
+                                        Accept, Add, Aktar, AnaKurumOnay, Anasayfa, Apply, Ara, Back, BACK, BagliKurumEkle, BagliKurumSifre, BagliKurumXls,
+                                        Close, CLOSE, Calculate, Cikis, ClearOrNew, Clone_Soru, CokluOrtam, Confirm, Copy, Custom, DELETE, Default, Deploy,
                                         DersYetkileri, Detail, Download, Duplicate, Duzenle, EDIT, EditSelected, Excel, Excel_xlsx, General, Get, GoBack,
                                         Indir, Info, Insert, Iptal, Kapat, Kaydet, LOGOUT, Main, NEW, NextRecord, OgrenciSinavYerleri, OkulMekanlari, Onay,
-                                        Onayla, OrtakSinavOkullari, PRINT, Pasif, Paste, PreviousRecord, Printer, Question, REPORT, RETURN, Rapor, Refresh,
-                                        Reject, Remove, RemoveColumns, Report, ReportPrint, Reset, RestoreDefaults, Run, SAVE, SM_SELECT, SPECIAL1, SaveAs,
+                                        Onayla, OrtakSinavOkullari, PRINT, Pasif, Paste, PreviousRecord, Printer, Question, Report, REPORT, RETURN, Rapor, Refresh,
+                                        Reject, Remove, RemoveColumns, ReportPrint, Reset, RestoreDefaults, Run, SAVE, SM_SELECT, SPECIAL1, SaveAs,
                                         SinavOgrencisiCSVYukle, SinavYeriDagit, SinavYeriIptal, SinavYeriOgrenciGruplandir, SoruYasamDongusu, Statistic,
                                         Statistics, Tamam, Up, Update, View, Worksheet, XlsxExport, Yazdir, back, selectCustom, stnd_Ekle,
                                         stnd_EkleVeSayfayaGit, stnd_Iptal, stnd_Kapat, stnd_YeniKaydet

@@ -139,7 +139,8 @@ namespace Telerik.WebControls
         {
             object ds = DataSource;
             if (ds is DataSet) ds = ((DataSet)ds).Tables.Count == 0 ? null : DataMember.Length > 0 ? ((DataSet)ds).Tables[DataMember] : ((DataSet)ds).Tables[0];
-            if (ds is DataTable) ds = new DataView((DataTable)ds);
+            // A table binds through its DefaultView (as IListSource gives it), so its RowFilter holds.
+            if (ds is DataTable) ds = ((DataTable)ds).DefaultView;
             if (ds is IListSource) ds = ((IListSource)ds).GetList();
             ArrayList rows = new ArrayList();
             string sort = (string)ViewState["_sort"];

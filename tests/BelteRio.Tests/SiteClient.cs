@@ -117,6 +117,15 @@ namespace BelteRio.Tests
             return form;
         }
 
+        /// <summary>
+        /// A click on row <paramref name="index"/> of the grid <paramref name="grid"/> (a control ID) as the
+        /// grid's script does it when the row click posts back: the row is selected, then "RowClick:index".
+        /// </summary>
+        public HttpResponseMessage RowClick(string url, string page, string grid, string index = "0")
+        {
+            return Post(url, page, new Dictionary<string, string> { { grid, index } }, grid, "RowClick:" + index);
+        }
+
         /// <summary>The posted name of the page's control whose name is ID or ends with "$" + ID.</summary>
         public static string FieldName(string page, string id)
         {
