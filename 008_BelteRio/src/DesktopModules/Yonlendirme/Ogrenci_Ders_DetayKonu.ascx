@@ -1,0 +1,15 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="BelteRio.WellaRix.DesktopModules.Yonlendirme.Ogrenci_Ders_DetayKonu" %>
+<b:bPanel ID="bpanel" runat="server" Text="OgrenciDers_KonuAdi">
+    <b:bLabel ID="bLabel" runat="server" Text="OgrenciDers_BasariDerecesi" AssociatedControlID="bDropDownList" />
+    <b:bDropDownList ID="bDropDownList" runat="server" />
+    <b:bDropDownList ID="bDropDownListSinav" runat="server" />
+    <b:bGrid ID="bGrid" runat="server" OnNeedDataSource="bGrid_NeedDataSource" OnSelectedIndexChanged="bGrid_SelectedIndexChanged">
+        <ClientSettings EnablePostBackOnRowClick="true" />
+        <MasterTableView>
+            <Columns>
+                <rad:GridBoundColumn UniqueName="KonuAdi" DataField="KonuAdi" HeaderText="OgrenciDers_KonuAdi" />
+                <rad:GridBoundColumn UniqueName="Basari" DataField="Basari" HeaderText="OgrenciDers_Basari" />
+            </Columns>
+        </MasterTableView>
+    </b:bGrid>
+</b:bPanel>
