@@ -14,7 +14,8 @@ namespace BelteRio.Tests.Jobs
     /// DesktopModules/Yonlendirme/BasariSinirlariTanimlama.ascx) through the running site, as the seeded
     /// administrator: the grid offers the general bands (db/624_basarisinirlari.sql), two labels are
     /// changed and Save stores the five bands as the school's own; a start that is no number stops the
-    /// save with the error text and keeps the bands as they were.
+    /// save with the error text and keeps the bands as they were. The XML-fed bands page
+    /// (DesktopModules/Yonlendirme/BasariAraliklari.ascx, BasariAraliklari.xml) lists its bands.
     /// </summary>
     public class BasariSinirlariTanimlamaTests
     {
@@ -62,6 +63,18 @@ namespace BelteRio.Tests.Jobs
                 foreach (DataRow bant in Bantlar())
                     new OkulBasariYuzdesiAraliklariBLL().Delete(bant["OkulBasariYuzdesiAraliklariID"].ToString());
             }
+        }
+
+        [Fact]
+        public void BasariAraliklari_ListelenirGeriAnaSayfayaDoner()
+        {
+            Assert.Equal(HttpStatusCode.OK, site.SignIn().StatusCode);
+            site.Get("Main.aspx");
+            const string araliklar = "DesktopDefault.aspx?tabid=7&tabindex=12";
+            string sayfa = site.Get(araliklar);
+            Assert.Contains(">45</td><td>54.99</td><td>Geçer<", sayfa);
+            System.Net.Http.HttpResponseMessage geri = site.Post(araliklar, sayfa, new Dictionary<string, string>(), "abBasariAraliklari$__Back");
+            Assert.Contains("tabid=1&tabIndex=1", geri.RequestMessage.RequestUri.Query);
         }
 
         /// <summary>The posted name of the text box <paramref name="id"/> in the grid's row <paramref name="satir"/>.</summary>
