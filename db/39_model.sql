@@ -1,6 +1,7 @@
 -- Curriculum models (ModelEkleme.ascx: ModelDuzeyBLL / ModelDuzeyDAL, ModelDetaylariBLL /
 -- ModelDetaylariDAL, OgretimProgramiBLL.FindByModelID; parts 009, 010): the levels (unit, topic,
--- outcome...), the models as ordered chains of levels, and the programmes that use a model.
+-- outcome...), the models as ordered chains of levels, and the programmes that use a model
+-- (KA_OgretimProgramlari, 10_ka.sql).
 
 -- Levels (ModelDuzeyDAL): one is the outcome level (IsKazanim), which must end every model.
 CREATE TABLE IF NOT EXISTS KA_ModelDuzeyler (
@@ -21,16 +22,6 @@ CREATE TABLE IF NOT EXISTS KA_ModelDetaylar (
   ModelID CHAR(36) NOT NULL,
   Sira INT NOT NULL,
   DuzeyID CHAR(36) NOT NULL
-);
-
--- Teaching programmes (OgretimProgramiDAL): here only what the model check reads.
-CREATE TABLE IF NOT EXISTS KA_OgretimProgramlari (
-  OgretimProgramiID CHAR(36) NOT NULL PRIMARY KEY,
-  DersHavuzuID CHAR(36) NULL,
-  ModelID CHAR(36) NULL,
-  ToplamDersSaati INT NULL,
-  IsSecmeli TINYINT(1) NOT NULL DEFAULT 0,
-  SureGirilenDuzeyID CHAR(36) NULL
 );
 
 -- The outcome level: no page creates it (new levels are saved as not outcomes).

@@ -1,7 +1,7 @@
 -- Learning outcomes per course and grade (KazanimIliskilendirme.ascx: KazanimlarBLL / KazanimlarDAL,
 -- parts 009/010; the course list from DersHavuzlariDAL.FindForKazanimIliskilendirme, part 005).
 -- Uses GNL_Dersler (02), GNL_OkulSeviyeleri (32), GNL_OkulDersleri / GNL_DersHavuzlari (34),
--- KA_Dugumler (10), KA_OgretimProgramlari (39).
+-- KA_Dugumler, KA_OgretimProgramlari (10).
 
 -- Outcomes (KazanimlarDAL): one outcome of a course at a grade; isFenrario rows are the built-in ones.
 CREATE TABLE IF NOT EXISTS KA_Kazanimlar (
