@@ -214,6 +214,43 @@ BEGIN
   LIMIT 1;
 END$$
 
+-- PortalUsersDAL.Login(tcKimlikNo, password): as Portal_UserLogin2, by the person's T.C. number
+-- and the user's password (the login takes it when one institution matches).
+CREATE PROCEDURE Portal_UserLoginTcKimlikNo(IN TCKimlikNo BIGINT, IN Password VARCHAR(250))
+BEGIN
+  SELECT u.KurumID, u.KisiID, u.UserID, u.KullaniciTurID, k.KurumTurID,
+         bk.UstKurumID, uo.OkulID AS UstOkulID,
+         (SELECT COUNT(*) FROM GNL_BagliKurumlar ab WHERE ab.UstKurumID = k.KurumID) AS BagliKurumSayisi
+  FROM (SELECT 1 AS Bir) d
+  LEFT JOIN (Portal_Users u
+             JOIN GNL_Kisiler ki ON ki.KisiID = u.KisiID
+             JOIN GNL_Kurumlar k ON k.KurumID = u.KurumID)
+    ON ki.TCKimlikNo = TCKimlikNo AND u.IsActive = 1
+       AND u.Password COLLATE utf8mb4_bin = Password COLLATE utf8mb4_bin
+  LEFT JOIN GNL_BagliKurumlar bk ON bk.KurumID = k.KurumID
+  LEFT JOIN GNL_Okullar uo ON uo.KurumID = bk.UstKurumID
+  LIMIT 1;
+END$$
+
+-- PortalUsersDAL.FindByTcKimlikNoPassword: every active user of the person with that T.C. number
+-- and password, one row an institution (the login sends a person with more than one to
+-- KurumSecimi.aspx, whose grid lists them), with the columns of Portal_UserLogin2, the user name
+-- and the institution's code and name.
+CREATE PROCEDURE PRC_Portal_Users_FindByTCKimlikNoPassword(IN TCKimlikNo BIGINT, IN Password VARCHAR(250))
+BEGIN
+  SELECT u.KurumID, u.KisiID, u.UserID, u.KullaniciTurID, u.UserName, k.KurumTurID, k.ALRINIAKodu, k.KurumAdi,
+         bk.UstKurumID, uo.OkulID AS UstOkulID,
+         (SELECT COUNT(*) FROM GNL_BagliKurumlar ab WHERE ab.UstKurumID = k.KurumID) AS BagliKurumSayisi
+  FROM Portal_Users u
+  JOIN GNL_Kisiler ki ON ki.KisiID = u.KisiID
+  JOIN GNL_Kurumlar k ON k.KurumID = u.KurumID
+  LEFT JOIN GNL_BagliKurumlar bk ON bk.KurumID = k.KurumID
+  LEFT JOIN GNL_Okullar uo ON uo.KurumID = bk.UstKurumID
+  WHERE ki.TCKimlikNo = TCKimlikNo AND u.IsActive = 1
+    AND u.Password COLLATE utf8mb4_bin = Password COLLATE utf8mb4_bin
+  ORDER BY k.ALRINIAKodu;
+END$$
+
 -- PortalUsersDAL.GetRolesByUserId: the names of the user's roles.
 CREATE PROCEDURE Portal_GetRolesByUserId(IN UserID CHAR(36))
 BEGIN

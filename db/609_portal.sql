@@ -29,6 +29,30 @@ INSERT INTO GNL_EgitimDonemleri (EgitimDonemiID, OkulID, EgitimYiliID, DonemID, 
   ('6b1d2f3a-6091-4c5e-8a9b-000000000003', '6b1d2f3a-0002-4c5e-8a9b-000000000001', 2009, 1, '2009-09-14', '2010-01-22', 19, 0),
   ('6b1d2f3a-6091-4c5e-8a9b-000000000004', '6b1d2f3a-0002-4c5e-8a9b-000000000001', 2009, 2, '2010-02-08', '2010-06-18', 19, 0);
 
+-- A person whose T.C. number and password (admin123) match users in two institutions, the seeded
+-- 123456 and a second one, 609001 with its school and teaching year: the T.C.-number login sends
+-- this person to KurumSecimi.aspx (no page makes a person a user of two institutions).
+INSERT INTO GNL_Kurumlar (KurumID, KurumAdi, KurumTurID, AlriniaKurumTurID, YerlesimYerID, ALRINIAKodu, Acik, HizmeteGirisTarihi) VALUES
+  ('6b1d2f3a-6092-4c5e-8a9b-000000000001', 'Belterio İkinci Okul', 2, 0, 0, 609001, 1, '2011-09-01');
+INSERT INTO GNL_Okullar (OkulID, OkulAdi, OgretimSuresi, KurumID, KurumTurID, AlriniaKurumTurID, ALRINIAKodu) VALUES
+  ('6b1d2f3a-6092-4c5e-8a9b-000000000002', 'Belterio İkinci Okul', 8, '6b1d2f3a-6092-4c5e-8a9b-000000000001', 2, 0, 609001);
+INSERT INTO GNL_DersYillari (DersYiliID, OkulID, EgitimYiliID) VALUES
+  ('6b1d2f3a-6092-4c5e-8a9b-000000000003', '6b1d2f3a-6092-4c5e-8a9b-000000000002', 2011);
+INSERT INTO GNL_EgitimDonemleri (EgitimDonemiID, OkulID, EgitimYiliID, DonemID, BaslangicTarihi, BitisTarihi, HaftaSayisi, Aktif) VALUES
+  ('6b1d2f3a-6092-4c5e-8a9b-000000000004', '6b1d2f3a-6092-4c5e-8a9b-000000000002', 2011, 1, '2011-09-19', '2012-01-20', 18, 1),
+  ('6b1d2f3a-6092-4c5e-8a9b-000000000005', '6b1d2f3a-6092-4c5e-8a9b-000000000002', 2011, 2, '2012-02-06', '2012-06-15', 19, 0);
+
+INSERT INTO GNL_Kisiler (KisiID, CinsiyetID, Adi, Soyadi, TCKimlikNo, EPosta, Yasamiyor) VALUES
+  ('6b1d2f3a-6093-4c5e-8a9b-000000000001', 2, 'Kurum', 'Seçen', 10000006091, 'secen@belterio.example', 0);
+INSERT INTO Portal_Users (UserID, KurumID, KisiID, KullaniciTurID, Password, UserName, IsActive, KayitTarihi) VALUES
+  ('6b1d2f3a-6093-4c5e-8a9b-000000000002', '6b1d2f3a-0001-4c5e-8a9b-000000000001', '6b1d2f3a-6093-4c5e-8a9b-000000000001',
+   3, '1u2T0dXgzKJOJFv6GQI9Gfw==', 'secen', 1, '2011-09-01'),
+  ('6b1d2f3a-6093-4c5e-8a9b-000000000003', '6b1d2f3a-6092-4c5e-8a9b-000000000001', '6b1d2f3a-6093-4c5e-8a9b-000000000001',
+   3, '1u2T0dXgzKJOJFv6GQI9Gfw==', 'secen', 1, '2011-09-01');
+INSERT INTO Portal_UserRoles (UserRoleID, UserID, RoleID) VALUES
+  ('6b1d2f3a-6093-4c5e-8a9b-000000000004', '6b1d2f3a-6093-4c5e-8a9b-000000000002', 1),
+  ('6b1d2f3a-6093-4c5e-8a9b-000000000005', '6b1d2f3a-6093-4c5e-8a9b-000000000003', 1);
+
 DELIMITER $$
 
 -- AnnouncementsDAL.GetSingleAnnouncement: one announcement, read by ShowAnnouncements.
