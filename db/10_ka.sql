@@ -208,3 +208,42 @@ BEGIN
 END$$
 
 DELIMITER ;
+
+DELIMITER $$
+
+-- DugumDAL.GetFullDugumName: a node's path from its curriculum's top, "Top -> Unit -> Topic".
+CREATE PROCEDURE PRC_KA_GetFullDugumName(IN DugumID CHAR(36))
+BEGIN
+  WITH RECURSIVE yol (DugumID, ParentDugumID, Ad) AS (
+    SELECT dg.DugumID, dg.ParentDugumID, CAST(dg.DugumAciklama AS CHAR(4000)) FROM KA_Dugumler dg WHERE dg.DugumID = DugumID
+    UNION ALL
+    SELECT p.DugumID, p.ParentDugumID, CONCAT(p.DugumAciklama, ' -> ', y.Ad) FROM yol y JOIN KA_Dugumler p ON p.DugumID = y.ParentDugumID)
+  SELECT y.Ad AS FullDugumName FROM yol y WHERE y.ParentDugumID IS NULL;
+END$$
+
+-- DugumDAL.FindParentDugumlerByDugumId: a node's ancestors from the top down, each with whether
+-- it is a topic to enter questions in (isSelectable: no sub-topics).
+CREATE PROCEDURE PRC_KA_Dugum_FindParentDugumlerByDugumID(IN DugumID CHAR(36))
+BEGIN
+  WITH RECURSIVE ust (DugumID, ParentDugumID, Derinlik) AS (
+    SELECT p.DugumID, p.ParentDugumID, 1 FROM KA_Dugumler dg JOIN KA_Dugumler p ON p.DugumID = dg.ParentDugumID WHERE dg.DugumID = DugumID
+    UNION ALL
+    SELECT p.DugumID, p.ParentDugumID, u.Derinlik + 1 FROM ust u JOIN KA_Dugumler p ON p.DugumID = u.ParentDugumID)
+  SELECT u.DugumID, u.ParentDugumID,
+    IF(EXISTS (SELECT 1 FROM KA_Dugumler c WHERE c.ParentDugumID = u.DugumID AND c.isKazanim = 0), 0, 1) AS isSelectable
+  FROM ust u ORDER BY u.Derinlik DESC;
+END$$
+
+-- OgretimProgramiDAL.FindByOkulDersIdXml: the topic trees (as PRC_SB_OgretmenDugumleri gives them)
+-- of the courses listed (<Nodes><Dugum OkulDersID=".."/></Nodes>).
+CREATE PROCEDURE PRC_KA_OgretimProgrami_FindByOkulDersID_Xml(IN XMLData LONGTEXT, IN OkulSoruBankaID VARCHAR(36),
+  IN OgretmenID VARCHAR(36), IN EgitimYiliID INT)
+BEGIN
+  CALL PRC_SB_OgretmenDugumleri(OkulSoruBankaID, OgretmenID, EgitimYiliID, NULL, NULL);
+  SELECT t.* FROM tmp_OgretmenDugumleri t
+  WHERE FIND_IN_SET(t.OkulDersID, REPLACE(ExtractValue(XMLData, '/Nodes/Dugum/@OkulDersID'), ' ', ',')) > 0
+  ORDER BY t.DugumSira, t.DugumAciklama;
+  DROP TEMPORARY TABLE tmp_OgretmenDugumleri;
+END$$
+
+DELIMITER ;

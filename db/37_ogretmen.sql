@@ -25,7 +25,7 @@ BEGIN
   SELECT u.UserID, u.KisiID, u.Password, u.Soru, u.Cevap, u.IsActive, u.KayitTarihi, u.UserName,
          '' AS KullaniciSifre,
          oo.OgretmenID, o.OgretmenTurID, o.BransID, oo.OkulOgretmenID, oo.isKomisyonUyesi,
-         k.TCKimlikNo, k.Adi, k.Soyadi, k.CinsiyetID, k.EPosta, k.CepTelefonu, k.Yasamiyor
+         k.TCKimlikNo, k.Adi, k.Soyadi, k.CinsiyetID, k.EPosta, k.CepTelefonu, k.Yasamiyor, CONCAT(k.Adi, ' ', k.Soyadi) AS AdSoyad
   FROM Portal_Users u
   JOIN GNL_Kisiler k ON k.KisiID = u.KisiID
   JOIN GNL_OkulOgretmenler oo ON oo.OgretmenID = u.KisiID AND oo.OkulID = OkulID

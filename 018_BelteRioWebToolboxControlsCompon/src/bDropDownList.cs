@@ -277,9 +277,10 @@ namespace BelteRio.Web.ToolboxControls.Component
 
                     if (byCategory)
                     {
+                        // The member's own category: a value several members share names only one of them.
                         object[] cat = enumVal.GetCustomAttributes(typeof(CategoryAttribute), true);
                         if (cat.Length == 0 ? !addDataSourceWithBlankCategory
-                            : !Array.Exists(ResourceManager.GetEnumCategory(enumType, (Enum)enumoOut).Split(';'),
+                            : !Array.Exists(ResourceManager.GetString(((CategoryAttribute)cat[0]).Category).Split(';'),
                                 c => string.Equals(c, EnumCategory, StringComparison.OrdinalIgnoreCase)))
                             continue;
                     }

@@ -184,6 +184,12 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
         /// <summary>Runs the command on the transaction's connection, or on a connection of its own.</summary>
         private T Run<T>(DbCommand command, DbTransaction transaction, Func<DbCommand, T> work)
         {
+            // A procedure parameter the code leaves out takes its default on SQL Server: NULL here.
+            if (command.CommandType == CommandType.StoredProcedure)
+                foreach (KeyValuePair<string, ParameterDirection> item in procedureParameters.GetOrAdd(
+                    connectionString + "|" + command.CommandText.Trim(), key => ReadProcedureParameters(command.CommandText.Trim())))
+                    if (item.Value == ParameterDirection.Input && !command.Parameters.Contains(item.Key))
+                        AddInParameter(command, item.Key, DbType.String, null);
             if (transaction != null)
             {
                 command.Connection = transaction.Connection;

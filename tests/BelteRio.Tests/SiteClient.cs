@@ -74,7 +74,7 @@ namespace BelteRio.Tests
 
         /// <summary>
         /// Posts <paramref name="page"/>'s form back to <paramref name="url"/>: its hidden fields, its
-        /// other inputs' current values, and <paramref name="fields"/> given by control ID (the posted
+        /// other inputs' and text areas' current values, and <paramref name="fields"/> given by control ID (the posted
         /// name ending with "$" + ID, or the ID itself); <paramref name="eventTarget"/> (a control ID)
         /// raises that control's postback event.
         /// </summary>
@@ -107,6 +107,9 @@ namespace BelteRio.Tests
                     continue;
                 form[name] = WebUtility.HtmlDecode(Attribute(m.Value, "value") ?? (type == "checkbox" || type == "radio" ? "on" : ""));
             }
+            foreach (Match m in Regex.Matches(page, "<textarea([^>]*)>(.*?)</textarea>", RegexOptions.Singleline))
+                if (Attribute(m.Groups[1].Value, "name") != null && !m.Groups[1].Value.Contains("disabled"))
+                    form[Attribute(m.Groups[1].Value, "name")] = WebUtility.HtmlDecode(Regex.Replace(m.Groups[2].Value, "^\\r?\\n", ""));
             foreach (KeyValuePair<string, string> field in fields)
                 form[FieldName(page, field.Key)] = field.Value;
             if (eventTarget != null)

@@ -1,0 +1,43 @@
+-- Question bank, entering and finding questions (issue 12: SoruGirisi.ascx, SB/KonuSecimi.ascx and
+-- the windows the entry opens). The shared question tables and procedures are in 14_sb.sql and
+-- 10_ka.sql; this file holds what only these modules use, and the teacher's place to work in.
+
+-- The seeded teacher (ogretmen) has a bank of its own and may enter questions in the school's Matematik course (a course
+-- permission, which the teacher definitions make), and Matematik has a 5th-grade curriculum of
+-- 2011 (which the curriculum modules make): a top node, the unit "Sayılar" with six topics and
+-- an outcome under each topic. The topics are the question bank's places to work in; the jobs'
+-- tests each use their own topic.
+-- The teacher's own question bank (which the teacher definitions make with the teacher): the bank
+-- the teacher enters questions in, chosen in the main page's bank list.
+INSERT INTO SB_OkulSoruBankalari (OkulSoruBankaID, OkulID, UserID, BankaAdi, OlusturulmaTarihi, isAktif) VALUES
+  ('6b1d2f3a-6126-4c5e-8a9b-000000000001', '6b1d2f3a-0002-4c5e-8a9b-000000000001', 'c3300000-0002-4c5e-8a9b-000000000001',
+   'Deneme Öğretmen Soru Bankası', '2011-09-01', 1);
+
+INSERT INTO SB_OgretmenDersYetkileri (OgretmenDersYetkiID, OkulOgretmenID, OkulDersID) VALUES
+  ('6b1d2f3a-6121-4c5e-8a9b-000000000001', 'c3300000-0004-4c5e-8a9b-000000000001', '6b1d2f3a-5002-4c5e-8a9b-000000000001');
+
+INSERT INTO KA_OgretimProgramlari (OgretimProgramiID, DersHavuzuID, ModelID, ToplamDersSaati, IsSecmeli, SureGirilenDuzeyID) VALUES
+  ('6b1d2f3a-6122-4c5e-8a9b-000000000001', '6b1d2f3a-5003-4c5e-8a9b-000000000005', NULL, 144, 0, NULL);
+
+INSERT INTO KA_Dugumler (DugumID, ParentDugumID, OgretimProgramiID, DugumAciklama, DugumSira, isKazanim) VALUES
+  ('6b1d2f3a-6123-4c5e-8a9b-000000000001', NULL, '6b1d2f3a-6122-4c5e-8a9b-000000000001', 'Matematik 5', 0, 0),
+  ('6b1d2f3a-6123-4c5e-8a9b-000000000002', '6b1d2f3a-6123-4c5e-8a9b-000000000001', '6b1d2f3a-6122-4c5e-8a9b-000000000001', 'Sayılar', 1, 0),
+  ('6b1d2f3a-6123-4c5e-8a9b-000000000011', '6b1d2f3a-6123-4c5e-8a9b-000000000002', '6b1d2f3a-6122-4c5e-8a9b-000000000001', 'Doğal Sayılar', 1, 0),
+  ('6b1d2f3a-6123-4c5e-8a9b-000000000012', '6b1d2f3a-6123-4c5e-8a9b-000000000002', '6b1d2f3a-6122-4c5e-8a9b-000000000001', 'Kesirler', 2, 0),
+  ('6b1d2f3a-6123-4c5e-8a9b-000000000013', '6b1d2f3a-6123-4c5e-8a9b-000000000002', '6b1d2f3a-6122-4c5e-8a9b-000000000001', 'Ondalık Gösterim', 3, 0),
+  ('6b1d2f3a-6123-4c5e-8a9b-000000000014', '6b1d2f3a-6123-4c5e-8a9b-000000000002', '6b1d2f3a-6122-4c5e-8a9b-000000000001', 'Yüzdeler', 4, 0),
+  ('6b1d2f3a-6123-4c5e-8a9b-000000000015', '6b1d2f3a-6123-4c5e-8a9b-000000000002', '6b1d2f3a-6122-4c5e-8a9b-000000000001', 'Oran', 5, 0),
+  ('6b1d2f3a-6123-4c5e-8a9b-000000000016', '6b1d2f3a-6123-4c5e-8a9b-000000000002', '6b1d2f3a-6122-4c5e-8a9b-000000000001', 'Geometrik Cisimler', 6, 0);
+
+INSERT INTO KA_Kazanimlar (KazanimID, DersID, SeviyeID, KazanimAciklama, KazanimKodu) VALUES
+  ('6b1d2f3a-6124-4c5e-8a9b-000000000011', '6b1d2f3a-5001-4c5e-8a9b-000000000001', 5, 'Doğal sayıları okur ve yazar.', 'M.5.1.1'),
+  ('6b1d2f3a-6124-4c5e-8a9b-000000000012', '6b1d2f3a-5001-4c5e-8a9b-000000000001', 5, 'Kesirleri karşılaştırır.', 'M.5.1.2'),
+  ('6b1d2f3a-6124-4c5e-8a9b-000000000013', '6b1d2f3a-5001-4c5e-8a9b-000000000001', 5, 'Ondalık gösterimleri okur.', 'M.5.1.3'),
+  ('6b1d2f3a-6124-4c5e-8a9b-000000000014', '6b1d2f3a-5001-4c5e-8a9b-000000000001', 5, 'Yüzdeyi kesirle gösterir.', 'M.5.1.4'),
+  ('6b1d2f3a-6124-4c5e-8a9b-000000000015', '6b1d2f3a-5001-4c5e-8a9b-000000000001', 5, 'İki çokluğu oranla karşılaştırır.', 'M.5.1.5'),
+  ('6b1d2f3a-6124-4c5e-8a9b-000000000016', '6b1d2f3a-5001-4c5e-8a9b-000000000001', 5, 'Dikdörtgenler prizmasını tanır.', 'M.5.1.6');
+
+INSERT INTO KA_Dugumler (DugumID, ParentDugumID, OgretimProgramiID, KazanimID, DugumAciklama, DugumSira, isKazanim)
+SELECT CONCAT('6b1d2f3a-6125-4c5e-8a9b-0000000000', RIGHT(k.KazanimID, 2)), CONCAT('6b1d2f3a-6123-4c5e-8a9b-0000000000', RIGHT(k.KazanimID, 2)),
+  '6b1d2f3a-6122-4c5e-8a9b-000000000001', k.KazanimID, k.KazanimAciklama, 1, 1
+FROM KA_Kazanimlar k WHERE k.KazanimID LIKE '6b1d2f3a-6124-%';
