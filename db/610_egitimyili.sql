@@ -3,19 +3,11 @@
 -- teaching years, grades and pools are saved by the procedures of 02_gnl_portal.sql; here the
 -- lists only these modules read and the blank programme of a new pool.
 
--- A user who keeps the teaching year: the module opens for Admins and its saves are enabled for
--- the Admin role, which no page gives. Sign in on login.aspx with: institution code 123456, user
--- name egitimyili, password admin123 (the seed's stored value).
-INSERT INTO GNL_Kisiler (KisiID, CinsiyetID, Adi, Soyadi, TCKimlikNo, EPosta, Yasamiyor) VALUES
-  ('6b1d2f3a-6101-4c5e-8a9b-000000000001', 1, 'Eğitim Yılı', 'Yöneticisi', 10000003048, 'egitimyili@belterio.example', 0);
-
-INSERT INTO Portal_Users (UserID, KurumID, KisiID, KullaniciTurID, Password, UserName, IsActive, KayitTarihi) VALUES
-  ('6b1d2f3a-6101-4c5e-8a9b-000000000002', '6b1d2f3a-0001-4c5e-8a9b-000000000001', '6b1d2f3a-6101-4c5e-8a9b-000000000001',
-   3, '1u2T0dXgzKJOJFv6GQI9Gfw==', 'egitimyili', 1, '2011-09-01');
-
+-- The module opens for the school manager (PortalCfg.xml's VisibleRoles) and enables its saves
+-- for the Admin role, which no page gives: the seeded school manager who keeps the calendar
+-- (takvim, 35_takvim.sql) keeps the teaching year too.
 INSERT INTO Portal_UserRoles (UserRoleID, UserID, RoleID) VALUES
-  ('6b1d2f3a-6101-4c5e-8a9b-000000000003', '6b1d2f3a-6101-4c5e-8a9b-000000000002', 1),
-  ('6b1d2f3a-6101-4c5e-8a9b-000000000004', '6b1d2f3a-6101-4c5e-8a9b-000000000002', 14);
+  ('6b1d2f3a-6101-4c5e-8a9b-000000000001', '6b1d2f3a-0035-4c5e-8a9b-000000000002', 14);
 
 DELIMITER $$
 

@@ -15,7 +15,8 @@ namespace BelteRio.Tests.Jobs
     /// <summary>
     /// The teaching year (Menu_EgitimYiliBilgisi, DesktopModules/Sabitler/EgitimYiliBilgisi.ascx) and
     /// its course-pool window (Menu_DersHavuzuEdit, DesktopModules/Sabitler/DersHavuzuEdit.ascx)
-    /// through the running site, as the seeded user "egitimyili" (Admins opens it, Admin saves):
+    /// through the running site, as the seeded school manager "takvim" (who holds the Admin role the
+    /// saves ask for):
     /// the terms' weeks of the current year are saved; at grade 5 two school courses of the test's
     /// own are put in the pool, one has its weekly hours changed, the other is deleted.
     /// </summary>
@@ -23,13 +24,13 @@ namespace BelteRio.Tests.Jobs
     {
         private const string Modul = "DesktopDefault.aspx?tabid=2&tabindex=4";
         private const string OkulID = "6b1d2f3a-0002-4c5e-8a9b-000000000001";
-        private const string KisiID = "6b1d2f3a-6101-4c5e-8a9b-000000000001";
+        private const string KisiID = "6b1d2f3a-0035-4c5e-8a9b-000000000001";
 
         private readonly SiteClient site = new SiteClient();
 
         public EgitimYiliBilgisiTests()
         {
-            site.SignIn(kullaniciAdi: "egitimyili", sifre: "admin123");
+            site.SignIn(kullaniciAdi: "takvim", sifre: SiteClient.Sifre);
         }
 
         [Fact]
