@@ -30,13 +30,15 @@ namespace BelteRio.Tests.Jobs
         [Fact]
         public void KurumKullanicilariListelenirVeSecilenDuzenlenir()
         {
-            string sayfa = site.Get(Modul);
+            string sayfa = null;
             DataRow[] kullanicilar = PortalUsersBLL.Find_ByKurumID(KurumID).Tables[0].Rows.Cast<DataRow>().ToArray();
 
-            // The seeded users are listed with their user type and their (hidden) user ID.
+            // The seeded users are listed with their user type and their (hidden) user ID (on the
+            // grid's page that shows them, ten users a page).
             foreach (var beklenen in new[] { new[] { "admin", "Çalışan" }, new[] { "ogretmen", "Öğretmen" }, new[] { "takvim", "Çalışan" } })
             {
                 DataRow kullanici = kullanicilar.Single(r => r["UserName"].ToString() == beklenen[0]);
+                sayfa = KullanicininSayfasi(beklenen[0]);
                 string satir = SatirHtml(sayfa, beklenen[0]);
                 Assert.Contains(">" + beklenen[1] + "<", satir);
                 Assert.Contains(">" + kullanici["UserID"] + "<", satir);
@@ -44,11 +46,21 @@ namespace BelteRio.Tests.Jobs
             }
 
             // Pick the teacher, press Edit: the account edit module opens.
+            sayfa = KullanicininSayfasi("ogretmen");
             HttpResponseMessage cevap = site.Post(Modul, sayfa, new Dictionary<string, string>
             {
                 { "grdKullanicilar", Regex.Match(SatirHtml(sayfa, "ogretmen"), "data-idx=\"([^\"]+)\"").Groups[1].Value }
             }, "actionBar$__EditSelected");
             Assert.Contains("DesktopDefault.aspx?tabid=2&tabIndex=10", cevap.RequestMessage.RequestUri.ToString());
+        }
+
+        /// <summary>The list's page that shows the user: the grid's pager posts the page back for the next page.</summary>
+        private string KullanicininSayfasi(string kullaniciAdi)
+        {
+            string sayfa = site.Get(Modul);
+            for (int p = 1; !sayfa.Contains("<td>" + kullaniciAdi + "</td>") && sayfa.Contains("'Page::" + p + "'"); p++)
+                sayfa = SiteClient.Read(site.Post(Modul, sayfa, new Dictionary<string, string>(), "grdKullanicilar", "Page::" + p));
+            return sayfa;
         }
 
         /// <summary>The grid row (its HTML) that shows the user name.</summary>
