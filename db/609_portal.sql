@@ -64,4 +64,17 @@ BEGIN
   WHERE a.ItemID = ItemID;
 END$$
 
+-- KurumDAL.FindLicensedKurum_ByKurumGrubu: the main institutions (under no other) whose school is of
+-- the group, the one the first install (INSTALL/NewInstall.aspx) sets up for that group first.
+CREATE PROCEDURE PRC_GNL_FindLicensedKurum_ByKurumGrubu(IN KurumGrupID INT)
+BEGIN
+  SELECT DISTINCT k.KurumID, k.KurumAdi, k.ALRINIAKodu
+  FROM GNL_Kurumlar k
+  JOIN GNL_Okullar o ON o.KurumID = k.KurumID
+  JOIN GNL_KurumTur kt ON kt.KurumTurID = o.KurumTurID
+  WHERE kt.KurumGrupID = KurumGrupID
+    AND NOT EXISTS (SELECT 1 FROM GNL_BagliKurumlar b WHERE b.KurumID = k.KurumID)
+  ORDER BY k.ALRINIAKodu;
+END$$
+
 DELIMITER ;
