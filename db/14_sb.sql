@@ -523,12 +523,15 @@ BEGIN
                           WHERE oo.OgretmenID = OgretmenID);
 END$$
 
--- SoruYasamDongusuDAL.Find: a question's life cycle in order, with the stage's name (Durum: the
--- SoruYasamDongusuDurumlari resource key), the place it was used in and who did it.
+-- SoruYasamDongusuDAL.Find: a question's life cycle in order, with the stage's name (Durum: its
+-- SoruYasamDongusuDurumlari description key), the place it was used in and who did it.
 CREATE PROCEDURE PRC_SB_SoruYasamDongusu_Find(IN SoruID CHAR(36))
 BEGIN
   SELECT y.SoruYasamDongusuID, y.SoruID, y.SoruYasamDongusuDurumID, y.Tarih, y.Aciklama, y.SoruKullanimYeriID, y.UserID,
-    CONCAT('SoruYasamDongusuDurumlari_', y.SoruYasamDongusuDurumID) AS Durum, NULL AS SoruKullanimYeri,
+    CONCAT('SoruYasamDongusuDurumlari_', ELT(FIELD(y.SoruYasamDongusuDurumID, 1, 2, 3, 4, 5, 6, 7, 10, 11, 20),
+      'YeniSoruKayit', 'SoruUzerindeDegisiklik', 'KazanimUzerindeDegisiklik', 'CozumUzerindeDegisiklik',
+      'KaynakcaUzerindeDegisiklik', 'OnayaGonderildi', 'AnaKurumaOnayaGonderildi', 'Onaylandi', 'SoruIptal',
+      'SoruKullanildi')) AS Durum, NULL AS SoruKullanimYeri,
     CONCAT(k.Adi, ' ', k.Soyadi) AS AdiSoyadi
   FROM SB_SoruYasamDongusu y
   LEFT JOIN Portal_Users u ON u.UserID = y.UserID
