@@ -1,4 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="false" Inherits="BelteRio.Portal.AccessDeniedPage" %>
+<%@ Register TagPrefix="portal" TagName="Banner" Src="~/DesktopPortalBanner.ascx" %>
+<%@ Register TagPrefix="uc" TagName="Header" Src="~/Admin/Header.ascx" %>
 <!DOCTYPE html>
 <html>
 <head runat="server">
@@ -8,8 +10,9 @@
 </head>
 <body>
     <form id="form1" runat="server">
+        <portal:Banner ID="Banner" runat="server" ShowTabs="false" />
         <div class="Module">
-            <h3>Erişim engellendi</h3>
+            <uc:Header ID="Header" runat="server" Baslik="Erişim engellendi" />
             <p>Bu sayfayı açma yetkiniz yok.</p>
             <asp:HyperLink ID="lnkLogin" runat="server" NavigateUrl="~/login.aspx" Target="_top" Text="Giriş sayfası" />
         </div>
