@@ -353,6 +353,18 @@ BEGIN
   DELETE FROM SNV_OptikFormDetaylari WHERE SNV_OptikFormDetaylari.OptikFormDetayID = OptikFormDetayID;
 END$$
 
+-- SinavKurumlariDAL.FindBySinavIDSinavOkullari: the schools that take part in the exam (the exam
+-- schools a main institution's user picks from, Common.BindSinavKurumlari).
+CREATE PROCEDURE PRC_SNV_SinavKurumlari_FindBySinavIDSinavOkullari(IN SinavID CHAR(36))
+BEGIN
+  SELECT sok.SinavOkulID, sok.SinavKurumID, o.OkulID, o.OkulAdi, o.KurumID
+  FROM SNV_SinavKurumlari sk
+  JOIN SNV_SinavOkullari sok ON sok.SinavKurumID = sk.SinavKurumID
+  JOIN GNL_Okullar o ON o.OkulID = sok.OkulID
+  WHERE sk.SinavID = SinavID
+  ORDER BY o.OkulAdi;
+END$$
+
 DELIMITER ;
 
 -- The exam's building proctors (BinaSorumlulariDAL), as the exam seating assigns them.

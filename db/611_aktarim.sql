@@ -1,7 +1,9 @@
 -- Import and year-change jobs (issue 11): the year-change of students
 -- (DesktopModules/Aktarim/YeniYilOgrenciAktarimIslemleri.ascx, Menu_YeniYilOgrenciAktarimIslemleri)
 -- and institutions from a file (DesktopModules/Aktarim/DosyadanKurumAktarim.ascx,
--- Menu_DosyadanKurumAktarim). Tables GNL_OkulSeviyeleri, GNL_Siniflar, GNL_Ogrenciler, GNL_Kisiler,
+-- Menu_DosyadanKurumAktarim) and exam students from a file
+-- (DesktopModules/Aktarim/DosyadanSinavOgrencisiAktarim.ascx, Menu_DosyadanSinavOgrencisiAktarim).
+-- The exam tables are in 17_snv.sql. Tables GNL_OkulSeviyeleri, GNL_Siniflar, GNL_Ogrenciler, GNL_Kisiler,
 -- Portal_Users, GNL_Kurumlar and GNL_BagliKurumlar are in 02_gnl_portal.sql, GNL_Adresler and
 -- GNL_IletisimBilgileri in 36_okul.sql.
 
@@ -106,6 +108,81 @@ BEGIN
   DELETE FROM GNL_Kurumlar WHERE GNL_Kurumlar.KurumID = KurumID;
   DELETE FROM GNL_Adresler WHERE AdresID = (SELECT b.AdresID FROM GNL_IletisimBilgileri b WHERE b.IletisimBilgiID = iletisimBilgiID);
   DELETE FROM GNL_IletisimBilgileri WHERE IletisimBilgiID = iletisimBilgiID;
+END$$
+
+-- SinavOgrencileriDAL.CsvSinavOgrencileriFindXml: one row for each student of the file
+-- (<Nodes><Dugum Sira TCKimlikNo Adi Soyadi OgrenciNumarasi SinifKodu EPosta CepTelefonu CinsiyetID
+-- Sifre/></Nodes>) with where the person of that TC number stands: already an exam student at this
+-- school or at another school of the exam, a new person, or else a person the system knows (a
+-- known person shows the registered name).
+CREATE OR REPLACE PROCEDURE PRC_SNV_SinavOgrencileri_CsvOgrencileri_Find_Xml(IN XMLData LONGTEXT, IN SinavID CHAR(36),
+  IN OkulID CHAR(36))
+BEGIN
+  DECLARE n INT DEFAULT ExtractValue(XMLData, 'count(/Nodes/Dugum)');
+  DECLARE i INT DEFAULT 1;
+  DROP TEMPORARY TABLE IF EXISTS TMP_CsvOgrencileri;
+  CREATE TEMPORARY TABLE TMP_CsvOgrencileri (Sira INT, TCKimlikNo VARCHAR(20), Adi VARCHAR(100), Soyadi VARCHAR(100),
+    OgrenciNumarasi VARCHAR(20), SinifKodu VARCHAR(20), EPosta VARCHAR(100), CepTelefonu VARCHAR(20), CinsiyetID VARCHAR(10));
+  WHILE i <= n DO
+    INSERT INTO TMP_CsvOgrencileri VALUES (
+      ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@Sira')), ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@TCKimlikNo')),
+      ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@Adi')), ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@Soyadi')),
+      ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@OgrenciNumarasi')), ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@SinifKodu')),
+      ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@EPosta')), ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@CepTelefonu')),
+      ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@CinsiyetID')));
+    SET i = i + 1;
+  END WHILE;
+  SELECT x.Sira, x.TCKimlikNo, COALESCE(k.Adi, x.Adi) AS Adi, COALESCE(k.Soyadi, x.Soyadi) AS Soyadi, x.OgrenciNumarasi,
+         x.SinifKodu, x.EPosta, x.CepTelefonu, COALESCE(k.CinsiyetID, x.CinsiyetID) AS CinsiyetID, '' AS Sifre,
+         CASE WHEN sok.OkulID = OkulID THEN 1 ELSE 0 END AS isSinavOkulundaSinavOgrencisiOlarakKayitli,
+         CASE WHEN sok.OkulID <> OkulID THEN 1 ELSE 0 END AS isSinavOkullariFarkliOkulSinavOgrencisiOlarakKayitli,
+         CASE WHEN k.KisiID IS NULL THEN 1 ELSE 0 END AS isSinavOkulundaKayitliOlmayanYeniSinavOgrencisi
+  FROM TMP_CsvOgrencileri x
+  LEFT JOIN GNL_Kisiler k ON k.KisiID = (SELECT MIN(k2.KisiID) FROM GNL_Kisiler k2 WHERE k2.TCKimlikNo = x.TCKimlikNo)
+  LEFT JOIN SNV_SinavOgrencileri so ON so.SinavOgrenciID = (
+    SELECT MIN(so2.SinavOgrenciID) FROM SNV_SinavOgrencileri so2
+    JOIN SNV_SinavSiniflari ss ON ss.SinavSinifID = so2.SinavSinifID
+    JOIN Portal_Users u ON u.UserID = so2.UserID
+    WHERE ss.SinavID = SinavID AND u.KisiID = k.KisiID)
+  LEFT JOIN SNV_SinavOkullari sok ON sok.SinavOkulID = so.SinavOkulID
+  ORDER BY x.Sira;
+  DROP TEMPORARY TABLE TMP_CsvOgrencileri;
+END$$
+
+-- SinavOgrencileriDAL.CsvSinavOgrencileriSaveXml: each <Nodes><Dugum CinsiyetID Adi Soyadi TCKimlikNo
+-- EPosta CepTelefonu OgrenciNumarasi SinifKodu Password/></Nodes> becomes a person, a student user
+-- of the school's institution (user name the TC number, role Ogrenci) and a student of the exam at
+-- the school, in the exam class of that code (made when the exam has none).
+CREATE OR REPLACE PROCEDURE PRC_SNV_SinavOgrencileri_CsvOgrencileri_Save_XML(IN XMLData LONGTEXT, IN OkulID CHAR(36),
+  IN SinavID CHAR(36))
+BEGIN
+  DECLARE n INT DEFAULT ExtractValue(XMLData, 'count(/Nodes/Dugum)');
+  DECLARE i INT DEFAULT 1;
+  DECLARE kisiID, userID, sinavSinifID CHAR(36);
+  DECLARE sinifKodu VARCHAR(20);
+  DECLARE kurumID CHAR(36) DEFAULT (SELECT o.KurumID FROM GNL_Okullar o WHERE o.OkulID = OkulID);
+  DECLARE sinavOkulID CHAR(36) DEFAULT (SELECT MIN(sok.SinavOkulID) FROM SNV_SinavOkullari sok
+    JOIN SNV_SinavKurumlari sk ON sk.SinavKurumID = sok.SinavKurumID WHERE sk.SinavID = SinavID AND sok.OkulID = OkulID);
+  WHILE i <= n DO
+    SET kisiID = UUID(), userID = UUID(), sinifKodu = ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@SinifKodu'));
+    INSERT INTO GNL_Kisiler (KisiID, CinsiyetID, Adi, Soyadi, TCKimlikNo, EPosta, CepTelefonu)
+    VALUES (kisiID, ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@CinsiyetID')),
+            ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@Adi')), ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@Soyadi')),
+            ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@TCKimlikNo')), ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@EPosta')),
+            ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@CepTelefonu')));
+    INSERT INTO Portal_Users (UserID, KurumID, KisiID, KullaniciTurID, Password, UserName, IsActive, KayitTarihi)
+    VALUES (userID, kurumID, kisiID, 1, ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@Password')),
+            ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@TCKimlikNo')), 1, NOW());
+    INSERT INTO Portal_UserRoles (UserRoleID, UserID, RoleID) VALUES (UUID(), userID, 3);
+    SET sinavSinifID = (SELECT MIN(ss.SinavSinifID) FROM SNV_SinavSiniflari ss WHERE ss.SinavID = SinavID AND ss.SinifKodu = sinifKodu);
+    IF sinavSinifID IS NULL THEN
+      SET sinavSinifID = UUID();
+      INSERT INTO SNV_SinavSiniflari (SinavSinifID, SinavID, SinifKodu) VALUES (sinavSinifID, SinavID, sinifKodu);
+    END IF;
+    INSERT INTO SNV_SinavOgrencileri (SinavOgrenciID, SinavSinifID, UserID, SinavaGirecegiOkulID, SinavOkulID, OgrenciNumarasi)
+    VALUES (UUID(), sinavSinifID, userID, OkulID, sinavOkulID, ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@OgrenciNumarasi')));
+    SET i = i + 1;
+  END WHILE;
 END$$
 
 DELIMITER ;
