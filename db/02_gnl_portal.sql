@@ -583,6 +583,29 @@ BEGIN
   DELETE FROM GNL_DersHavuzlari WHERE GNL_DersHavuzlari.DersHavuzuID = DersHavuzuID;
 END$$
 
+-- DersHavuzlariDAL.Find: the course pools of a grade of the school in a teaching year (the
+-- curriculum modules' course lists), named by the pool's own name or else the course's.
+CREATE PROCEDURE PRC_GNL_DersHavuzlari_Find(IN OkulID CHAR(36), IN EgitimYiliID SMALLINT, IN SeviyeID SMALLINT)
+BEGIN
+  SELECT dh.DersHavuzuID, dh.OkulSeviyeID, dh.OkulDersID, CAST(dh.HaftalikDersSaati AS DECIMAL(5,2)) AS HaftalikDersSaati,
+         IF(dh.DersAdi = '', d.DersAdi, dh.DersAdi) AS DersAdi, dh.isWebServiceVisible, od.DersID
+  FROM GNL_DersHavuzlari dh
+  JOIN GNL_OkulSeviyeleri os ON os.OkulSeviyeID = dh.OkulSeviyeID
+  JOIN GNL_OkulDersleri od ON od.OkulDersID = dh.OkulDersID
+  JOIN GNL_Dersler d ON d.DersID = od.DersID
+  WHERE os.OkulID = OkulID AND os.EgitimYiliID = EgitimYiliID AND os.SeviyeID = SeviyeID
+  ORDER BY DersAdi;
+END$$
+
+-- DersHavuzlariDAL.Get (MaintainableDAL.GetByID): one course pool.
+CREATE PROCEDURE PRC_GNL_DersHavuzlari_Get(IN DersHavuzuID CHAR(36))
+BEGIN
+  SELECT dh.DersHavuzuID, dh.OkulSeviyeID, dh.OkulDersID, CAST(dh.HaftalikDersSaati AS DECIMAL(5,2)) AS HaftalikDersSaati,
+         dh.DersAdi, dh.isWebServiceVisible
+  FROM GNL_DersHavuzlari dh
+  WHERE dh.DersHavuzuID = DersHavuzuID;
+END$$
+
 -- OkulOgretmenDAL.Find(okulID, ogretmenID): the person's teacher record in the school.
 CREATE PROCEDURE PRC_GNL_OkulOgretmenleri_FindForOkulOgretmenID(IN OkulID CHAR(36), IN OgretmenID CHAR(36))
 BEGIN

@@ -33,6 +33,20 @@ CREATE TABLE KA_OgretimProgramlari (
   SureGirilenDuzeyID CHAR(36) NULL
 );
 
+-- Changes to a programme's nodes (OgretimProgramiDegisimleriDAL): the yearly plan logs a node moved
+-- up or down (DegisimTurID 8) with what it was before.
+CREATE TABLE KA_OgretimProgramiDegisimleri (
+  OgretimProgramiDegisimID CHAR(36) NOT NULL PRIMARY KEY,
+  OgretimProgramiID CHAR(36) NOT NULL,
+  DugumID CHAR(36) NOT NULL,
+  DegisimTurID INT NOT NULL,
+  DegisimZamani DATETIME NOT NULL,
+  DegisimOncesindekiAciklama VARCHAR(1000) NULL,
+  DegisimOncesiDugumSira INT NULL,
+  DegisimOncesiDugumSure DECIMAL(10,2) NULL,
+  DegisimOncesiEgitimBaslangicTarihi DATETIME NULL
+);
+
 DELIMITER $$
 
 -- OgretimProgramiDAL.FindByDersHavuzuID: the programme of a course pool.
@@ -73,6 +87,7 @@ BEGIN
   SET Silinemez = EXISTS (SELECT 1 FROM KA_Dugumler dg LEFT JOIN SB_Sorular s ON s.DugumID = dg.DugumID
                           WHERE dg.OgretimProgramiID = OgretimProgramiID AND (dg.isFenrario = 1 OR s.SoruID IS NOT NULL));
   IF Silinemez = 0 THEN
+    DELETE FROM KA_OgretimProgramiDegisimleri WHERE KA_OgretimProgramiDegisimleri.OgretimProgramiID = OgretimProgramiID;
     DELETE FROM KA_Dugumler WHERE KA_Dugumler.OgretimProgramiID = OgretimProgramiID;
     DELETE FROM KA_OgretimProgramlari WHERE KA_OgretimProgramlari.OgretimProgramiID = OgretimProgramiID;
   END IF;
@@ -104,7 +119,8 @@ END$$
 -- DugumDAL.Save(xml): writes the nodes of <Nodes><Dugum DugumID=".." ParentDugumID=".." .../></Nodes>
 -- (a programme's whole tree as a page holds it): a node not yet stored is inserted, a stored one
 -- updated; the programme's other active nodes were deleted on the page and become inactive.
--- ilkDugum gives the first node back.
+-- ilkDugum gives the first node back. ExtractValue leaves the entities XmlWriter wrote: the text
+-- is read back from them.
 CREATE OR REPLACE PROCEDURE PRC_KA_Dugum_Save_Xml(IN XmlData LONGTEXT, OUT ilkDugum CHAR(36))
 BEGIN
   DECLARE i INT DEFAULT 1;
@@ -124,7 +140,8 @@ BEGIN
       NULLIF(ExtractValue(XmlData, '/Nodes/Dugum[$i]/@ParentDugumID'), ''),
       programID,
       NULLIF(ExtractValue(XmlData, '/Nodes/Dugum[$i]/@KazanimID'), ''),
-      ExtractValue(XmlData, '/Nodes/Dugum[$i]/@DugumAciklama'),
+      REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(ExtractValue(XmlData, '/Nodes/Dugum[$i]/@DugumAciklama'),
+        '&#xA;', '\n'), '&#xD;', '\r'), '&quot;', '"'), '&apos;', ''''), '&lt;', '<'), '&gt;', '>'), '&amp;', '&'),
       IFNULL(NULLIF(ExtractValue(XmlData, '/Nodes/Dugum[$i]/@DugumSira'), ''), 0),
       ExtractValue(XmlData, '/Nodes/Dugum[$i]/@isKazanim') IN ('True', 'true', '1'),
       NULLIF(ExtractValue(XmlData, '/Nodes/Dugum[$i]/@DugumSure'), ''),
@@ -143,6 +160,19 @@ BEGIN
   WHERE dg.OgretimProgramiID = programID AND dg.isAktif = 1
     AND NOT EXISTS (SELECT 1 FROM tmp_Dugumler t WHERE t.DugumID = dg.DugumID);
   DROP TEMPORARY TABLE tmp_Dugumler;
+END$$
+
+-- OgretimProgramiDegisimleriDAL.Save: logs a change (a new ID, or none: a new one).
+CREATE OR REPLACE PROCEDURE PRC_KA_OgretimProgramiDegisimleri_Save(INOUT OgretimProgramiDegisimID CHAR(36),
+  IN OgretimProgramiID CHAR(36), IN DugumID CHAR(36), IN DegisimTurID INT, IN DegisimZamani DATETIME,
+  IN DegisimOncesindekiAciklama VARCHAR(1000), IN DegisimOncesiDugumSira INT, IN DegisimOncesiDugumSure DECIMAL(10,2),
+  IN DegisimOncesiEgitimBaslangicTarihi DATETIME)
+BEGIN
+  SET OgretimProgramiDegisimID = IFNULL(OgretimProgramiDegisimID, UUID());
+  INSERT INTO KA_OgretimProgramiDegisimleri (OgretimProgramiDegisimID, OgretimProgramiID, DugumID, DegisimTurID, DegisimZamani,
+    DegisimOncesindekiAciklama, DegisimOncesiDugumSira, DegisimOncesiDugumSure, DegisimOncesiEgitimBaslangicTarihi)
+  VALUES (OgretimProgramiDegisimID, OgretimProgramiID, DugumID, DegisimTurID, DegisimZamani,
+    DegisimOncesindekiAciklama, DegisimOncesiDugumSira, DegisimOncesiDugumSure, DegisimOncesiEgitimBaslangicTarihi);
 END$$
 
 -- DugumDAL.HasSoru: whether a question of the bank is written on the node.

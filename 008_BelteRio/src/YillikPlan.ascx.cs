@@ -344,17 +344,13 @@ public partial class DesktopModules_KA_YillikPlan : PortalModuleControl
 	}
 
 	/// <summary>
-	/// Expects baslangic in day-sep-month-sep-year order using the current culture's date
-	/// separator, as written by ToShortDateString; the year part is cut to four characters to drop
-	/// any time suffix. Both outputs are yyyyMMdd, matching the calendar cell IDs.
+	/// Expects baslangic as the current culture writes a date (ToShortDateString, or a date with
+	/// its time). Both outputs are yyyyMMdd, matching the calendar cell IDs.
 	/// </summary>
 	private static void BaslangicBitisTarihleriniDuzenle(string baslangic, DateTime bitis, out string baslangicTarihi, out string bitisTarihi)
 	{
-		string delim = System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.DateSeparator;
-		//dd-MM-yyyy
-		string[] tempString = baslangic.Split(char.Parse(delim));
 		//yyyyMMdd formatinda
-		baslangicTarihi = tempString[2].Substring(0, 4) + tempString[1] + tempString[0];
+		baslangicTarihi = DateTime.Parse(baslangic).ToString("yyyyMMdd");
 		bitisTarihi = bitis.Year.ToString("0000") + bitis.Month.ToString("00") + bitis.Day.ToString("00");
 	}
 
