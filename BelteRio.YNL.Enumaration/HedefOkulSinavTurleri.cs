@@ -10,6 +10,9 @@ namespace BelteRio.YNL.Enumaration
         [Description("HedefOkulSinavTurleri_NONE")]
         NONE = 0,
         [Category("LISE"), Description("HedefOkulSinavTurleri_MESEM")]
-        MESEM = 1
+        MESEM = 1,
+        // The exam an ilkogretim (IO) student's target high schools take their students by.
+        [Category("IO"), Description("HedefOkulSinavTurleri_SBS")]
+        SBS = 2
     }
 }

@@ -34,6 +34,9 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme.Selectors
             ddlKurumlar.DataValueField = BagliKurumBLL.DAL.FIELD_KURUMID;
             ddlKurumlar.DataSource = new BagliKurumBLL().FindAltKurumlarByKurumId(currentUser.RealKurumID);
             ddlKurumlar.DataBind();
+            // The links name the institutions under the user's; the user's own heads the list.
+            if (ddlKurumlar.Items.FindByValue(currentUser.RealKurumID) == null)
+                ddlKurumlar.Items.Insert(0, new System.Web.UI.WebControls.ListItem(KurumBLL.Get(currentUser.RealKurumID)[KurumBLL.DAL.FIELD_KURUMADI].ToString(), currentUser.RealKurumID));
             ddlAramaKriteri.DataSourceEnum = typeof(KisiAramaKriterleri);
         }
 
