@@ -471,4 +471,14 @@ BEGIN
   DROP TEMPORARY TABLE TMP_KurumOgrencileri;
 END$$
 
+-- SinavKategorileriDAL.Find_BySinavID: an exam's categories with their section category's name
+-- (the score reports' category selector, Reports/OD/Selectors/KategoriSelector.ascx).
+CREATE OR REPLACE PROCEDURE PRC_SNV_SinavKategorileri_Find_BySinavID(IN SinavID CHAR(36))
+BEGIN
+  SELECT sk.SinavKategoriID, sk.SinavID, sk.BolumKategoriID, sk.AritmetikOrtalama, sk.StandartSapma, bk.BolumKategoriAdi
+  FROM SNV_SinavKategorileri sk
+  LEFT JOIN SNV_BolumKategorileri bk ON CAST(bk.BolumKategoriID AS CHAR) = sk.BolumKategoriID
+  WHERE sk.SinavID = SinavID;
+END$$
+
 DELIMITER ;
