@@ -3,7 +3,9 @@
 -- and institutions from a file (DesktopModules/Aktarim/DosyadanKurumAktarim.ascx,
 -- Menu_DosyadanKurumAktarim) and exam students from a file
 -- (DesktopModules/Aktarim/DosyadanSinavOgrencisiAktarim.ascx, Menu_DosyadanSinavOgrencisiAktarim).
--- The exam tables are in 17_snv.sql. Tables GNL_OkulSeviyeleri, GNL_Siniflar, GNL_Ogrenciler, GNL_Kisiler,
+-- The exam tables are in 17_snv.sql. Also the copy of teachers' questions into the new year
+-- (DesktopModules/Aktarim/YeniYilSoruAktarimIslemleri.ascx, Menu_YeniYilSoruAktarimIslemleri;
+-- question tables in 14_sb.sql, curricula in 10_ka.sql). Tables GNL_OkulSeviyeleri, GNL_Siniflar, GNL_Ogrenciler, GNL_Kisiler,
 -- Portal_Users, GNL_Kurumlar and GNL_BagliKurumlar are in 02_gnl_portal.sql, GNL_Adresler and
 -- GNL_IletisimBilgileri in 36_okul.sql.
 
@@ -24,6 +26,34 @@ INSERT INTO Portal_Users (UserID, KurumID, KisiID, KullaniciTurID, Password, Use
 INSERT INTO GNL_Ogrenciler (OgrenciID, UserID, SinifID, OgrenciNumarasi) VALUES
   ('6b1d2f3a-6115-4c5e-8a9b-000000000001', '6b1d2f3a-6114-4c5e-8a9b-000000000001', '6b1d2f3a-6112-4c5e-8a9b-000000000001', 6111),
   ('6b1d2f3a-6115-4c5e-8a9b-000000000002', '6b1d2f3a-6114-4c5e-8a9b-000000000002', '6b1d2f3a-6112-4c5e-8a9b-000000000001', 6112);
+
+-- The years the question copy takes (fixed in the page: 2009-2010 into 2010-2011): the seeded
+-- school's grade 5 in 2009 and its Matematik course pool (50_kazanim.sql) in both years, each with
+-- its programme and a topic, the 2010 topic made from the 2009 one (OncekiDugumID), and two
+-- questions of the seeded teacher (db/33_sinav.sql) under the course permission of 612_soru.sql on
+-- the 2009 topic; the pages make questions only in the current year.
+INSERT INTO GNL_OkulSeviyeleri (OkulSeviyeID, OkulID, SeviyeID, EgitimYiliID) VALUES
+  ('6b1d2f3a-6111-4c5e-8a9b-000000000002', '6b1d2f3a-0002-4c5e-8a9b-000000000001', 5, 2009);
+INSERT INTO GNL_DersHavuzlari (DersHavuzuID, OkulSeviyeID, OkulDersID, HaftalikDersSaati, DersAdi) VALUES
+  ('6b1d2f3a-6116-4c5e-8a9b-000000000001', '6b1d2f3a-6111-4c5e-8a9b-000000000001', '6b1d2f3a-5002-4c5e-8a9b-000000000001', 4, 'Matematik'),
+  ('6b1d2f3a-6116-4c5e-8a9b-000000000002', '6b1d2f3a-6111-4c5e-8a9b-000000000002', '6b1d2f3a-5002-4c5e-8a9b-000000000001', 4, 'Matematik');
+INSERT INTO KA_OgretimProgramlari (OgretimProgramiID, DersHavuzuID, ToplamDersSaati, IsSecmeli) VALUES
+  ('6b1d2f3a-6117-4c5e-8a9b-000000000001', '6b1d2f3a-6116-4c5e-8a9b-000000000001', 144, 0),
+  ('6b1d2f3a-6117-4c5e-8a9b-000000000002', '6b1d2f3a-6116-4c5e-8a9b-000000000002', 144, 0);
+INSERT INTO KA_Dugumler (DugumID, OgretimProgramiID, DugumAciklama, DugumSira, OncekiDugumID) VALUES
+  ('6b1d2f3a-6118-4c5e-8a9b-000000000001', '6b1d2f3a-6117-4c5e-8a9b-000000000001', 'Doğal Sayılar', 1, '6b1d2f3a-6118-4c5e-8a9b-000000000002'),
+  ('6b1d2f3a-6118-4c5e-8a9b-000000000002', '6b1d2f3a-6117-4c5e-8a9b-000000000002', 'Doğal Sayılar', 1, NULL);
+INSERT INTO SB_Sorular (SoruID, OkulSoruBankaID, SoruTurID, SoruDurumID, OgretmenDersYetkiID, DugumID, SoruTarihi, OgretmenID) VALUES
+  ('6b1d2f3a-6119-4c5e-8a9b-000000000001', '6b1d2f3a-0034-4c5e-8a9b-000000000001', 1, 1, '6b1d2f3a-6121-4c5e-8a9b-000000000001',
+   '6b1d2f3a-6118-4c5e-8a9b-000000000002', '2010-03-01', 'c3300000-0001-4c5e-8a9b-000000000001'),
+  ('6b1d2f3a-6119-4c5e-8a9b-000000000002', '6b1d2f3a-0034-4c5e-8a9b-000000000001', 1, 1, '6b1d2f3a-6121-4c5e-8a9b-000000000001',
+   '6b1d2f3a-6118-4c5e-8a9b-000000000002', '2010-03-02', 'c3300000-0001-4c5e-8a9b-000000000001');
+INSERT INTO SB_SoruCevaplari (SoruCevaplariID, SoruID, Sira, CevapIcerik) VALUES
+  ('6b1d2f3a-6119-4c5e-8a9b-000000000011', '6b1d2f3a-6119-4c5e-8a9b-000000000001', 1, '12'),
+  ('6b1d2f3a-6119-4c5e-8a9b-000000000012', '6b1d2f3a-6119-4c5e-8a9b-000000000001', 2, '21');
+INSERT INTO SB_SoruIcerikleri (SoruID, SoruCevaplariID, SoruIcerik) VALUES
+  ('6b1d2f3a-6119-4c5e-8a9b-000000000001', '6b1d2f3a-6119-4c5e-8a9b-000000000012', 'Yedi ile üçün çarpımı kaçtır?'),
+  ('6b1d2f3a-6119-4c5e-8a9b-000000000002', NULL, 'En küçük doğal sayı hangisidir?');
 
 DELIMITER $$
 
@@ -183,6 +213,55 @@ BEGIN
     VALUES (UUID(), sinavSinifID, userID, OkulID, sinavOkulID, ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@OgrenciNumarasi')));
     SET i = i + 1;
   END WHILE;
+END$$
+
+-- SorularDAL.OncekiYilaAitSorulariYeniYilaAktar: the questions of the teachers of
+-- <Nodes><Dugum OkulOgretmenID/></Nodes> (by their course permission) on the school's topics of the
+-- source year are copied, with their text and choices, onto the topics of the target year made from
+-- those (OncekiDugumID); a copy keeps its question as OncekiYilSoruID, and a question already
+-- copied is left alone.
+CREATE OR REPLACE PROCEDURE PRC_SB_Sorular_OncekiYilaAitSorulariYeniYilaAktar(IN OkulID CHAR(36), IN SourceEgitimYiliID INT,
+  IN TargetEgitimYiliID INT, IN XMLData LONGTEXT)
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS TMP_YeniYilSorulari;
+  CREATE TEMPORARY TABLE TMP_YeniYilSorulari AS
+  SELECT s.SoruID AS EskiSoruID, UUID() AS YeniSoruID, yd.DugumID AS YeniDugumID
+  FROM SB_Sorular s
+  JOIN SB_OgretmenDersYetkileri y ON y.OgretmenDersYetkiID = s.OgretmenDersYetkiID
+  JOIN KA_Dugumler d ON d.DugumID = s.DugumID
+  JOIN KA_OgretimProgramlari op ON op.OgretimProgramiID = d.OgretimProgramiID
+  JOIN GNL_DersHavuzlari dh ON dh.DersHavuzuID = op.DersHavuzuID
+  JOIN GNL_OkulSeviyeleri os ON os.OkulSeviyeID = dh.OkulSeviyeID
+  JOIN KA_Dugumler yd ON yd.OncekiDugumID = d.DugumID
+  JOIN KA_OgretimProgramlari yop ON yop.OgretimProgramiID = yd.OgretimProgramiID
+  JOIN GNL_DersHavuzlari ydh ON ydh.DersHavuzuID = yop.DersHavuzuID
+  JOIN GNL_OkulSeviyeleri yos ON yos.OkulSeviyeID = ydh.OkulSeviyeID
+  WHERE os.OkulID = OkulID AND os.EgitimYiliID = SourceEgitimYiliID
+    AND yos.OkulID = OkulID AND yos.EgitimYiliID = TargetEgitimYiliID
+    AND FIND_IN_SET(y.OkulOgretmenID, REPLACE(ExtractValue(XMLData, '/Nodes/Dugum/@OkulOgretmenID'), ' ', ',')) > 0
+    AND NOT EXISTS (SELECT 1 FROM SB_Sorular c WHERE c.OncekiYilSoruID = s.SoruID);
+
+  INSERT INTO SB_Sorular (SoruID, OkulSoruBankaID, SoruTurID, SoruDurumID, CevapYerlesimSekilID, SoruSinifID, SoruGrupID,
+    OgretmenDersYetkiID, DugumID, isAktif, ZorlukDerecesi, AyirtEtmeGuclugu, SoruTarihi, SoruKodu, AnahtarKelimeler,
+    TasnifNo, BagliSoruID, isFenrario, CevapSikHizalama, OgretmenID, OncekiYilSoruID)
+  SELECT t.YeniSoruID, s.OkulSoruBankaID, s.SoruTurID, s.SoruDurumID, s.CevapYerlesimSekilID, s.SoruSinifID, s.SoruGrupID,
+    s.OgretmenDersYetkiID, t.YeniDugumID, s.isAktif, s.ZorlukDerecesi, s.AyirtEtmeGuclugu, s.SoruTarihi, s.SoruKodu,
+    s.AnahtarKelimeler, s.TasnifNo, s.BagliSoruID, s.isFenrario, s.CevapSikHizalama, s.OgretmenID, s.SoruID
+  FROM TMP_YeniYilSorulari t JOIN SB_Sorular s ON s.SoruID = t.EskiSoruID;
+
+  INSERT INTO SB_SoruCevaplari (SoruCevaplariID, SoruID, Sira, CevapIcerik)
+  SELECT UUID(), t.YeniSoruID, c.Sira, c.CevapIcerik
+  FROM TMP_YeniYilSorulari t JOIN SB_SoruCevaplari c ON c.SoruID = t.EskiSoruID;
+
+  -- The copy's correct choice is its own choice in the same place.
+  INSERT INTO SB_SoruIcerikleri (SoruID, SoruCevaplariID, SoruIcerik, SoruCozumu, isDogru)
+  SELECT t.YeniSoruID,
+         (SELECT yc.SoruCevaplariID FROM SB_SoruCevaplari yc JOIN SB_SoruCevaplari ec ON ec.SoruCevaplariID = i.SoruCevaplariID
+          WHERE yc.SoruID = t.YeniSoruID AND yc.Sira = ec.Sira),
+         i.SoruIcerik, i.SoruCozumu, i.isDogru
+  FROM TMP_YeniYilSorulari t JOIN SB_SoruIcerikleri i ON i.SoruID = t.EskiSoruID;
+
+  DROP TEMPORARY TABLE TMP_YeniYilSorulari;
 END$$
 
 DELIMITER ;
