@@ -105,7 +105,8 @@ STARTED=
 site_run() {
   running "$DB_PID" || STARTED="$STARTED db"
   db_start
-  mkdir -p "$RUN/nginx"
+  # WordDocs: the site's folder for the files its pages write (exports, booklets), not kept in git.
+  mkdir -p "$RUN/nginx" "$SITE/WordDocs"
   if ! running "$WEB_PID"; then
     MONO_IOMAP=all fastcgi-mono-server4 --applications=/:"$SITE" --socket=tcp:127.0.0.1:"$FASTCGI_PORT" \
       < /dev/null > "$RUN/fastcgi.log" 2>&1 &

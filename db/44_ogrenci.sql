@@ -63,15 +63,17 @@ END$$
 -- KisilerDAL.Find (student search, and the TC number check of a new student): the institution's
 -- students in the teaching year whose TC number (1), first name (2), surname (3) or number (4)
 -- matches, or any of them equal (5) / containing the text (6: names containing it); names match from the start.
--- isAltKurumlar is passed false by this page; sub-institutions are not searched.
+-- isAltKurumlar is passed false by this page; sub-institutions are not searched. The school's name
+-- (OkulAdi) is for the guidance pages' student header.
 CREATE OR REPLACE PROCEDURE PRC_GNL_Kisi_Find(IN AramaTipi INT, IN AramaKriteri INT, IN ArananDeger VARCHAR(100),
   IN KurumID CHAR(36), IN EgitimYiliID INT, IN isSadeceAktifOgrenciler TINYINT(1), IN isAltKurumlar TINYINT(1))
 BEGIN
   SELECT o.OgrenciID, o.UserID, o.SinifID, o.OgrenciNumarasi, s.SinifKodu, os.OkulSeviyeID, os.SeviyeID,
-         k.KisiID, k.Adi, k.Soyadi, k.TCKimlikNo, u.UserName, u.IsActive
+         k.KisiID, k.Adi, k.Soyadi, k.TCKimlikNo, u.UserName, u.IsActive, ok.OkulAdi
   FROM GNL_Ogrenciler o
   JOIN GNL_Siniflar s ON s.SinifID = o.SinifID
   JOIN GNL_OkulSeviyeleri os ON os.OkulSeviyeID = s.OkulSeviyeID
+  JOIN GNL_Okullar ok ON ok.OkulID = os.OkulID
   JOIN Portal_Users u ON u.UserID = o.UserID
   JOIN GNL_Kisiler k ON k.KisiID = u.KisiID
   WHERE u.KurumID = KurumID AND os.EgitimYiliID = EgitimYiliID
