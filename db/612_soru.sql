@@ -41,3 +41,37 @@ INSERT INTO KA_Dugumler (DugumID, ParentDugumID, OgretimProgramiID, KazanimID, D
 SELECT CONCAT('6b1d2f3a-6125-4c5e-8a9b-0000000000', RIGHT(k.KazanimID, 2)), CONCAT('6b1d2f3a-6123-4c5e-8a9b-0000000000', RIGHT(k.KazanimID, 2)),
   '6b1d2f3a-6122-4c5e-8a9b-000000000001', k.KazanimID, k.KazanimAciklama, 1, 1
 FROM KA_Kazanimlar k WHERE k.KazanimID LIKE '6b1d2f3a-6124-%';
+
+DELIMITER $$
+
+-- SorularDAL.FindByOkulSoruBankaIdBilgisayarNoKisiId / FindByOkulSoruBankaIdTasnifNoKisiId
+-- (SB/SoruTasnifNoArama.ascx): the teacher's questions in the bank with that computer number or
+-- classification number, with the topic's path.
+CREATE PROCEDURE PRC_SB_Sorular_FindBilgisayarNo(IN OkulSoruBankaID CHAR(36), IN BilgisayarNo BIGINT, IN KisiID CHAR(36))
+BEGIN
+  CALL PRC_SB_OgretmenSorulariBul(OkulSoruBankaID, KisiID, BilgisayarNo, NULL);
+END$$
+
+CREATE PROCEDURE PRC_SB_Sorular_FindByTasnifNoOkulSoruBankaIDKisiID(IN OkulSoruBankaID CHAR(36), IN TasnifNo VARCHAR(50), IN KisiID CHAR(36))
+BEGIN
+  CALL PRC_SB_OgretmenSorulariBul(OkulSoruBankaID, KisiID, NULL, TasnifNo);
+END$$
+
+CREATE PROCEDURE PRC_SB_OgretmenSorulariBul(IN OkulSoruBankaID CHAR(36), IN KisiID CHAR(36), IN BilgisayarNo BIGINT, IN TasnifNo VARCHAR(50))
+BEGIN
+  WITH RECURSIVE yol (SoruID, DugumID, ParentDugumID, Ad) AS (
+    SELECT s.SoruID, dg.DugumID, dg.ParentDugumID, CAST(dg.DugumAciklama AS CHAR(4000))
+    FROM SB_Sorular s JOIN KA_Dugumler dg ON dg.DugumID = s.DugumID
+    WHERE s.OkulSoruBankaID = OkulSoruBankaID
+      AND (BilgisayarNo IS NULL OR s.BilgisayarNo = BilgisayarNo) AND (TasnifNo IS NULL OR s.TasnifNo = TasnifNo)
+    UNION ALL
+    SELECT y.SoruID, p.DugumID, p.ParentDugumID, CONCAT(p.DugumAciklama, ' -> ', y.Ad) FROM yol y JOIN KA_Dugumler p ON p.DugumID = y.ParentDugumID)
+  SELECT s.SoruID, s.DugumID, s.BilgisayarNo, s.TasnifNo, y.Ad AS FullDugumName
+  FROM SB_Sorular s
+  JOIN yol y ON y.SoruID = s.SoruID AND y.ParentDugumID IS NULL
+  JOIN SB_OgretmenDersYetkileri od ON od.OgretmenDersYetkiID = s.OgretmenDersYetkiID
+  JOIN GNL_OkulOgretmenler oo ON oo.OkulOgretmenID = od.OkulOgretmenID AND oo.OgretmenID = KisiID
+  ORDER BY s.BilgisayarNo;
+END$$
+
+DELIMITER ;
