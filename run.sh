@@ -49,7 +49,7 @@ db_start() {
         --skip-test-db > "$RUN/db-install.log" 2>&1 || { cat "$RUN/db-install.log"; return 1; }
     fi
     mariadbd --user=root --datadir="$DB_DATA" --port="$DB_PORT" --socket="$DB_SOCK" \
-      --bind-address=127.0.0.1 --skip-name-resolve --lower-case-table-names=1 \
+      --bind-address=127.0.0.1 --skip-name-resolve --lower-case-table-names=1 --max-connections=1000 \
       --log-error="$RUN/db.log" < /dev/null > /dev/null 2>&1 &
     echo $! > "$DB_PID"
     for _ in $(seq 60); do

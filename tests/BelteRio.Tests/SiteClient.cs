@@ -80,7 +80,9 @@ namespace BelteRio.Tests
         /// </summary>
         public HttpResponseMessage Post(string url, string page, IDictionary<string, string> fields, string eventTarget = null, string eventArgument = "")
         {
-            return Client.PostAsync(new Uri(Site, url), new FormUrlEncodedContent(Form(page, fields, eventTarget, eventArgument))).Result;
+            // Encoded here: FormUrlEncodedContent refuses a value longer than Uri's limit (a long text area).
+            string govde = string.Join("&", Form(page, fields, eventTarget, eventArgument).Select(f => WebUtility.UrlEncode(f.Key) + "=" + WebUtility.UrlEncode(f.Value)));
+            return Client.PostAsync(new Uri(Site, url), new StringContent(govde, System.Text.Encoding.UTF8, "application/x-www-form-urlencoded")).Result;
         }
 
         /// <summary>

@@ -98,8 +98,11 @@ namespace BelteRio.Tests.Jobs
                 // The first is approved into the school's bank (as the approval moves it), whose
                 // classification numbers the entry keeps unique.
                 DbTransaction tx = ((BelteRio.GNL.Data.DAL)SorularBLL.DAL).GetTransaction();
-                new SorularBLL().OkulSoruBankasinaAktar(SoruGirisi.OkulBankasi, sorular[0], SoruDurumlari.Onaylandi, true, tx);
-                tx.Commit();
+                using (DbConnection baglanti = tx.Connection)
+                {
+                    new SorularBLL().OkulSoruBankasinaAktar(SoruGirisi.OkulBankasi, sorular[0], SoruDurumlari.Onaylandi, true, tx);
+                    tx.Commit();
+                }
 
                 // A second question with that classification number: the validator's message,
                 // and nothing saved.
