@@ -138,7 +138,9 @@ http {
     location / {
       fastcgi_pass 127.0.0.1:$FASTCGI_PORT;
       include /etc/nginx/fastcgi_params;
-      fastcgi_param PATH_INFO "";
+      # A page's path info (OgretimProgramiEdit.aspx/ModelEkleme.ascx) goes as PATH_INFO.
+      fastcgi_split_path_info ^(.+?\.aspx)(/.*)\$;
+      fastcgi_param PATH_INFO \$fastcgi_path_info;
       fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
     }
   }
