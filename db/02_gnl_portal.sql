@@ -641,3 +641,15 @@ BEGIN
 END$$
 
 DELIMITER ;
+
+DELIMITER $$
+
+-- DersYillariDAL.Find: the school's teaching year of EgitimYiliID.
+CREATE PROCEDURE GNL_DersYillari_Find(IN OkulID CHAR(36), IN EgitimYiliID INT)
+BEGIN
+  SELECT dy.DersYiliID, dy.OkulID, dy.EgitimYiliID
+  FROM GNL_DersYillari dy
+  WHERE dy.OkulID = OkulID AND dy.EgitimYiliID = EgitimYiliID;
+END$$
+
+DELIMITER ;

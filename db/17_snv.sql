@@ -458,8 +458,8 @@ BEGIN
     AND NOT EXISTS (SELECT 1 FROM SNV_SinavOgrencileri x JOIN SNV_SinavSiniflari xs ON xs.SinavSinifID = x.SinavSinifID
                     WHERE xs.SinavID = SinavID AND x.UserID = o.UserID);
 
-  INSERT INTO SNV_SinavSiniflari (SinavSinifID, SinavID, SinifKodu)
-  SELECT UUID(), SinavID, t.SinifKodu
+  INSERT INTO SNV_SinavSiniflari (SinavSinifID, SinavID, SinifKodu, SinavTarihi)
+  SELECT UUID(), SinavID, t.SinifKodu, (SELECT s.SinavTarihi FROM SNV_Sinavlar s WHERE s.SinavID = SinavID)
   FROM (SELECT DISTINCT SinifKodu FROM TMP_KurumOgrencileri) t
   WHERE NOT EXISTS (SELECT 1 FROM SNV_SinavSiniflari ss WHERE ss.SinavID = SinavID AND ss.SinifKodu = t.SinifKodu);
 
@@ -479,6 +479,201 @@ BEGIN
   FROM SNV_SinavKategorileri sk
   LEFT JOIN SNV_BolumKategorileri bk ON CAST(bk.BolumKategoriID AS CHAR) = sk.BolumKategoriID
   WHERE sk.SinavID = SinavID;
+END$$
+
+DELIMITER ;
+
+DELIMITER $$
+
+-- The exam students' procedures that the registration pages (SinavBilgiToplama with its panels
+-- SinavOgrencileri, SistemdekiOgrencilerdenAktarma, SinavDahaOnceSinavaGirmisOgrenciler,
+-- SinavYeniKayit) and the imports reach through SinavOgrencileriDAL. A student sits in the exam
+-- class (SNV_SinavSiniflari) of his class code, made on the exam's date when the exam has none.
+
+-- SinavOgrencileriDAL.Save: writes an exam student; with a class code (SinifKodu) the student
+-- goes to the exam class of that code in the exam of SinavSinifID. A zero student number or seat
+-- is stored as none.
+CREATE PROCEDURE PRC_SNV_SinavOgrencileri_Save(INOUT SinavOgrenciID CHAR(36), IN SinavSinifID CHAR(36), IN UserID CHAR(36),
+  IN SinavKitapcikID CHAR(36), IN SinavaGirecegiOkulID CHAR(36), IN SinavOkulID CHAR(36), IN OgrenciNumarasi BIGINT,
+  IN MekanYeriSiraNo INT, IN SinifKodu VARCHAR(20))
+BEGIN
+  DECLARE vSinavID CHAR(36) DEFAULT (SELECT ss.SinavID FROM SNV_SinavSiniflari ss WHERE ss.SinavSinifID = SinavSinifID);
+  DECLARE vSinavSinifID CHAR(36) DEFAULT SinavSinifID;
+  IF COALESCE(SinifKodu, '') <> '' THEN
+    SET vSinavSinifID = (SELECT MIN(ss.SinavSinifID) FROM SNV_SinavSiniflari ss WHERE ss.SinavID = vSinavID AND ss.SinifKodu = SinifKodu);
+    IF vSinavSinifID IS NULL THEN
+      SET vSinavSinifID = UUID();
+      INSERT INTO SNV_SinavSiniflari (SinavSinifID, SinavID, SinifKodu, SinavTarihi)
+      SELECT vSinavSinifID, vSinavID, SinifKodu, s.SinavTarihi FROM SNV_Sinavlar s WHERE s.SinavID = vSinavID;
+    END IF;
+  END IF;
+  IF SinavOgrenciID IS NULL THEN
+    SET SinavOgrenciID = UUID();
+  END IF;
+  DELETE so FROM SNV_SinavOgrencileri so WHERE so.SinavOgrenciID = SinavOgrenciID;
+  INSERT INTO SNV_SinavOgrencileri (SinavOgrenciID, SinavSinifID, UserID, SinavKitapcikID, SinavaGirecegiOkulID, SinavOkulID,
+    OgrenciNumarasi, MekanYeriSiraNo)
+  VALUES (SinavOgrenciID, vSinavSinifID, UserID, SinavKitapcikID, SinavaGirecegiOkulID, SinavOkulID,
+    NULLIF(OgrenciNumarasi, 0), NULLIF(MekanYeriSiraNo, 0));
+END$$
+
+-- SinavOgrencileriDAL.GetByID (SinavOgrencileriBLL.Get): one exam student with his class code.
+CREATE PROCEDURE PRC_SNV_SinavOgrencileri_Get(IN SinavOgrenciID CHAR(36))
+BEGIN
+  SELECT so.SinavOgrenciID, so.SinavSinifID, so.UserID, so.SinavKitapcikID, so.SinavaGirecegiOkulID, so.SinavOkulID,
+         COALESCE(so.OgrenciNumarasi, 0) AS OgrenciNumarasi, so.MekanYeriSiraNo, ss.SinifKodu
+  FROM SNV_SinavOgrencileri so JOIN SNV_SinavSiniflari ss ON ss.SinavSinifID = so.SinavSinifID
+  WHERE so.SinavOgrenciID = SinavOgrenciID;
+END$$
+
+-- SinavOgrencileriDAL.Delete: an exam student, with his results.
+CREATE PROCEDURE PRC_SNV_SinavOgrencileri_Delete(IN SinavOgrenciID CHAR(36))
+BEGIN
+  DELETE r FROM OD_OgrenciSonuclari r WHERE r.SinavOgrenciID = SinavOgrenciID;
+  DELETE so FROM SNV_SinavOgrencileri so WHERE so.SinavOgrenciID = SinavOgrenciID;
+END$$
+
+-- SinavOgrencileriDAL.DeleteBySinavOkulIDSinifKodu: the exam students of a school in a class.
+CREATE PROCEDURE PRC_SNV_SinavOgrencileri_DeleteBySinavOkulIDSinifKodu(IN SinavOkulID CHAR(36), IN SinifKodu VARCHAR(20))
+BEGIN
+  DELETE r FROM OD_OgrenciSonuclari r
+    JOIN SNV_SinavOgrencileri so ON so.SinavOgrenciID = r.SinavOgrenciID
+    JOIN SNV_SinavSiniflari ss ON ss.SinavSinifID = so.SinavSinifID
+  WHERE so.SinavOkulID = SinavOkulID AND ss.SinifKodu = SinifKodu;
+  DELETE so FROM SNV_SinavOgrencileri so
+    JOIN SNV_SinavSiniflari ss ON ss.SinavSinifID = so.SinavSinifID
+  WHERE so.SinavOkulID = SinavOkulID AND ss.SinifKodu = SinifKodu;
+END$$
+
+-- SinavOgrencileriDAL.SaveXML: the users of <IDLIST><ID VALUE="UserID" SinavaGirecegiOkulID="..."
+-- isSave="1|0"/>...</IDLIST> join the exam (isSave 0 leaves it) in the exam's school of that
+-- school, in the exam class of their class in the teaching year of DersYiliID (else the exam's
+-- first class); those in the exam already stay as they are.
+CREATE PROCEDURE PRC_SNV_SinavOgrencileri_Save_XML(IN SinavID CHAR(36), IN OgrencilerXML LONGTEXT, IN DersYiliID CHAR(36))
+BEGIN
+  DECLARE n INT DEFAULT ExtractValue(OgrencilerXML, 'count(/IDLIST/ID)');
+  DECLARE i INT DEFAULT 1;
+  DECLARE p VARCHAR(50);
+  DECLARE vUserID, vOkulID, vSinavSinifID CHAR(36);
+  DECLARE vSinifKodu VARCHAR(20);
+  DECLARE vEgitimYiliID INT DEFAULT (SELECT dy.EgitimYiliID FROM GNL_DersYillari dy WHERE dy.DersYiliID = DersYiliID);
+  WHILE i <= n DO
+    SET p = CONCAT('/IDLIST/ID[', i, ']/@');
+    SET vUserID = ExtractValue(OgrencilerXML, CONCAT(p, 'VALUE'));
+    SET vOkulID = ExtractValue(OgrencilerXML, CONCAT(p, 'SinavaGirecegiOkulID'));
+    IF ExtractValue(OgrencilerXML, CONCAT(p, 'isSave')) = '0' THEN
+      DELETE r FROM OD_OgrenciSonuclari r
+        JOIN SNV_SinavOgrencileri so ON so.SinavOgrenciID = r.SinavOgrenciID
+        JOIN SNV_SinavSiniflari ss ON ss.SinavSinifID = so.SinavSinifID
+      WHERE ss.SinavID = SinavID AND so.UserID = vUserID;
+      DELETE so FROM SNV_SinavOgrencileri so JOIN SNV_SinavSiniflari ss ON ss.SinavSinifID = so.SinavSinifID
+      WHERE ss.SinavID = SinavID AND so.UserID = vUserID;
+    ELSEIF NOT EXISTS (SELECT 1 FROM SNV_SinavOgrencileri so JOIN SNV_SinavSiniflari ss ON ss.SinavSinifID = so.SinavSinifID
+                       WHERE ss.SinavID = SinavID AND so.UserID = vUserID) THEN
+      SET vSinifKodu = (SELECT MIN(sf.SinifKodu) FROM GNL_Ogrenciler o
+                        JOIN GNL_Siniflar sf ON sf.SinifID = o.SinifID
+                        JOIN GNL_OkulSeviyeleri os ON os.OkulSeviyeID = sf.OkulSeviyeID
+                        WHERE o.UserID = vUserID AND os.EgitimYiliID = vEgitimYiliID);
+      SET vSinavSinifID = (SELECT MIN(ss.SinavSinifID) FROM SNV_SinavSiniflari ss WHERE ss.SinavID = SinavID AND ss.SinifKodu = vSinifKodu);
+      IF vSinifKodu IS NULL THEN
+        SET vSinavSinifID = (SELECT ss.SinavSinifID FROM SNV_SinavSiniflari ss WHERE ss.SinavID = SinavID ORDER BY ss.SinifKodu LIMIT 1);
+      ELSEIF vSinavSinifID IS NULL THEN
+        SET vSinavSinifID = UUID();
+        INSERT INTO SNV_SinavSiniflari (SinavSinifID, SinavID, SinifKodu, SinavTarihi)
+        SELECT vSinavSinifID, SinavID, vSinifKodu, s.SinavTarihi FROM SNV_Sinavlar s WHERE s.SinavID = SinavID;
+      END IF;
+      INSERT INTO SNV_SinavOgrencileri (SinavOgrenciID, SinavSinifID, UserID, SinavaGirecegiOkulID, SinavOkulID, OgrenciNumarasi)
+      SELECT UUID(), vSinavSinifID, vUserID, vOkulID,
+             (SELECT sok.SinavOkulID FROM SNV_SinavOkullari sok JOIN SNV_SinavKurumlari sk ON sk.SinavKurumID = sok.SinavKurumID
+              WHERE sk.SinavID = SinavID AND sok.OkulID = vOkulID LIMIT 1),
+             (SELECT MIN(o.OgrenciNumarasi) FROM GNL_Ogrenciler o WHERE o.UserID = vUserID);
+    END IF;
+    SET i = i + 1;
+  END WHILE;
+END$$
+
+-- SinavOgrencileriDAL.FindBySinavIDOkulID: the exam's schools and, in each, its classes, with
+-- their student counts (the page filters the schools the user may see).
+CREATE PROCEDURE PRC_SNV_SinavOgrencileri_FindBySinavIDOkulID(IN SinavID CHAR(36), IN OkulID CHAR(36))
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS TMP_SinavSiniflari;
+  CREATE TEMPORARY TABLE TMP_SinavSiniflari (SinavOkulID CHAR(36) NOT NULL, SinifKodu VARCHAR(20) NOT NULL,
+    OgrenciSayisi INT NOT NULL, OkulOgrenciSayisi INT NOT NULL);
+  INSERT INTO TMP_SinavSiniflari (SinavOkulID, SinifKodu, OgrenciSayisi, OkulOgrenciSayisi)
+  SELECT so.SinavOkulID, ss.SinifKodu, COUNT(*),
+         (SELECT COUNT(*) FROM SNV_SinavOgrencileri x WHERE x.SinavOkulID = so.SinavOkulID)
+  FROM SNV_SinavOgrencileri so JOIN SNV_SinavSiniflari ss ON ss.SinavSinifID = so.SinavSinifID
+  WHERE ss.SinavID = SinavID
+  GROUP BY so.SinavOkulID, ss.SinifKodu;
+
+  SELECT t.SinavOkulID, o.OkulID, COALESCE(il.IlAdi, '') AS IlAdi, COALESCE(ilce.IlceAdi, '') AS IlceAdi, o.ALRINIAKodu,
+         o.OkulAdi, t.OkulOgrenciSayisi, t.SinifKodu, t.OgrenciSayisi
+  FROM TMP_SinavSiniflari t
+  JOIN SNV_SinavOkullari sok ON sok.SinavOkulID = t.SinavOkulID
+  JOIN GNL_Okullar o ON o.OkulID = sok.OkulID
+  LEFT JOIN GNL_IletisimBilgileri ib ON ib.IletisimBilgiID = o.IletisimBilgiID
+  LEFT JOIN GNL_Adresler a ON a.AdresID = ib.AdresID
+  LEFT JOIN GNL_Ilceler ilce ON ilce.IlceID = a.IlceID
+  LEFT JOIN GNL_Il il ON il.IlID = ilce.IlID
+  ORDER BY o.OkulAdi, t.SinavOkulID, t.SinifKodu;
+  DROP TEMPORARY TABLE TMP_SinavSiniflari;
+END$$
+
+-- SinavOgrencileriDAL.FindBySinavIDOkulIDSearch: the exam students whose name matches SearchStr
+-- (a LIKE pattern), of all the exam's schools (ShowAll) or of OkulID only.
+CREATE PROCEDURE PRC_SNV_SinavOgrencileri_FindBySinavIDOkulIDSearch(IN SinavID CHAR(36), IN OkulID CHAR(36), IN ShowAll TINYINT(1),
+  IN SearchStr VARCHAR(250))
+BEGIN
+  SELECT so.SinavOkulID, o.OkulAdi, ss.SinifKodu, k.Adi, k.Soyadi, so.SinavOgrenciID
+  FROM SNV_SinavOgrencileri so
+  JOIN SNV_SinavSiniflari ss ON ss.SinavSinifID = so.SinavSinifID
+  JOIN SNV_SinavOkullari sok ON sok.SinavOkulID = so.SinavOkulID
+  JOIN GNL_Okullar o ON o.OkulID = sok.OkulID
+  JOIN Portal_Users u ON u.UserID = so.UserID
+  JOIN GNL_Kisiler k ON k.KisiID = u.KisiID
+  WHERE ss.SinavID = SinavID AND (ShowAll OR sok.OkulID = OkulID)
+    AND CONCAT(k.Adi, ' ', k.Soyadi) LIKE SearchStr
+  ORDER BY o.OkulAdi, so.SinavOkulID, ss.SinifKodu, k.Adi, k.Soyadi;
+END$$
+
+-- SinavOgrencileriDAL.FindBySinavOkulIDSinifKodu: the exam students of a school in a class;
+-- isOgrenciDisaridan marks ("* ") those who are no student of a school (registered for exams).
+CREATE PROCEDURE PRC_SNV_SinavOgrencileri_FindBySinavOkulIDSinifKodu(IN SinavOkulID CHAR(36), IN SinifKodu VARCHAR(20))
+BEGIN
+  SELECT CASE WHEN EXISTS (SELECT 1 FROM GNL_Ogrenciler o WHERE o.UserID = so.UserID) THEN '' ELSE '* ' END AS isOgrenciDisaridan,
+         k.Adi, k.Soyadi, k.TCKimlikNo, so.SinavOgrenciID, so.UserID
+  FROM SNV_SinavOgrencileri so
+  JOIN SNV_SinavSiniflari ss ON ss.SinavSinifID = so.SinavSinifID
+  JOIN Portal_Users u ON u.UserID = so.UserID
+  JOIN GNL_Kisiler k ON k.KisiID = u.KisiID
+  WHERE so.SinavOkulID = SinavOkulID AND ss.SinifKodu = SinifKodu
+  ORDER BY k.Adi, k.Soyadi;
+END$$
+
+-- SinavOgrencileriDAL.FindHasOgrenciRoleButNotOgrenciByKurumIDSinavID (procedure
+-- PRC_SNV_SinavOgrencileri_FindHasOgrenciRoleButNotOgrenciInKurumBySinavIDKurumID, cut to 64
+-- characters): the users of the institution and of those under it who have the role Ogrenci, are
+-- no school's students and sat an exam before, and are not in this exam (Sec 0).
+CREATE PROCEDURE PRC_SNV_SinavOgrencileri_FindHasOgrenciRoleButNotOgrenciInKurumB(IN KurumID CHAR(36), IN SinavID CHAR(36))
+BEGIN
+  SELECT 0 AS Sec, u.UserID, u.UserName, k.TCKimlikNo, k.Adi, k.Soyadi, k.EPosta, u.KurumID
+  FROM Portal_Users u
+  JOIN GNL_Kisiler k ON k.KisiID = u.KisiID
+  WHERE (u.KurumID = KurumID OR u.KurumID IN (SELECT b.KurumID FROM GNL_BagliKurumlar b WHERE b.UstKurumID = KurumID))
+    AND EXISTS (SELECT 1 FROM Portal_UserRoles ur WHERE ur.UserID = u.UserID AND ur.RoleID = 3)
+    AND NOT EXISTS (SELECT 1 FROM GNL_Ogrenciler o WHERE o.UserID = u.UserID)
+    AND EXISTS (SELECT 1 FROM SNV_SinavOgrencileri x WHERE x.UserID = u.UserID)
+    AND NOT EXISTS (SELECT 1 FROM SNV_SinavOgrencileri x JOIN SNV_SinavSiniflari xs ON xs.SinavSinifID = x.SinavSinifID
+                    WHERE xs.SinavID = SinavID AND x.UserID = u.UserID)
+  ORDER BY k.Adi, k.Soyadi;
+END$$
+
+-- SinavOkullariDAL.Find_ByOkulIDSinavID: the exam's record of a school.
+CREATE PROCEDURE PRC_SNV_SinavOkullari_FindByOkulIDSinavID(IN OkulID CHAR(36), IN SinavID CHAR(36))
+BEGIN
+  SELECT sok.SinavOkulID, sok.SinavKurumID, sok.OkulID
+  FROM SNV_SinavOkullari sok JOIN SNV_SinavKurumlari sk ON sk.SinavKurumID = sok.SinavKurumID
+  WHERE sok.OkulID = OkulID AND sk.SinavID = SinavID;
 END$$
 
 DELIMITER ;

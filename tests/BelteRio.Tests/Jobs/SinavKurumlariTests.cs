@@ -13,15 +13,20 @@ namespace BelteRio.Tests.Jobs
     /// Job "the institutions taking part and their students" (Menu_SinavYonetimi_SinavKurumlari,
     /// DesktopModules/Sinav/SinavKurumlari.ascx) through the running site, as the main institution's
     /// user merkez (db/615_sinavkurumlari.sql) with a new exam of its own: tick the two institutions
-    /// under it, save, enrol their students; an institution with students in the exam stays in it
-    /// when all are unticked.
+    /// under it, save, enrol the students of the exam's level in the schools taking part; an
+    /// institution with students in the exam stays in it when all are unticked.
     /// </summary>
     public class SinavKurumlariTests
     {
         private const string Modul = "DesktopDefault.aspx?tabid=17&tabindex=5";
         private const string MerkezOkulID = "6b1d2f3a-6151-4c5e-8a9b-000000000001";
         private static readonly string[] SubeOkulIDleri = { "6b1d2f3a-6151-4c5e-8a9b-000000000002", "6b1d2f3a-6151-4c5e-8a9b-000000000003" };
-        private static readonly string[] SubeOgrencileri = { "6b1d2f3a-6156-4c5e-8a9b-000000000004", "6b1d2f3a-6156-4c5e-8a9b-000000000005" };
+        /// <summary>The level-5 students of the three schools (db/615_sinavkurumlari.sql, db/615_sinavogrencileri.sql).</summary>
+        private static readonly string[] Ogrenciler =
+        {
+            "6b1d2f3a-6156-4c5e-8a9b-000000000004", "6b1d2f3a-6156-4c5e-8a9b-000000000005",
+            "6b1d2f3a-6156-4c5e-8a9b-000000000012", "6b1d2f3a-6156-4c5e-8a9b-000000000013"
+        };
 
         private readonly SiteClient site = new SiteClient();
 
@@ -45,7 +50,7 @@ namespace BelteRio.Tests.Jobs
             sayfa = SiteClient.Read(site.Post(Modul, sayfa, new Dictionary<string, string>(), "__Custom"));
             Assert.Contains("alert('SinavKurumlari_SinavOgrenciSaveMSG')", sayfa);
             DataRow[] ogrenciler = SinavOgrencileriBLL.Find(sinavID).Tables[0].Rows.Cast<DataRow>().ToArray();
-            Assert.Equal(SubeOgrencileri, ogrenciler.Select(r => r["UserID"].ToString()).OrderBy(x => x));
+            Assert.Equal(Ogrenciler, ogrenciler.Select(r => r["UserID"].ToString()).OrderBy(x => x));
             Assert.All(ogrenciler, r => Assert.Equal("5-A", r["SinifKodu"]));
 
             // Unticking all leaves the institutions that have students in the exam ticked and in it.
