@@ -12,7 +12,8 @@ namespace BelteRio.Tests.Jobs
     /// <summary>
     /// Entering a course's teaching programme (Menu_YeniOgretimProgramiGirme,
     /// DesktopModules/KA/OgretimProgramiParametreSecme.ascx, then Menu_SablonsuzPlanGirisi,
-    /// DesktopModules/KA/SablonsuzProgramGirmeYeni.ascx) and renumbering its outcome codes, through
+    /// DesktopModules/KA/SablonsuzProgramGirmeYeni.ascx with its outcome window Menu_KazanimSecimi,
+    /// DesktopModules/KA/KazanimSecimi.ascx) and renumbering its outcome codes, through
     /// the running site as the seeded teacher does it (PRC_GNL_DersHavuzlari_FindUsingOgretmenDersYetkileri,
     /// PRC_KA_OgretimProgrami_*, PRC_KA_Dugum_FindByOgretimProgramiID / _Save_Xml,
     /// PRC_KA_Kazanim_KazanimKodu_Update).
@@ -45,8 +46,15 @@ namespace BelteRio.Tests.Jobs
                 sayfa = Oku(site.Post(Modul, sayfa, new Dictionary<string, string> { { "txtToplamDersSaati", "5" }, { "ddlModelSec", ornek.ModelID } }, "ddlModelSec"));
                 sayfa = Oku(site.Post(Modul, sayfa, new Dictionary<string, string> { { "ddlDuzey", OgretimProgramiOrnegi.KazanimDuzeyi }, { "btnSeviyeDersModelSec", "Devam" } }));
 
-                // The editor: a unit typed under the root, then the two outcomes picked under the
-                // unit (the outcome window hands "outcome||hours" to RAM).
+                // The editor's outcome window (KA/KazanimSecimi.ascx) lists the course's outcomes at the grade.
+                Match pencere = Regex.Match(sayfa, "id=\"[^\"]*hdnKazanimUrl\"[^>]*value=\"([^\"]*)\"");
+                Assert.True(pencere.Success, "the editor has no outcome window address");
+                string secim = WebUtility.HtmlDecode(site.Get(WebUtility.HtmlDecode(pencere.Groups[1].Value)));
+                Assert.Contains(ornek.KazanimAdlari[0], secim);
+                Assert.Contains(ornek.KazanimAdlari[1], secim);
+
+                // A unit typed under the root, then the two outcomes picked under the unit (the
+                // outcome window hands "outcome||hours" to RAM).
                 sayfa = OgretimProgramiOrnegi.DugumTikla(site, Editor, sayfa, "t1", "0");
                 sayfa = Oku(site.Post(Editor, sayfa, new Dictionary<string, string> { { "txtDugumAciklama", ornek.UniteAdi }, { "btnEkle", "Ekle" } }));
                 sayfa = OgretimProgramiOrnegi.DugumTikla(site, Editor, sayfa, "t1", "0_0");
