@@ -238,6 +238,12 @@ namespace Telerik.WebControls
             markupColumns = columns.Count;
         }
 
+        protected override void OnInit(EventArgs e)
+        {
+            base.OnInit(e);
+            if (Page != null) Page.InitComplete += delegate { markupColumns = columns.Count; };
+        }
+
         /// <summary>Columns of the markup and of Init code are made again on every request; those added
         /// later are kept.</summary>
         protected override object SaveViewState()
