@@ -272,11 +272,17 @@ END$$
 
 -- BagliKurumDAL.FindAltKurumlarByKurumId: the links of an institution, to the institutions
 -- under it and to the one above it (the login finds its parent in the row whose KurumID is the
--- institution's own).
+-- institution's own), with the linked institution's school (OkulID) and the province and
+-- district of its address (OgretimProgramiAktarim lists them to copy from).
 CREATE PROCEDURE PRC_GNL_BagliKurum_Find_AltKurumlarByKurumID(IN KurumID CHAR(36))
 BEGIN
-  SELECT b.BagliKurumID, b.UstKurumID, b.KurumID, k.KurumAdi, k.ALRINIAKodu
+  SELECT b.BagliKurumID, b.UstKurumID, b.KurumID, k.KurumAdi, k.ALRINIAKodu,
+         (SELECT MIN(o.OkulID) FROM GNL_Okullar o WHERE o.KurumID = b.KurumID) AS OkulID, il.IlAdi, ilce.IlceAdi
   FROM GNL_BagliKurumlar b JOIN GNL_Kurumlar k ON k.KurumID = b.KurumID
+  LEFT JOIN GNL_IletisimBilgileri ib ON ib.IletisimBilgiID = k.IletisimBilgiID
+  LEFT JOIN GNL_Adresler a ON a.AdresID = ib.AdresID
+  LEFT JOIN GNL_Ilceler ilce ON ilce.IlceID = a.IlceID
+  LEFT JOIN GNL_Il il ON il.IlID = ilce.IlID
   WHERE b.UstKurumID = KurumID OR b.KurumID = KurumID;
 END$$
 

@@ -5,7 +5,9 @@
 -- (DesktopModules/Aktarim/DosyadanSinavOgrencisiAktarim.ascx, Menu_DosyadanSinavOgrencisiAktarim).
 -- The exam tables are in 17_snv.sql. Also the copy of teachers' questions into the new year
 -- (DesktopModules/Aktarim/YeniYilSoruAktarimIslemleri.ascx, Menu_YeniYilSoruAktarimIslemleri;
--- question tables in 14_sb.sql, curricula in 10_ka.sql). Tables GNL_OkulSeviyeleri, GNL_Siniflar, GNL_Ogrenciler, GNL_Kisiler,
+-- question tables in 14_sb.sql, curricula in 10_ka.sql) and the copy of course pools with their
+-- programmes from a linked institution or an earlier year (DesktopModules/KA/OgretimProgramiAktarim.ascx,
+-- Menu_OgretimProgramiKopyalama). Tables GNL_OkulSeviyeleri, GNL_Siniflar, GNL_Ogrenciler, GNL_Kisiler,
 -- Portal_Users, GNL_Kurumlar and GNL_BagliKurumlar are in 02_gnl_portal.sql, GNL_Adresler and
 -- GNL_IletisimBilgileri in 36_okul.sql.
 
@@ -54,6 +56,25 @@ INSERT INTO SB_SoruCevaplari (SoruCevaplariID, SoruID, Sira, CevapIcerik) VALUES
 INSERT INTO SB_SoruIcerikleri (SoruID, SoruCevaplariID, SoruIcerik) VALUES
   ('6b1d2f3a-6119-4c5e-8a9b-000000000001', '6b1d2f3a-6119-4c5e-8a9b-000000000012', 'Yedi ile üçün çarpımı kaçtır?'),
   ('6b1d2f3a-6119-4c5e-8a9b-000000000002', NULL, 'En küçük doğal sayı hangisidir?');
+
+-- The earlier year that Şube Bir (615_sinavkurumlari.sql: a school under a main institution, its
+-- user sube) copies its course pools from: its grade 5 in 2010-2011 with the courses Matematik
+-- (50_kazanim.sql) and Türkçe, Matematik's programme with a unit and a topic in it; the pages
+-- make course pools only in the current year.
+INSERT INTO GNL_Dersler (DersID, DersKodu, DersAdi) VALUES ('6b1d2f3a-611a-4c5e-8a9b-000000000001', 'TRK', 'Türkçe');
+INSERT INTO GNL_OkulDersleri (OkulDersID, OkulID, DersID) VALUES
+  ('6b1d2f3a-611b-4c5e-8a9b-000000000001', '6b1d2f3a-6151-4c5e-8a9b-000000000002', '6b1d2f3a-5001-4c5e-8a9b-000000000001'),
+  ('6b1d2f3a-611b-4c5e-8a9b-000000000002', '6b1d2f3a-6151-4c5e-8a9b-000000000002', '6b1d2f3a-611a-4c5e-8a9b-000000000001');
+INSERT INTO GNL_OkulSeviyeleri (OkulSeviyeID, OkulID, SeviyeID, EgitimYiliID) VALUES
+  ('6b1d2f3a-6111-4c5e-8a9b-000000000003', '6b1d2f3a-6151-4c5e-8a9b-000000000002', 5, 2010);
+INSERT INTO GNL_DersHavuzlari (DersHavuzuID, OkulSeviyeID, OkulDersID, HaftalikDersSaati, DersAdi) VALUES
+  ('6b1d2f3a-611c-4c5e-8a9b-000000000001', '6b1d2f3a-6111-4c5e-8a9b-000000000003', '6b1d2f3a-611b-4c5e-8a9b-000000000001', 4, 'Matematik'),
+  ('6b1d2f3a-611c-4c5e-8a9b-000000000002', '6b1d2f3a-6111-4c5e-8a9b-000000000003', '6b1d2f3a-611b-4c5e-8a9b-000000000002', 6, 'Türkçe');
+INSERT INTO KA_OgretimProgramlari (OgretimProgramiID, DersHavuzuID, ToplamDersSaati, IsSecmeli) VALUES
+  ('6b1d2f3a-611d-4c5e-8a9b-000000000001', '6b1d2f3a-611c-4c5e-8a9b-000000000001', 144, 0);
+INSERT INTO KA_Dugumler (DugumID, ParentDugumID, OgretimProgramiID, DugumAciklama, DugumSira) VALUES
+  ('6b1d2f3a-611e-4c5e-8a9b-000000000001', NULL, '6b1d2f3a-611d-4c5e-8a9b-000000000001', 'Sayılar', 1),
+  ('6b1d2f3a-611e-4c5e-8a9b-000000000002', '6b1d2f3a-611e-4c5e-8a9b-000000000001', '6b1d2f3a-611d-4c5e-8a9b-000000000001', 'Doğal Sayılar', 1);
 
 DELIMITER $$
 
@@ -262,6 +283,94 @@ BEGIN
   FROM TMP_YeniYilSorulari t JOIN SB_SoruIcerikleri i ON i.SoruID = t.EskiSoruID;
 
   DROP TEMPORARY TABLE TMP_YeniYilSorulari;
+END$$
+
+-- DersHavuzlariDAL.FindForOgretimProgramiAktarim: the course pools of the school's grade in the
+-- old year, with how many nodes their programmes hold (DugumSayisi).
+CREATE OR REPLACE PROCEDURE PRC_GNL_DersHavuzlari_FindForOgretimProgramiAktarim(IN OkulID CHAR(36), IN OldEgitimYiliID SMALLINT,
+  IN SeviyeID SMALLINT, IN NewEgitimYiliID SMALLINT)
+BEGIN
+  SELECT dh.DersHavuzuID, dh.OkulSeviyeID, dh.OkulDersID, CAST(dh.HaftalikDersSaati AS DECIMAL(5,2)) AS HaftalikDersSaati,
+         IF(dh.DersAdi = '', d.DersAdi, dh.DersAdi) AS DersAdi, os.SeviyeID,
+         (SELECT COUNT(*) FROM KA_OgretimProgramlari op JOIN KA_Dugumler dg ON dg.OgretimProgramiID = op.OgretimProgramiID
+          WHERE op.DersHavuzuID = dh.DersHavuzuID AND dg.isAktif = 1) AS DugumSayisi
+  FROM GNL_DersHavuzlari dh
+  JOIN GNL_OkulSeviyeleri os ON os.OkulSeviyeID = dh.OkulSeviyeID
+  JOIN GNL_OkulDersleri od ON od.OkulDersID = dh.OkulDersID
+  JOIN GNL_Dersler d ON d.DersID = od.DersID
+  WHERE os.OkulID = OkulID AND os.EgitimYiliID = OldEgitimYiliID AND os.SeviyeID = SeviyeID
+  ORDER BY DersAdi;
+END$$
+
+-- DersHavuzlariDAL.DersHavuzuAktarWithOgretimProgrami: each pool of <Nodes><Dugum DersHavuzuID
+-- OkulSeviyeID OkulDersID HaftalikDersSaati DersAdi/></Nodes> becomes a pool of the school's same
+-- grade and course in the year (grade and course made when missing) and, unless
+-- SadeceDersHavuzlariniAktar, its programme with its nodes (each keeping its node as OncekiDugumID).
+-- Sonuc tells each pool's outcome as <Sonuclar><Sonuc><DersHavuzuID/><IslemSonucu/></Sonuc></Sonuclar>
+-- (IslemSonucu: 0 the school has that pool already, 1 pool copied, it had no programme, 2 only the
+-- pool asked for, 3 pool and programme copied).
+CREATE OR REPLACE PROCEDURE PRC_GNL_DersHavuzlari_SaveWithOgretimProgrami(IN OkulID CHAR(36), IN EgitimYiliID INT,
+  IN XMLData LONGTEXT, IN SadeceDersHavuzlariniAktar TINYINT(1), OUT Sonuc LONGTEXT)
+BEGIN
+  DECLARE n INT DEFAULT ExtractValue(XMLData, 'count(/Nodes/Dugum)');
+  DECLARE i INT DEFAULT 1;
+  DECLARE islemSonucu INT;
+  DECLARE eskiDersHavuzuID, okulSeviyeID, okulDersID, yeniDersHavuzuID, eskiProgramID, yeniProgramID CHAR(36);
+  SET Sonuc = '';
+  WHILE i <= n DO
+    SET eskiDersHavuzuID = ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@DersHavuzuID'));
+    SET okulSeviyeID = (SELECT MIN(os.OkulSeviyeID) FROM GNL_OkulSeviyeleri os
+                        JOIN GNL_OkulSeviyeleri es ON es.SeviyeID = os.SeviyeID
+                        WHERE es.OkulSeviyeID = ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@OkulSeviyeID'))
+                          AND os.OkulID = OkulID AND os.EgitimYiliID = EgitimYiliID);
+    IF okulSeviyeID IS NULL THEN
+      SET okulSeviyeID = UUID();
+      INSERT INTO GNL_OkulSeviyeleri (OkulSeviyeID, OkulID, SeviyeID, EgitimYiliID)
+      SELECT okulSeviyeID, OkulID, es.SeviyeID, EgitimYiliID FROM GNL_OkulSeviyeleri es
+      WHERE es.OkulSeviyeID = ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@OkulSeviyeID'));
+    END IF;
+    SET okulDersID = (SELECT MIN(od.OkulDersID) FROM GNL_OkulDersleri od
+                      JOIN GNL_OkulDersleri eo ON eo.DersID = od.DersID
+                      WHERE eo.OkulDersID = ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@OkulDersID')) AND od.OkulID = OkulID);
+    IF okulDersID IS NULL THEN
+      SET okulDersID = UUID();
+      INSERT INTO GNL_OkulDersleri (OkulDersID, OkulID, DersID)
+      SELECT okulDersID, OkulID, eo.DersID FROM GNL_OkulDersleri eo
+      WHERE eo.OkulDersID = ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@OkulDersID'));
+    END IF;
+    IF EXISTS (SELECT 1 FROM GNL_DersHavuzlari dh WHERE dh.OkulSeviyeID = okulSeviyeID AND dh.OkulDersID = okulDersID) THEN
+      SET islemSonucu = 0;
+    ELSE
+      SET yeniDersHavuzuID = UUID();
+      INSERT INTO GNL_DersHavuzlari (DersHavuzuID, OkulSeviyeID, OkulDersID, HaftalikDersSaati, DersAdi, isWebServiceVisible)
+      SELECT yeniDersHavuzuID, okulSeviyeID, okulDersID, dh.HaftalikDersSaati, dh.DersAdi, dh.isWebServiceVisible
+      FROM GNL_DersHavuzlari dh WHERE dh.DersHavuzuID = eskiDersHavuzuID;
+      SET eskiProgramID = (SELECT MIN(op.OgretimProgramiID) FROM KA_OgretimProgramlari op WHERE op.DersHavuzuID = eskiDersHavuzuID);
+      IF SadeceDersHavuzlariniAktar = 1 THEN
+        SET islemSonucu = 2;
+      ELSEIF eskiProgramID IS NULL THEN
+        SET islemSonucu = 1;
+      ELSE
+        SET yeniProgramID = UUID();
+        INSERT INTO KA_OgretimProgramlari (OgretimProgramiID, DersHavuzuID, ModelID, ToplamDersSaati, IsSecmeli, SureGirilenDuzeyID)
+        SELECT yeniProgramID, yeniDersHavuzuID, op.ModelID, op.ToplamDersSaati, op.IsSecmeli, op.SureGirilenDuzeyID
+        FROM KA_OgretimProgramlari op WHERE op.OgretimProgramiID = eskiProgramID;
+        INSERT INTO KA_Dugumler (DugumID, ParentDugumID, OgretimProgramiID, KazanimID, DugumAciklama, DugumSira, isKazanim,
+          DugumSure, EgitimBaslangicTarihi, DuzeyID, OncekiDugumID, isFenrario, isAktif, FenrarioDugumID)
+        SELECT UUID(), dg.ParentDugumID, yeniProgramID, dg.KazanimID, dg.DugumAciklama, dg.DugumSira, dg.isKazanim,
+          dg.DugumSure, dg.EgitimBaslangicTarihi, dg.DuzeyID, dg.DugumID, dg.isFenrario, dg.isAktif, dg.FenrarioDugumID
+        FROM KA_Dugumler dg WHERE dg.OgretimProgramiID = eskiProgramID;
+        -- A copied node's parent is the copy of its old parent.
+        UPDATE KA_Dugumler yd JOIN KA_Dugumler yp ON yp.OgretimProgramiID = yeniProgramID AND yp.OncekiDugumID = yd.ParentDugumID
+        SET yd.ParentDugumID = yp.DugumID
+        WHERE yd.OgretimProgramiID = yeniProgramID;
+        SET islemSonucu = 3;
+      END IF;
+    END IF;
+    SET Sonuc = CONCAT(Sonuc, '<Sonuc><DersHavuzuID>', eskiDersHavuzuID, '</DersHavuzuID><IslemSonucu>', islemSonucu, '</IslemSonucu></Sonuc>');
+    SET i = i + 1;
+  END WHILE;
+  SET Sonuc = CONCAT('<Sonuclar>', Sonuc, '</Sonuclar>');
 END$$
 
 DELIMITER ;
