@@ -128,6 +128,19 @@ CREATE TABLE SNV_SinavSorulari (
   SoruPuani DECIMAL(10,4) NULL
 );
 
+-- A student's answer to an exam question (SinavOgrenciSoruCevaplariDAL): whether it was right
+-- (isDogru), the points it took and the student's answer as read.
+CREATE TABLE SNV_SinavOgrenciSoruCevaplari (
+  SinavOgrenciSoruCevapID CHAR(36) NOT NULL PRIMARY KEY,
+  SinavKitapcikSoruCevapSiraID CHAR(36) NULL,
+  SinavOgrenciID CHAR(36) NOT NULL,
+  SinavSoruID CHAR(36) NOT NULL,
+  AldigiPuan DECIMAL(10,4) NULL,
+  isDogru TINYINT(1) NULL,
+  OgrenciYaniti VARCHAR(50) NULL,
+  Sure INT NULL
+);
+
 -- Exam announcements (SinavDuyurulariDAL): to a user, or to all users of an institution.
 CREATE TABLE SNV_SinavDuyurulari (
   SinavDuyuruID CHAR(36) NOT NULL PRIMARY KEY,
