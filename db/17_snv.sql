@@ -157,14 +157,14 @@ CREATE TABLE SNV_SinavDuyurulari (
 DELIMITER $$
 
 -- SinavlarDAL.Find: the exams of the school's teaching year that the user sees (Main.Master's
--- exam list): those the school made and those it takes part in. isUserExam is 1 for the user's
--- own exams (the "MENU_OzelSinavlar" group), else 0; SinavSiniflari and SinavDersleri list the
--- exam's classes and subjects.
+-- exam list, SinavSecimi): those the school made and those it takes part in, with their maker's
+-- user name. isUserExam is 1 for the user's own exams (the "MENU_OzelSinavlar" group), else 0;
+-- SinavSiniflari and SinavDersleri list the exam's classes and subjects.
 CREATE PROCEDURE PRC_SNV_Sinavlar_Find(IN OkulID CHAR(36), IN UserID CHAR(36), IN EgitimYiliID INT)
 BEGIN
   SELECT s.SinavID, s.OkulID, s.UserID, s.SinavTurID, s.SeviyeID, s.SinavUygulamaSekliID, s.SinavKodu,
-         s.SinavAciklamasi, s.SinavTarihi, s.SinavBitisTarihi, s.isDegerlendirildi, s.EgitimYiliID,
-         st.SinavTurAdi, sv.SeviyeKodu,
+         s.SinavAciklamasi, s.SinavTarihi, s.SinavBitisTarihi, s.SinavSuresi, s.isDegerlendirildi, s.EgitimYiliID,
+         st.SinavTurAdi, sv.SeviyeKodu, u.UserName,
          CASE WHEN s.UserID = UserID THEN 1 ELSE 0 END AS isUserExam,
          COALESCE((SELECT GROUP_CONCAT(ss.SinifKodu ORDER BY ss.SinifKodu SEPARATOR ',')
                    FROM SNV_SinavSiniflari ss WHERE ss.SinavID = s.SinavID), '') AS SinavSiniflari,
@@ -177,6 +177,7 @@ BEGIN
   FROM SNV_Sinavlar s
   LEFT JOIN SNV_SinavTurleri st ON st.SinavTurID = s.SinavTurID
   LEFT JOIN GNL_Seviyeler sv ON sv.SeviyeID = s.SeviyeID
+  LEFT JOIN Portal_Users u ON u.UserID = s.UserID
   WHERE s.EgitimYiliID = EgitimYiliID
     AND (s.OkulID = OkulID
          OR EXISTS (SELECT 1 FROM SNV_SinavKurumlari k JOIN SNV_SinavOkullari so ON so.SinavKurumID = k.SinavKurumID
@@ -687,6 +688,140 @@ BEGIN
   SELECT sok.SinavOkulID, sok.SinavKurumID, sok.OkulID
   FROM SNV_SinavOkullari sok JOIN SNV_SinavKurumlari sk ON sk.SinavKurumID = sok.SinavKurumID
   WHERE sok.OkulID = OkulID AND sk.SinavID = SinavID;
+END$$
+
+DELIMITER ;
+
+-- An exam's booklets (SinavKitapciklariDAL) and the optical forms it is read with
+-- (SinavOptikFormlariDAL).
+CREATE TABLE SNV_SinavKitapciklari (
+  SinavKitapcikID CHAR(36) NOT NULL PRIMARY KEY,
+  SinavID CHAR(36) NOT NULL,
+  KitapcikTurID INT NOT NULL,
+  KitapcikAdi VARCHAR(100) NOT NULL DEFAULT '',
+  KitapcikAciklamasi VARCHAR(250) NULL,
+  OlusturulmaTarihi DATETIME NULL,
+  KitapcikIcerigi LONGBLOB NULL
+);
+
+CREATE TABLE SNV_SinavOptikFormlari (
+  SinavOptikFormID CHAR(36) NOT NULL PRIMARY KEY,
+  SinavID CHAR(36) NOT NULL,
+  OptikFormID CHAR(36) NOT NULL
+);
+
+DELIMITER $$
+
+-- SinavKitapciklariDAL.FindBySinavID: the exam's booklets.
+CREATE PROCEDURE PRC_SNV_SinavKitapciklari_Find_BySinavID(IN SinavID CHAR(36))
+BEGIN
+  SELECT k.SinavKitapcikID, k.SinavID, k.KitapcikTurID, k.KitapcikAdi, k.KitapcikAciklamasi, k.OlusturulmaTarihi, k.KitapcikIcerigi
+  FROM SNV_SinavKitapciklari k
+  WHERE k.SinavID = SinavID
+  ORDER BY k.KitapcikTurID;
+END$$
+
+-- SinavOptikFormlariDAL.FindBySinavID: the exam's optical forms.
+CREATE PROCEDURE PRC_SNV_SinavOptikFormlari_Find_BySinavID(IN SinavID CHAR(36))
+BEGIN
+  SELECT f.SinavOptikFormID, f.SinavID, f.OptikFormID
+  FROM SNV_SinavOptikFormlari f
+  WHERE f.SinavID = SinavID;
+END$$
+
+-- SinavlarDAL.FindByOkulIdUserIdEgitimYiliSinavTuruSinavIdSeviyeId (procedure name cut to 64
+-- characters): the other exams of the school's teaching year of the same type and level that
+-- the user sees, to copy from, with the columns of PRC_SNV_Sinavlar_Find.
+CREATE PROCEDURE PRC_SNV_Sinavlar_FindByOkulIdUserIdEgitimYiliSinavTuruSinavIdSev(IN OkulID CHAR(36), IN UserID CHAR(36),
+  IN EgitimYiliID INT, IN SinavTurID INT, IN SinavID CHAR(36), IN SeviyeID INT)
+BEGIN
+  SELECT s.SinavID, s.OkulID, s.UserID, s.SinavTurID, s.SeviyeID, s.SinavKodu, s.SinavAciklamasi, s.SinavTarihi,
+         s.SinavSuresi, st.SinavTurAdi, sv.SeviyeKodu, u.UserName
+  FROM SNV_Sinavlar s
+  LEFT JOIN SNV_SinavTurleri st ON st.SinavTurID = s.SinavTurID
+  LEFT JOIN GNL_Seviyeler sv ON sv.SeviyeID = s.SeviyeID
+  LEFT JOIN Portal_Users u ON u.UserID = s.UserID
+  WHERE s.OkulID = OkulID AND s.EgitimYiliID = EgitimYiliID AND s.SinavTurID = SinavTurID AND s.SeviyeID = SeviyeID
+    AND s.SinavID <> SinavID
+  ORDER BY s.SinavTarihi DESC;
+END$$
+
+-- SinavlarDAL.Copy: copies parts of the source exam into the target exam: its institutions and
+-- schools with their students (each in the target's exam class of his class code), its booklets
+-- with its subjects (in the target's categories of the same section category) and their
+-- questions, and its optical forms. What the target has already is kept.
+CREATE PROCEDURE PRC_SNV_Sinavlar_Copy(IN SourceSinavID CHAR(36), IN TargetSinavID CHAR(36), IN isKurumlarOgrenciler TINYINT(1),
+  IN isKitapcikCevapAnahtari TINYINT(1), IN isOptikFormAyarlari TINYINT(1))
+BEGIN
+  IF isKurumlarOgrenciler THEN
+    INSERT INTO SNV_SinavKurumlari (SinavKurumID, SinavID, BagliKurumID)
+    SELECT UUID(), TargetSinavID, sk.BagliKurumID
+    FROM SNV_SinavKurumlari sk
+    WHERE sk.SinavID = SourceSinavID
+      AND NOT EXISTS (SELECT 1 FROM SNV_SinavKurumlari t WHERE t.SinavID = TargetSinavID AND t.BagliKurumID <=> sk.BagliKurumID);
+
+    INSERT INTO SNV_SinavOkullari (SinavOkulID, SinavKurumID, OkulID)
+    SELECT UUID(), (SELECT MIN(t.SinavKurumID) FROM SNV_SinavKurumlari t WHERE t.SinavID = TargetSinavID AND t.BagliKurumID <=> sk.BagliKurumID),
+           sok.OkulID
+    FROM SNV_SinavKurumlari sk JOIN SNV_SinavOkullari sok ON sok.SinavKurumID = sk.SinavKurumID
+    WHERE sk.SinavID = SourceSinavID
+      AND NOT EXISTS (SELECT 1 FROM SNV_SinavOkullari x JOIN SNV_SinavKurumlari t ON t.SinavKurumID = x.SinavKurumID
+                      WHERE t.SinavID = TargetSinavID AND x.OkulID = sok.OkulID);
+
+    INSERT INTO SNV_SinavSiniflari (SinavSinifID, SinavID, MekanID, SinifKodu, Aciklama, SinavTarihi)
+    SELECT UUID(), TargetSinavID, NULL, c.SinifKodu, NULL, (SELECT s.SinavTarihi FROM SNV_Sinavlar s WHERE s.SinavID = TargetSinavID)
+    FROM (SELECT DISTINCT ss.SinifKodu FROM SNV_SinavSiniflari ss WHERE ss.SinavID = SourceSinavID) c
+    WHERE NOT EXISTS (SELECT 1 FROM SNV_SinavSiniflari t WHERE t.SinavID = TargetSinavID AND t.SinifKodu = c.SinifKodu);
+
+    INSERT INTO SNV_SinavOgrencileri (SinavOgrenciID, SinavSinifID, UserID, SinavaGirecegiOkulID, SinavOkulID, OgrenciNumarasi)
+    SELECT UUID(), (SELECT MIN(t.SinavSinifID) FROM SNV_SinavSiniflari t WHERE t.SinavID = TargetSinavID AND t.SinifKodu = ss.SinifKodu),
+           so.UserID, so.SinavaGirecegiOkulID,
+           (SELECT MIN(x.SinavOkulID) FROM SNV_SinavOkullari x JOIN SNV_SinavKurumlari t ON t.SinavKurumID = x.SinavKurumID
+            WHERE t.SinavID = TargetSinavID AND x.OkulID = sok.OkulID),
+           so.OgrenciNumarasi
+    FROM SNV_SinavOgrencileri so
+    JOIN SNV_SinavSiniflari ss ON ss.SinavSinifID = so.SinavSinifID
+    LEFT JOIN SNV_SinavOkullari sok ON sok.SinavOkulID = so.SinavOkulID
+    WHERE ss.SinavID = SourceSinavID
+      AND NOT EXISTS (SELECT 1 FROM SNV_SinavOgrencileri x JOIN SNV_SinavSiniflari xs ON xs.SinavSinifID = x.SinavSinifID
+                      WHERE xs.SinavID = TargetSinavID AND x.UserID = so.UserID);
+  END IF;
+
+  IF isKitapcikCevapAnahtari THEN
+    INSERT INTO SNV_SinavKitapciklari (SinavKitapcikID, SinavID, KitapcikTurID, KitapcikAdi, KitapcikAciklamasi, OlusturulmaTarihi, KitapcikIcerigi)
+    SELECT UUID(), TargetSinavID, k.KitapcikTurID, k.KitapcikAdi, k.KitapcikAciklamasi, NOW(), k.KitapcikIcerigi
+    FROM SNV_SinavKitapciklari k
+    WHERE k.SinavID = SourceSinavID
+      AND NOT EXISTS (SELECT 1 FROM SNV_SinavKitapciklari t WHERE t.SinavID = TargetSinavID AND t.KitapcikTurID = k.KitapcikTurID);
+
+    DROP TEMPORARY TABLE IF EXISTS TMP_SinavDersleri;
+    CREATE TEMPORARY TABLE TMP_SinavDersleri AS
+    SELECT sd.SinavDersID AS KaynakSinavDersID, UUID() AS SinavDersID, tk.SinavKategoriID, sd.SinavDersSabitID,
+           sd.AritmetikOrtalama, sd.StandartSapma, sd.DersSoruSayisi, sd.BasariPuani, sd.isPrintable
+    FROM SNV_SinavDersleri sd
+    JOIN SNV_SinavKategorileri sk ON sk.SinavKategoriID = sd.SinavKategoriID
+    JOIN SNV_SinavKategorileri tk ON tk.SinavID = TargetSinavID AND tk.BolumKategoriID <=> sk.BolumKategoriID
+    WHERE sk.SinavID = SourceSinavID
+      AND NOT EXISTS (SELECT 1 FROM SNV_SinavDersleri x WHERE x.SinavKategoriID = tk.SinavKategoriID AND x.SinavDersSabitID = sd.SinavDersSabitID);
+    INSERT INTO SNV_SinavDersleri (SinavDersID, SinavKategoriID, SinavDersSabitID, AritmetikOrtalama, StandartSapma, DersSoruSayisi,
+      BasariPuani, isPrintable)
+    SELECT t.SinavDersID, t.SinavKategoriID, t.SinavDersSabitID, t.AritmetikOrtalama, t.StandartSapma, t.DersSoruSayisi, t.BasariPuani,
+           t.isPrintable
+    FROM TMP_SinavDersleri t;
+    INSERT INTO SNV_SinavSorulari (SinavSoruID, SinavID, SoruID, SinavSoruDurumID, SinavDersID, SoruPuani)
+    SELECT UUID(), TargetSinavID, q.SoruID, q.SinavSoruDurumID, t.SinavDersID, q.SoruPuani
+    FROM SNV_SinavSorulari q JOIN TMP_SinavDersleri t ON t.KaynakSinavDersID = q.SinavDersID
+    WHERE q.SinavID = SourceSinavID;
+    DROP TEMPORARY TABLE TMP_SinavDersleri;
+  END IF;
+
+  IF isOptikFormAyarlari THEN
+    INSERT INTO SNV_SinavOptikFormlari (SinavOptikFormID, SinavID, OptikFormID)
+    SELECT UUID(), TargetSinavID, f.OptikFormID
+    FROM SNV_SinavOptikFormlari f
+    WHERE f.SinavID = SourceSinavID
+      AND NOT EXISTS (SELECT 1 FROM SNV_SinavOptikFormlari t WHERE t.SinavID = TargetSinavID AND t.OptikFormID = f.OptikFormID);
+  END IF;
 END$$
 
 DELIMITER ;

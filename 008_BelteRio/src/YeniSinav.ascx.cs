@@ -908,7 +908,7 @@ public class DesktopModules_Sinav_YeniSinav : PortalModuleControl
         if (sinavID == string.Empty)
             return;
 
-        string url = redirect.URLbWindow(Redirect.Sinavlar.Menu_SinavYonetimi_SinavBilgisiViewer);
+        string url = redirect.URLbWindow(Redirect.Sinavlar.Menu_SinavYonetimi_SinavSecimi);
 
         url += "&" + SinavlarBLL.DAL.FIELD_SINAVTURID + "=" + bDropDownList_SinavTuru.SelectedValue +
             "&" + SinavlarBLL.DAL.FIELD_SEVIYEID + "=" + bDropDownList_SinavSeviyesi.SelectedValue;
