@@ -23,7 +23,10 @@ namespace BelteRio.GNL.Business
         {
             using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
-                if (format == SerializedFormat.Binary)
+                // The file tells its form (the question entry saves Binary, the viewer loads Document).
+                bool binary = stream.ReadByte() == 0;
+                stream.Position = 0;
+                if (binary)
                     return (T)new BinaryFormatter().Deserialize(stream);
                 return (T)new XmlSerializer(typeof(T)).Deserialize(stream);
             }
