@@ -398,7 +398,7 @@ BEGIN
       ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@KelimeninSorudakiSayisi')));
     SET i = i + 1;
   END WHILE;
-  SELECT k.KelimeID, CAST(t.KelimeninSorudakiSayisi AS INT) AS KelimeninSorudakiSayisi
+  SELECT k.KelimeID, t.KelimeninSorudakiSayisi
   FROM tmp_Kelimeler t JOIN SB_Kelimeler k ON k.Kelime = t.Kelime;
   DROP TEMPORARY TABLE tmp_Kelimeler;
 END$$

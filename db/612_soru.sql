@@ -49,21 +49,23 @@ DELIMITER $$
 -- classification number, with the topic's path.
 CREATE PROCEDURE PRC_SB_Sorular_FindBilgisayarNo(IN OkulSoruBankaID CHAR(36), IN BilgisayarNo BIGINT, IN KisiID CHAR(36))
 BEGIN
-  CALL PRC_SB_OgretmenSorulariBul(OkulSoruBankaID, KisiID, BilgisayarNo, NULL);
+  CALL PRC_SB_OgretmenSorulariBul(OkulSoruBankaID, KisiID, BilgisayarNo, NULL, NULL);
 END$$
 
 CREATE PROCEDURE PRC_SB_Sorular_FindByTasnifNoOkulSoruBankaIDKisiID(IN OkulSoruBankaID CHAR(36), IN TasnifNo VARCHAR(50), IN KisiID CHAR(36))
 BEGIN
-  CALL PRC_SB_OgretmenSorulariBul(OkulSoruBankaID, KisiID, NULL, TasnifNo);
+  CALL PRC_SB_OgretmenSorulariBul(OkulSoruBankaID, KisiID, NULL, TasnifNo, NULL);
 END$$
 
-CREATE PROCEDURE PRC_SB_OgretmenSorulariBul(IN OkulSoruBankaID CHAR(36), IN KisiID CHAR(36), IN BilgisayarNo BIGINT, IN TasnifNo VARCHAR(50))
+-- Sorular: when given, only these questions (their SoruIDs, comma-separated).
+CREATE PROCEDURE PRC_SB_OgretmenSorulariBul(IN OkulSoruBankaID CHAR(36), IN KisiID CHAR(36), IN BilgisayarNo BIGINT, IN TasnifNo VARCHAR(50), IN Sorular LONGTEXT)
 BEGIN
   WITH RECURSIVE yol (SoruID, DugumID, ParentDugumID, Ad) AS (
     SELECT s.SoruID, dg.DugumID, dg.ParentDugumID, CAST(dg.DugumAciklama AS CHAR(4000))
     FROM SB_Sorular s JOIN KA_Dugumler dg ON dg.DugumID = s.DugumID
     WHERE s.OkulSoruBankaID = OkulSoruBankaID
       AND (BilgisayarNo IS NULL OR s.BilgisayarNo = BilgisayarNo) AND (TasnifNo IS NULL OR s.TasnifNo = TasnifNo)
+      AND (Sorular IS NULL OR FIND_IN_SET(s.SoruID, Sorular))
     UNION ALL
     SELECT y.SoruID, p.DugumID, p.ParentDugumID, CONCAT(p.DugumAciklama, ' -> ', y.Ad) FROM yol y JOIN KA_Dugumler p ON p.DugumID = y.ParentDugumID)
   SELECT s.SoruID, s.DugumID, s.BilgisayarNo, s.TasnifNo, y.Ad AS FullDugumName
@@ -72,6 +74,34 @@ BEGIN
   JOIN SB_OgretmenDersYetkileri od ON od.OgretmenDersYetkiID = s.OgretmenDersYetkiID
   JOIN GNL_OkulOgretmenler oo ON oo.OkulOgretmenID = od.OkulOgretmenID AND oo.OgretmenID = KisiID
   ORDER BY s.BilgisayarNo;
+END$$
+
+-- SoruIcerikleriDAL.FindBySoruKelimeleriSoruIcerik (SB/SoruTasnifNoArama.ascx, search by text): the
+-- teacher's questions in the bank whose text holds the words as written (SoruIcerik, in the form the
+-- stored text's bytes read in, as the code changes it), or whose keyword index (SB_SoruKelimeleri:
+-- the roots of its keywords and outcomes) holds the root of every word (XMLData:
+-- <Nodes><Dugum Kelime=""/></Nodes>), as PRC_SB_OgretmenSorulariBul lists them.
+CREATE PROCEDURE PRC_SB_SoruIcerikleri_FindBySoruKelimeleriSoruIcerik(IN KisiID CHAR(36), IN OkulSoruBankaID CHAR(36),
+  IN SoruIcerik LONGTEXT, IN XMLData LONGTEXT)
+BEGIN
+  DECLARE n INT DEFAULT ExtractValue(XMLData, 'count(/Nodes/Dugum)');
+  DECLARE i INT DEFAULT 1;
+  DECLARE sorular LONGTEXT;
+  SET SESSION group_concat_max_len = 1000000;
+  CREATE TEMPORARY TABLE IF NOT EXISTS tmp_Aranan (Kelime VARCHAR(250) PRIMARY KEY);
+  DELETE FROM tmp_Aranan;
+  WHILE i <= n DO
+    INSERT IGNORE INTO tmp_Aranan VALUES (ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@Kelime')));
+    SET i = i + 1;
+  END WHILE;
+  SELECT IFNULL(GROUP_CONCAT(s.SoruID), '') INTO sorular FROM SB_Sorular s
+  WHERE s.OkulSoruBankaID = OkulSoruBankaID
+    AND (EXISTS (SELECT 1 FROM SB_SoruIcerikleri c WHERE c.SoruID = s.SoruID
+                 AND CONVERT(c.SoruIcerik USING latin1) LIKE CONCAT('%', SoruIcerik, '%'))
+      OR (n > 0 AND (SELECT COUNT(DISTINCT k.Kelime) FROM SB_SoruKelimeleri sk JOIN SB_Kelimeler k ON k.KelimeID = sk.KelimeID
+                     JOIN tmp_Aranan a ON a.Kelime = k.Kelime WHERE sk.SoruID = s.SoruID) = (SELECT COUNT(*) FROM tmp_Aranan)));
+  DROP TEMPORARY TABLE tmp_Aranan;
+  CALL PRC_SB_OgretmenSorulariBul(OkulSoruBankaID, KisiID, NULL, NULL, sorular);
 END$$
 
 DELIMITER ;
