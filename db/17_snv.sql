@@ -141,6 +141,15 @@ CREATE TABLE SNV_SinavOgrenciSoruCevaplari (
   Sure INT NULL
 );
 
+-- The exam's questions in a booklet (SNV_SinavKitapciklari, below), in the booklet's order
+-- (SinavKitapcikSorulariDAL).
+CREATE TABLE SNV_SinavKitapcikSorulari (
+  SinavKitapcikSoruID CHAR(36) NOT NULL PRIMARY KEY,
+  SinavKitapcikID CHAR(36) NOT NULL,
+  SinavSoruID CHAR(36) NOT NULL,
+  Sira INT NOT NULL DEFAULT 0
+);
+
 -- Exam announcements (SinavDuyurulariDAL): to a user, or to all users of an institution.
 CREATE TABLE SNV_SinavDuyurulari (
   SinavDuyuruID CHAR(36) NOT NULL PRIMARY KEY,
@@ -690,6 +699,125 @@ BEGIN
   WHERE sok.OkulID = OkulID AND sk.SinavID = SinavID;
 END$$
 
+
+-- The exam's courses, questions and booklets (the booklet wizard SinavKitapcigiOlusturma, the
+-- booklet viewer, the answer key).
+
+-- SinavDersleriDAL.Get: one exam course (SinavDersleriBLL reads its decimals and isPrintable
+-- unboxed: no NULLs).
+CREATE PROCEDURE PRC_SNV_SinavDersleri_Get(IN SinavDersID CHAR(36))
+BEGIN
+  SELECT sd.SinavDersID, sd.SinavKategoriID, sd.SinavDersSabitID, IFNULL(sd.AritmetikOrtalama, 0) AS AritmetikOrtalama,
+         IFNULL(sd.StandartSapma, 0) AS StandartSapma, sd.DersSoruSayisi, IFNULL(sd.BasariPuani, 0) AS BasariPuani, sd.isPrintable
+  FROM SNV_SinavDersleri sd WHERE sd.SinavDersID = SinavDersID;
+END$$
+
+-- SinavDersleriDAL.Save: a new exam course gets its id here; else it is updated.
+CREATE PROCEDURE PRC_SNV_SinavDersleri_Save(INOUT SinavDersID CHAR(36), IN SinavKategoriID CHAR(36), IN SinavDersSabitID INT,
+  IN AritmetikOrtalama DECIMAL(10,4), IN StandartSapma DECIMAL(10,4), IN DersSoruSayisi INT, IN BasariPuani DECIMAL(10,4),
+  IN isPrintable TINYINT(1))
+BEGIN
+  IF SinavDersID IS NULL OR NOT EXISTS (SELECT 1 FROM SNV_SinavDersleri sd WHERE sd.SinavDersID = SinavDersID) THEN
+    SET SinavDersID = IFNULL(SinavDersID, UUID());
+    INSERT INTO SNV_SinavDersleri (SinavDersID, SinavKategoriID, SinavDersSabitID, AritmetikOrtalama, StandartSapma, DersSoruSayisi, BasariPuani, isPrintable)
+    VALUES (SinavDersID, SinavKategoriID, SinavDersSabitID, AritmetikOrtalama, StandartSapma, DersSoruSayisi, BasariPuani, isPrintable);
+  ELSE
+    UPDATE SNV_SinavDersleri sd SET sd.SinavKategoriID = SinavKategoriID, sd.SinavDersSabitID = SinavDersSabitID,
+      sd.AritmetikOrtalama = AritmetikOrtalama, sd.StandartSapma = StandartSapma, sd.DersSoruSayisi = DersSoruSayisi,
+      sd.BasariPuani = BasariPuani, sd.isPrintable = isPrintable
+    WHERE sd.SinavDersID = SinavDersID;
+  END IF;
+END$$
+
+-- SinavDersleriDAL.Find_KayitliOlanlarBySinavID: the exam's courses with their category and
+-- course names, in the constants' order.
+CREATE PROCEDURE PRC_SNV_SinavDersleri_Find_KayitliOlanlarBySinavID(IN SinavID CHAR(36))
+BEGIN
+  SELECT sd.SinavDersID, sd.SinavKategoriID, sd.SinavDersSabitID, sd.DersSoruSayisi, sd.BasariPuani, sd.isPrintable,
+         dsb.DersID, d.DersAdi, bk.BolumKategoriAdi
+  FROM SNV_SinavDersleri sd
+  JOIN SNV_SinavKategorileri k ON k.SinavKategoriID = sd.SinavKategoriID
+  JOIN SNV_SinavDersSabitleri dsb ON dsb.SinavDersSabitID = sd.SinavDersSabitID
+  JOIN GNL_Dersler d ON d.DersID = dsb.DersID
+  LEFT JOIN SNV_BolumKategorileri bk ON bk.BolumKategoriID = k.BolumKategoriID
+  WHERE k.SinavID = SinavID
+  ORDER BY dsb.Sira, d.DersAdi;
+END$$
+
+-- SinavSorulariDAL.Get, Save, Delete: one exam question (a new one gets its id here).
+CREATE PROCEDURE PRC_SNV_SinavSorulari_Get(IN SinavSoruID CHAR(36))
+BEGIN
+  SELECT ss.SinavSoruID, ss.SinavID, ss.SoruID, ss.SinavSoruDurumID, ss.SinavDersID, ss.SoruPuani
+  FROM SNV_SinavSorulari ss WHERE ss.SinavSoruID = SinavSoruID;
+END$$
+
+CREATE PROCEDURE PRC_SNV_SinavSorulari_Save(INOUT SinavSoruID CHAR(36), IN SinavID CHAR(36), IN SoruID CHAR(36),
+  IN SinavSoruDurumID INT, IN SinavDersID CHAR(36), IN SoruPuani DECIMAL(10,4))
+BEGIN
+  IF SinavSoruID IS NULL OR NOT EXISTS (SELECT 1 FROM SNV_SinavSorulari ss WHERE ss.SinavSoruID = SinavSoruID) THEN
+    SET SinavSoruID = IFNULL(SinavSoruID, UUID());
+    INSERT INTO SNV_SinavSorulari (SinavSoruID, SinavID, SoruID, SinavSoruDurumID, SinavDersID, SoruPuani)
+    VALUES (SinavSoruID, SinavID, SoruID, SinavSoruDurumID, SinavDersID, SoruPuani);
+  ELSE
+    UPDATE SNV_SinavSorulari ss SET ss.SinavID = SinavID, ss.SoruID = SoruID, ss.SinavSoruDurumID = SinavSoruDurumID,
+      ss.SinavDersID = SinavDersID, ss.SoruPuani = SoruPuani
+    WHERE ss.SinavSoruID = SinavSoruID;
+  END IF;
+END$$
+
+-- The question leaves the exam and its booklets.
+CREATE PROCEDURE PRC_SNV_SinavSorulari_Delete(IN SinavSoruID CHAR(36))
+BEGIN
+  DELETE FROM SNV_SinavKitapcikSorulari WHERE SNV_SinavKitapcikSorulari.SinavSoruID = SinavSoruID;
+  DELETE FROM SNV_SinavSorulari WHERE SNV_SinavSorulari.SinavSoruID = SinavSoruID;
+END$$
+
+-- SinavKitapciklariDAL (the booklets table is below): one booklet; save; delete the exam's.
+CREATE PROCEDURE PRC_SNV_SinavKitapciklari_Get(IN SinavKitapcikID CHAR(36))
+BEGIN
+  SELECT k.SinavKitapcikID, k.SinavID, k.KitapcikTurID, k.KitapcikAdi, k.KitapcikAciklamasi, k.OlusturulmaTarihi, k.KitapcikIcerigi
+  FROM SNV_SinavKitapciklari k WHERE k.SinavKitapcikID = SinavKitapcikID;
+END$$
+
+CREATE PROCEDURE PRC_SNV_SinavKitapciklari_Save(INOUT SinavKitapcikID CHAR(36), IN SinavID CHAR(36), IN KitapcikTurID INT,
+  IN KitapcikAdi VARCHAR(50), IN KitapcikAciklamasi VARCHAR(250), IN OlusturulmaTarihi DATETIME, IN KitapcikIcerigi LONGBLOB)
+BEGIN
+  IF SinavKitapcikID IS NULL OR NOT EXISTS (SELECT 1 FROM SNV_SinavKitapciklari k WHERE k.SinavKitapcikID = SinavKitapcikID) THEN
+    SET SinavKitapcikID = IFNULL(SinavKitapcikID, UUID());
+    INSERT INTO SNV_SinavKitapciklari (SinavKitapcikID, SinavID, KitapcikTurID, KitapcikAdi, KitapcikAciklamasi, OlusturulmaTarihi, KitapcikIcerigi)
+    VALUES (SinavKitapcikID, SinavID, KitapcikTurID, KitapcikAdi, KitapcikAciklamasi, OlusturulmaTarihi, KitapcikIcerigi);
+  ELSE
+    UPDATE SNV_SinavKitapciklari k SET k.SinavID = SinavID, k.KitapcikTurID = KitapcikTurID, k.KitapcikAdi = KitapcikAdi,
+      k.KitapcikAciklamasi = KitapcikAciklamasi, k.OlusturulmaTarihi = OlusturulmaTarihi, k.KitapcikIcerigi = KitapcikIcerigi
+    WHERE k.SinavKitapcikID = SinavKitapcikID;
+  END IF;
+END$$
+
+CREATE PROCEDURE PRC_SNV_SinavKitapciklari_DeleteBySinavID(IN SinavID CHAR(36))
+BEGIN
+  DELETE ks FROM SNV_SinavKitapcikSorulari ks JOIN SNV_SinavKitapciklari k ON k.SinavKitapcikID = ks.SinavKitapcikID
+  WHERE k.SinavID = SinavID;
+  DELETE FROM SNV_SinavKitapciklari WHERE SNV_SinavKitapciklari.SinavID = SinavID;
+END$$
+
+-- SinavKitapcikSorulariDAL.Find: a booklet's questions in its order, with their course, the
+-- question's code, difficulty, classification number, topic path and points.
+CREATE PROCEDURE PRC_SNV_SinavKitapcikSorulari_Find(IN SinavKitapcikID CHAR(36))
+BEGIN
+  SELECT ks.SinavKitapcikSoruID, ks.SinavKitapcikID, ks.SinavSoruID, ks.Sira, ss.SoruID, ss.SinavDersID, ss.SoruPuani,
+         s.SoruKodu, s.TasnifNo, IFNULL(s.ZorlukDerecesi, 0) AS ZorlukDerecesi, CAST(IFNULL(s.ZorlukDerecesi, 0) AS SIGNED) AS ZorlukDerecesiInt,
+         IFNULL(s.AyirtEtmeGuclugu, 0) AS AyirtEtmeGuclugu, s.SoruTurID, dg.DugumAciklama AS DugumKoken,
+         dsb.SinavDersSabitID, d.DersID, d.DersAdi
+  FROM SNV_SinavKitapcikSorulari ks
+  JOIN SNV_SinavSorulari ss ON ss.SinavSoruID = ks.SinavSoruID
+  JOIN SB_Sorular s ON s.SoruID = ss.SoruID
+  JOIN SNV_SinavDersleri sd ON sd.SinavDersID = ss.SinavDersID
+  JOIN SNV_SinavDersSabitleri dsb ON dsb.SinavDersSabitID = sd.SinavDersSabitID
+  JOIN GNL_Dersler d ON d.DersID = dsb.DersID
+  LEFT JOIN KA_Dugumler dg ON dg.DugumID = s.DugumID
+  WHERE ks.SinavKitapcikID = SinavKitapcikID
+  ORDER BY dsb.Sira, dsb.SinavDersSabitID, ks.Sira;
+END$$
 DELIMITER ;
 
 -- An exam's booklets (SinavKitapciklariDAL) and the optical forms it is read with

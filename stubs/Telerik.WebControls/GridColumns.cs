@@ -268,12 +268,13 @@ namespace Telerik.WebControls
         }
     }
 
-    /// <summary>A checkbox in each row that selects the row on the client (and in the header, one that selects all).</summary>
+    /// <summary>A checkbox in each row that selects the row on the client (and in the header, one that selects all);
+    /// a row's box is the CheckBox UniqueName + "SelectCheckBox" of its cell.</summary>
     public class GridClientSelectColumn : GridColumn
     {
         public override void InitializeCell(TableCell cell, int columnIndex, GridItem inItem)
         {
-            if (inItem is GridDataItem || inItem is GridHeaderItem) cell.Controls.Add(new GridSelectBox());
+            if (inItem is GridDataItem || inItem is GridHeaderItem) cell.Controls.Add(new GridSelectBox { ID = UniqueName + "SelectCheckBox" });
             else base.InitializeCell(cell, columnIndex, inItem);
         }
     }
@@ -308,14 +309,14 @@ namespace Telerik.WebControls
     }
 
     /// <summary>Row selection checkbox; its state is written from the row's selection when rendered.</summary>
-    internal class GridSelectBox : Control
+    internal class GridSelectBox : CheckBox
     {
         protected override void Render(HtmlTextWriter writer)
         {
             GridItem item = GridColumn.ItemOf(this);
             bool header = item is GridHeaderItem;
             writer.Write("<input type=\"checkbox\" onclick=\"RadGridStub." + (header ? "selectAll" : "boxClick") + "(this,event)\""
-                + (!header && item.Selected ? " checked=\"checked\"" : "") + " />");
+                + (!header && item.Selected ? " checked=\"checked\"" : "") + (Enabled ? "" : " disabled=\"disabled\"") + " />");
         }
     }
 
