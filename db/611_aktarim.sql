@@ -7,7 +7,9 @@
 -- (DesktopModules/Aktarim/YeniYilSoruAktarimIslemleri.ascx, Menu_YeniYilSoruAktarimIslemleri;
 -- question tables in 14_sb.sql, curricula in 10_ka.sql) and the copy of course pools with their
 -- programmes from a linked institution or an earlier year (DesktopModules/KA/OgretimProgramiAktarim.ascx,
--- Menu_OgretimProgramiKopyalama). Tables GNL_OkulSeviyeleri, GNL_Siniflar, GNL_Ogrenciler, GNL_Kisiler,
+-- Menu_OgretimProgramiKopyalama) and the national programmes from the curriculum service
+-- (DesktopModules/Aktarim/YeniOgretimProgramlari.ascx, Menu_YeniOgretimProgramlari; the service's
+-- stand-in is stubs/ws.evrorio.com). Tables GNL_OkulSeviyeleri, GNL_Siniflar, GNL_Ogrenciler, GNL_Kisiler,
 -- Portal_Users, GNL_Kurumlar and GNL_BagliKurumlar are in 02_gnl_portal.sql, GNL_Adresler and
 -- GNL_IletisimBilgileri in 36_okul.sql.
 
@@ -371,6 +373,70 @@ BEGIN
     SET i = i + 1;
   END WHILE;
   SET Sonuc = CONCAT('<Sonuclar>', Sonuc, '</Sonuclar>');
+END$$
+
+-- DugumDAL.FindExistOgretimProgramlari: the service's nodes (FenrarioDugumID) that the school's
+-- programmes of the year hold already, so that the service offers only the programmes it lacks.
+CREATE OR REPLACE PROCEDURE PRC_KA_Dugum_FindExistOgretimProgramlariForWebServices(IN OkulID CHAR(36), IN EgitimYiliID INT)
+BEGIN
+  SELECT DISTINCT dg.FenrarioDugumID
+  FROM KA_Dugumler dg
+  JOIN KA_OgretimProgramlari op ON op.OgretimProgramiID = dg.OgretimProgramiID
+  JOIN GNL_DersHavuzlari dh ON dh.DersHavuzuID = op.DersHavuzuID
+  JOIN GNL_OkulSeviyeleri os ON os.OkulSeviyeID = dh.OkulSeviyeID
+  WHERE os.OkulID = OkulID AND os.EgitimYiliID = EgitimYiliID AND dg.FenrarioDugumID IS NOT NULL;
+END$$
+
+-- DugumDAL.CreateNewDersHavuzuOgretimProgramiWithDugumleriFromWebServices (name cut to 64): a
+-- programme the service handed over (XmlData: <OgretimProgrami><Dugum DugumID ParentDugumID
+-- DugumAciklama DugumSira isKazanim DugumSure/>...</OgretimProgrami>) becomes the school's course
+-- pool in the year and grade (the course, the school's course and grade made when missing), its
+-- programme and its nodes, each keeping the service's node as FenrarioDugumID; all or nothing.
+CREATE OR REPLACE PROCEDURE PRC_KA_Dugum_CreateNewDersHavuzuOgretimProgramiWithDugumleriFrom(
+  IN HaftalikDersSaati DECIMAL(10,2), IN DersHavuzuDersAdi VARCHAR(250), IN isWebServiceVisible TINYINT(1),
+  IN SureGirilenDuzeyID CHAR(36), IN ToplamDersSaati DECIMAL(10,2), IN IsSecmeli TINYINT(1), IN OkulID CHAR(36),
+  IN DersID CHAR(36), IN EgitimYiliID INT, IN SeviyeID INT, IN DersAdi VARCHAR(100), IN DersAciklama VARCHAR(250),
+  IN DersKodu VARCHAR(20), IN XmlData LONGTEXT)
+BEGIN
+  DECLARE n INT DEFAULT ExtractValue(XmlData, 'count(/OgretimProgrami/Dugum)');
+  DECLARE i INT DEFAULT 1;
+  DECLARE okulDersID, okulSeviyeID, dersHavuzuID, programID CHAR(36);
+  DECLARE EXIT HANDLER FOR SQLEXCEPTION BEGIN ROLLBACK; RESIGNAL; END;
+  START TRANSACTION;
+  IF NOT EXISTS (SELECT 1 FROM GNL_Dersler d WHERE d.DersID = DersID) THEN
+    INSERT INTO GNL_Dersler (DersID, DersKodu, DersAdi, DersAciklama) VALUES (DersID, DersKodu, DersAdi, DersAciklama);
+  END IF;
+  SET okulDersID = (SELECT MIN(od.OkulDersID) FROM GNL_OkulDersleri od WHERE od.OkulID = OkulID AND od.DersID = DersID);
+  IF okulDersID IS NULL THEN
+    SET okulDersID = UUID();
+    INSERT INTO GNL_OkulDersleri (OkulDersID, OkulID, DersID) VALUES (okulDersID, OkulID, DersID);
+  END IF;
+  SET okulSeviyeID = (SELECT MIN(os.OkulSeviyeID) FROM GNL_OkulSeviyeleri os
+                      WHERE os.OkulID = OkulID AND os.EgitimYiliID = EgitimYiliID AND os.SeviyeID = SeviyeID);
+  IF okulSeviyeID IS NULL THEN
+    SET okulSeviyeID = UUID();
+    INSERT INTO GNL_OkulSeviyeleri (OkulSeviyeID, OkulID, SeviyeID, EgitimYiliID) VALUES (okulSeviyeID, OkulID, SeviyeID, EgitimYiliID);
+  END IF;
+  SET dersHavuzuID = UUID(), programID = UUID();
+  INSERT INTO GNL_DersHavuzlari (DersHavuzuID, OkulSeviyeID, OkulDersID, HaftalikDersSaati, DersAdi, isWebServiceVisible)
+  VALUES (dersHavuzuID, okulSeviyeID, okulDersID, HaftalikDersSaati, DersHavuzuDersAdi, isWebServiceVisible);
+  INSERT INTO KA_OgretimProgramlari (OgretimProgramiID, DersHavuzuID, ToplamDersSaati, IsSecmeli, SureGirilenDuzeyID)
+  VALUES (programID, dersHavuzuID, ToplamDersSaati, IsSecmeli, SureGirilenDuzeyID);
+  WHILE i <= n DO
+    INSERT INTO KA_Dugumler (DugumID, ParentDugumID, OgretimProgramiID, DugumAciklama, DugumSira, isKazanim, DugumSure, FenrarioDugumID)
+    VALUES (UUID(), NULLIF(ExtractValue(XmlData, CONCAT('/OgretimProgrami/Dugum[', i, ']/@ParentDugumID')), ''), programID,
+            ExtractValue(XmlData, CONCAT('/OgretimProgrami/Dugum[', i, ']/@DugumAciklama')),
+            ExtractValue(XmlData, CONCAT('/OgretimProgrami/Dugum[', i, ']/@DugumSira')),
+            ExtractValue(XmlData, CONCAT('/OgretimProgrami/Dugum[', i, ']/@isKazanim')) IN ('1', 'true'),
+            NULLIF(ExtractValue(XmlData, CONCAT('/OgretimProgrami/Dugum[', i, ']/@DugumSure')), ''),
+            ExtractValue(XmlData, CONCAT('/OgretimProgrami/Dugum[', i, ']/@DugumID')));
+    SET i = i + 1;
+  END WHILE;
+  -- A node's parent is the node made from the service's parent.
+  UPDATE KA_Dugumler yd JOIN KA_Dugumler yp ON yp.OgretimProgramiID = programID AND yp.FenrarioDugumID = yd.ParentDugumID
+  SET yd.ParentDugumID = yp.DugumID
+  WHERE yd.OgretimProgramiID = programID;
+  COMMIT;
 END$$
 
 DELIMITER ;
