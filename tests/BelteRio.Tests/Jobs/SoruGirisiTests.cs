@@ -214,6 +214,14 @@ namespace BelteRio.Tests.Jobs
                 .Select(r => Convert.ToInt32(r["SoruYasamDongusuDurumID"])).ToArray();
         }
 
+        /// <summary>The window the entry opens (RadShowWindow's address).</summary>
+        public static string Pencere(string sayfa)
+        {
+            Match m = Regex.Match(sayfa, "RadShowWindow\\('([^']+)'");
+            Assert.True(m.Success, "the page opens no window");
+            return Regex.Unescape(m.Groups[1].Value).Replace("\\u0026", "&").TrimStart('~', '/');
+        }
+
         public static void Sil(IEnumerable<string> sorular)
         {
             foreach (string soruID in sorular)
