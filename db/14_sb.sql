@@ -127,6 +127,18 @@ CREATE TABLE SB_SoruKaynakcalari (
   KaynakcaID CHAR(36) NOT NULL
 );
 
+-- A question's images and videos (SoruCokluOrtamIcerikleriDAL; CokluOrtamTurID: CokluOrtamTurleri).
+CREATE TABLE SB_SoruCokluOrtamIcerikleri (
+  SoruCokluOrtamIcerikID CHAR(36) NOT NULL PRIMARY KEY,
+  SoruID CHAR(36) NOT NULL,
+  Icerik LONGBLOB NULL,
+  DosyaAdi VARCHAR(250) NOT NULL,
+  DosyaUzantisi VARCHAR(20) NOT NULL,
+  YuklemeTarihi DATETIME NOT NULL,
+  isAktif TINYINT(1) NOT NULL,
+  CokluOrtamTurID INT NOT NULL
+);
+
 -- Question booklets (SoruKitapciklariDAL) and their questions (KitapcikSorulariDAL).
 CREATE TABLE SB_KitapcikSorulari (
   KitapcikSorulariID CHAR(36) NOT NULL PRIMARY KEY,
@@ -214,7 +226,7 @@ BEGIN
 END$$
 
 -- SorularDAL.Delete (MaintainableDAL.Delete): a question with its text, choices, images, exam
--- kinds, outcomes, sources, keywords, approvals and life cycle.
+-- kinds, outcomes, sources, keywords, images and videos, approvals and life cycle.
 CREATE PROCEDURE PRC_SB_Sorular_Delete(IN SoruID CHAR(36))
 BEGIN
   DELETE FROM SB_SoruCevaplari WHERE SB_SoruCevaplari.SoruID = SoruID;
@@ -224,6 +236,7 @@ BEGIN
   DELETE FROM SB_SoruKazanimlari WHERE SB_SoruKazanimlari.SoruID = SoruID;
   DELETE FROM SB_SoruKaynakcalari WHERE SB_SoruKaynakcalari.SoruID = SoruID;
   DELETE FROM SB_SoruKelimeleri WHERE SB_SoruKelimeleri.SoruID = SoruID;
+  DELETE FROM SB_SoruCokluOrtamIcerikleri WHERE SB_SoruCokluOrtamIcerikleri.SoruID = SoruID;
   DELETE FROM SB_SoruOnaylari WHERE SB_SoruOnaylari.SoruID = SoruID;
   DELETE FROM SB_SoruYasamDongusu WHERE SB_SoruYasamDongusu.SoruID = SoruID;
   DELETE FROM SB_Sorular WHERE SB_Sorular.SoruID = SoruID;
@@ -559,6 +572,30 @@ BEGIN
                         WHERE y.SoruID = yeniSoruID AND e.SoruCevaplariID = i.SoruCevaplariID), i.SoruIcerik, i.SoruCozumu, i.isDogru
     FROM SB_SoruIcerikleri i WHERE i.SoruID = SoruID;
   END IF;
+END$$
+
+-- SoruCokluOrtamIcerikleriDAL (CokluOrtamIcerikUploader, CokluOrtamViewer): an image or video of a
+-- question (a new one when no ID comes), one by ID, a question's newest first.
+CREATE PROCEDURE PRC_SB_SoruCokluOrtamIcerikleri_Save(INOUT SoruCokluOrtamIcerikID CHAR(36), IN SoruID CHAR(36), IN Icerik LONGBLOB,
+  IN DosyaAdi VARCHAR(250), IN DosyaUzantisi VARCHAR(20), IN YuklemeTarihi DATETIME, IN isAktif TINYINT(1), IN CokluOrtamTurID INT)
+BEGIN
+  IF SoruCokluOrtamIcerikID IS NULL THEN
+    SET SoruCokluOrtamIcerikID = UUID();
+  END IF;
+  INSERT INTO SB_SoruCokluOrtamIcerikleri (SoruCokluOrtamIcerikID, SoruID, Icerik, DosyaAdi, DosyaUzantisi, YuklemeTarihi, isAktif, CokluOrtamTurID)
+  VALUES (SoruCokluOrtamIcerikID, SoruID, Icerik, DosyaAdi, DosyaUzantisi, YuklemeTarihi, isAktif, CokluOrtamTurID)
+  ON DUPLICATE KEY UPDATE Icerik = VALUES(Icerik), DosyaAdi = VALUES(DosyaAdi), DosyaUzantisi = VALUES(DosyaUzantisi),
+    YuklemeTarihi = VALUES(YuklemeTarihi), isAktif = VALUES(isAktif), CokluOrtamTurID = VALUES(CokluOrtamTurID);
+END$$
+
+CREATE PROCEDURE PRC_SB_SoruCokluOrtamIcerikleri_Get(IN SoruCokluOrtamIcerikID CHAR(36))
+BEGIN
+  SELECT * FROM SB_SoruCokluOrtamIcerikleri c WHERE c.SoruCokluOrtamIcerikID = SoruCokluOrtamIcerikID;
+END$$
+
+CREATE PROCEDURE PRC_SB_SoruCokluOrtamIcerikleri_FindBySoruID(IN SoruID CHAR(36))
+BEGIN
+  SELECT * FROM SB_SoruCokluOrtamIcerikleri c WHERE c.SoruID = SoruID ORDER BY c.YuklemeTarihi DESC;
 END$$
 
 DELIMITER ;
