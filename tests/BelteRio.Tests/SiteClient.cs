@@ -98,7 +98,11 @@ namespace BelteRio.Tests
             return Client.PostAsync(new Uri(Site, url), form).Result;
         }
 
-        private static Dictionary<string, string> Form(string page, IDictionary<string, string> fields, string eventTarget, string eventArgument)
+        /// <summary>
+        /// The form's name-value pairs. Checked boxes that share a name post each its value, as
+        /// the browser does; so does a given field whose value holds several parts separated by '\0'.
+        /// </summary>
+        private static IEnumerable<KeyValuePair<string, string>> Form(string page, IDictionary<string, string> fields, string eventTarget, string eventArgument)
         {
             Dictionary<string, string> form = new Dictionary<string, string>();
             foreach (Match m in Regex.Matches(page, "<input[^>]*>"))
@@ -107,7 +111,8 @@ namespace BelteRio.Tests
                 if (name == null || type == "submit" || type == "button" || type == "image" || type == "file"
                     || ((type == "checkbox" || type == "radio") && !m.Value.Contains("checked")))
                     continue;
-                form[name] = WebUtility.HtmlDecode(Attribute(m.Value, "value") ?? (type == "checkbox" || type == "radio" ? "on" : ""));
+                string value = WebUtility.HtmlDecode(Attribute(m.Value, "value") ?? (type == "checkbox" || type == "radio" ? "on" : ""));
+                form[name] = type == "checkbox" && form.ContainsKey(name) ? form[name] + "\0" + value : value;
             }
             foreach (Match m in Regex.Matches(page, "<textarea([^>]*)>(.*?)</textarea>", RegexOptions.Singleline))
                 if (Attribute(m.Groups[1].Value, "name") != null && !m.Groups[1].Value.Contains("disabled"))
@@ -119,7 +124,7 @@ namespace BelteRio.Tests
                 form["__EVENTTARGET"] = FieldName(page, eventTarget);
                 form["__EVENTARGUMENT"] = eventArgument;
             }
-            return form;
+            return form.SelectMany(f => f.Value.Split('\0').Select(v => new KeyValuePair<string, string>(f.Key, v)));
         }
 
         /// <summary>
