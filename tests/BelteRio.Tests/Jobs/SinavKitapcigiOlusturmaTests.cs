@@ -69,6 +69,37 @@ namespace BelteRio.Tests.Jobs
             Assert.Equal(docx.Length, a.KitapcikIcerigi.Length);
         }
 
+        /// <summary>
+        /// Job "view the booklets, download one as Word, delete all" (Menu_SinavYonetimi_SinavKitapcikViewer,
+        /// DesktopModules/Sinav/SinavKitapcikViewer.ascx) on the booklets the wizard made.
+        /// </summary>
+        [Fact]
+        public void SinavKitapcikViewer_KitapcikSorulariWordVeHepsiniSilme()
+        {
+            string sinavID = SinavVeSihirbaz(out string page);
+            page = SiteClient.Read(site.Post(Modul, page,
+                new Dictionary<string, string> { { "grdDersler", "0" }, { "txtSoruSayisi", "2" } }, "btnIleri"));
+            site.Post(Modul, page, new Dictionary<string, string> { { "grdSorular", "0,1" } }, "btnIleri");
+            const string viewer = "DesktopDefault.aspx?tabid=17&tabindex=8";
+
+            // The booklets A and B; booklet A's two Matematik questions numbered 1 and 2.
+            page = site.Get(viewer);
+            Assert.Matches(">A</option>[^<]*<option value=\"[0-9a-f-]{36}\">B</option>", page);
+            Assert.Matches("<td>1</td>(<td[^>]*>[^<]*</td>)*<td>Matematik</td>", page);
+            Assert.Matches("<td>2</td>(<td[^>]*>[^<]*</td>)*<td>Matematik</td>", page);
+
+            // The action bar's button gives booklet A's Word file.
+            HttpResponseMessage word = site.Post(viewer, page, new Dictionary<string, string>(), "actionBar$__Delete");
+            Assert.Equal((byte)'P', word.Content.ReadAsByteArrayAsync().Result[0]);
+
+            // Deleting all booklets (after the page's confirm) opens the wizard again.
+            page = site.Get(viewer);
+            string silLinki = Regex.Match(page, "__doPostBack\\(&#39;([^&]*\\$lBtnKitapcikSil)&#39;").Groups[1].Value;
+            HttpResponseMessage sil = site.Post(viewer, page, new Dictionary<string, string> { { "__EVENTTARGET", silLinki } });
+            Assert.Empty(new SinavKitapciklariBLL().Find(sinavID).Tables[0].Rows);
+            Assert.Contains("tabindex=17", sil.RequestMessage.RequestUri.ToString(), StringComparison.OrdinalIgnoreCase);
+        }
+
         [Fact]
         public void SinavKitapcigi_SoruSayisiYoksaIlerlemez()
         {
