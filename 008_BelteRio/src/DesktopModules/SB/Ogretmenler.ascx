@@ -1,5 +1,5 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="DesktopModules_SB_Ogretmenler" %>
-<%@ Register TagPrefix="k" Namespace="BelteRio.WellaRix.DesktopModules.Components.Kisi" Assembly="BelteRio.WellaRix" %>
+<%@ Register TagPrefix="k" TagName="Foto" Src="~/DesktopModules/Components/Kisi/Foto.ascx" %>
 <script type="text/javascript">
     // The teachers grid's row click (the grid posts back on it): the course permissions panel shows.
     function OnRowClick() { return setOgretmenDersYetkileriHidden(true); }

@@ -1,5 +1,5 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="DesktopModules_Sinav_OgrenciTanimlari" %>
-<%@ Register TagPrefix="k" Namespace="BelteRio.WellaRix.DesktopModules.Components.Kisi" Assembly="BelteRio.WellaRix" %>
+<%@ Register TagPrefix="k" TagName="Foto" Src="~/DesktopModules/Components/Kisi/Foto.ascx" %>
 <%@ Register TagPrefix="o" Namespace="BelteRio.WellaRix.DesktopModules.Ogrenci" Assembly="BelteRio.WellaRix" %>
 <%@ Register TagPrefix="uc" TagName="Sinavlarim" Src="~/DesktopModules/Sinavlarim.ascx" %>
 <%@ Register TagPrefix="uc" TagName="OgrenciAdres" Src="~/DesktopModules/Component_Kisi_OgrenciAdres.ascx" %>

@@ -1,5 +1,5 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="DesktopModules_Sinav_OgrenciYakinlari" %>
-<%@ Register TagPrefix="k" Namespace="BelteRio.WellaRix.DesktopModules.Components.Kisi" Assembly="BelteRio.WellaRix" %>
+<%@ Register TagPrefix="k" TagName="Foto" Src="~/DesktopModules/Components/Kisi/Foto.ascx" %>
 <%@ Register TagPrefix="uc" TagName="KisiAdres" Src="~/DesktopModules/Component_Kisi_KisiAdres.ascx" %>
 <script type="text/javascript">
     // TC no typed: the page looks the person up (RAM_AjaxRequest "TC").
