@@ -460,6 +460,13 @@ BEGIN
   FROM SB_SoruOnaylari so WHERE so.SoruID = SoruID;
 END$$
 
+-- SoruCevaplariDAL.Get: one choice.
+CREATE PROCEDURE PRC_SB_SoruCevaplari_Get(IN SoruCevaplariID CHAR(36))
+BEGIN
+  SELECT c.SoruCevaplariID, c.SoruID, c.Sira, c.CevapIcerik
+  FROM SB_SoruCevaplari c WHERE c.SoruCevaplariID = SoruCevaplariID;
+END$$
+
 -- KitapcikSorulariDAL.FindBySoruID: the booklets a question is in.
 CREATE PROCEDURE PRC_SB_KitapcikSorulari_FindBySoruID(IN SoruID CHAR(36))
 BEGIN
