@@ -561,17 +561,24 @@ BEGIN
 END$$
 
 -- SorularDAL.OkulSoruBankasinaAktar: a question moved (isMove 1) or copied into a bank, with the
--- state given; a copy takes its text and choices along.
+-- state given; a copy takes its text and choices along and a number of its own (0 numbers it).
+-- A commission member's vote (SoruOnayi) calls it too: a return (2) only sets the state; an
+-- approval (5) waits while another member's vote is missing.
 CREATE PROCEDURE PRC_SB_Sorular_OkulSoruBankasinaAktar(IN OkulSoruBankaID CHAR(36), IN SoruID CHAR(36), IN SoruDurumID INT, IN isMove INT)
 BEGIN
   DECLARE yeniSoruID CHAR(36) DEFAULT UUID();
-  IF isMove = 1 THEN
+  IF SoruDurumID = 2 THEN
+    UPDATE SB_Sorular s SET s.SoruDurumID = SoruDurumID WHERE s.SoruID = SoruID;
+  ELSEIF SoruDurumID = 5 AND EXISTS (SELECT 1 FROM SB_SoruOnaylari so WHERE so.SoruID = SoruID AND so.isOnaylandi = 0) THEN
+    DO 0;
+  ELSEIF isMove = 1 THEN
     UPDATE SB_Sorular s SET s.OkulSoruBankaID = OkulSoruBankaID, s.SoruDurumID = SoruDurumID WHERE s.SoruID = SoruID;
   ELSE
     CREATE TEMPORARY TABLE tmp_Soru AS SELECT * FROM SB_Sorular s WHERE s.SoruID = SoruID;
-    UPDATE tmp_Soru t SET t.SoruID = yeniSoruID, t.OkulSoruBankaID = OkulSoruBankaID, t.SoruDurumID = SoruDurumID, t.BilgisayarNo = NULL;
+    UPDATE tmp_Soru t SET t.SoruID = yeniSoruID, t.OkulSoruBankaID = OkulSoruBankaID, t.SoruDurumID = SoruDurumID, t.BilgisayarNo = 0;
     INSERT INTO SB_Sorular SELECT * FROM tmp_Soru;
     DROP TEMPORARY TABLE tmp_Soru;
+    UPDATE SB_Sorular s SET s.SoruDurumID = SoruDurumID WHERE s.SoruID = SoruID;
     INSERT INTO SB_SoruCevaplari (SoruCevaplariID, SoruID, Sira, CevapIcerik)
     SELECT UUID(), yeniSoruID, c.Sira, c.CevapIcerik FROM SB_SoruCevaplari c WHERE c.SoruID = SoruID;
     INSERT INTO SB_SoruIcerikleri (SoruID, SoruCevaplariID, SoruIcerik, SoruCozumu, isDogru)
