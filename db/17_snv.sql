@@ -952,4 +952,29 @@ BEGIN
   END IF;
 END$$
 
+-- SinavOgrencileriDAL.FindBySinavIDOkulIDUserID_Rpt: the exam's classes (their codes), for the
+-- class lists of the exam's student pages and reports.
+CREATE PROCEDURE PRC_SNV_SinavOgrencileri_SinavSiniflari_Find(IN SinavID CHAR(36), IN OkulID CHAR(36), IN UserID CHAR(36),
+  IN KurumNitelikID INT)
+BEGIN
+  SELECT ss.SinavSinifID, ss.SinifKodu
+  FROM SNV_SinavSiniflari ss
+  WHERE ss.SinavID = SinavID
+  ORDER BY ss.SinifKodu;
+END$$
+
+-- SinavOgrencileriDAL.FindBySinavOgrenciID: an exam student with the person, the number, the
+-- class code and the type of the booklet taken (OD/Ogrenci shows them).
+CREATE PROCEDURE PRC_SNV_SinavOgrencileri_FindBySinavOgrenciID(IN SinavOgrenciID CHAR(36))
+BEGIN
+  SELECT so.SinavOgrenciID, so.UserID, so.OgrenciNumarasi, ss.SinifKodu, sk.KitapcikTurID,
+         k.TCKimlikNo, k.Adi, k.Soyadi, k.CinsiyetID
+  FROM SNV_SinavOgrencileri so
+  JOIN SNV_SinavSiniflari ss ON ss.SinavSinifID = so.SinavSinifID
+  JOIN Portal_Users u ON u.UserID = so.UserID
+  JOIN GNL_Kisiler k ON k.KisiID = u.KisiID
+  LEFT JOIN SNV_SinavKitapciklari sk ON sk.SinavKitapcikID = so.SinavKitapcikID
+  WHERE so.SinavOgrenciID = SinavOgrenciID;
+END$$
+
 DELIMITER ;

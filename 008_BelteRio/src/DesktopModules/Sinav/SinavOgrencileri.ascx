@@ -4,6 +4,8 @@
     // an evaluated exam ('True') asks the same.
     function SelectedNodeDeleteConfirmMsg(isDegerlendirildi) { return confirm('SinavOgrencileri_SilmeOnayi'); }
 </script>
+<%-- The control's Ajax manager, which a host that has its own (OD/Ogrenci.ascx) finds as RAM and turns off. --%>
+<rad:RadAjaxManager ID="RAM" runat="server" />
 <b:bTextBox ID="bTextBox_OgrendiAdi" runat="server" />
 <b:bButton ID="bButton_Search" runat="server" Text="SinavOgrencileri_Ara" CausesValidation="false" OnClick="bButton_Search_Click" />
 <b:bTreeView ID="bTreeView_SinavOgrencileri" runat="server" OnNodeExpand="bTreeView_SinavOgrencileri_NodeExpand" OnNodeClick="bTreeView_SinavOgrencileri_NodeClick" />
