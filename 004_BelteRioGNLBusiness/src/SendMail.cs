@@ -48,6 +48,14 @@ namespace BelteRio.GNL.Business
                 mailClient.Port = 587;
             }
 			mailClient.Credentials = new NetworkCredential(_username, _password);
+			// A folder that the "MailPickupDirectory" setting names (site-relative) takes the mail as a
+			// file in place of the mail server (Mono's SmtpClient reads no delivery method from mailSettings).
+			string pickup = System.Configuration.ConfigurationManager.AppSettings["MailPickupDirectory"];
+			if (!string.IsNullOrEmpty(pickup))
+			{
+				mailClient.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
+				mailClient.PickupDirectoryLocation = System.IO.Directory.CreateDirectory(System.Web.Hosting.HostingEnvironment.MapPath(pickup)).FullName;
+			}
 			try
 			{
 				mailClient.Send(myMail);

@@ -174,7 +174,8 @@ public partial class DesktopModules_Reports_ReportExporter : System.Web.UI.Page
                     SendMail._username = _kurumBLL.SmtpUserName;
                     SendMail._password = _kurumBLL.SmtpPassword;
                     SendMail._port = _kurumBLL.SmtpPort;
-                    string msg = SendMail.MailSend(_email, _kurumBLL.SmtpUserName, "K12GARTEDOR", "K12GARTEDOR", _filePath);
+                    // ShowReport hands the address on in quotes ('...').
+                    string msg = SendMail.MailSend(_email.Trim('\''), _kurumBLL.SmtpUserName, "K12GARTEDOR", "K12GARTEDOR", _filePath);
                     if (msg == "")
                     {
                         new bMessageBox(this).showMessage("SinavPuanHesaplama_MSGOK");
