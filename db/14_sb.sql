@@ -515,7 +515,12 @@ CREATE PROCEDURE PRC_SB_OgretmenDersYetkileriFindByKosul(IN OkulSoruBankaID VARC
 BEGIN
   CALL PRC_SB_OgretmenDugumleri(OkulSoruBankaID, OgretmenID, EgitimYiliID,
     IF(Kosul = 2, OkulDersID, NULL), IF(Kosul = 1, SeviyeID, NULL));
-  SELECT t.* FROM tmp_OgretmenDugumleri t ORDER BY t.DugumSira, t.DugumAciklama;
+  -- Kosul 0 (AktarimAktifKonuSecimi): the children of ParentDugumID (the tops when NULL) in the
+  -- programme of the topic DugumID.
+  SELECT t.* FROM tmp_OgretmenDugumleri t
+  WHERE Kosul <> 0 OR (t.ParentDugumID <=> ParentDugumID AND (DugumID IS NULL OR t.DugumID IN
+    (SELECT a.DugumID FROM KA_Dugumler a JOIN KA_Dugumler b ON b.OgretimProgramiID = a.OgretimProgramiID WHERE b.DugumID = DugumID)))
+  ORDER BY t.DugumSira, t.DugumAciklama;
   DROP TEMPORARY TABLE tmp_OgretmenDugumleri;
 END$$
 
