@@ -978,3 +978,153 @@ BEGIN
 END$$
 
 DELIMITER ;
+
+-- The exam types' names as shipped, which the constants page restores.
+ALTER TABLE SNV_SinavTurleri ADD VarsayilanSinavTurAdi VARCHAR(100) NULL, ADD VarsayilanSinavTurAciklama VARCHAR(250) NULL;
+
+DELIMITER $$
+
+-- The exam-type constants (SinavSabitleri, the exam's scoring parameters, the exam summary, the
+-- monitoring lists): exam types (SinavTurleriDAL), their sections (BolumSabitleriDAL) and the
+-- sections' categories (BolumKategorileriDAL); the tables are in 33_sinav.sql. An exam's
+-- categories (SinavKategorileriDAL) take the categories' mean and deviation as their defaults.
+
+-- SinavTurleriDAL.Find_ByKurumGrupID: the exam types of a school group (OkulGrup).
+CREATE PROCEDURE PRC_SNV_SinavTurleri_Find_ByKurumGrupID(IN KurumGrupID INT)
+BEGIN
+  SELECT t.SinavTurID, t.KurumGrupID, t.SinavTurAdi, t.SinavTurAciklama, t.SecenekSayisi
+  FROM SNV_SinavTurleri t WHERE t.KurumGrupID = KurumGrupID ORDER BY t.SinavTurID;
+END$$
+
+-- SinavTurleriDAL.Find_forRequest: the exam types of the monitoring lists: RequestType 0 those of
+-- the primary schools, 1 those of the high schools.
+CREATE PROCEDURE PRC_SNV_SinavTurleri_Find_forRequest(IN RequestType TINYINT)
+BEGIN
+  SELECT t.SinavTurID, t.KurumGrupID, t.SinavTurAdi, t.SinavTurAciklama, t.SecenekSayisi
+  FROM SNV_SinavTurleri t WHERE t.KurumGrupID = RequestType + 1 ORDER BY t.SinavTurID;
+END$$
+
+-- SinavTurleriDAL.GetByID: one exam type.
+CREATE PROCEDURE PRC_SNV_SinavTurleri_Get(IN SinavTurID INT)
+BEGIN
+  SELECT t.SinavTurID, t.KurumGrupID, t.SinavTurAdi, t.SinavTurAciklama, t.SecenekSayisi
+  FROM SNV_SinavTurleri t WHERE t.SinavTurID = SinavTurID;
+END$$
+
+-- SinavTurleriDAL.Save: writes an exam type's name, description and choice count; its first
+-- names are kept as the ones to restore.
+CREATE PROCEDURE PRC_SNV_SinavTurleri_Save(INOUT SinavTurID INT, IN KurumGrupID INT, IN SinavTurAdi VARCHAR(100),
+  IN SinavTurAciklama VARCHAR(250), IN SecenekSayisi INT)
+BEGIN
+  UPDATE SNV_SinavTurleri t
+  SET t.VarsayilanSinavTurAdi = COALESCE(t.VarsayilanSinavTurAdi, t.SinavTurAdi),
+      t.VarsayilanSinavTurAciklama = COALESCE(t.VarsayilanSinavTurAciklama, t.SinavTurAciklama),
+      t.KurumGrupID = KurumGrupID, t.SinavTurAdi = SinavTurAdi, t.SinavTurAciklama = SinavTurAciklama,
+      t.SecenekSayisi = SecenekSayisi
+  WHERE t.SinavTurID = SinavTurID;
+END$$
+
+-- SinavTurleriDAL.UpdateWithDefaultValues_ByKurumGrupID: the school group's exam types get their
+-- first names back.
+CREATE PROCEDURE PRC_SNV_SinavTurleri_UpdateWithDefault(IN KurumGrupID INT)
+BEGIN
+  UPDATE SNV_SinavTurleri t
+  SET t.SinavTurAdi = COALESCE(t.VarsayilanSinavTurAdi, t.SinavTurAdi),
+      t.SinavTurAciklama = COALESCE(t.VarsayilanSinavTurAciklama, t.SinavTurAciklama)
+  WHERE t.KurumGrupID = KurumGrupID;
+END$$
+
+-- BolumSabitleriDAL.Find_BySinavTurID: the exam type's sections.
+CREATE PROCEDURE PRC_SNV_BolumSabitleri_Find_BySinavTurID(IN SinavTurID INT)
+BEGIN
+  SELECT b.BolumSabitID, b.SinavTurID, t.SinavTurAdi, b.BolumKodu, b.BolumAdi
+  FROM SNV_BolumSabitleri b JOIN SNV_SinavTurleri t ON t.SinavTurID = b.SinavTurID
+  WHERE b.SinavTurID = SinavTurID ORDER BY b.BolumSabitID;
+END$$
+
+-- BolumKategorileriDAL.Find_BySinavTurID: the categories of the exam type's sections.
+CREATE PROCEDURE PRC_SNV_BolumKategorileri_Find_BySinavTurID(IN SinavTurID INT)
+BEGIN
+  SELECT bk.BolumKategoriID, bk.BolumSabitID, bk.BolumKategoriAdi, bk.AritmetikOrtalama, bk.StandartSapma
+  FROM SNV_BolumKategorileri bk JOIN SNV_BolumSabitleri b ON b.BolumSabitID = bk.BolumSabitID
+  WHERE b.SinavTurID = SinavTurID ORDER BY bk.BolumKategoriID;
+END$$
+
+-- BolumKategorileriDAL.saveXML: the mean and deviation of each <BolumKategori BolumKategoriID
+-- AritmetikOrtalama StandartSapma/> of <BolumKategorileri>.
+CREATE PROCEDURE PRC_SNV_BolumKategorileri_SaveXML(IN xmlDoc LONGTEXT)
+BEGIN
+  DECLARE n INT DEFAULT ExtractValue(xmlDoc, 'count(/BolumKategorileri/BolumKategori)');
+  DECLARE i INT DEFAULT 1;
+  DECLARE p VARCHAR(60);
+  WHILE i <= n DO
+    SET p = CONCAT('/BolumKategorileri/BolumKategori[', i, ']/@');
+    UPDATE SNV_BolumKategorileri bk
+    SET bk.AritmetikOrtalama = ExtractValue(xmlDoc, CONCAT(p, 'AritmetikOrtalama')),
+        bk.StandartSapma = ExtractValue(xmlDoc, CONCAT(p, 'StandartSapma'))
+    WHERE bk.BolumKategoriID = ExtractValue(xmlDoc, CONCAT(p, 'BolumKategoriID'));
+    SET i = i + 1;
+  END WHILE;
+END$$
+
+-- BolumKategorileriDAL.Find_ForSinavBilgisi: the exam's categories (Bolumu) with their number of
+-- questions and their share of the exam's questions in percent (Agirlik).
+CREATE PROCEDURE PRC_SNV_BolumKategorileri_Find_ForSinavBilgisi(IN SinavID CHAR(36))
+BEGIN
+  DECLARE toplam INT DEFAULT (SELECT COALESCE(SUM(sd.DersSoruSayisi), 0) FROM SNV_SinavDersleri sd
+                              JOIN SNV_SinavKategorileri k ON k.SinavKategoriID = sd.SinavKategoriID WHERE k.SinavID = SinavID);
+  SELECT bk.BolumKategoriAdi AS Bolumu,
+         COALESCE((SELECT SUM(sd.DersSoruSayisi) FROM SNV_SinavDersleri sd WHERE sd.SinavKategoriID = k.SinavKategoriID), 0) AS SoruSayisi,
+         CASE WHEN toplam = 0 THEN 0
+              ELSE ROUND(100 * COALESCE((SELECT SUM(sd.DersSoruSayisi) FROM SNV_SinavDersleri sd WHERE sd.SinavKategoriID = k.SinavKategoriID), 0) / toplam)
+         END AS Agirlik
+  FROM SNV_SinavKategorileri k JOIN SNV_BolumKategorileri bk ON bk.BolumKategoriID = k.BolumKategoriID
+  WHERE k.SinavID = SinavID ORDER BY bk.BolumKategoriID;
+END$$
+
+-- SinavKategorileriDAL.SaveXml: the mean and deviation of each <SinavKategori SinavKategoriID
+-- AritmetikOrtalama StandartSapma/> of <SinavKategorileri>.
+CREATE PROCEDURE PRC_SNV_SinavKategorileri_SaveXML(IN xmlDoc LONGTEXT)
+BEGIN
+  DECLARE n INT DEFAULT ExtractValue(xmlDoc, 'count(/SinavKategorileri/SinavKategori)');
+  DECLARE i INT DEFAULT 1;
+  DECLARE p VARCHAR(60);
+  WHILE i <= n DO
+    SET p = CONCAT('/SinavKategorileri/SinavKategori[', i, ']/@');
+    UPDATE SNV_SinavKategorileri k
+    SET k.AritmetikOrtalama = ExtractValue(xmlDoc, CONCAT(p, 'AritmetikOrtalama')),
+        k.StandartSapma = ExtractValue(xmlDoc, CONCAT(p, 'StandartSapma'))
+    WHERE k.SinavKategoriID = ExtractValue(xmlDoc, CONCAT(p, 'SinavKategoriID'));
+    SET i = i + 1;
+  END WHILE;
+END$$
+
+-- SinavKategorileriDAL.UpdateWithDefaultValuesBySinavID: the exam's categories get the mean and
+-- deviation of their section category.
+CREATE PROCEDURE PRC_SNV_SinavKategorileri_UpdatedWithDefaultValuesBySinavID(IN SinavID CHAR(36))
+BEGIN
+  UPDATE SNV_SinavKategorileri k JOIN SNV_BolumKategorileri bk ON bk.BolumKategoriID = k.BolumKategoriID
+  SET k.AritmetikOrtalama = bk.AritmetikOrtalama, k.StandartSapma = bk.StandartSapma
+  WHERE k.SinavID = SinavID;
+END$$
+
+-- SinavDersleriDAL.checkSinavSoruSayilari: whether the exam still lacks question counts (1 when
+-- it has no subject, or a subject without questions).
+CREATE PROCEDURE PRC_SNV_SinavDersleri_CheckSinavSoruSayilari(IN SinavID CHAR(36))
+BEGIN
+  SELECT NOT EXISTS (SELECT 1 FROM SNV_SinavDersleri sd JOIN SNV_SinavKategorileri k ON k.SinavKategoriID = sd.SinavKategoriID
+                     WHERE k.SinavID = SinavID)
+      OR EXISTS (SELECT 1 FROM SNV_SinavDersleri sd JOIN SNV_SinavKategorileri k ON k.SinavKategoriID = sd.SinavKategoriID
+                 WHERE k.SinavID = SinavID AND sd.DersSoruSayisi = 0);
+END$$
+
+-- SinavDersleriDAL.FindSinavDersleriWithBolumKategoriBySinavID: the exam's subjects with their
+-- section category and question count.
+CREATE PROCEDURE PRC_SNV_SinavDersleri_FindWithBolumKategoriBySinavID(IN SinavID CHAR(36))
+BEGIN
+  SELECT sd.SinavDersID, k.BolumKategoriID, sd.SinavDersSabitID, sd.DersSoruSayisi
+  FROM SNV_SinavDersleri sd JOIN SNV_SinavKategorileri k ON k.SinavKategoriID = sd.SinavKategoriID
+  WHERE k.SinavID = SinavID;
+END$$
+
+DELIMITER ;

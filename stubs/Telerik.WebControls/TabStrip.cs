@@ -23,6 +23,8 @@ namespace Telerik.WebControls
         public Tab(string text) : this() { Text = text; }
         public Tab(string text, string value) : this(text) { Value = value; }
 
+        /// <summary>The markup's ID, so that a code-behind field of the tab is set from it.</summary>
+        public string ID { get; set; }
         public string Text { get; set; }
         public string Value { get; set; }
         public string ToolTip { get; set; }
