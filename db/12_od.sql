@@ -20,3 +20,206 @@ CREATE TABLE OD_OgrenciPuanlari (
   SinavOgrenciID CHAR(36) NOT NULL,
   Puan DECIMAL(10,4) NOT NULL DEFAULT 0
 );
+
+-- Score types (PuanTipleriDAL): PuanTipID is a PuanTipleri value.
+CREATE TABLE OD_PuanTipleri (
+  PuanTipID INT NOT NULL PRIMARY KEY,
+  PuanTipKodu VARCHAR(20) NOT NULL,
+  PuanTipAdi VARCHAR(100) NOT NULL
+);
+
+INSERT INTO OD_PuanTipleri (PuanTipID, PuanTipKodu, PuanTipAdi) VALUES
+  (1, 'MESEM', 'Mesem puanı'), (2, 'YGS', 'YGS puanı'), (3, 'TAM', 'Tamamı'), (6, 'YG', 'Yetenekliliği geliştirme');
+
+-- An exam's score types with their scale (SinavPuanTipleriDAL), which the scores refer to
+-- (OD_OgrenciPuanlari.SinavPuanTipID).
+CREATE TABLE OD_SinavPuanTipleri (
+  SinavPuanTipID CHAR(36) NOT NULL PRIMARY KEY,
+  SinavID CHAR(36) NOT NULL,
+  PuanTipID INT NOT NULL,
+  TabanPuan DECIMAL(10,4) NULL,
+  EnKucukPuan DECIMAL(10,4) NULL,
+  EnBuyukPuan DECIMAL(10,4) NULL,
+  ToplamSabiti DECIMAL(10,4) NULL,
+  CarpimSabiti DECIMAL(10,4) NULL
+);
+
+DELIMITER $$
+
+-- The scoring parameters of the exam types and of each exam (SinavSabitleri, SinavKsAoPuan,
+-- Katsayilar): the score types of an exam type are those its categories have multipliers for
+-- (OD_BolumKategoriCarpimKatsayilari); an exam's multipliers (OD_SinavBolumKategoriCarpimKatsayilari)
+-- start from them. The tables of the multipliers are in 33_sinav.sql.
+
+-- PuanTipleriDAL.Find_BySinavTurID: the exam type's score types.
+CREATE PROCEDURE PRC_OD_PuanTipleri_FindBySinavTurID(IN SinavTurID INT)
+BEGIN
+  SELECT p.PuanTipID, p.PuanTipKodu, p.PuanTipAdi
+  FROM OD_PuanTipleri p
+  WHERE EXISTS (SELECT 1 FROM OD_BolumKategoriCarpimKatsayilari c
+                JOIN SNV_BolumKategorileri bk ON bk.BolumKategoriID = c.BolumKategoriID
+                JOIN SNV_BolumSabitleri b ON b.BolumSabitID = bk.BolumSabitID
+                WHERE b.SinavTurID = SinavTurID AND c.PuanTipID = p.PuanTipID)
+  ORDER BY p.PuanTipID;
+END$$
+
+-- SinavPuanTipleriDAL.Find: the exam's score types (those of its multipliers), with their scale
+-- where the exam has one.
+CREATE PROCEDURE PRC_OD_SinavPuanTipleri_Find(IN SinavID CHAR(36))
+BEGIN
+  SELECT sp.SinavPuanTipID, SinavID AS SinavID, p.PuanTipID, p.PuanTipKodu, p.PuanTipAdi, sp.TabanPuan, sp.EnKucukPuan,
+         sp.EnBuyukPuan, sp.ToplamSabiti, sp.CarpimSabiti
+  FROM OD_PuanTipleri p
+  LEFT JOIN OD_SinavPuanTipleri sp ON sp.SinavID = SinavID AND sp.PuanTipID = p.PuanTipID
+  WHERE EXISTS (SELECT 1 FROM OD_SinavBolumKategoriCarpimKatsayilari x
+                JOIN OD_BolumKategoriCarpimKatsayilari c ON c.BolumKategoriCarpimKatsayiID = x.BolumKategoriCarpimKatsayiID
+                JOIN SNV_SinavKategorileri k ON k.SinavKategoriID = x.SinavKategoriID
+                WHERE k.SinavID = SinavID AND c.PuanTipID = p.PuanTipID)
+  ORDER BY p.PuanTipID;
+END$$
+
+-- BolumKategoriCarpimKatsayilariDAL.Find_BySinavTurIDPuanTipID: the exam type's multipliers of a
+-- score type, one per category.
+CREATE PROCEDURE PRC_OD_BolumKategoriCarpimKatsayilari_FindBySinavTurIDPuanTipID(IN SinavTurID INT, IN PuanTipID INT)
+BEGIN
+  SELECT c.BolumKategoriCarpimKatsayiID, c.BolumKategoriID, bk.BolumKategoriAdi, c.PuanTipID, p.PuanTipAdi, c.Katsayi
+  FROM OD_BolumKategoriCarpimKatsayilari c
+  JOIN SNV_BolumKategorileri bk ON bk.BolumKategoriID = c.BolumKategoriID
+  JOIN SNV_BolumSabitleri b ON b.BolumSabitID = bk.BolumSabitID
+  JOIN OD_PuanTipleri p ON p.PuanTipID = c.PuanTipID
+  WHERE b.SinavTurID = SinavTurID AND c.PuanTipID = PuanTipID
+  ORDER BY c.BolumKategoriID;
+END$$
+
+-- BolumKategoriCarpimKatsayilariDAL.saveXML: the multiplier of each <BolumKategoriCarpimKatsayi
+-- BolumKategoriCarpimKatsayiID Katsayi/> of <BolumKategoriCarpimKatsayilari>.
+CREATE PROCEDURE PRC_OD_BolumKategoriCarpimKatsayilari_SaveXML(IN BolumKategoriCarpimKatsayilariXML LONGTEXT)
+BEGIN
+  DECLARE n INT DEFAULT ExtractValue(BolumKategoriCarpimKatsayilariXML, 'count(/BolumKategoriCarpimKatsayilari/BolumKategoriCarpimKatsayi)');
+  DECLARE i INT DEFAULT 1;
+  DECLARE p VARCHAR(80);
+  WHILE i <= n DO
+    SET p = CONCAT('/BolumKategoriCarpimKatsayilari/BolumKategoriCarpimKatsayi[', i, ']/@');
+    UPDATE OD_BolumKategoriCarpimKatsayilari c
+    SET c.Katsayi = ExtractValue(BolumKategoriCarpimKatsayilariXML, CONCAT(p, 'Katsayi'))
+    WHERE c.BolumKategoriCarpimKatsayiID = ExtractValue(BolumKategoriCarpimKatsayilariXML, CONCAT(p, 'BolumKategoriCarpimKatsayiID'));
+    SET i = i + 1;
+  END WHILE;
+END$$
+
+-- SinavBolumKategoriCarpimKatsayilariDAL.FindBySinavIDPuanTipID (procedure name cut to 64
+-- characters): the exam's multipliers of a score type, one per category.
+CREATE PROCEDURE PRC_OD_SinavBolumKategoriCarpimKatsayilari_FindBySinavIDPuanTipI(IN SinavID CHAR(36), IN PuanTipID INT)
+BEGIN
+  SELECT x.SinavBolumKategoriCarpimKatsayiID, x.SinavKategoriID, bk.BolumKategoriID, bk.BolumKategoriAdi, c.PuanTipID, p.PuanTipAdi, x.Katsayi
+  FROM OD_SinavBolumKategoriCarpimKatsayilari x
+  JOIN OD_BolumKategoriCarpimKatsayilari c ON c.BolumKategoriCarpimKatsayiID = x.BolumKategoriCarpimKatsayiID
+  JOIN SNV_SinavKategorileri k ON k.SinavKategoriID = x.SinavKategoriID
+  JOIN SNV_BolumKategorileri bk ON bk.BolumKategoriID = k.BolumKategoriID
+  JOIN OD_PuanTipleri p ON p.PuanTipID = c.PuanTipID
+  WHERE k.SinavID = SinavID AND c.PuanTipID = PuanTipID
+  ORDER BY bk.BolumKategoriID;
+END$$
+
+-- SinavBolumKategoriCarpimKatsayilariDAL.FindBySinavID: the exam's categories, each with a column
+-- per score type (named by its PuanTipID) holding the category's multiplier, empty where none.
+CREATE PROCEDURE PRC_OD_SinavBolumKategoriCarpimKatsayilari_FindBySinavID(IN SinavID CHAR(36))
+BEGIN
+  DECLARE kolonlar TEXT;
+  SELECT GROUP_CONCAT(DISTINCT CONCAT('MAX(CASE WHEN c.PuanTipID = ', c.PuanTipID, ' THEN x.Katsayi END) AS `', c.PuanTipID, '`')
+                      ORDER BY c.PuanTipID)
+    INTO kolonlar
+  FROM OD_SinavBolumKategoriCarpimKatsayilari x
+  JOIN OD_BolumKategoriCarpimKatsayilari c ON c.BolumKategoriCarpimKatsayiID = x.BolumKategoriCarpimKatsayiID
+  JOIN SNV_SinavKategorileri k ON k.SinavKategoriID = x.SinavKategoriID
+  WHERE k.SinavID = SinavID;
+  SET @sql = CONCAT('SELECT k.SinavKategoriID, bk.BolumKategoriID, bk.BolumKategoriAdi', COALESCE(CONCAT(', ', kolonlar), ''),
+    ' FROM SNV_SinavKategorileri k JOIN SNV_BolumKategorileri bk ON bk.BolumKategoriID = k.BolumKategoriID',
+    ' LEFT JOIN OD_SinavBolumKategoriCarpimKatsayilari x ON x.SinavKategoriID = k.SinavKategoriID',
+    ' LEFT JOIN OD_BolumKategoriCarpimKatsayilari c ON c.BolumKategoriCarpimKatsayiID = x.BolumKategoriCarpimKatsayiID',
+    ' WHERE k.SinavID = ? GROUP BY k.SinavKategoriID, bk.BolumKategoriID, bk.BolumKategoriAdi ORDER BY bk.BolumKategoriID');
+  SET @sinavID = SinavID;
+  PREPARE komut FROM @sql;
+  EXECUTE komut USING @sinavID;
+  DEALLOCATE PREPARE komut;
+END$$
+
+-- SinavBolumKategoriCarpimKatsayilariDAL.Save: the multipliers of <Nodes><Dugum BolumKategoriID
+-- SinavKategoriID PuanTipID Katsayi/>...</Nodes>: each sets the exam category's multiplier of the
+-- score type (made when the category has none).
+CREATE PROCEDURE PRC_OD_SinavBolumKategoriCarpimKatsayilari_Save_XML(IN XMLData LONGTEXT)
+BEGIN
+  DECLARE n INT DEFAULT ExtractValue(XMLData, 'count(/Nodes/Dugum)');
+  DECLARE i INT DEFAULT 1;
+  DECLARE p VARCHAR(40);
+  DECLARE vSinavKategoriID CHAR(36);
+  DECLARE vCarpimID INT;
+  DECLARE vKatsayi DECIMAL(10,4);
+  WHILE i <= n DO
+    SET p = CONCAT('/Nodes/Dugum[', i, ']/@');
+    SET vSinavKategoriID = ExtractValue(XMLData, CONCAT(p, 'SinavKategoriID'));
+    SET vKatsayi = ExtractValue(XMLData, CONCAT(p, 'Katsayi'));
+    SET vCarpimID = (SELECT c.BolumKategoriCarpimKatsayiID FROM OD_BolumKategoriCarpimKatsayilari c
+                     WHERE c.BolumKategoriID = ExtractValue(XMLData, CONCAT(p, 'BolumKategoriID'))
+                       AND c.PuanTipID = ExtractValue(XMLData, CONCAT(p, 'PuanTipID')) LIMIT 1);
+    IF vCarpimID IS NOT NULL THEN
+      UPDATE OD_SinavBolumKategoriCarpimKatsayilari x SET x.Katsayi = vKatsayi
+      WHERE x.SinavKategoriID = vSinavKategoriID AND x.BolumKategoriCarpimKatsayiID = vCarpimID;
+      IF ROW_COUNT() = 0 AND NOT EXISTS (SELECT 1 FROM OD_SinavBolumKategoriCarpimKatsayilari x
+                                         WHERE x.SinavKategoriID = vSinavKategoriID AND x.BolumKategoriCarpimKatsayiID = vCarpimID) THEN
+        INSERT INTO OD_SinavBolumKategoriCarpimKatsayilari (SinavBolumKategoriCarpimKatsayiID, BolumKategoriCarpimKatsayiID, SinavKategoriID, Katsayi)
+        VALUES (UUID(), vCarpimID, vSinavKategoriID, vKatsayi);
+      END IF;
+    END IF;
+    SET i = i + 1;
+  END WHILE;
+END$$
+
+-- SinavBolumKategoriCarpimKatsayilariDAL.UpdateXml: the multiplier of each <SinavKategoriCarpimKatsayi
+-- SinavBolumKategoriCarpimKatsayiID Katsayi/> of <SinavKategoriCarpimKatsayilari>.
+CREATE PROCEDURE PRC_OD_SinavBolumKategoriCarpimKatsayilari_Update_XML(IN XMLDoc LONGTEXT)
+BEGIN
+  DECLARE n INT DEFAULT ExtractValue(XMLDoc, 'count(/SinavKategoriCarpimKatsayilari/SinavKategoriCarpimKatsayi)');
+  DECLARE i INT DEFAULT 1;
+  DECLARE p VARCHAR(80);
+  WHILE i <= n DO
+    SET p = CONCAT('/SinavKategoriCarpimKatsayilari/SinavKategoriCarpimKatsayi[', i, ']/@');
+    UPDATE OD_SinavBolumKategoriCarpimKatsayilari x
+    SET x.Katsayi = ExtractValue(XMLDoc, CONCAT(p, 'Katsayi'))
+    WHERE x.SinavBolumKategoriCarpimKatsayiID = ExtractValue(XMLDoc, CONCAT(p, 'SinavBolumKategoriCarpimKatsayiID'));
+    SET i = i + 1;
+  END WHILE;
+END$$
+
+-- SinavBolumKategoriCarpimKatsayilariDAL.UpdatedWithDefaultValuesBySinavID (procedure name cut to
+-- 64 characters): the exam's multipliers get those of its exam type.
+CREATE PROCEDURE PRC_OD_SinavBolumKategoriCarpimKatsayilari_UpdatedWithDefaultVal(IN SinavID CHAR(36))
+BEGIN
+  UPDATE OD_SinavBolumKategoriCarpimKatsayilari x
+  JOIN OD_BolumKategoriCarpimKatsayilari c ON c.BolumKategoriCarpimKatsayiID = x.BolumKategoriCarpimKatsayiID
+  JOIN SNV_SinavKategorileri k ON k.SinavKategoriID = x.SinavKategoriID
+  SET x.Katsayi = c.Katsayi
+  WHERE k.SinavID = SinavID;
+END$$
+
+DELIMITER ;
+
+DELIMITER $$
+
+-- SinavDersveKonulariDAL.FindSinavDersVeKonulariForSinavBilgisi: the exam's questions counted by
+-- subject and topic (the exam summary's topic distribution).
+CREATE PROCEDURE PRC_OD_FindSinavDersveKonulari(IN SinavID CHAR(36))
+BEGIN
+  SELECT d.DersAdi, dg.DugumAciklama, COUNT(*) AS KonudakiSoruSayisi
+  FROM SNV_SinavSorulari sso
+  JOIN SNV_SinavDersleri sd ON sd.SinavDersID = sso.SinavDersID
+  JOIN SNV_SinavDersSabitleri dsb ON dsb.SinavDersSabitID = sd.SinavDersSabitID
+  JOIN GNL_Dersler d ON d.DersID = dsb.DersID
+  JOIN SB_Sorular q ON q.SoruID = sso.SoruID
+  JOIN KA_Dugumler dg ON dg.DugumID = q.DugumID
+  WHERE sso.SinavID = SinavID
+  GROUP BY d.DersAdi, dg.DugumAciklama
+  ORDER BY d.DersAdi, dg.DugumAciklama;
+END$$
+
+DELIMITER ;
