@@ -274,7 +274,7 @@ public partial class DesktopModules_OD_Katsayilar : PortalModuleControl
                     SinavBolumKategoriCarpimKatsayilariBLL.WillBeSavedKatsayilar newWillBeSavedKatsayilar = new SinavBolumKategoriCarpimKatsayilariBLL.WillBeSavedKatsayilar();
                     newWillBeSavedKatsayilar.BolumKategoriID = Convert.ToInt32(item[BolumKategorileriBLL.DAL.FIELD_BOLUMKATEGORIID].Text);
                     newWillBeSavedKatsayilar.SinavKategoriID = item[SinavBolumKategoriCarpimKatsayilariBLL.DAL.FIELD_SINAVKATEGORIID].Text;
-                    newWillBeSavedKatsayilar.PuanTipID = (PuanTipleri)i;
+                    newWillBeSavedKatsayilar.PuanTipID = (PuanTipleri)Convert.ToInt32(GrdKatsayilar.Columns[i].UniqueName);
                     newWillBeSavedKatsayilar.Katsayi = Convert.ToDecimal(RADtxtdeger.Text,numberFormatInfo);
                     willBeSavedKatsayilarList.Add(newWillBeSavedKatsayilar);
                 }
