@@ -372,7 +372,7 @@ public class DesktopModules_Sinav_YeniSinav : PortalModuleControl
             loadSinav();
         }
         redirect.URLbWindow(Redirect.Sinavlar.Menu_SinavYonetimi_SinavBilgisiViewer);
-        bLegendLabel_AktifSinav.Attributes.Add("onclick", "return RadShowWindow('" + redirect.URLbWindow(Redirect.Sinavlar.Menu_SinavYonetimi_SinavBilgisiViewer) + "',680,420);");
+        bLegendLabel_AktifSinav.Attributes.Add("onclick", "return RadShowWindow('" + redirect.URLbWindow(Redirect.Sinavlar.Menu_SinavYonetimi_SinavBilgisiViewer) + "&sid=" + base.currentUser.AktifSinavID + "',680,420);");
         bLegendLabel_AktifSinav.Attributes.Add("onmouseover", "this.style.cursor='hand';");
 
         bActionBar.ButtonList[1].ConfirmationMessage = "YeniSinav_SinavDeleteMsg";
