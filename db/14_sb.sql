@@ -139,7 +139,21 @@ CREATE TABLE SB_SoruCokluOrtamIcerikleri (
   CokluOrtamTurID INT NOT NULL
 );
 
--- Question booklets (SoruKitapciklariDAL) and their questions (KitapcikSorulariDAL).
+-- Question booklets (SoruKitapciklariDAL): a user's booklet with its Word (or zip) file once
+-- it is made (isHazir); and their questions in order (KitapcikSorulariDAL).
+CREATE TABLE SB_SoruKitapciklari (
+  SoruKitapcikID CHAR(36) NOT NULL PRIMARY KEY,
+  UserID CHAR(36) NOT NULL,
+  KitapcikAdi VARCHAR(250) NULL,
+  Aciklama VARCHAR(1000) NULL,
+  IstekTarihi DATETIME NULL,
+  OlusturulmaTarihi DATETIME NULL,
+  isHazir TINYINT(1) NOT NULL DEFAULT 0,
+  isSilinme TINYINT(1) NOT NULL DEFAULT 0,
+  KitapcikIcerigi LONGBLOB NULL,
+  isZip TINYINT(1) NOT NULL DEFAULT 0
+);
+
 CREATE TABLE SB_KitapcikSorulari (
   KitapcikSorulariID CHAR(36) NOT NULL PRIMARY KEY,
   SoruKitapcikID CHAR(36) NOT NULL,
@@ -465,6 +479,67 @@ CREATE PROCEDURE PRC_SB_SoruCevaplari_Get(IN SoruCevaplariID CHAR(36))
 BEGIN
   SELECT c.SoruCevaplariID, c.SoruID, c.Sira, c.CevapIcerik
   FROM SB_SoruCevaplari c WHERE c.SoruCevaplariID = SoruCevaplariID;
+END$$
+
+-- SoruKitapciklariDAL.Save: a SoruKitapcikID not yet stored inserts (asked for now), else
+-- updates; Get: one booklet with its file.
+CREATE PROCEDURE PRC_SB_SoruKitapciklari_Save(INOUT SoruKitapcikID CHAR(36), IN UserID CHAR(36), IN KitapcikAdi VARCHAR(250),
+  IN Aciklama VARCHAR(1000), IN OlusturulmaTarihi DATETIME, IN isHazir TINYINT(1), IN isSilinme TINYINT(1),
+  IN KitapcikIcerigi LONGBLOB, IN isZip TINYINT(1))
+BEGIN
+  IF SoruKitapcikID IS NOT NULL AND EXISTS (SELECT 1 FROM SB_SoruKitapciklari k WHERE k.SoruKitapcikID = SoruKitapcikID) THEN
+    UPDATE SB_SoruKitapciklari k SET k.UserID = UserID, k.KitapcikAdi = KitapcikAdi, k.Aciklama = Aciklama,
+      k.OlusturulmaTarihi = OlusturulmaTarihi, k.isHazir = isHazir, k.isSilinme = isSilinme,
+      k.KitapcikIcerigi = KitapcikIcerigi, k.isZip = isZip
+    WHERE k.SoruKitapcikID = SoruKitapcikID;
+  ELSE
+    SET SoruKitapcikID = IFNULL(SoruKitapcikID, UUID());
+    INSERT INTO SB_SoruKitapciklari (SoruKitapcikID, UserID, KitapcikAdi, Aciklama, IstekTarihi, OlusturulmaTarihi, isHazir,
+      isSilinme, KitapcikIcerigi, isZip)
+    VALUES (SoruKitapcikID, UserID, KitapcikAdi, Aciklama, NOW(), OlusturulmaTarihi, isHazir, isSilinme, KitapcikIcerigi, isZip);
+  END IF;
+END$$
+
+CREATE PROCEDURE PRC_SB_SoruKitapciklari_Get(IN SoruKitapcikID CHAR(36))
+BEGIN
+  SELECT k.* FROM SB_SoruKitapciklari k WHERE k.SoruKitapcikID = SoruKitapcikID;
+END$$
+
+-- KitapcikSorulariDAL.Save(kitapcikID, xml): the booklet's questions (<Nodes><Dugum SoruID Sira/>).
+CREATE PROCEDURE PRC_SB_KitapcikSorulari_Save_Xml(IN SoruKitapcikID CHAR(36), IN XMLData LONGTEXT)
+BEGIN
+  DECLARE i INT DEFAULT 1;
+  DECLARE n INT DEFAULT ExtractValue(XMLData, 'count(/Nodes/Dugum)');
+  WHILE i <= n DO
+    INSERT INTO SB_KitapcikSorulari (KitapcikSorulariID, SoruKitapcikID, SoruID, Sira)
+    VALUES (UUID(), SoruKitapcikID, ExtractValue(XMLData, '/Nodes/Dugum[$i]/@SoruID'), ExtractValue(XMLData, '/Nodes/Dugum[$i]/@Sira'));
+    SET i = i + 1;
+  END WHILE;
+END$$
+
+-- KitapcikSorulariDAL.FindByKitapcikID (in order) / FindByKitapcikIDTasnifNoOrdered (by
+-- classification number): the booklet's questions as SoruViewerWord.aspx prints them, with the
+-- letter of the correct choice (Cevap) and the topic.
+CREATE PROCEDURE PRC_SB_KitapcikSorulari_FindByKitapcikID(IN SoruKitapcikID CHAR(36))
+BEGIN
+  CALL PRC_SB_KitapcikSorulariniYazdir(SoruKitapcikID, 0);
+END$$
+
+CREATE PROCEDURE PRC_SB_KitapcikSorulari_FindByKitapcikIDTasnifNoOrdered(IN SoruKitapcikID CHAR(36))
+BEGIN
+  CALL PRC_SB_KitapcikSorulariniYazdir(SoruKitapcikID, 1);
+END$$
+
+CREATE PROCEDURE PRC_SB_KitapcikSorulariniYazdir(IN SoruKitapcikID CHAR(36), IN TasnifNoSirali TINYINT(1))
+BEGIN
+  SELECT ks.KitapcikSorulariID, ks.SoruID, ks.Sira, s.TasnifNo, s.CevapSikHizalama, dg.DugumAciklama,
+    (SELECT CHAR(64 + c.Sira) FROM SB_SoruCevaplari c WHERE c.SoruCevaplariID = i.SoruCevaplariID) AS Cevap
+  FROM SB_KitapcikSorulari ks
+  JOIN SB_Sorular s ON s.SoruID = ks.SoruID
+  LEFT JOIN SB_SoruIcerikleri i ON i.SoruID = s.SoruID
+  LEFT JOIN KA_Dugumler dg ON dg.DugumID = s.DugumID
+  WHERE ks.SoruKitapcikID = SoruKitapcikID
+  ORDER BY IF(TasnifNoSirali = 1, s.TasnifNo, NULL), ks.Sira;
 END$$
 
 -- KitapcikSorulariDAL.FindBySoruID: the booklets a question is in.
