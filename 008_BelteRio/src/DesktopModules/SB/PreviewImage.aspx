@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="DesktopModules_SB_PreviewImage" %>
