@@ -241,6 +241,16 @@ DELIMITER ;
 
 DELIMITER $$
 
+-- DugumDAL.Find_ParentDugumID: a node's active children in order (the outcome trees that open
+-- level by level: SB/KazanimSecimi, the student's topic tree).
+CREATE PROCEDURE PRC_KA_Dugum_FindByParentDugumID(IN ParentDugumID CHAR(36))
+BEGIN
+  SELECT dg.DugumID, dg.ParentDugumID, dg.OgretimProgramiID, dg.KazanimID, dg.DugumAciklama, dg.DugumSira, dg.isKazanim
+  FROM KA_Dugumler dg
+  WHERE dg.ParentDugumID = ParentDugumID AND dg.isAktif = 1
+  ORDER BY dg.DugumSira, dg.DugumAciklama;
+END$$
+
 -- DugumDAL.GetFullDugumName: a node's path from its curriculum's top, "Top -> Unit -> Topic".
 CREATE PROCEDURE PRC_KA_GetFullDugumName(IN DugumID CHAR(36))
 BEGIN

@@ -46,9 +46,10 @@ namespace BelteRio.Tests
         /// <summary>
         /// Makes a new exam as the signed-in user does in YeniSinav (Menu_SinavYonetimi_YeniSinav):
         /// type İlköğretim (136), level 5, booklets A-B, 15 March 2012 09:30-11:00, with the given
-        /// code; saving makes it the user's active exam. Returns its SinavID.
+        /// code and way of choosing its questions (SinavSoruOlusturmaTurleri); saving makes it the
+        /// user's active exam. Returns its SinavID.
         /// </summary>
-        public string YeniSinav(string kod)
+        public string YeniSinav(string kod, string soruSecimTuru = "3")
         {
             const string modul = "DesktopDefault.aspx?tabid=17&tabindex=1";
             string page = Read(Post(modul, Get(modul), new Dictionary<string, string>(), "__New"));
@@ -60,7 +61,7 @@ namespace BelteRio.Tests
                 { "bTextBox_SinavKodu", kod }, { "bTextBox_SinavAciklamasi", "Deneme sınavı " + kod },
                 { "bDateTimePicker_SinavTarihi", "2012-03-15" }, { "radTimePicker_SinavSaati", "09:30" },
                 { "dtpSinavBitisTarihi", "2012-03-15" }, { "tpSinavBitisSaati", "11:00" },
-                { "bDropDownList_SoruNumaralandirmaBicimi", "1" }, { "bDropDownList_SinavSoruSecimTuru", "3" }
+                { "bDropDownList_SoruNumaralandirmaBicimi", "1" }, { "bDropDownList_SinavSoruSecimTuru", soruSecimTuru }
             }, "__Save"));
             Match yenile = Regex.Match(page, @"parent\.location\.href='Main\.aspx[^']*sid=([0-9a-f-]{36})'");
             Assert.True(yenile.Success, "the new exam was not saved");
