@@ -340,7 +340,8 @@ END$$
 DELIMITER ;
 
 -- The fields of an optical form (OptikFormDetaylariDAL): a subject's answer field points at its
--- SinavDersSabitID; Baslangic/Bitis are the columns on the form, *Org the form's defaults.
+-- SinavDersSabitID; Baslangic/Bitis are the columns on the form, *Org the form's defaults;
+-- AlanAdi names a field that is no subject's (the student number, the booklet...).
 CREATE TABLE IF NOT EXISTS SNV_OptikFormDetaylari (
   OptikFormDetayID INT NOT NULL PRIMARY KEY,
   OptikFormID INT NOT NULL,
@@ -351,7 +352,9 @@ CREATE TABLE IF NOT EXISTS SNV_OptikFormDetaylari (
   Baslangic INT NOT NULL DEFAULT 0,
   Bitis INT NOT NULL DEFAULT 0,
   BaslangicOrg INT NOT NULL DEFAULT 0,
-  BitisOrg INT NOT NULL DEFAULT 0
+  BitisOrg INT NOT NULL DEFAULT 0,
+  AlanAdi VARCHAR(100) NULL,
+  Uzunluk INT AS (Bitis - Baslangic + 1) VIRTUAL
 );
 
 DELIMITER $$
@@ -765,9 +768,12 @@ BEGIN
   END IF;
 END$$
 
--- The question leaves the exam and its booklets.
+-- The question leaves the exam and its booklets (with its choices' order in them).
 CREATE PROCEDURE PRC_SNV_SinavSorulari_Delete(IN SinavSoruID CHAR(36))
 BEGIN
+  DELETE c FROM SNV_SinavKitapcikSoruCevapSiralari c
+    JOIN SNV_SinavKitapcikSorulari ks ON ks.SinavKitapcikSoruID = c.SinavKitapcikSoruID
+  WHERE ks.SinavSoruID = SinavSoruID;
   DELETE FROM SNV_SinavKitapcikSorulari WHERE SNV_SinavKitapcikSorulari.SinavSoruID = SinavSoruID;
   DELETE FROM SNV_SinavSorulari WHERE SNV_SinavSorulari.SinavSoruID = SinavSoruID;
 END$$
@@ -835,7 +841,7 @@ CREATE TABLE SNV_SinavKitapciklari (
 CREATE TABLE SNV_SinavOptikFormlari (
   SinavOptikFormID CHAR(36) NOT NULL PRIMARY KEY,
   SinavID CHAR(36) NOT NULL,
-  OptikFormID CHAR(36) NOT NULL
+  OptikFormID INT NOT NULL
 );
 
 DELIMITER $$
@@ -849,12 +855,14 @@ BEGIN
   ORDER BY k.KitapcikTurID;
 END$$
 
--- SinavOptikFormlariDAL.FindBySinavID: the exam's optical forms.
+-- SinavOptikFormlariDAL.FindBySinavID: the exam's optical forms with their form's code.
 CREATE PROCEDURE PRC_SNV_SinavOptikFormlari_Find_BySinavID(IN SinavID CHAR(36))
 BEGIN
-  SELECT f.SinavOptikFormID, f.SinavID, f.OptikFormID
+  SELECT f.SinavOptikFormID, f.SinavID, f.OptikFormID, o.OptikFormKodu
   FROM SNV_SinavOptikFormlari f
-  WHERE f.SinavID = SinavID;
+  LEFT JOIN SNV_OptikFormlar o ON o.OptikFormID = f.OptikFormID
+  WHERE f.SinavID = SinavID
+  ORDER BY o.OptikFormKodu;
 END$$
 
 -- SinavlarDAL.FindByOkulIdUserIdEgitimYiliSinavTuruSinavIdSeviyeId (procedure name cut to 64
@@ -1125,6 +1133,120 @@ BEGIN
   SELECT sd.SinavDersID, k.BolumKategoriID, sd.SinavDersSabitID, sd.DersSoruSayisi
   FROM SNV_SinavDersleri sd JOIN SNV_SinavKategorileri k ON k.SinavKategoriID = sd.SinavKategoriID
   WHERE k.SinavID = SinavID;
+END$$
+
+DELIMITER ;
+
+-- The answer key: a booklet question's choices in the booklet's order (SinavKitapcikSoruCevap-
+-- SiralariDAL; CevapSiklariSirasi 1 is A ... 5 is E). The key of a booklet is the place there of
+-- the question's right choice (SB_SoruIcerikleri.SoruCevaplariID).
+CREATE TABLE SNV_SinavKitapcikSoruCevapSiralari (
+  SinavKitapcikSoruCevapSiraID CHAR(36) NOT NULL PRIMARY KEY,
+  SinavKitapcikSoruID CHAR(36) NOT NULL,
+  SoruCevaplariID CHAR(36) NOT NULL,
+  CevapSiklariSirasi INT NOT NULL
+);
+
+-- Optical-form templates (OptikFormlarDAL) of an exam type; the program's own forms (isFenrario)
+-- are 10 for the primary and 11 for the secondary schools (OkulDersleri puts each exam course
+-- constant's answer field in them). Their fields are SNV_OptikFormDetaylari (above).
+CREATE TABLE SNV_OptikFormlar (
+  OptikFormID INT NOT NULL PRIMARY KEY,
+  SinavTurID INT NOT NULL,
+  OptikFormKodu VARCHAR(50) NOT NULL,
+  OptikFormAdi VARCHAR(250) NULL,
+  isFenrario TINYINT(1) NOT NULL DEFAULT 0
+);
+
+-- An exam's optical form's fields (SinavOptikFormDetaylariDAL): the template's field
+-- (OptikFormDetayID) at the columns of the exam's reader files.
+CREATE TABLE SNV_SinavOptikFormDetaylari (
+  SinavOptikFormDetayID CHAR(36) NOT NULL PRIMARY KEY,
+  SinavOptikFormID CHAR(36) NOT NULL,
+  OptikFormDetayID INT NOT NULL,
+  Sira INT NOT NULL DEFAULT 0,
+  Baslangic INT NOT NULL DEFAULT 0,
+  Bitis INT NOT NULL DEFAULT 0,
+  Uzunluk INT AS (Bitis - Baslangic + 1) VIRTUAL
+);
+
+DELIMITER $$
+
+-- OptikFormDetaylariDAL.Find_ByOptikFormID: a template's fields with their name (the subject's,
+-- else the field's own), length and section.
+CREATE PROCEDURE PRC_SNV_OptikFormDetaylari_FindByOptikFormID(IN OptikFormID INT)
+BEGIN
+  SELECT f.OptikFormDetayID, f.OptikFormID, f.OptikFormAlanTurID, f.SinavDersSabitID, f.OptikFormAlanDBKarsilikID, f.Sira,
+         f.Baslangic, f.Bitis, f.BaslangicOrg, f.BitisOrg, f.Uzunluk, COALESCE(d.DersAdi, f.AlanAdi) AS AlanAdi,
+         bs.BolumAdi, bk.BolumKategoriAdi
+  FROM SNV_OptikFormDetaylari f
+  LEFT JOIN SNV_SinavDersSabitleri dsb ON dsb.SinavDersSabitID = f.SinavDersSabitID
+  LEFT JOIN GNL_Dersler d ON d.DersID = dsb.DersID
+  LEFT JOIN SNV_BolumKategorileri bk ON bk.BolumKategoriID = dsb.BolumKategoriID
+  LEFT JOIN SNV_BolumSabitleri bs ON bs.BolumSabitID = bk.BolumSabitID
+  WHERE f.OptikFormID = OptikFormID
+  ORDER BY f.Sira;
+END$$
+
+-- SinavOptikFormlariDAL.Save: an exam's optical form (its id is the page's).
+CREATE PROCEDURE PRC_SNV_SinavOptikFormlari_Save(INOUT SinavOptikFormID CHAR(36), IN SinavID CHAR(36), IN OptikFormID INT)
+BEGIN
+  SET SinavOptikFormID = IFNULL(SinavOptikFormID, UUID());
+  INSERT INTO SNV_SinavOptikFormlari (SinavOptikFormID, SinavID, OptikFormID) VALUES (SinavOptikFormID, SinavID, OptikFormID)
+  ON DUPLICATE KEY UPDATE SinavID = VALUES(SinavID), OptikFormID = VALUES(OptikFormID);
+END$$
+
+-- SinavOptikFormDetaylariDAL.Save(xml): the fields of Nodes/Dugum (SNV_XMLConverter), each
+-- written or updated.
+CREATE PROCEDURE PRC_SNV_SinavOptikFormDetaylari_Save_Xml(IN XMLData LONGTEXT)
+BEGIN
+  DECLARE i INT DEFAULT 1;
+  DECLARE n INT DEFAULT ExtractValue(XMLData, 'count(/Nodes/Dugum)');
+  WHILE i <= n DO
+    INSERT INTO SNV_SinavOptikFormDetaylari (SinavOptikFormDetayID, SinavOptikFormID, OptikFormDetayID, Sira, Baslangic, Bitis)
+    VALUES (ExtractValue(XMLData, '/Nodes/Dugum[$i]/@SinavOptikFormDetayID'), ExtractValue(XMLData, '/Nodes/Dugum[$i]/@SinavOptikFormID'),
+            ExtractValue(XMLData, '/Nodes/Dugum[$i]/@OptikFormDetayID'), ExtractValue(XMLData, '/Nodes/Dugum[$i]/@Sira'),
+            ExtractValue(XMLData, '/Nodes/Dugum[$i]/@Baslangic'), ExtractValue(XMLData, '/Nodes/Dugum[$i]/@Bitis'))
+    ON DUPLICATE KEY UPDATE Sira = VALUES(Sira), Baslangic = VALUES(Baslangic), Bitis = VALUES(Bitis);
+    SET i = i + 1;
+  END WHILE;
+END$$
+
+-- SinavOptikFormDetaylariDAL.FindBySinavOptikFormID: an exam form's fields with what the
+-- template says of them (the field's meaning, subject, name, section).
+CREATE PROCEDURE PRC_SNV_SinavOptikFormDetaylari_FindBySinavOptikFormID(IN SinavOptikFormID CHAR(36))
+BEGIN
+  SELECT sd.SinavOptikFormDetayID, sd.SinavOptikFormID, sd.OptikFormDetayID, sd.Sira, sd.Baslangic, sd.Bitis, sd.Uzunluk,
+         f.OptikFormAlanDBKarsilikID, f.OptikFormAlanTurID, f.SinavDersSabitID, COALESCE(d.DersAdi, f.AlanAdi) AS AlanAdi,
+         bs.BolumSabitID, bs.BolumAdi, bk.BolumKategoriID, bk.BolumKategoriAdi
+  FROM SNV_SinavOptikFormDetaylari sd
+  JOIN SNV_OptikFormDetaylari f ON f.OptikFormDetayID = sd.OptikFormDetayID
+  LEFT JOIN SNV_SinavDersSabitleri dsb ON dsb.SinavDersSabitID = f.SinavDersSabitID
+  LEFT JOIN GNL_Dersler d ON d.DersID = dsb.DersID
+  LEFT JOIN SNV_BolumKategorileri bk ON bk.BolumKategoriID = dsb.BolumKategoriID
+  LEFT JOIN SNV_BolumSabitleri bs ON bs.BolumSabitID = bk.BolumSabitID
+  WHERE sd.SinavOptikFormID = SinavOptikFormID
+  ORDER BY sd.Sira;
+END$$
+
+-- SinavDersleriDAL.FindBySinavOptikFormId: the courses of the form's exam.
+CREATE PROCEDURE PRC_SNV_SinavDersleri_FindBySinavOptikFormID(IN SinavOptikFormID CHAR(36))
+BEGIN
+  SELECT sd.SinavDersID, sd.SinavDersSabitID, sd.SinavKategoriID
+  FROM SNV_SinavOptikFormlari f
+  JOIN SNV_SinavKategorileri k ON k.SinavID = f.SinavID
+  JOIN SNV_SinavDersleri sd ON sd.SinavKategoriID = k.SinavKategoriID
+  WHERE f.SinavOptikFormID = SinavOptikFormID;
+END$$
+
+-- SinavOgrenciSoruCevaplariDAL.Find: the answers the exam's students gave.
+CREATE PROCEDURE PRC_SNV_SinavOgrenciSoruCevaplari_Find(IN SinavID CHAR(36))
+BEGIN
+  SELECT c.SinavOgrenciSoruCevapID, c.SinavKitapcikSoruCevapSiraID, c.SinavOgrenciID, c.SinavSoruID, c.AldigiPuan, c.isDogru,
+         c.OgrenciYaniti, c.Sure
+  FROM SNV_SinavOgrenciSoruCevaplari c
+  JOIN SNV_SinavSorulari ss ON ss.SinavSoruID = c.SinavSoruID
+  WHERE ss.SinavID = SinavID;
 END$$
 
 DELIMITER ;

@@ -193,6 +193,8 @@ END$$
 -- SinavKitapcikSorulariDAL.Aktar: the exam's questions not yet in its booklets go in: booklet A
 -- in the courses' and questions' order, the others each in an order of its own within each
 -- course; numbered through the booklet (SoruNumaralariBicimID 1) or from 1 in each course (2).
+-- Each booklet question's choices get their order in the booklet: the question's own (the
+-- booklet's answer key is the place of the right choice among them, 616_cevapanahtari.sql).
 CREATE PROCEDURE PRC_SNV_SinavKitapcikSorulari_AktarBySinavIDSoruNumaralariBicimI(IN SinavID CHAR(36), IN SoruNumaralariBicimID INT)
 BEGIN
   INSERT INTO SNV_SinavKitapcikSorulari (SinavKitapcikSoruID, SinavKitapcikID, SinavSoruID, Sira)
@@ -214,6 +216,14 @@ BEGIN
     WHERE k.SinavID = SinavID
       AND NOT EXISTS (SELECT 1 FROM SNV_SinavKitapcikSorulari ks WHERE ks.SinavKitapcikID = k.SinavKitapcikID AND ks.SinavSoruID = ss.SinavSoruID)
   ) x;
+  INSERT INTO SNV_SinavKitapcikSoruCevapSiralari (SinavKitapcikSoruCevapSiraID, SinavKitapcikSoruID, SoruCevaplariID, CevapSiklariSirasi)
+  SELECT UUID(), ks.SinavKitapcikSoruID, c.SoruCevaplariID, ROW_NUMBER() OVER (PARTITION BY ks.SinavKitapcikSoruID ORDER BY c.Sira)
+  FROM SNV_SinavKitapciklari k
+  JOIN SNV_SinavKitapcikSorulari ks ON ks.SinavKitapcikID = k.SinavKitapcikID
+  JOIN SNV_SinavSorulari ss ON ss.SinavSoruID = ks.SinavSoruID
+  JOIN SB_SoruCevaplari c ON c.SoruID = ss.SoruID
+  WHERE k.SinavID = SinavID
+    AND NOT EXISTS (SELECT 1 FROM SNV_SinavKitapcikSoruCevapSiralari x WHERE x.SinavKitapcikSoruID = ks.SinavKitapcikSoruID);
 END$$
 
 -- SinavKitapcikSorulariDAL.SaveXML (SinavKitapcikSorulari/Soru): the booklet's questions in the

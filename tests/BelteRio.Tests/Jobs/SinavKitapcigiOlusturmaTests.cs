@@ -100,6 +100,92 @@ namespace BelteRio.Tests.Jobs
             Assert.Contains("tabindex=17", sil.RequestMessage.RequestUri.ToString(), StringComparison.OrdinalIgnoreCase);
         }
 
+        /// <summary>
+        /// Job "the answer key" (Menu_SinavYonetimi_SinavCevapAnahtari, DesktopModules/SinavCevapAnahtari.ascx)
+        /// on the two questions of the booklets A and B: the key read from an optical reader's file
+        /// (its line with student number 0 in booklet A), each booklet's numbers, keys and points
+        /// saved from the list, the topics and keys of a CSV file, and the printed key. Before the
+        /// exam has an optical form the page asks for one.
+        /// </summary>
+        [Fact]
+        public void SinavCevapAnahtari_OptikDosyaListeCsvVeRapor()
+        {
+            string sinavID = KitapcikliSinav();
+            byte[] optikDosya = System.Text.Encoding.ASCII.GetBytes("1234567890ABD\r\n0000000000ACA\r\n");
+            string page = site.Get(CevapAnahtari);
+            page = SiteClient.Read(site.PostFile(CevapAnahtari, page, new Dictionary<string, string>(), "cevapAnahtariUploader$file0", "anahtar.txt", optikDosya, "btnCevapAnahtariYukle"));
+            Assert.Contains("SinavCevapAnahtari_OptikFormEksikMsg", page);
+
+            // The exam's optical form, as OpticFormDefinitions attaches it (Matematik in columns 12-13).
+            SinavOptikFormlariBLL form = new SinavOptikFormlariBLL { SinavOptikFormID = Guid.NewGuid().ToString(), SinavID = sinavID, OptikFormID = 10 };
+            form.SinavOptikFormDetaylari = OptikFormDetaylariBLL.FindByOptikFormIDUseListForSinavOptikFormu(form);
+            SinavOptikFormDetaylariBLL matematik = form.SinavOptikFormDetaylari.Single(d => d.SinavDersSabitID == 61601);
+            matematik.Baslangic = 12;
+            matematik.Bitis = 13;
+            SinavOptikFormlariBLL.Save(new List<SinavOptikFormlariBLL> { form }, sinavID);
+
+            // The key's line gives booklet A the answers C and A; booklet B, in its own order of the
+            // choices, has the same right choices.
+            page = site.Get(CevapAnahtari);
+            page = SiteClient.Read(site.PostFile(CevapAnahtari, page, new Dictionary<string, string>(), "cevapAnahtariUploader$file0", "anahtar.txt", optikDosya, "btnCevapAnahtariYukle"));
+            Assert.Equal(new[] { "C-C", "A-A" }, Anahtar(sinavID).Select(r => r["CevapSiklariSirasi"].ToString()));
+            Assert.Matches(">\\s*C-C\\s*<", site.Get(CevapAnahtari));
+
+            // The list: in booklet B the questions change places, the first one's key is D; points 4 and 6.
+            page = site.Get(CevapAnahtari);
+            string[] satirlar = Regex.Matches(page, "name=\"([^\"]*)\\$SA\"").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
+            Assert.Equal(2, satirlar.Length);
+            string kaydet = Regex.Match(page, "__doPostBack\\(&#39;([^&]*\\$bLinkButtonKaydet)&#39;").Groups[1].Value;
+            page = SiteClient.Read(site.Post(CevapAnahtari, page, new Dictionary<string, string>
+            {
+                { satirlar[0] + "$SA", "1" }, { satirlar[0] + "$CA", "C" }, { satirlar[0] + "$SB", "2" }, { satirlar[0] + "$CB", "D" }, { satirlar[0] + "$txtPuan", "4" },
+                { satirlar[1] + "$SA", "2" }, { satirlar[1] + "$CA", "A" }, { satirlar[1] + "$SB", "1" }, { satirlar[1] + "$CB", "A" }, { satirlar[1] + "$txtPuan", "6" },
+                { "__EVENTTARGET", kaydet }
+            }));
+            DataRow[] anahtar = Anahtar(sinavID);
+            Assert.Equal(new[] { "C-D", "A-A" }, anahtar.Select(r => r["CevapSiklariSirasi"].ToString()));
+            Assert.Equal(new[] { "2", "1" }, anahtar.Select(r => r["SiraB"].ToString()));
+            Assert.Equal(new[] { 4m, 6m }, anahtar.Select(r => Convert.ToDecimal(r["SoruPuani"])));
+
+            // The CSV file: each question's topic, and each booklet's number and key.
+            byte[] csv = System.Text.Encoding.ASCII.GetBytes("Ders;Konu;A Sira;A Cevap;B Sira;B Cevap;;\r\n"
+                + "Matematik;Kesirler;1;B;1;A;;\r\nMatematik;Ondalik sayilar;2;D;2;D;;\r\n");
+            page = SiteClient.Read(site.PostFile(CevapAnahtari, site.Get(CevapAnahtari), new Dictionary<string, string>(), "BUploadSinavDosyasi$file0", "konular.csv", csv, "BButton_SinavCSVYukle"));
+            anahtar = Anahtar(sinavID);
+            Assert.Equal(new[] { "Kesirler", "Ondalik sayilar" }, anahtar.Select(r => r["DugumAciklama"].ToString()));
+            Assert.Equal(new[] { "B-A", "D-D" }, anahtar.Select(r => r["CevapSiklariSirasi"].ToString()));
+
+            // The printed key goes to the report window with the exam.
+            string rapor = SiteClient.Read(site.Post(CevapAnahtari, site.Get(CevapAnahtari), new Dictionary<string, string>(), "bButton_Liste"));
+            Match pencere = Regex.Match(rapor, "window.open\\('([^']+)'\\);");
+            Assert.True(pencere.Success, "no report window is opened");
+            rapor = site.Get(pencere.Groups[1].Value.TrimStart('/'));
+            Assert.Contains("<caption>/BelteRio.OD.Reports/CevapAnahtariRpt</caption>", rapor);
+            Assert.Contains("<th>SinavID</th><td>" + sinavID + "</td>", rapor);
+        }
+
+        /// <summary>
+        /// The answer key's page keeps a booklet's own file (booklet A's, uploaded) and deletes a
+        /// question from the exam (its course then asks one question fewer).
+        /// </summary>
+        [Fact]
+        public void SinavCevapAnahtari_KitapcikDosyasiVeSoruSilme()
+        {
+            string sinavID = KitapcikliSinav();
+            byte[] dosya = System.Text.Encoding.ASCII.GetBytes("%PDF-1.4 kitapcik A");
+            string page = SiteClient.Read(site.PostFile(CevapAnahtari, site.Get(CevapAnahtari), new Dictionary<string, string>(), "buKitapcikA$file0", "kitapcikA.pdf", dosya, "btnKitapciklariYukle"));
+            SinavKitapciklariBLL a = new SinavKitapciklariBLL();
+            a.Get(new SinavKitapciklariBLL().Find(sinavID).Tables[0].Rows[0]["SinavKitapcikID"].ToString());
+            Assert.Equal("kitapcikA.pdf", a.KitapcikAdi);
+            Assert.Equal(dosya, a.KitapcikIcerigi);
+
+            string sil = Regex.Match(page, "__doPostBack\\(&#39;([^&]*\\$b)&#39;").Groups[1].Value;
+            page = SiteClient.Read(site.Post(CevapAnahtari, page, new Dictionary<string, string> { { "__EVENTTARGET", sil } }));
+            Assert.Contains("SinavCevapAnahtari_SoruSilindi", page);
+            Assert.Single(Anahtar(sinavID));
+            Assert.Equal(1, Convert.ToInt32(new SinavDersleriBLL().Find_KayitliOlanlarBySinavID(sinavID).Tables[0].Rows[0]["DersSoruSayisi"]));
+        }
+
         [Fact]
         public void SinavKitapcigi_SoruSayisiYoksaIlerlemez()
         {
@@ -111,6 +197,25 @@ namespace BelteRio.Tests.Jobs
             Assert.Contains("SinavKitapcikOlusturma_DersMSG", page);
             Assert.Contains("txtSoruSayisi", page);
             Assert.Empty(new SinavDersleriBLL().Find_KayitliOlanlarBySinavID(sinavID).Tables[0].Rows);
+        }
+
+        private const string CevapAnahtari = "DesktopDefault.aspx?tabid=17&tabindex=9";
+
+        /// <summary>A new exam with two blank Matematik questions in its booklets A and B (the wizard).</summary>
+        private string KitapcikliSinav()
+        {
+            string sinavID = SinavVeSihirbaz(out string page);
+            page = SiteClient.Read(site.Post(Modul, page,
+                new Dictionary<string, string> { { "grdDersler", "0" }, { "txtSoruSayisi", "2" } }, "btnIleri"));
+            site.Post(Modul, page, new Dictionary<string, string> { { "grdSorular", "0,1" } }, "btnIleri");
+            return sinavID;
+        }
+
+        /// <summary>The exam's questions with their numbers and keys in each booklet, as the answer key lists them.</summary>
+        private static DataRow[] Anahtar(string sinavID)
+        {
+            string ders = new SinavDersleriBLL().Find_KayitliOlanlarBySinavID(sinavID).Tables[0].Rows[0]["SinavDersID"].ToString();
+            return new SinavSorulariBLL().FindBySinavIDSinavDersID(sinavID, ders).Tables[0].Rows.Cast<DataRow>().ToArray();
         }
 
         /// <summary>
