@@ -1,9 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Net.Http;
+using System.Text;
 using System.Text.RegularExpressions;
 using BelteRio.SB.Business.Entities;
+using DocumentFormat.OpenXml.Packaging;
 using Xunit;
 
 namespace BelteRio.Tests.Jobs
@@ -69,6 +73,7 @@ namespace BelteRio.Tests.Jobs
         public const string Dugum = SoruGirisi.OndalikGosterim;
         public const string Konular = "DesktopDefault.aspx?tabid=6&tabindex=9";
         public const string Secim = "DesktopDefault.aspx?tabid=6&tabIndex=10";
+        public const string Kayit = "DesktopDefault.aspx?tabid=6&tabIndex=11";
 
         /// <summary>Enters the two questions as the teacher; returns their SoruIDs.</summary>
         public static List<string> SorulariGir(SiteClient site, string birinci, string ikinci)
@@ -127,6 +132,28 @@ namespace BelteRio.Tests.Jobs
         {
             return new KitapcikSorulariBLL().FindBySoruKitapcikID(kitapcikID).Tables[0].Rows.Cast<DataRow>()
                 .Select(r => r["SoruID"].ToString()).ToList();
+        }
+
+        /// <summary>The file a response sends as an attachment named *.uzanti.</summary>
+        public static byte[] Dosya(HttpResponseMessage yanit, string uzanti)
+        {
+            Assert.EndsWith("." + uzanti, yanit.Content.Headers.ContentDisposition?.FileName ?? SiteClient.Read(yanit));
+            return yanit.Content.ReadAsByteArrayAsync().Result;
+        }
+
+        /// <summary>The text of a .docx (headers, body and the HTML it takes in).</summary>
+        public static string Word(byte[] dosya)
+        {
+            using (WordprocessingDocument belge = WordprocessingDocument.Open(new MemoryStream(dosya), false))
+            {
+                StringBuilder metin = new StringBuilder(belge.MainDocumentPart.Document.Body.InnerText);
+                foreach (HeaderPart baslik in belge.MainDocumentPart.HeaderParts)
+                    metin.Append(baslik.Header.InnerText);
+                foreach (AlternativeFormatImportPart parca in belge.MainDocumentPart.AlternativeFormatImportParts)
+                    using (StreamReader okuyucu = new StreamReader(parca.GetStream()))
+                        metin.Append(System.Net.WebUtility.HtmlDecode(okuyucu.ReadToEnd()));
+                return metin.ToString();
+            }
         }
 
         public static int KitapcikSayisi()
