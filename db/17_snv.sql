@@ -507,6 +507,44 @@ BEGIN
   WHERE sk.SinavID = SinavID;
 END$$
 
+-- SinavOgrencileriDAL.FindBySinavIDOkulIDUserID_Rpt: the exam's classes by exam school and class
+-- code with their students' count, the school, its province, district and type (the score
+-- reports' class selector Reports/OD/SinifSelector.ascx; the class lists of the exam's student
+-- pages read the codes). A class's school is its students' exam school, else the exam's own
+-- school. All schools of the exam for a user of the exam's own school, else those of the user's
+-- school; of that kind of institution (KurumNitelikleri; HicBiri 0 and an institution of no kind
+-- pass). Ordered by type, province, district, school as the selector's tree groups them.
+CREATE OR REPLACE PROCEDURE PRC_SNV_SinavOgrencileri_SinavSiniflari_Find(IN SinavID CHAR(36), IN OkulID CHAR(36),
+  IN UserID CHAR(36), IN KurumNitelikID INT)
+BEGIN
+  SELECT so.SinavOkulID, ss.SinifKodu, MIN(ss.SinavSinifID) AS SinavSinifID, COUNT(so.SinavOgrenciID) AS OgrenciSayisi,
+         o.OkulID, o.ALRINIAKodu, o.OkulAdi, IFNULL(il.IlAdi, '') AS IlAdi, IFNULL(ilce.IlceAdi, '') AS IlceAdi,
+         k.AlriniaKurumTurID, IFNULL(t.AlriniaKurumTuru, '') AS AlriniaKurumTuru
+  FROM SNV_SinavSiniflari ss
+  JOIN SNV_Sinavlar s ON s.SinavID = ss.SinavID
+  LEFT JOIN SNV_SinavOgrencileri so ON so.SinavSinifID = ss.SinavSinifID
+  LEFT JOIN SNV_SinavOkullari sok ON sok.SinavOkulID = so.SinavOkulID
+  JOIN GNL_Okullar o ON o.OkulID = IFNULL(sok.OkulID, s.OkulID)
+  JOIN GNL_Kurumlar k ON k.KurumID = o.KurumID
+  LEFT JOIN GNL_AlriniaKurumTurleri t ON t.AlriniaKurumTurID = k.AlriniaKurumTurID
+  LEFT JOIN GNL_IletisimBilgileri ib ON ib.IletisimBilgiID = o.IletisimBilgiID
+  LEFT JOIN GNL_Adresler a ON a.AdresID = ib.AdresID
+  LEFT JOIN GNL_Ilceler ilce ON ilce.IlceID = a.IlceID
+  LEFT JOIN GNL_Il il ON il.IlID = ilce.IlID
+  WHERE ss.SinavID = SinavID AND (s.OkulID = OkulID OR o.OkulID = OkulID)
+    AND (KurumNitelikID = 0 OR k.KurumNitelikID IS NULL OR k.KurumNitelikID = KurumNitelikID)
+  GROUP BY so.SinavOkulID, ss.SinifKodu, o.OkulID, o.ALRINIAKodu, o.OkulAdi, il.IlAdi, ilce.IlceAdi, k.AlriniaKurumTurID, t.AlriniaKurumTuru
+  ORDER BY AlriniaKurumTuru, IlAdi, IlceAdi, o.OkulAdi, so.SinavOkulID, ss.SinifKodu;
+END$$
+
+-- SinavOgrencileriDAL.FindBySinavIDOkulIDUserIDOkulGrubu_Rpt: the same rows, for the tree grouped
+-- by school type (their order already groups them so).
+CREATE OR REPLACE PROCEDURE PRC_SNV_SinavOgrencileri_SinavSiniflari_FindByOkulGrubu(IN SinavID CHAR(36), IN OkulID CHAR(36),
+  IN UserID CHAR(36), IN KurumNitelikID INT)
+BEGIN
+  CALL PRC_SNV_SinavOgrencileri_SinavSiniflari_Find(SinavID, OkulID, UserID, KurumNitelikID);
+END$$
+
 DELIMITER ;
 
 DELIMITER $$
@@ -960,16 +998,6 @@ BEGIN
   END IF;
 END$$
 
--- SinavOgrencileriDAL.FindBySinavIDOkulIDUserID_Rpt: the exam's classes (their codes), for the
--- class lists of the exam's student pages and reports.
-CREATE PROCEDURE PRC_SNV_SinavOgrencileri_SinavSiniflari_Find(IN SinavID CHAR(36), IN OkulID CHAR(36), IN UserID CHAR(36),
-  IN KurumNitelikID INT)
-BEGIN
-  SELECT ss.SinavSinifID, ss.SinifKodu
-  FROM SNV_SinavSiniflari ss
-  WHERE ss.SinavID = SinavID
-  ORDER BY ss.SinifKodu;
-END$$
 
 -- SinavOgrencileriDAL.FindBySinavOgrenciID: an exam student with the person, the number, the
 -- class code and the type of the booklet taken (OD/Ogrenci shows them).
