@@ -44,6 +44,15 @@ CREATE TABLE OD_SinavPuanTipleri (
   CarpimSabiti DECIMAL(10,4) NULL
 );
 
+-- A student's rank with a score (OgrenciPuanID) in one ranking (PuanSiralamaTipID, a
+-- PuanSiralamaTipleri value: the school, the school's category, the country...).
+CREATE TABLE OD_OgrenciPuanSiralari (
+  OgrenciPuanID CHAR(36) NOT NULL,
+  PuanSiralamaTipID INT NOT NULL,
+  Sira INT NOT NULL,
+  PRIMARY KEY (OgrenciPuanID, PuanSiralamaTipID)
+);
+
 DELIMITER $$
 
 -- The scoring parameters of the exam types and of each exam (SinavSabitleri, SinavKsAoPuan,
@@ -220,6 +229,26 @@ BEGIN
   WHERE sso.SinavID = SinavID
   GROUP BY d.DersAdi, dg.DugumAciklama
   ORDER BY d.DersAdi, dg.DugumAciklama;
+END$$
+
+-- OgrenciSonuclariDAL.FindOgrenciPuanSiralariWithPuanlariBySinavOgrenciID: the exam student's
+-- scores, one row a score type, with the ranks as columns named by their PuanSiralamaTipleri
+-- number (the pages' grids make a column of each and title it by the number).
+CREATE PROCEDURE PRC_OD_OgrenciPuanSiralariWithPuanlari_FindBySinavOgrenciID(IN SinavOgrenciID CHAR(36))
+BEGIN
+  SELECT pt.PuanTipKodu, p.Puan,
+         MAX(CASE WHEN ps.PuanSiralamaTipID = 1 THEN ps.Sira END) AS `1`,
+         MAX(CASE WHEN ps.PuanSiralamaTipID = 6 THEN ps.Sira END) AS `6`,
+         MAX(CASE WHEN ps.PuanSiralamaTipID = 7 THEN ps.Sira END) AS `7`,
+         MAX(CASE WHEN ps.PuanSiralamaTipID = 8 THEN ps.Sira END) AS `8`,
+         MAX(CASE WHEN ps.PuanSiralamaTipID = 5 THEN ps.Sira END) AS `5`
+  FROM OD_OgrenciPuanlari p
+  LEFT JOIN OD_SinavPuanTipleri spt ON spt.SinavPuanTipID = p.SinavPuanTipID
+  LEFT JOIN OD_PuanTipleri pt ON pt.PuanTipID = spt.PuanTipID
+  LEFT JOIN OD_OgrenciPuanSiralari ps ON ps.OgrenciPuanID = p.OgrenciPuanID
+  WHERE p.SinavOgrenciID = SinavOgrenciID
+  GROUP BY p.OgrenciPuanID, pt.PuanTipKodu, p.Puan
+  ORDER BY pt.PuanTipKodu;
 END$$
 
 DELIMITER ;

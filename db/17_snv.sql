@@ -1013,6 +1013,73 @@ BEGIN
   WHERE so.SinavOgrenciID = SinavOgrenciID;
 END$$
 
+-- SinavOgrencileriDAL.Save_BySinavOgrenciIDUserIDSinavIDOkulIDOkulSeviyeID: the user's place in
+-- the exam; a user not yet in it (a student opening the exam) becomes its student at the school,
+-- in the exam class of his class code (made when the exam has none).
+CREATE PROCEDURE PRC_SNV_SinavOgrencileri_CreateByUserIDSinavIDOkulID(INOUT SinavOgrenciID CHAR(36), IN UserID CHAR(36),
+  IN SinavID CHAR(36), IN OkulID CHAR(36), IN OkulSeviyeID CHAR(36))
+BEGIN
+  DECLARE sinifKodu VARCHAR(20);
+  DECLARE sinavSinifID CHAR(36);
+  SET SinavOgrenciID = (SELECT MIN(so.SinavOgrenciID) FROM SNV_SinavOgrencileri so
+                        JOIN SNV_SinavSiniflari ss ON ss.SinavSinifID = so.SinavSinifID
+                        WHERE so.UserID = UserID AND ss.SinavID = SinavID);
+  IF SinavOgrenciID IS NULL THEN
+    SET sinifKodu = COALESCE((SELECT MIN(s.SinifKodu) FROM GNL_Ogrenciler o JOIN GNL_Siniflar s ON s.SinifID = o.SinifID
+                              WHERE o.UserID = UserID AND s.OkulSeviyeID = OkulSeviyeID), '-');
+    SET sinavSinifID = (SELECT MIN(ss.SinavSinifID) FROM SNV_SinavSiniflari ss WHERE ss.SinavID = SinavID AND ss.SinifKodu = sinifKodu);
+    IF sinavSinifID IS NULL THEN
+      SET sinavSinifID = UUID();
+      INSERT INTO SNV_SinavSiniflari (SinavSinifID, SinavID, SinifKodu, SinavTarihi)
+      SELECT sinavSinifID, SinavID, sinifKodu, s.SinavTarihi FROM SNV_Sinavlar s WHERE s.SinavID = SinavID;
+    END IF;
+    SET SinavOgrenciID = UUID();
+    INSERT INTO SNV_SinavOgrencileri (SinavOgrenciID, SinavSinifID, UserID, SinavaGirecegiOkulID, SinavOkulID)
+    VALUES (SinavOgrenciID, sinavSinifID, UserID, OkulID,
+            (SELECT MIN(sok.SinavOkulID) FROM SNV_SinavOkullari sok JOIN SNV_SinavKurumlari sk ON sk.SinavKurumID = sok.SinavKurumID
+             WHERE sk.SinavID = SinavID AND sok.OkulID = OkulID));
+  END IF;
+END$$
+
+-- SinavOgrencileriDAL.FindIsSinaviCevaplamis: whether the exam student has answers (isCevapladi,
+-- as the text that SinavOgrencileriBLL parses: True / False).
+CREATE PROCEDURE PRC_SNV_SinavOgrenci_isSinaviCevaplamis(IN SinavOgrenciID CHAR(36))
+BEGIN
+  SELECT IF(EXISTS (SELECT 1 FROM SNV_SinavOgrenciSoruCevaplari c WHERE c.SinavOgrenciID = SinavOgrenciID), 'True', 'False') AS isCevapladi;
+END$$
+
+-- SinavDersleriDAL.FindBySinavKategoriID: a category's subjects with the course's name.
+CREATE PROCEDURE PRC_SNV_SinavDersleri_FindBySinavKategoriID(IN SinavKategoriID CHAR(36))
+BEGIN
+  SELECT sd.SinavDersID, sd.SinavKategoriID, sd.SinavDersSabitID, sd.DersSoruSayisi, d.DersID, d.DersAdi
+  FROM SNV_SinavDersleri sd
+  JOIN SNV_SinavDersSabitleri dsb ON dsb.SinavDersSabitID = sd.SinavDersSabitID
+  JOIN GNL_Dersler d ON d.DersID = dsb.DersID
+  WHERE sd.SinavKategoriID = SinavKategoriID
+  ORDER BY dsb.Sira;
+END$$
+
+-- SinavOgrenciSoruCevaplariDAL.FindIstatistik_BySinavOgrenciID: the exam student's answers to the
+-- subject's questions (all the exam's when no subject): right, wrong, left empty, the seconds used,
+-- with the user name and the exam's date and length (OgrenciListeleri shows them).
+CREATE PROCEDURE PRC_SNV_SinavOgrenciSoruCevaplari_FindIstatistikler(IN SinavOgrenciID CHAR(36), IN SinavDersID CHAR(36))
+BEGIN
+  SELECT COUNT(*) AS ToplamSoruSayisi,
+         COALESCE(SUM(c.isDogru = 1), 0) AS DogruCevap,
+         COALESCE(SUM(COALESCE(c.OgrenciYaniti, '') <> '' AND COALESCE(c.isDogru, 0) = 0), 0) AS YanlisCevap,
+         COALESCE(SUM(COALESCE(c.OgrenciYaniti, '') = ''), 0) AS BosBirakilanSoruSayisi,
+         COALESCE(SUM(c.Sure), 0) AS KullanilanSure,
+         u.UserName, s.SinavTarihi, s.SinavSuresi
+  FROM SNV_SinavOgrencileri so
+  JOIN Portal_Users u ON u.UserID = so.UserID
+  JOIN SNV_SinavSiniflari ssf ON ssf.SinavSinifID = so.SinavSinifID
+  JOIN SNV_Sinavlar s ON s.SinavID = ssf.SinavID
+  JOIN SNV_SinavOgrenciSoruCevaplari c ON c.SinavOgrenciID = so.SinavOgrenciID
+  JOIN SNV_SinavSorulari ss ON ss.SinavSoruID = c.SinavSoruID
+  WHERE so.SinavOgrenciID = SinavOgrenciID AND (SinavDersID IS NULL OR ss.SinavDersID = SinavDersID)
+  GROUP BY u.UserName, s.SinavTarihi, s.SinavSuresi;
+END$$
+
 DELIMITER ;
 
 -- The exam types' names as shipped, which the constants page restores.

@@ -9,7 +9,8 @@
 -- programmes from a linked institution or an earlier year (DesktopModules/KA/OgretimProgramiAktarim.ascx,
 -- Menu_OgretimProgramiKopyalama) and the national programmes from the curriculum service
 -- (DesktopModules/Aktarim/YeniOgretimProgramlari.ascx, Menu_YeniOgretimProgramlari; the service's
--- stand-in is stubs/ws.evrorio.com). Tables GNL_OkulSeviyeleri, GNL_Siniflar, GNL_Ogrenciler, GNL_Kisiler,
+-- stand-in is stubs/ws.evrorio.com), and a student's own exam results (DesktopModules/Ogrenci/OgrenciListeleri.ascx,
+-- SinavDetay; its procedures are in 17_snv.sql and 12_od.sql). Tables GNL_OkulSeviyeleri, GNL_Siniflar, GNL_Ogrenciler, GNL_Kisiler,
 -- Portal_Users, GNL_Kurumlar and GNL_BagliKurumlar are in 02_gnl_portal.sql, GNL_Adresler and
 -- GNL_IletisimBilgileri in 36_okul.sql.
 
@@ -77,6 +78,58 @@ INSERT INTO KA_OgretimProgramlari (OgretimProgramiID, DersHavuzuID, ToplamDersSa
 INSERT INTO KA_Dugumler (DugumID, ParentDugumID, OgretimProgramiID, DugumAciklama, DugumSira) VALUES
   ('6b1d2f3a-611e-4c5e-8a9b-000000000001', NULL, '6b1d2f3a-611d-4c5e-8a9b-000000000001', 'Sayılar', 1),
   ('6b1d2f3a-611e-4c5e-8a9b-000000000002', '6b1d2f3a-611e-4c5e-8a9b-000000000001', '6b1d2f3a-611d-4c5e-8a9b-000000000001', 'Doğal Sayılar', 1);
+
+-- A student's evaluated exam, which no page here can evaluate: the student ogrenci611 (password
+-- ogretmen123, the PortalSecurity.Encrypt text of 33_sinav.sql's teacher; in no class) took the
+-- seeded school's exam OGRSNC1 of 4 Matematik questions (2 right, 1 wrong, 1 left empty, in 300
+-- seconds) and has a score of the type TAM (12_od.sql) with its school and country ranks;
+-- OGRSNC2, not evaluated yet, holds him too. Both dated before the other exams of the school (the
+-- main page takes the latest).
+INSERT INTO GNL_Kisiler (KisiID, CinsiyetID, Adi, Soyadi, TCKimlikNo, Yasamiyor) VALUES
+  ('6b1d2f3a-611f-4c5e-8a9b-000000000001', 1, 'Sonuç', 'Öğrencisi', 61100000611, 0);
+INSERT INTO Portal_Users (UserID, KurumID, KisiID, KullaniciTurID, Password, UserName, IsActive, KayitTarihi) VALUES
+  ('6b1d2f3a-611f-4c5e-8a9b-000000000002', '6b1d2f3a-0001-4c5e-8a9b-000000000001', '6b1d2f3a-611f-4c5e-8a9b-000000000001',
+   1, '1xbGz8kSzdFzOOS0eScbr+g==', 'ogrenci611', 1, '2011-09-01');
+INSERT INTO Portal_UserRoles (UserRoleID, UserID, RoleID) VALUES
+  ('6b1d2f3a-611f-4c5e-8a9b-000000000003', '6b1d2f3a-611f-4c5e-8a9b-000000000002', 3);
+INSERT INTO SNV_Sinavlar (SinavID, OkulID, UserID, SinavTurID, SeviyeID, SinavUygulamaSekliID, KitapcikTurID, SinavKodu,
+  SinavAciklamasi, SinavTarihi, SinavBitisTarihi, SinavSuresi, KitapcikSayisi, DogruSilenYanlisSayisi, isDegerlendirildi, EgitimYiliID) VALUES
+  ('6b1d2f3a-611f-4c5e-8a9b-000000000004', '6b1d2f3a-0002-4c5e-8a9b-000000000001', '6b1d2f3a-0006-4c5e-8a9b-000000000001', 136, 5, 6, 2,
+   'OGRSNC1', 'Öğrenci sonuç sınavı', '2011-10-05 09:30:00', '2011-10-05 10:10:00', 40, 2, 3, 1, 2011),
+  ('6b1d2f3a-611f-4c5e-8a9b-000000000014', '6b1d2f3a-0002-4c5e-8a9b-000000000001', '6b1d2f3a-0006-4c5e-8a9b-000000000001', 136, 5, 6, 2,
+   'OGRSNC2', 'Öğrenci sonuç sınavı (değerlendirilmedi)', '2011-10-04 09:30:00', '2011-10-04 10:10:00', 40, 2, 3, 0, 2011);
+INSERT INTO SNV_SinavSiniflari (SinavSinifID, SinavID, SinifKodu, SinavTarihi) VALUES
+  ('6b1d2f3a-611f-4c5e-8a9b-000000000005', '6b1d2f3a-611f-4c5e-8a9b-000000000004', '5-A', '2011-10-05 09:30:00'),
+  ('6b1d2f3a-611f-4c5e-8a9b-000000000015', '6b1d2f3a-611f-4c5e-8a9b-000000000014', '5-A', '2011-10-04 09:30:00');
+INSERT INTO SNV_SinavOgrencileri (SinavOgrenciID, SinavSinifID, UserID, SinavaGirecegiOkulID, OgrenciNumarasi) VALUES
+  ('6b1d2f3a-611f-4c5e-8a9b-000000000006', '6b1d2f3a-611f-4c5e-8a9b-000000000005', '6b1d2f3a-611f-4c5e-8a9b-000000000002',
+   '6b1d2f3a-0002-4c5e-8a9b-000000000001', 611),
+  ('6b1d2f3a-611f-4c5e-8a9b-000000000016', '6b1d2f3a-611f-4c5e-8a9b-000000000015', '6b1d2f3a-611f-4c5e-8a9b-000000000002',
+   '6b1d2f3a-0002-4c5e-8a9b-000000000001', 611);
+-- (a section of no exam type, so that new exams do not take it)
+INSERT INTO SNV_BolumSabitleri (BolumSabitID, SinavTurID, BolumKodu, BolumAdi) VALUES (61101, 0, 'SAY', 'Sayısal');
+INSERT INTO SNV_BolumKategorileri (BolumKategoriID, BolumSabitID, BolumKategoriAdi) VALUES (61101, 61101, 'Sayısal');
+INSERT INTO SNV_SinavDersSabitleri (SinavDersSabitID, BolumKategoriID, DersID, Sira, SoruSayisi, DersKodu) VALUES
+  (61101, 61101, '6b1d2f3a-5001-4c5e-8a9b-000000000001', 1, 4, 'MAT');
+INSERT INTO SNV_SinavKategorileri (SinavKategoriID, SinavID, BolumKategoriID) VALUES
+  ('6b1d2f3a-611f-4c5e-8a9b-000000000007', '6b1d2f3a-611f-4c5e-8a9b-000000000004', 61101);
+INSERT INTO SNV_SinavDersleri (SinavDersID, SinavKategoriID, SinavDersSabitID, DersSoruSayisi) VALUES
+  ('6b1d2f3a-611f-4c5e-8a9b-000000000008', '6b1d2f3a-611f-4c5e-8a9b-000000000007', 61101, 4);
+INSERT INTO SNV_SinavSorulari (SinavSoruID, SinavID, SoruID, SinavDersID, SoruPuani)
+SELECT CONCAT('6b1d2f3a-611f-4c5e-8a9b-00000000002', n.i), '6b1d2f3a-611f-4c5e-8a9b-000000000004',
+       CONCAT('6b1d2f3a-611f-4c5e-8a9b-00000000003', n.i), '6b1d2f3a-611f-4c5e-8a9b-000000000008', 25
+FROM (SELECT 1 AS i UNION ALL SELECT 2 UNION ALL SELECT 3 UNION ALL SELECT 4) n;
+INSERT INTO SNV_SinavOgrenciSoruCevaplari (SinavOgrenciSoruCevapID, SinavOgrenciID, SinavSoruID, AldigiPuan, isDogru, OgrenciYaniti, Sure) VALUES
+  ('6b1d2f3a-611f-4c5e-8a9b-000000000041', '6b1d2f3a-611f-4c5e-8a9b-000000000006', '6b1d2f3a-611f-4c5e-8a9b-000000000021', 25, 1, 'A', 60),
+  ('6b1d2f3a-611f-4c5e-8a9b-000000000042', '6b1d2f3a-611f-4c5e-8a9b-000000000006', '6b1d2f3a-611f-4c5e-8a9b-000000000022', 25, 1, 'B', 90),
+  ('6b1d2f3a-611f-4c5e-8a9b-000000000043', '6b1d2f3a-611f-4c5e-8a9b-000000000006', '6b1d2f3a-611f-4c5e-8a9b-000000000023', 0, 0, 'C', 120),
+  ('6b1d2f3a-611f-4c5e-8a9b-000000000044', '6b1d2f3a-611f-4c5e-8a9b-000000000006', '6b1d2f3a-611f-4c5e-8a9b-000000000024', 0, NULL, NULL, 30);
+INSERT INTO OD_SinavPuanTipleri (SinavPuanTipID, SinavID, PuanTipID) VALUES
+  ('6b1d2f3a-611f-4c5e-8a9b-000000000051', '6b1d2f3a-611f-4c5e-8a9b-000000000004', 3);
+INSERT INTO OD_OgrenciPuanlari (OgrenciPuanID, SinavPuanTipID, SinavOgrenciID, Puan) VALUES
+  ('6b1d2f3a-611f-4c5e-8a9b-000000000052', '6b1d2f3a-611f-4c5e-8a9b-000000000051', '6b1d2f3a-611f-4c5e-8a9b-000000000006', 412.5);
+INSERT INTO OD_OgrenciPuanSiralari (OgrenciPuanID, PuanSiralamaTipID, Sira) VALUES
+  ('6b1d2f3a-611f-4c5e-8a9b-000000000052', 1, 3), ('6b1d2f3a-611f-4c5e-8a9b-000000000052', 5, 1250);
 
 DELIMITER $$
 

@@ -72,8 +72,8 @@ namespace BelteRio.WellaRix.DesktopModules.Ogrenci
                 trListeler.Style[HtmlTextWriterStyle.Display] = "none";
             }
 
-            bDropDownList sinavlar = (bDropDownList)Page.Master.FindControl("sinavlarDdl");
-            if (SinavID != "" && sinavlar.Items.Count > 0 && SinavID != sinavlar.SelectedValue)
+            bDropDownList sinavlar = (bDropDownList)Page.Master?.FindControl("sinavlarDdl");
+            if (SinavID != "" && sinavlar != null && sinavlar.Items.Count > 0 && SinavID != sinavlar.SelectedValue)
             {
                 sinavlar.SelectedValue = SinavID;
                 var cu = CurrentUser.LoadSessionFromCookie(Page);
