@@ -58,11 +58,17 @@ namespace BelteRio.Tests.Jobs
             }
         }
 
-        /// <summary>The text of the .docx the response sends, the HTML it takes in included.</summary>
+        /// <summary>The text of the .docx the response sends.</summary>
         private static string Word(HttpResponseMessage yanit)
         {
             Assert.Equal("application/vnd.ms-word.document.12", yanit.Content.Headers.ContentType.MediaType);
-            using (MemoryStream akim = new MemoryStream(yanit.Content.ReadAsByteArrayAsync().Result))
+            return Metin(yanit.Content.ReadAsByteArrayAsync().Result);
+        }
+
+        /// <summary>The text of a .docx, the HTML it takes in included.</summary>
+        internal static string Metin(byte[] dosya)
+        {
+            using (MemoryStream akim = new MemoryStream(dosya))
             using (WordprocessingDocument belge = WordprocessingDocument.Open(akim, false))
             {
                 StringBuilder metin = new StringBuilder(belge.MainDocumentPart.Document.Body.InnerText);
