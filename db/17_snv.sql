@@ -402,6 +402,23 @@ CREATE TABLE SNV_BinaSorumlulari (
   Aciklama VARCHAR(250) NULL
 );
 
+-- The exam's floor and room proctors (KatSorumlulariDAL, MekanSorumlulariDAL), likewise.
+CREATE TABLE SNV_KatSorumlulari (
+  KatSorumlulariID CHAR(36) NOT NULL PRIMARY KEY,
+  SinavID CHAR(36) NOT NULL,
+  KatID CHAR(36) NOT NULL,
+  UserID CHAR(36) NOT NULL,
+  Aciklama VARCHAR(250) NULL
+);
+
+CREATE TABLE SNV_MekanSorumlulari (
+  MekanSorumlulariID CHAR(36) NOT NULL PRIMARY KEY,
+  SinavID CHAR(36) NOT NULL,
+  MekanID CHAR(36) NOT NULL,
+  UserID CHAR(36) NOT NULL,
+  Aciklama VARCHAR(250) NULL
+);
+
 DELIMITER $$
 
 -- SinavDuyurulariDAL.GetByID (SinavDuyurulariBLL.Get): one announcement.
