@@ -275,6 +275,41 @@ BEGIN
   SELECT x.OrtakSinavOkulID, x.MainSinavID, x.OrtakSinavID FROM SNV_OrtakSinavOkullari x WHERE x.OrtakSinavID = OrtakSinavID;
 END$$
 
+-- OrtakSinavOkullariDAL.Find: the exams that may share the rooms of the exam MainSinavID: the
+-- other exams of its teaching year in the schools of its school's institution and of the
+-- institutions under it, by school, with their students (OgrenciSayisi) and isSelected for the
+-- joint exams chosen.
+CREATE OR REPLACE PROCEDURE PRC_SNV_OrtakSinavOkullari_Find(IN MainSinavID CHAR(36))
+BEGIN
+  DECLARE vKurumID CHAR(36) DEFAULT (SELECT o.KurumID FROM SNV_Sinavlar s JOIN GNL_Okullar o ON o.OkulID = s.OkulID
+                                     WHERE s.SinavID = MainSinavID);
+  DROP TEMPORARY TABLE IF EXISTS TMP_OrtakSinavlar;
+  CREATE TEMPORARY TABLE TMP_OrtakSinavlar (OkulID CHAR(36) NOT NULL, OkulAdi VARCHAR(250) NOT NULL, SinavID CHAR(36) NOT NULL,
+    SinavKodu VARCHAR(50) NOT NULL, SinavAciklamasi VARCHAR(250) NOT NULL, OgrenciSayisi INT NOT NULL, isSelected TINYINT(1) NOT NULL);
+  INSERT INTO TMP_OrtakSinavlar
+  SELECT o.OkulID, o.OkulAdi, s.SinavID, s.SinavKodu, s.SinavAciklamasi,
+         (SELECT COUNT(*) FROM SNV_SinavOgrencileri so JOIN SNV_SinavSiniflari ss ON ss.SinavSinifID = so.SinavSinifID
+          WHERE ss.SinavID = s.SinavID),
+         EXISTS (SELECT 1 FROM SNV_OrtakSinavOkullari x WHERE x.MainSinavID = MainSinavID AND x.OrtakSinavID = s.SinavID)
+  FROM SNV_Sinavlar s
+  JOIN GNL_Okullar o ON o.OkulID = s.OkulID
+  WHERE s.SinavID <> MainSinavID
+    AND s.EgitimYiliID = (SELECT m.EgitimYiliID FROM SNV_Sinavlar m WHERE m.SinavID = MainSinavID)
+    AND (o.KurumID = vKurumID OR o.KurumID IN (SELECT b.KurumID FROM GNL_BagliKurumlar b WHERE b.UstKurumID = vKurumID));
+  SELECT * FROM TMP_OrtakSinavlar t ORDER BY t.OkulAdi, t.OkulID, t.SinavKodu;
+  DROP TEMPORARY TABLE TMP_OrtakSinavlar;
+END$$
+
+-- OrtakSinavOkullariDAL.Save(sinavID, xmlData): the joint exams of MainSinavID become those of
+-- <Nodes><SinavID SinavID=""/>...</Nodes>.
+CREATE OR REPLACE PROCEDURE PRC_SNV_OrtakSinavOkullari_Save(IN MainSinavID CHAR(36), IN XMLData LONGTEXT)
+BEGIN
+  DELETE x FROM SNV_OrtakSinavOkullari x WHERE x.MainSinavID = MainSinavID;
+  INSERT INTO SNV_OrtakSinavOkullari (OrtakSinavOkulID, MainSinavID, OrtakSinavID)
+  SELECT UUID(), MainSinavID, s.SinavID FROM SNV_Sinavlar s
+  WHERE FIND_IN_SET(s.SinavID, REPLACE(ExtractValue(XMLData, '/Nodes/SinavID/@SinavID'), ' ', ',')) > 0;
+END$$
+
 DELIMITER ;
 
 -- A user of the seeded institution 123456 who registers exam students by hand and seats them:
