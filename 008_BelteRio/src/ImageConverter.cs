@@ -1,6 +1,6 @@
 // Site helper written from its callers (MathMLEdit, CodeCogsEdit): fetches a formula image from a
-// rendering service. CodeCogs renders LaTeX as PNG; the MathML renderer's address comes from
-// Web.config (appSettings EquationImageLink) and takes the QS_ parameters. For the booklet's Word
+// rendering service: the LaTeX (CodeCogsPngImageLink) and MathML (EquationImageLink, with the QS_
+// parameters) renderers' addresses come from Web.config's appSettings. For the booklet's Word
 // export (SinavKitapcigiOlusturma_KitapcikSorulari): an image kept in SB_Images, read by its id,
 // and an image as base64 text.
 using System;
@@ -14,8 +14,17 @@ namespace BelteRio.GNL.Business
 {
     public class ImageConverter
     {
-        public const string CodeCogsPngImageLink = "http://latex.codecogs.com/png.latex?";
-        public static string EquationImageLink { get { return ConfigurationManager.AppSettings["EquationImageLink"]; } }
+        public static string CodeCogsPngImageLink { get { return Adres("CodeCogsPngImageLink"); } }
+        public static string EquationImageLink { get { return Adres("EquationImageLink"); } }
+
+        /// <summary>The setting's address; one that begins with "~/" is a page of this site, at the address the request came to.</summary>
+        private static string Adres(string ayar)
+        {
+            string adres = ConfigurationManager.AppSettings[ayar];
+            if (adres == null || !adres.StartsWith("~/"))
+                return adres;
+            return System.Web.HttpContext.Current.Request.Url.GetLeftPart(UriPartial.Authority) + System.Web.VirtualPathUtility.ToAbsolute(adres);
+        }
 
         public const string QS_MATHML = "mathml";
         public const string QS_FONT = "font";

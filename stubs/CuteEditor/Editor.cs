@@ -1,6 +1,7 @@
 // Stand-in for CuteEditor.Editor (the CuteEditor HTML editor control, not served by any registry):
-// a multi-line TextBox that keeps its HTML in Text. The toolbar, galleries and file storage of the
-// real editor are not there; their settings are kept and do nothing.
+// a multi-line TextBox that keeps its HTML in Text. Of the real editor's toolbar there is only the
+// place for a page's own buttons ("insertcustombutonhere"), just before the text area; galleries and
+// file storage are not there: their settings are kept and do nothing.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -53,9 +54,21 @@ namespace CuteEditor
             get { return setting; }
         }
 
+        private ToolControlCollection toolControls;
+
+        /// <summary>The toolbar's place for a page's buttons, put before the text area the first time it is asked for.</summary>
         public ToolControlCollection ToolControls
         {
-            get { return new ToolControlCollection(); }
+            get
+            {
+                if (toolControls == null)
+                {
+                    toolControls = new ToolControlCollection();
+                    if (Parent != null)
+                        Parent.Controls.AddAt(Parent.Controls.IndexOf(this), toolControls.Yer.Control);
+                }
+                return toolControls;
+            }
         }
 
         /// <summary>The text of the HTML, without its tags.</summary>
@@ -95,12 +108,14 @@ namespace CuteEditor
         }
     }
 
-    /// <summary>The editor's toolbar items by name; the stand-in has no toolbar, so none is found.</summary>
+    /// <summary>The editor's toolbar items by name: only the place for a page's buttons.</summary>
     public class ToolControlCollection
     {
+        internal readonly ToolControl Yer = new ToolControl { Control = new PlaceHolder() };
+
         public ToolControl this[string name]
         {
-            get { return null; }
+            get { return name == "insertcustombutonhere" ? Yer : null; }
         }
     }
 
