@@ -206,7 +206,7 @@ public partial class DesktopModules_KA_KazanimSecimi : PortalModuleControl
                 }
                 catch
                 {
-                    DataSet ds = BelteRio.KA.Business.KazanimlarBLL.FindForDelete(this.KazanimId);
+                    DataSet ds = BelteRio.KA.Business.KazanimlarBLL.FindForDelete(grdKazanimlar.SelectedIDs[0].ToString());
                     // "\\n" puts a literal backslash-n into the generated script, so the message
                     // box shows a line break there.
                     string message = ResourceManager.GetString("KazanimIliskilendirme_DeleteMSG") + "\\n";
