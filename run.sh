@@ -48,7 +48,8 @@ db_start() {
       mariadb-install-db --user=root --datadir="$DB_DATA" --lower-case-table-names=1 \
         --skip-test-db > "$RUN/db-install.log" 2>&1 || { cat "$RUN/db-install.log"; return 1; }
     fi
-    mariadbd --user=root --datadir="$DB_DATA" --port="$DB_PORT" --socket="$DB_SOCK" \
+    mkdir -p "$RUN/dbtmp"
+    mariadbd --user=root --datadir="$DB_DATA" --port="$DB_PORT" --socket="$DB_SOCK" --tmpdir="$RUN/dbtmp" \
       --bind-address=127.0.0.1 --skip-name-resolve --lower-case-table-names=1 --max-connections=1000 \
       --log-error="$RUN/db.log" < /dev/null > /dev/null 2>&1 &
     echo $! > "$DB_PID"
