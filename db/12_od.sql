@@ -252,3 +252,49 @@ BEGIN
 END$$
 
 DELIMITER ;
+
+DELIMITER $$
+
+-- The scores (issue 19). A category's standard score is 50 + 10 x (net - mean) / deviation, with
+-- the category's mean (AritmetikOrtalama) and standard deviation (StandartSapma); without a
+-- deviation the net itself. A score of a score type is the sum, over the categories that have
+-- courses, of the category's standard score times its multiplier for the type (Katsayi).
+CREATE FUNCTION FN_OD_StandartPuan(Net DECIMAL(18,6), AritmetikOrtalama DECIMAL(10,4), StandartSapma DECIMAL(10,4))
+RETURNS DECIMAL(18,6) DETERMINISTIC
+RETURN IF(IFNULL(StandartSapma, 0) > 0, 50 + 10 * (Net - IFNULL(AritmetikOrtalama, 0)) / StandartSapma, Net);
+
+-- OgrenciSonuclariDAL.FindOgrenciPuanlariBySinavDersNetleriUseLookUpTables (the score simulator):
+-- the scores of the nets of <Nodes><Dugum BolumKategoriID SinavDersSabitID Net/>...</Nodes> by the
+-- exam type's means, deviations and multipliers; one row, a column per score type named by its
+-- PuanTipID.
+CREATE PROCEDURE PRC_OD_OgrenciPuanlari_FindBySinavDersNetleriUseLookUpTables(IN SinavTurID INT, IN XMLData LONGTEXT)
+BEGIN
+  DECLARE n INT DEFAULT ExtractValue(XMLData, 'count(/Nodes/Dugum)');
+  DECLARE i INT DEFAULT 1;
+  DECLARE kolonlar TEXT;
+  DROP TEMPORARY TABLE IF EXISTS tmpKategoriNetleri;
+  CREATE TEMPORARY TABLE tmpKategoriNetleri (BolumKategoriID INT NOT NULL PRIMARY KEY, Net DECIMAL(18,6) NOT NULL);
+  WHILE i <= n DO
+    INSERT INTO tmpKategoriNetleri (BolumKategoriID, Net)
+    VALUES (ExtractValue(XMLData, '/Nodes/Dugum[$i]/@BolumKategoriID'), ExtractValue(XMLData, '/Nodes/Dugum[$i]/@Net'))
+    ON DUPLICATE KEY UPDATE Net = Net + VALUES(Net);
+    SET i = i + 1;
+  END WHILE;
+  SELECT GROUP_CONCAT(DISTINCT CONCAT('ROUND(SUM(CASE WHEN c.PuanTipID = ', c.PuanTipID,
+                      ' THEN FN_OD_StandartPuan(t.Net, bk.AritmetikOrtalama, bk.StandartSapma) * c.Katsayi ELSE 0 END), 4) AS `', c.PuanTipID, '`')
+                      ORDER BY c.PuanTipID)
+    INTO kolonlar
+  FROM tmpKategoriNetleri t JOIN OD_BolumKategoriCarpimKatsayilari c ON c.BolumKategoriID = t.BolumKategoriID;
+  SET @sql = IF(kolonlar IS NULL, 'SELECT NULL AS Puan FROM DUAL WHERE FALSE',
+    CONCAT('SELECT ', kolonlar, ' FROM tmpKategoriNetleri t',
+           ' JOIN SNV_BolumKategorileri bk ON bk.BolumKategoriID = t.BolumKategoriID',
+           ' JOIN SNV_BolumSabitleri b ON b.BolumSabitID = bk.BolumSabitID AND b.SinavTurID = ?',
+           ' JOIN OD_BolumKategoriCarpimKatsayilari c ON c.BolumKategoriID = t.BolumKategoriID'));
+  SET @sinavTurID = SinavTurID;
+  PREPARE komut FROM @sql;
+  IF kolonlar IS NULL THEN EXECUTE komut; ELSE EXECUTE komut USING @sinavTurID; END IF;
+  DEALLOCATE PREPARE komut;
+  DROP TEMPORARY TABLE tmpKategoriNetleri;
+END$$
+
+DELIMITER ;
