@@ -1,7 +1,9 @@
 // Site helper written from its callers (VitaminRedirect, MathMLEdit, OnlineSinav, OnlineSinavPage):
 // the pieces of the links to the Vitamin study site and of query strings. The site's addresses
 // come from Web.config (appSettings VitaminURL, VitaminKazanimCheckURL; the check address ends
-// where the objective code is appended).
+// where the objective code is appended; one that begins with "~/" is a page of this site, at the
+// address the request came to).
+using System;
 using System.Configuration;
 
 namespace BelteRio.GNL.Business
@@ -9,7 +11,16 @@ namespace BelteRio.GNL.Business
     public static class Vitamin
     {
         public static string vitaminURL { get { return ConfigurationManager.AppSettings["VitaminURL"]; } }
-        public static string vitaminKazanimCheckURL { get { return ConfigurationManager.AppSettings["VitaminKazanimCheckURL"]; } }
+        public static string vitaminKazanimCheckURL
+        {
+            get
+            {
+                string adres = ConfigurationManager.AppSettings["VitaminKazanimCheckURL"];
+                if (adres == null || !adres.StartsWith("~/"))
+                    return adres;
+                return System.Web.HttpContext.Current.Request.Url.GetLeftPart(UriPartial.Authority) + System.Web.VirtualPathUtility.ToAbsolute(adres);
+            }
+        }
 
         public const string questionMark = "?";
         public const string equalMark = "=";

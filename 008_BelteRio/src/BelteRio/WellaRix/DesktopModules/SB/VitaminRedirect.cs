@@ -46,6 +46,7 @@ namespace BelteRio.WellaRix.DesktopModules.SB
                     WebResponse response = _webRequest.GetResponse();
                     StreamReader sr = new StreamReader(response.GetResponseStream());
                     string newXml = sr.ReadToEnd();
+                    response.Close();
                     XmlDocument doc = new XmlDocument();
                     // A null resolver stops the loaded XML from fetching external entities or
                     // DTDs.
