@@ -4,9 +4,10 @@
      options below; Download sends the file (DownloadKitapcik.aspx). --%>
 <script type="text/javascript">
     function View(soruID) { window.open('<%= ResolveUrl("~/bWindowLoader.aspx") %>?tabid=6&tabindex=13&sid=' + soruID); }
-    // Another question of the topic in place of this one (the topic choice window, tip 1: a booklet's question).
+    // Another question in place of this one: the topic window (url) on the question's course and
+    // grades (drs, svy, as it reads them), with the booklet question (ssid) and tip 1 for the swap.
     function Change(kitapcikSorulariID, dersID, seviyeler, url, tip) {
-        window.open(url + '&ssid=' + kitapcikSorulariID + '&sdid=' + dersID + '&svy=' + encodeURIComponent(seviyeler) + '&tip=' + tip);
+        window.open(url + '&drs=' + dersID + '&whCl=&svy=' + encodeURIComponent(seviyeler) + '&ssid=' + kitapcikSorulariID + '&tip=' + tip);
     }
 </script>
 <rad:RadAjaxManager ID="RAM" runat="server" OnAjaxRequest="RAM_AjaxRequest" />
