@@ -658,4 +658,12 @@ BEGIN
   WHERE dy.OkulID = OkulID AND dy.EgitimYiliID = EgitimYiliID;
 END$$
 
+-- SeviyeDAL.Find_byOkulID: the grade levels the school has in any teaching year.
+CREATE PROCEDURE PRC_GNL_Seviye_Find_ByOkulID(IN OkulID CHAR(36))
+BEGIN
+  SELECT s.SeviyeID, s.SeviyeAciklama, s.SeviyeKodu FROM GNL_Seviyeler s
+  WHERE EXISTS (SELECT 1 FROM GNL_OkulSeviyeleri os WHERE os.OkulID = OkulID AND os.SeviyeID = s.SeviyeID)
+  ORDER BY s.SeviyeID;
+END$$
+
 DELIMITER ;

@@ -73,6 +73,9 @@ namespace Telerik.WebControls
         internal static object Eval(object dataItem, string field)
         {
             if (dataItem == null || string.IsNullOrEmpty(field)) return null;
+            // Rows of DataTable.Select bind by their columns, as RadGrid binds them.
+            System.Data.DataRow row = dataItem as System.Data.DataRow;
+            if (row != null) return row.Table.Columns.Contains(field) ? row[field] : null;
             PropertyDescriptor pd = TypeDescriptor.GetProperties(dataItem).Find(field, true);
             return pd == null ? null : pd.GetValue(dataItem);
         }

@@ -1,9 +1,6 @@
 using System;
-using System.Data;
-using System.Data.Common;
 using System.Linq;
 using System.Net;
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace BelteRio.Tests.Jobs
@@ -42,10 +39,7 @@ namespace BelteRio.Tests.Jobs
 
                 for (int i = 0; i < notlar.Length; i++)
                 {
-                    Match satir = Regex.Match(sayfa, "<tr[^>]*data-idx=[^>]*>(?:(?!</tr>).)*>Ders " + i + " " + ek + "<(?:(?!</tr>).)*</tr>", RegexOptions.Singleline);
-                    Assert.True(satir.Success, "the card has no row for course " + i);
-                    string[] hucre = Regex.Matches(satir.Value, "<td[^>]*>(.*?)</td>", RegexOptions.Singleline).Cast<Match>()
-                        .Select(m => WebUtility.HtmlDecode(m.Groups[1].Value).Trim()).ToArray();
+                    string[] hucre = Assert.Single(IzlemeVerisi.Satirlar(sayfa, ">Ders " + i + " " + ek + "<"));
                     int?[] n = notlar[i];
                     double? proje = Ort(n[4], n[5]), etkinlik = Ort(n[6], n[7], n[8]), performans = Ort(n[9], n[10], n[11], n[12], n[13]);
                     double? pbyc = Ort(etkinlik, performans);
@@ -58,9 +52,7 @@ namespace BelteRio.Tests.Jobs
             }
             finally
             {
-                DbCommand komut = Db().GetSqlStringCommand("DELETE FROM IZL_DersNotlari WHERE DersKodu LIKE @k");
-                Db().AddInParameter(komut, "k", DbType.String, "D_" + ek);
-                Db().ExecuteNonQuery(komut);
+                IzlemeVerisi.Sql("DELETE FROM IZL_DersNotlari WHERE DersKodu LIKE @p0", "D_" + ek);
             }
         }
 
@@ -84,19 +76,9 @@ namespace BelteRio.Tests.Jobs
 
         private static void Ders(string kod, string ad, int?[] n)
         {
-            string[] alanlar = { "Sinav1", "Sinav2", "Sinav3", "Sinav4", "Proje1", "Proje2", "Etkinlik1", "Etkinlik2", "Etkinlik3", "Perf1", "Perf2", "Perf3", "Perf4", "Perf5" };
-            DbCommand komut = Db().GetSqlStringCommand("INSERT INTO IZL_DersNotlari (DersKodu, DersAdi, " + string.Join(", ", alanlar)
-                + ", `Not`) VALUES (@kod, @ad, " + string.Join(", ", alanlar.Select(a => "@" + a)) + ", 4)");
-            Db().AddInParameter(komut, "kod", DbType.String, kod);
-            Db().AddInParameter(komut, "ad", DbType.String, ad);
-            for (int i = 0; i < alanlar.Length; i++)
-                Db().AddInParameter(komut, alanlar[i], DbType.Int32, (object)n[i] ?? DBNull.Value);
-            Db().ExecuteNonQuery(komut);
-        }
-
-        private static Microsoft.Practices.EnterpriseLibrary.Data.Database Db()
-        {
-            return BelteRio.GNL.Business.Entities.SiniflarBLL.DAL.DALDatabase;
+            IzlemeVerisi.Sql("INSERT INTO IZL_DersNotlari (DersKodu, DersAdi, Sinav1, Sinav2, Sinav3, Sinav4, Proje1, Proje2, Etkinlik1, Etkinlik2, Etkinlik3, "
+                + "Perf1, Perf2, Perf3, Perf4, Perf5, `Not`) VALUES (@p0, @p1, " + string.Join(", ", n.Select((x, i) => "@p" + (i + 2))) + ", 4)",
+                new object[] { kod, ad }.Concat(n.Cast<object>()).ToArray());
         }
     }
 }

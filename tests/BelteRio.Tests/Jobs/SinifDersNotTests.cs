@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Data.Common;
 using System.Linq;
 using System.Net;
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace BelteRio.Tests.Jobs
@@ -41,57 +38,24 @@ namespace BelteRio.Tests.Jobs
                 Assert.Contains("<option value=\"" + sinifB + "\" selected=\"selected\">", sayfa);
                 Assert.DoesNotContain("Ali " + ek, sayfa);
                 // By number: Veli (3) before Ayşe (7); the first written, the first oral, the term grade.
-                string[] satirlar = Satirlar(sayfa, ek);
+                string[][] satirlar = IzlemeVerisi.Satirlar(sayfa, ek);
                 Assert.Equal(2, satirlar.Length);
-                Assert.Equal(new[] { "3", "Veli " + ek, "55", "60", "55" }, Hucreler(satirlar[0]));
-                Assert.Equal(new[] { "7", "Ayşe " + ek, "90", "", "90" }, Hucreler(satirlar[1]));
+                Assert.Equal(new[] { "3", "Veli " + ek, "55", "60", "55" }, new[] { 0, 1, 2, 8, 16 }.Select(i => satirlar[0][i]));
+                Assert.Equal(new[] { "7", "Ayşe " + ek, "90", "", "90" }, new[] { 0, 1, 2, 8, 16 }.Select(i => satirlar[1][i]));
                 // The grouped headers over the grid's columns.
                 Assert.Matches("colspan=\"6\">YAZILI</td>\\s*<td class=\"GridHeader\" colspan=\"6\">SÖZLÜ</td>", sayfa);
             }
             finally
             {
-                Sql("DELETE FROM IZL_OgretmenDersNotlari WHERE Sinif IN (@a, @b)", sinifA, sinifB);
+                IzlemeVerisi.Sql("DELETE FROM IZL_OgretmenDersNotlari WHERE Sinif IN (@p0, @p1)", sinifA, sinifB);
             }
         }
 
-        /// <summary>The rows of the grid that hold the test's students.</summary>
-        private static string[] Satirlar(string sayfa, string ek)
-        {
-            return Regex.Matches(sayfa, "<tr[^>]*data-idx=[^>]*>(?:(?!</tr>).)*" + ek + "(?:(?!</tr>).)*</tr>", RegexOptions.Singleline)
-                .Cast<Match>().Select(m => m.Value).ToArray();
-        }
-
-        /// <summary>The number, name, first written and oral grade and term grade of a row.</summary>
-        private static string[] Hucreler(string satir)
-        {
-            string[] hucre = Regex.Matches(satir, "<td[^>]*>(.*?)</td>", RegexOptions.Singleline).Cast<Match>()
-                .Select(m => WebUtility.HtmlDecode(m.Groups[1].Value).Trim()).ToArray();
-            return new[] { hucre[0], hucre[1], hucre[2], hucre[8], hucre[16] };
-        }
-
+        /// <summary>A student's first written and oral grade and term grade (the written grade).</summary>
         private static void Not(string sinif, int no, string adSoyad, int yazili, int? sozlu)
         {
-            DbCommand komut = Db().GetSqlStringCommand(
-                "INSERT INTO IZL_OgretmenDersNotlari (Sinif, OgrNo, AdSoyad, Yazili1, Sozlu1, DonemNot) VALUES (@s, @n, @a, @y, @z, @y)");
-            Db().AddInParameter(komut, "s", DbType.String, sinif);
-            Db().AddInParameter(komut, "n", DbType.Int32, no);
-            Db().AddInParameter(komut, "a", DbType.String, adSoyad);
-            Db().AddInParameter(komut, "y", DbType.Int32, yazili);
-            Db().AddInParameter(komut, "z", DbType.Int32, (object)sozlu ?? DBNull.Value);
-            Db().ExecuteNonQuery(komut);
-        }
-
-        private static void Sql(string sorgu, string a, string b)
-        {
-            DbCommand komut = Db().GetSqlStringCommand(sorgu);
-            Db().AddInParameter(komut, "a", DbType.String, a);
-            Db().AddInParameter(komut, "b", DbType.String, b);
-            Db().ExecuteNonQuery(komut);
-        }
-
-        private static Microsoft.Practices.EnterpriseLibrary.Data.Database Db()
-        {
-            return BelteRio.GNL.Business.Entities.SiniflarBLL.DAL.DALDatabase;
+            IzlemeVerisi.Sql("INSERT INTO IZL_OgretmenDersNotlari (Sinif, OgrNo, AdSoyad, Yazili1, Sozlu1, DonemNot) VALUES (@p0, @p1, @p2, @p3, @p4, @p3)",
+                sinif, no, adSoyad, yazili, sozlu);
         }
     }
 }
