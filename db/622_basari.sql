@@ -1,5 +1,6 @@
--- Monitoring (IZL), jobs "course success by level" (DersBasari, Menu_Izleme_DersBasari) and "teacher
--- success" (OgretmenBasari, Menu_Izleme_OgretmenBasari). The counts come from outside the program (no page of it saves them):
+-- Monitoring (IZL), jobs "course success by level" (DersBasari, Menu_Izleme_DersBasari), "teacher
+-- success" (OgretmenBasari, Menu_Izleme_OgretmenBasari) and "class success by level" (SinifBasari,
+-- Menu_Izleme_SinifBasari). The counts come from outside the program (no page of it saves them):
 -- the tables hold them as the DALs read them. Seviye is the level's SeviyeID less one (the pages'
 -- level list, PRC_GNL_Seviye_Find_ByOkulID in 02_gnl_portal.sql); Ders is the course's code.
 
@@ -25,6 +26,18 @@ CREATE TABLE IZL_SeviyeDers (
   PRIMARY KEY (Seviye, DersKodu)
 );
 
+-- SinifBasariAnaliziDAL: a class, its class teacher, its girls and boys and how many of them
+-- passed.
+CREATE TABLE IZL_SinifBasariAnalizi (
+  Seviye INT NOT NULL,
+  Sinif VARCHAR(20) NOT NULL PRIMARY KEY,
+  SnfOgretmen VARCHAR(100) NOT NULL,
+  TopKiz INT NOT NULL DEFAULT 0,
+  TopErkek INT NOT NULL DEFAULT 0,
+  BasKiz INT NOT NULL DEFAULT 0,
+  BasErkek INT NOT NULL DEFAULT 0
+);
+
 DELIMITER $$
 
 -- DersBasariAnaliziDAL.Find: every course of every class (the pages filter and sort them).
@@ -37,6 +50,12 @@ END$$
 CREATE OR REPLACE PROCEDURE PRC_IZL_SeviyeDers_Find()
 BEGIN
   SELECT d.Seviye, d.DersKodu, d.Ders_Ad FROM IZL_SeviyeDers d;
+END$$
+
+-- SinifBasariAnaliziDAL.Find: every class.
+CREATE OR REPLACE PROCEDURE PRC_IZL_SinifBasariAnalizi_Find()
+BEGIN
+  SELECT a.Seviye, a.Sinif, a.SnfOgretmen, a.TopKiz, a.TopErkek, a.BasKiz, a.BasErkek FROM IZL_SinifBasariAnalizi a;
 END$$
 
 DELIMITER ;
