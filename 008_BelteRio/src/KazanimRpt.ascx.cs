@@ -59,7 +59,7 @@ public partial class Reports_KazanimRpt : PortalModuleControl
         switch (e.Button.Type)
         {
             case ActionBarButtonType.Back:
-                redirect.URL(Redirect.AnaSayfa.Default);
+                Response.Redirect(redirect.URL(Redirect.AnaSayfa.Default));
                 break;
             case ActionBarButtonType.Report:
                 Page.Validate();

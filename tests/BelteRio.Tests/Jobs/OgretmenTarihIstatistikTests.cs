@@ -26,7 +26,7 @@ namespace BelteRio.Tests.Jobs
             {
                 { "bDateTimePicker_ilkTarih", "2012-02-01" }, { "BDateAndTimePicker_SonTarih", "2012-06-15T17:30" }
             }));
-            Assert.Equal("/BelteRio.SB.Reports/OgretmenTarihIstatistikleri", SoruIstatistikleriTests.Rapor(site, Modul, sayfa, "Worksheet",
+            Assert.Equal("/BelteRio.SB.Reports/OgretmenTarihIstatistikleri", SoruIstatistikleriTests.Rapor(site, Modul, sayfa, "actionBar$__Worksheet",
                 "IlkTarih", "2/1/2012 12:00:00 AM", "SonTarih", "6/15/2012 5:30:00 PM",
                 "ReportHeader", "Belterio Deneme İlköğretim Okulu\nOgretmenTarihIstatistik_Rpt_Baslik"));
         }

@@ -36,7 +36,7 @@ namespace BelteRio.Tests.Jobs
             // Approved, returned, raw, waiting, all: the teacher's, and the new member's (none).
             Assert.Equal(ornek.Ogretmen.Zip(new[] { 1, 1, 0, 1, 3 }, (once, fark) => once + fark), Sayilar(sayfa, ">ogretmen<", 5));
             Assert.Equal(new[] { 0, 0, 0, 0, 0 }, Sayilar(sayfa, ">uye" + ornek.Komisyon.Ek + "<", 5));
-            Assert.Equal("/BelteRio.SB.Reports/OgretmenSoruIstatistikleri", Rapor(ornek.Yonetici, OgretmenModulu, sayfa, "ReportPrint",
+            Assert.Equal("/BelteRio.SB.Reports/OgretmenSoruIstatistikleri", Rapor(ornek.Yonetici, OgretmenModulu, sayfa, "actionBar$__ReportPrint",
                 "OkulID", OkulID, "ReportHeader", "Menu_OgretmenSoruIstatistikleri"));
         }
 
@@ -46,7 +46,7 @@ namespace BelteRio.Tests.Jobs
             string sayfa = ornek.Yonetici.Get(KomisyonModulu);
             // Approved, returned, waiting, all.
             Assert.Equal(new[] { 1, 1, 1, 3 }, Sayilar(sayfa, ">Komisyon " + ornek.Komisyon.Ek + "<", 4));
-            Assert.Equal("/BelteRio.SB.Reports/KomisyonSoruIstatistikleri", Rapor(ornek.Yonetici, KomisyonModulu, sayfa, "Statistics",
+            Assert.Equal("/BelteRio.SB.Reports/KomisyonSoruIstatistikleri", Rapor(ornek.Yonetici, KomisyonModulu, sayfa, "actionBar$__Statistics",
                 "OkulID", OkulID, "ReportHeader", "Menu_KomisyonSoruIstatistikleri"));
         }
 
@@ -57,7 +57,7 @@ namespace BelteRio.Tests.Jobs
             string sayfa = ornek.Komisyon.Ogretmen.Get(DersModulu);
             Assert.Equal(ornek.Ders.Zip(new[] { 0, 1, 0, 1, 2 }, (once, fark) => once + fark), Sayilar(sayfa, ">" + Ornek.Matematik5 + "<", 5));
             Assert.Matches(">Matematik</td><td[^>]*>5. Sınıf<", sayfa);
-            Assert.Equal("/BelteRio.SB.Reports/DersSoruIstatistikleri", Rapor(ornek.Komisyon.Ogretmen, DersModulu, sayfa, "Statistics",
+            Assert.Equal("/BelteRio.SB.Reports/DersSoruIstatistikleri", Rapor(ornek.Komisyon.Ogretmen, DersModulu, sayfa, "actionBar$__Statistics",
                 "OkulSoruBankaID", SoruGirisi.OgretmenBankasi, "ReportHeader", "Menu_DersSoruIstatistikleri"));
         }
 
@@ -67,7 +67,7 @@ namespace BelteRio.Tests.Jobs
             string sayfa = ornek.Yonetici.Get(KullanimModulu);
             // Waiting, approved, returned in the school's banks; in the school's own bank the moved one.
             Assert.Equal(ornek.Kullanim.Zip(new[] { 1, 1, 1, 1 }, (once, fark) => once + fark), Kutular(sayfa));
-            Assert.Equal("/BelteRio.SB.Reports/SoruBankasiKullanimIstatistikleri", Rapor(ornek.Yonetici, KullanimModulu, sayfa, "Rapor",
+            Assert.Equal("/BelteRio.SB.Reports/SoruBankasiKullanimIstatistikleri", Rapor(ornek.Yonetici, KullanimModulu, sayfa, "actionBar$__Rapor",
                 "OkulID", OkulID, "OkulSoruBankaID", SoruGirisi.OkulBankasi));
         }
 
@@ -88,12 +88,12 @@ namespace BelteRio.Tests.Jobs
         }
 
         /// <summary>
-        /// Presses the module's report button and opens the report window it asks for: the report's
-        /// parameters (name, value pairs) are there; returns the report's path.
+        /// Presses the module's report button (its event target) and opens the report window it asks
+        /// for: the report's parameters (name, value pairs) are there; returns the report's path.
         /// </summary>
         internal static string Rapor(SiteClient site, string modul, string sayfa, string dugme, params string[] parametreler)
         {
-            string cevap = SiteClient.Read(site.Post(modul, sayfa, new Dictionary<string, string>(), "actionBar$__" + dugme));
+            string cevap = SiteClient.Read(site.Post(modul, sayfa, new Dictionary<string, string>(), dugme));
             Match pencere = Regex.Match(cevap, "window.open\\('([^']+)'\\);");
             Assert.True(pencere.Success, "no report window opened");
             string rapor = WebUtility.HtmlDecode(site.Get(pencere.Groups[1].Value.TrimStart('/')));
