@@ -1362,3 +1362,34 @@ BEGIN
 END$$
 
 DELIMITER ;
+
+DELIMITER $$
+
+-- SinavOptikDosyalariDAL.AllFilesUploaded (the exam tabs): each of the exam's optical forms that a
+-- school the user's school sees (its own; the exam's school sees all) has no file of; none: all in.
+CREATE PROCEDURE PRC_SNV_SinavOptikDosyalari_AllFilesUploaded(IN SinavID CHAR(36), IN OkulID CHAR(36))
+BEGIN
+  SELECT sok.SinavOkulID, f.SinavOptikFormID
+  FROM SNV_Sinavlar s
+  JOIN SNV_SinavOptikFormlari f ON f.SinavID = s.SinavID
+  JOIN SNV_SinavKurumlari sk ON sk.SinavID = s.SinavID
+  JOIN SNV_SinavOkullari sok ON sok.SinavKurumID = sk.SinavKurumID
+  WHERE s.SinavID = SinavID AND (sok.OkulID = OkulID OR s.OkulID = OkulID)
+    AND NOT EXISTS (SELECT 1 FROM SNV_SinavOptikDosyalari d WHERE d.SinavOkulID = sok.SinavOkulID AND d.SinavOptikFormID = f.SinavOptikFormID);
+END$$
+
+-- SinavOptikDosyalariDAL.AllFilesIsDegerlendirildi (the exam tabs): the exam's stored files not yet
+-- evaluated, or a row when it has none; none: all evaluated.
+CREATE PROCEDURE PRC_SNV_SinavOptikDosyalari_AllFilesIsDegerlendirildi(IN SinavID CHAR(36))
+BEGIN
+  SELECT d.SinavOptikDosyaID
+  FROM SNV_SinavOptikDosyalari d
+  JOIN SNV_SinavOptikFormlari f ON f.SinavOptikFormID = d.SinavOptikFormID
+  WHERE f.SinavID = SinavID AND d.isDegerlendirildi = 0
+  UNION ALL
+  SELECT NULL FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM SNV_SinavOptikDosyalari d JOIN SNV_SinavOptikFormlari f ON f.SinavOptikFormID = d.SinavOptikFormID
+                    WHERE f.SinavID = SinavID);
+END$$
+
+DELIMITER ;

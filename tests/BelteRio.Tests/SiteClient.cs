@@ -48,9 +48,10 @@ namespace BelteRio.Tests
         /// type İlköğretim (136), level 5, booklets A-B, 15 March 2012 09:30-11:00, with the given
         /// code and way of choosing its questions (SinavSoruOlusturmaTurleri); saving makes it the
         /// user's active exam. Unless <paramref name="kayitli"/>, the boxes "registered questions" and
-        /// "registered topics" are unticked (its questions are written for it). Returns its SinavID.
+        /// "registered topics" are unticked (its questions are written for it). It is applied as
+        /// <paramref name="uygulamaSekli"/> says (SinavUygulamaSekilleri). Returns its SinavID.
         /// </summary>
-        public string YeniSinav(string kod, string soruSecimTuru = "3", bool kayitli = true)
+        public string YeniSinav(string kod, string soruSecimTuru = "3", bool kayitli = true, string uygulamaSekli = "6")
         {
             const string modul = "DesktopDefault.aspx?tabid=17&tabindex=1";
             string page = Read(Post(modul, Get(modul), new Dictionary<string, string>(), "__New"));
@@ -60,7 +61,7 @@ namespace BelteRio.Tests
             page = Read(Post(modul, page, new Dictionary<string, string>
             {
                 { "bDropDownList_SinavTuru", "136" }, { "bDropDownList_SinavSeviyesi", "5" },
-                { "bDropDownList_SinavUygulamaSekli", "6" }, { "bDropDownListKitapcikSayisi", "2" },
+                { "bDropDownList_SinavUygulamaSekli", uygulamaSekli }, { "bDropDownListKitapcikSayisi", "2" },
                 { "bTextBox_SinavKodu", kod }, { "bTextBox_SinavAciklamasi", "Deneme sınavı " + kod },
                 { "bDateTimePicker_SinavTarihi", "2012-03-15" }, { "radTimePicker_SinavSaati", "09:30" },
                 { "dtpSinavBitisTarihi", "2012-03-15" }, { "tpSinavBitisSaati", "11:00" },
