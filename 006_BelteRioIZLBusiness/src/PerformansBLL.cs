@@ -184,8 +184,7 @@ namespace BelteRio.IZL.Business
 
         public DataSet Find()
         {
-            // Always returns null, so callers must check for null before reading tables.
-            return null;
+            return DAL.Find();
         }
 
         public override void ConvertToEntity(DataRow dataRow)

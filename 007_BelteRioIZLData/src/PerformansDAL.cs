@@ -23,11 +23,11 @@ namespace BelteRio.IZL.Data
         /// </summary>
         private const string TABLE_NAME = "IZL_Performanslar";
         /// <summary>
-        /// Delete, find, get and save names are empty. Only the specific PRC_IZL_ procedures below
-        /// are ever executed.
+        /// Delete, get and save names are empty. Find reads the yearly averages; the specific PRC_IZL_
+        /// procedures below give the exam successes.
         /// </summary>
         private const string PROCEDURE_DELETE = @"";
-        private const string PROCEDURE_FIND = @"";
+        private const string PROCEDURE_FIND = @"PRC_IZL_Performans_Find";
         private const string PROCEDURE_GET = @"";
         private const string PROCEDURE_SAVE = @"";
         /// <summary>
@@ -100,6 +100,14 @@ namespace BelteRio.IZL.Data
         public override string GetTableName
         {
             get { return TABLE_NAME; }
+        }
+
+        /// <summary>
+        /// The courses' averages by level: exam, project, activity, performance and overall.
+        /// </summary>
+        public DataSet Find()
+        {
+            return ExecuteDataSet(GetStoredProcCommand(PROCEDURE_FIND));
         }
 
         /// <summary>
