@@ -298,3 +298,36 @@ BEGIN
 END$$
 
 DELIMITER ;
+
+DELIMITER $$
+
+-- OgrenciSonuclariDAL.Save(xml): students' results, one <Dugum> of <Nodes> a student's subject
+-- (OgrenciSonucID, SinavOgrenciID, SinavDersID, DogruSayisi, YanlisSayisi, BosSayisi, Net); a
+-- student's earlier result in that subject is replaced.
+CREATE PROCEDURE PRC_OD_OgrenciSonuclari_Save_XML(IN XMLData LONGTEXT)
+BEGIN
+  DECLARE i INT DEFAULT 1;
+  DECLARE n INT DEFAULT ExtractValue(XMLData, 'count(/Nodes/Dugum)');
+  WHILE i <= n DO
+    DELETE FROM OD_OgrenciSonuclari
+    WHERE SinavOgrenciID = ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@SinavOgrenciID'))
+      AND SinavDersID = ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@SinavDersID'));
+    INSERT INTO OD_OgrenciSonuclari (OgrenciSonucID, SinavOgrenciID, SinavDersID, DogruSayisi, YanlisSayisi, BosSayisi, Net)
+    VALUES (ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@OgrenciSonucID')),
+      ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@SinavOgrenciID')),
+      ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@SinavDersID')),
+      ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@DogruSayisi')),
+      ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@YanlisSayisi')),
+      ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@BosSayisi')),
+      ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@Net')));
+    SET i = i + 1;
+  END WHILE;
+END$$
+
+-- OgrenciSonuclariDAL.Delete (MaintainableDAL.Delete): one result.
+CREATE PROCEDURE PRC_OD_OgrenciSonuclari_Delete(IN OgrenciSonucID CHAR(36))
+BEGIN
+  DELETE FROM OD_OgrenciSonuclari WHERE OD_OgrenciSonuclari.OgrenciSonucID = OgrenciSonucID;
+END$$
+
+DELIMITER ;
