@@ -1,0 +1,1 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="DesktopModules_Reports_OD_SoruBasariOranlari" %>
