@@ -21,8 +21,6 @@ namespace BelteRio.Tests.Jobs
     {
         private const string Modul = "DesktopDefault.aspx?tabid=21&tabindex=0";
         private const string Listeler = "DesktopDefault.aspx?tabid=21&tabindex=3";
-        private const string BilgiToplama = "DesktopDefault.aspx?tabid=17&tabindex=7";
-        private const string KurumID = "6b1d2f3a-0001-4c5e-8a9b-000000000001";
         private const string GorevliUserID = "6b1d2f3a-6156-4c5e-8a9b-000000000006";
         private const string HesapUserID = "c4200000-0002-4c5e-8a9b-000000000001";
 
@@ -31,16 +29,9 @@ namespace BelteRio.Tests.Jobs
         [Fact]
         public void OgrencilerSinavYerlerineDagitilirGruplanirYeriDegistirilir()
         {
-            string ek = Guid.NewGuid().ToString("N").Substring(0, 8);
-            site.SignIn(SiteClient.KurumKodu, "yerlesim", "admin123");
-            string sinavID = site.YeniSinav("Y" + ek);
-            string binaID = Bina("Bina" + ek);
-            string katID = Kat(binaID, "Kat" + ek);
-            string mekanA = Mekan(katID, "A" + ek, 1), mekanB = Mekan(katID, "B" + ek, 5);
-            try
+            using (SinavYerleriOrnegi ornek = new SinavYerleriOrnegi(site, yerlestir: false))
             {
-                Ogrenci("Bir" + ek);
-                Ogrenci("Iki" + ek);
+                string ek = ornek.Ek, sinavID = ornek.SinavID, mekanA = ornek.MekanA, mekanB = ornek.MekanB;
 
                 // The two rooms are chosen for the exam: their boxes checked, Save.
                 string sayfa = site.Get(Modul);
@@ -89,13 +80,6 @@ namespace BelteRio.Tests.Jobs
                 // The distribution page offers its button to the school that made the exam.
                 Assert.Contains("action$__Deploy", site.Get("DesktopDefault.aspx?tabid=21&tabindex=2"));
             }
-            finally
-            {
-                new MekanlarBLL().Delete(mekanA);
-                new MekanlarBLL().Delete(mekanB);
-                new KatlarBLL().Delete(katID);
-                new BinalarBLL().Delete(binaID);
-            }
         }
 
         /// <summary>
@@ -108,7 +92,10 @@ namespace BelteRio.Tests.Jobs
         {
             const string pencere = "bWindowLoader.aspx?tabid=18&tabindex=2&noloadmenu=1";
             string ek = Guid.NewGuid().ToString("N").Substring(0, 8);
-            string binaID = Bina("Bina" + ek), katID = Kat(binaID, "Kat" + ek), mekanID = Mekan(katID, "C" + ek, 20);
+            string binaID = new BinalarBLL { BinaID = string.Empty, KurumID = SinavYerleriOrnegi.KurumID, Aciklama = "Bina" + ek }.Save();
+            string katID = new KatlarBLL(string.Empty, binaID, "Kat" + ek).Save();
+            string mekanID = new MekanlarBLL { MekanID = string.Empty, KatID = katID, MekanKodu = "C" + ek, MekanAciklama = "Sınıf C" + ek, Kapasite = 20 }
+                .Save(null, "<SinavMekanOkul />");
             try
             {
                 site.SignIn();
@@ -138,34 +125,6 @@ namespace BelteRio.Tests.Jobs
             return SiteClient.Read(site.Post(Modul, sayfa, alanlar, hedef));
         }
 
-        /// <summary>A new student of the exam in class 5-A, registered as SinavBilgiToplama does.</summary>
-        private void Ogrenci(string soyadi)
-        {
-            string tc = "3" + (DateTime.Now.Ticks % 10000000000).ToString("D10");
-            string sayfa = SiteClient.Read(site.Post(BilgiToplama, site.Get(BilgiToplama), new Dictionary<string, string> { { "ddlOgrBilgiGirisTuru", "3" } }, "ddlOgrBilgiGirisTuru"));
-            SiteClient.Read(site.Post(BilgiToplama, sayfa, new Dictionary<string, string>
-            {
-                { "txtAdi", "Öğrenci" }, { "txtSoyadi", soyadi }, { "txtTCKimlikNo", tc }, { "BTextBox_SinavSinifi", "5-A" },
-                { "txtKullaniciAdi", "o" + tc }, { "txtSifre", "ogr123" }, { "dtpKayitTarihi", "2012-03-01" }, { "ddlCinsiyeti", "1" }
-            }, "sinavYeniKayit$actionBar$__Save"));
-        }
-
-        private static string Bina(string aciklama)
-        {
-            BinalarBLL bina = new BinalarBLL { BinaID = string.Empty, KurumID = KurumID, Aciklama = aciklama };
-            return bina.Save();
-        }
-
-        private static string Kat(string binaID, string aciklama)
-        {
-            return new KatlarBLL(string.Empty, binaID, aciklama).Save();
-        }
-
-        private static string Mekan(string katID, string kod, short kapasite)
-        {
-            MekanlarBLL mekan = new MekanlarBLL { MekanID = string.Empty, KatID = katID, MekanKodu = kod, MekanAciklama = "Sınıf " + kod, Kapasite = kapasite };
-            return mekan.Save(null, "<SinavMekanOkul />");
-        }
 
         /// <summary>The tree path of the node whose name is (or begins with) the text.</summary>
         private static string Yol(string sayfa, string metin)
