@@ -134,10 +134,11 @@ INSERT INTO OD_OgrenciPuanSiralari (OgrenciPuanID, PuanSiralamaTipID, Sira) VALU
 DELIMITER $$
 
 -- SiniflarDAL.FindByOkulIDEgitimYiliID: the school's classes in a teaching year with their grade
--- (SeviyeID), lowest grade first.
+-- (SeviyeID) and students (SinifOgrenciSayisi), lowest grade first.
 CREATE OR REPLACE PROCEDURE PRC_GNL_Siniflar_FindByOkulIDEgitimYiliID(IN OkulID CHAR(36), IN EgitimYiliID INT)
 BEGIN
-  SELECT s.SinifID, s.OkulSeviyeID, os.SeviyeID, s.MekanID, s.SinifKodu, s.SinifKapasitesi
+  SELECT s.SinifID, s.OkulSeviyeID, os.SeviyeID, s.MekanID, s.SinifKodu, s.SinifKapasitesi,
+         (SELECT COUNT(*) FROM GNL_Ogrenciler o WHERE o.SinifID = s.SinifID) AS SinifOgrenciSayisi
   FROM GNL_Siniflar s
   JOIN GNL_OkulSeviyeleri os ON os.OkulSeviyeID = s.OkulSeviyeID
   WHERE os.OkulID = OkulID AND os.EgitimYiliID = EgitimYiliID
