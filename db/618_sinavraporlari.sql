@@ -27,4 +27,33 @@ BEGIN
   DROP TEMPORARY TABLE TMP_SinavGruplari;
 END$$
 
+-- BinaSorumlulariDAL.Find_BySinavIDKurumID_Rpt: the exam's proctors of the buildings, floors and
+-- rooms of the institution (SinavSorumluTurID 1, 2, 3; SinavSorumluID their row), with their place
+-- (MekanAciklama), the institution they work at (KisiKurumAdi) and the one they are on duty at
+-- (GorevliOlunanKurumAdi).
+CREATE OR REPLACE PROCEDURE PRC_SNV_RPT_BinaSorumlulari_FindBySinavIDKurumID(IN SinavID CHAR(36), IN KurumID CHAR(36))
+BEGIN
+  SELECT s.SinavSorumluID, s.SinavSorumluTurID, s.SinavYeriID, s.MekanAciklama, k.TCKimlikNo, k.Adi, k.Soyadi,
+         ku.KurumAdi AS KisiKurumAdi, b.KurumID AS GorevliOlunanKurumID, gk.KurumAdi AS GorevliOlunanKurumAdi
+  FROM (SELECT x.BinaSorumlulariID AS SinavSorumluID, 1 AS SinavSorumluTurID, x.BinaID AS SinavYeriID, x.UserID,
+               x.BinaID, bn.Aciklama AS MekanAciklama
+        FROM SNV_BinaSorumlulari x JOIN SNV_Binalar bn ON bn.BinaID = x.BinaID WHERE x.SinavID = SinavID
+        UNION ALL
+        SELECT x.KatSorumlulariID, 2, x.KatID, x.UserID, kt.BinaID, CONCAT(bn.Aciklama, ' / ', kt.Aciklama)
+        FROM SNV_KatSorumlulari x JOIN SNV_Katlar kt ON kt.KatID = x.KatID JOIN SNV_Binalar bn ON bn.BinaID = kt.BinaID
+        WHERE x.SinavID = SinavID
+        UNION ALL
+        SELECT x.MekanSorumlulariID, 3, x.MekanID, x.UserID, kt.BinaID, CONCAT(bn.Aciklama, ' / ', kt.Aciklama, ' / ', m.MekanKodu)
+        FROM SNV_MekanSorumlulari x JOIN SNV_Mekanlar m ON m.MekanID = x.MekanID JOIN SNV_Katlar kt ON kt.KatID = m.KatID
+        JOIN SNV_Binalar bn ON bn.BinaID = kt.BinaID
+        WHERE x.SinavID = SinavID) s
+  JOIN SNV_Binalar b ON b.BinaID = s.BinaID
+  JOIN GNL_Kurumlar gk ON gk.KurumID = b.KurumID
+  JOIN Portal_Users u ON u.UserID = s.UserID
+  JOIN GNL_Kisiler k ON k.KisiID = u.KisiID
+  JOIN GNL_Kurumlar ku ON ku.KurumID = u.KurumID
+  WHERE b.KurumID = KurumID
+  ORDER BY s.SinavSorumluTurID, s.MekanAciklama, k.Adi, k.Soyadi;
+END$$
+
 DELIMITER ;
