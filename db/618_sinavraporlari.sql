@@ -56,4 +56,26 @@ BEGIN
   ORDER BY s.SinavSorumluTurID, s.MekanAciklama, k.Adi, k.Soyadi;
 END$$
 
+-- SinavOkullariDAL.Find_BySinavIDKurumID: the exam (its organiser DuzenleyenKurumAdi, type,
+-- level, way, date, length) with each of its schools of the institution or of those under it.
+CREATE OR REPLACE PROCEDURE PRC_SNV_RPT_SinavOkullari_FindByKurumIDSinavID(IN SinavID CHAR(36), IN KurumID CHAR(36))
+BEGIN
+  SELECT dk.KurumAdi AS DuzenleyenKurumAdi, st.SinavTurAdi, sv.SeviyeAciklama,
+         ELT(s.SinavUygulamaSekliID, 'SinavUygulamaSekilleri_Optik', 'SinavUygulamaSekilleri_Web', 'SinavUygulamaSekilleri_Kurum',
+             'SinavUygulamaSekilleri_YaziliMulakat', 'SinavUygulamaSekilleri_OnlineUzun', 'SinavUygulamaSekilleri_FenrarioKarneliDegerlendirme',
+             'SinavUygulamaSekilleri_FenrarioKarnesiz', 'SinavUygulamaSekilleri_GARTEDORKarneliDegerlendirme') AS SinavUygulamaSekliAdi,
+         s.SinavTarihi, s.SinavSuresi, s.SinavAciklamasi, o.OkulID, o.OkulAdi
+  FROM SNV_Sinavlar s
+  JOIN GNL_Okullar so ON so.OkulID = s.OkulID
+  JOIN GNL_Kurumlar dk ON dk.KurumID = so.KurumID
+  LEFT JOIN SNV_SinavTurleri st ON st.SinavTurID = s.SinavTurID
+  LEFT JOIN GNL_Seviyeler sv ON sv.SeviyeID = s.SeviyeID
+  JOIN SNV_SinavKurumlari sk ON sk.SinavID = s.SinavID
+  JOIN SNV_SinavOkullari sok ON sok.SinavKurumID = sk.SinavKurumID
+  JOIN GNL_Okullar o ON o.OkulID = sok.OkulID
+  WHERE s.SinavID = SinavID
+    AND (o.KurumID = KurumID OR o.KurumID IN (SELECT b.KurumID FROM GNL_BagliKurumlar b WHERE b.UstKurumID = KurumID))
+  ORDER BY o.OkulAdi;
+END$$
+
 DELIMITER ;
