@@ -1,4 +1,3 @@
-<%@ WebHandler Language="C#" Class="VitaminKazanim" %>
 // Stand-in for the Vitamin study site's outcome-code check (VitaminRedirect asks it about each code
 // of a question's outcomes, ?kod=<code>), which does not run here: it knows the curriculum's codes,
 // written as a letter and dotted numbers (M.5.1.3), and calls any other code undefined, in the

@@ -1,4 +1,3 @@
-<%@ WebHandler Language="C#" Class="EquationImage" %>
 // Stand-in for the outside formula image services that ImageConverter calls (the MathML renderer:
 // ?mathml=&font=&size=&type=; the LaTeX renderer: ?<latex>), which do not run here: a PNG as wide
 // as the formula's text, a line under where the text would stand. It draws no letters.
