@@ -9,7 +9,7 @@ CREATE TABLE OD_OgrenciSonuclari (
   DogruSayisi INT NOT NULL DEFAULT 0,
   YanlisSayisi INT NOT NULL DEFAULT 0,
   BosSayisi INT NOT NULL DEFAULT 0,
-  Net DECIMAL(10,2) NOT NULL DEFAULT 0
+  Net DECIMAL(10,4) NOT NULL DEFAULT 0
 );
 
 -- A student's score of one score type of an exam (OgrenciPuanlariDAL): the guidance pages compare
@@ -328,6 +328,136 @@ END$$
 CREATE PROCEDURE PRC_OD_OgrenciSonuclari_Delete(IN OgrenciSonucID CHAR(36))
 BEGIN
   DELETE FROM OD_OgrenciSonuclari WHERE OD_OgrenciSonuclari.OgrenciSonucID = OgrenciSonucID;
+END$$
+
+-- SinavPuanHesaplamaDAL.SinavSonuclariIptal: the exam's results, scores and ranks are removed and
+-- the exam is no longer evaluated; with isOptikFormDegerlendirmeIptal the students' answers too,
+-- and its optical files are to be evaluated again.
+CREATE PROCEDURE PRC_OD_SinavSonuclari_Iptal(IN SinavID CHAR(36), IN isOptikFormDegerlendirmeIptal TINYINT(1))
+BEGIN
+  DELETE ps FROM OD_OgrenciPuanSiralari ps
+  JOIN OD_OgrenciPuanlari p ON p.OgrenciPuanID = ps.OgrenciPuanID
+  JOIN SNV_SinavOgrencileri so ON so.SinavOgrenciID = p.SinavOgrenciID
+  JOIN SNV_SinavSiniflari sf ON sf.SinavSinifID = so.SinavSinifID
+  WHERE sf.SinavID = SinavID;
+  DELETE p FROM OD_OgrenciPuanlari p
+  JOIN SNV_SinavOgrencileri so ON so.SinavOgrenciID = p.SinavOgrenciID
+  JOIN SNV_SinavSiniflari sf ON sf.SinavSinifID = so.SinavSinifID
+  WHERE sf.SinavID = SinavID;
+  DELETE r FROM OD_OgrenciSonuclari r
+  JOIN SNV_SinavOgrencileri so ON so.SinavOgrenciID = r.SinavOgrenciID
+  JOIN SNV_SinavSiniflari sf ON sf.SinavSinifID = so.SinavSinifID
+  WHERE sf.SinavID = SinavID;
+  IF isOptikFormDegerlendirmeIptal THEN
+    DELETE c FROM SNV_SinavOgrenciSoruCevaplari c
+    JOIN SNV_SinavSorulari ss ON ss.SinavSoruID = c.SinavSoruID
+    WHERE ss.SinavID = SinavID;
+    UPDATE SNV_SinavOptikDosyalari d
+    JOIN SNV_SinavOptikFormlari f ON f.SinavOptikFormID = d.SinavOptikFormID
+    SET d.isDegerlendirildi = 0
+    WHERE f.SinavID = SinavID;
+  END IF;
+  UPDATE SNV_Sinavlar s SET s.isDegerlendirildi = 0 WHERE s.SinavID = SinavID;
+END$$
+
+-- SinavPuanHesaplamaDAL.SinavHesapla: the exam's results from its students' answers and its key,
+-- then its scores and ranks; the exam is evaluated.
+--  * An answer is right when the chosen choice (SinavKitapcikSoruCevapSiraID, of the student's
+--    booklet) is the question's right choice (SB_SoruIcerikleri.SoruCevaplariID); a question
+--    cancelled (SinavSoruDurumID 2) or right for all (3) is right for everyone, one wholly wrong
+--    (4) counts for nothing; other answers keep what their evaluation wrote (isDogru), an answer
+--    without it is blank. A right answer gets the question's points (AldigiPuan).
+--  * Per course of each student who has answers (OD_OgrenciSonuclari): correct, wrong, blank and
+--    the net, correct - wrong / DogruSilenYanlisSayisi (no penalty when 0).
+--  * A category's net is the sum of its courses' nets; with OrtalamaVeSapmaHesaplansinMi the
+--    category's mean and deviation are first taken from the students' nets.
+--  * A score of each of the exam's score types (OD_SinavPuanTipleri, made for those of its
+--    multipliers): the sum over the categories of FN_OD_StandartPuan times the multiplier.
+--  * Ranks of each score (OD_OgrenciPuanSiralari): in the student's school (1), in the exam class
+--    (7) and among all the exam's students (5).
+CREATE PROCEDURE PRC_OD_SinavSonuclari_Hesapla(IN SinavID CHAR(36))
+BEGIN
+  DECLARE vCeza INT DEFAULT (SELECT s.DogruSilenYanlisSayisi FROM SNV_Sinavlar s WHERE s.SinavID = SinavID);
+  DECLARE vOrtalama TINYINT DEFAULT (SELECT s.OrtalamaVeSapmaHesaplansinMi FROM SNV_Sinavlar s WHERE s.SinavID = SinavID);
+  CALL PRC_OD_SinavSonuclari_Iptal(SinavID, 0);
+
+  UPDATE SNV_SinavOgrenciSoruCevaplari c
+  JOIN SNV_SinavSorulari ss ON ss.SinavSoruID = c.SinavSoruID
+  LEFT JOIN SB_SoruIcerikleri i ON i.SoruID = ss.SoruID
+  LEFT JOIN SNV_SinavKitapcikSoruCevapSiralari k ON k.SinavKitapcikSoruCevapSiraID = c.SinavKitapcikSoruCevapSiraID
+  SET c.isDogru = CASE WHEN ss.SinavSoruDurumID IN (2, 3) THEN 1 WHEN ss.SinavSoruDurumID = 4 THEN NULL
+                       ELSE k.SoruCevaplariID <=> i.SoruCevaplariID END,
+      c.AldigiPuan = CASE WHEN ss.SinavSoruDurumID IN (2, 3) OR (ss.SinavSoruDurumID <> 4 AND k.SoruCevaplariID <=> i.SoruCevaplariID)
+                          THEN IFNULL(ss.SoruPuani, 0) ELSE 0 END
+  WHERE ss.SinavID = SinavID AND (c.SinavKitapcikSoruCevapSiraID IS NOT NULL OR ss.SinavSoruDurumID IN (2, 3, 4));
+
+  INSERT INTO OD_OgrenciSonuclari (OgrenciSonucID, SinavOgrenciID, SinavDersID, DogruSayisi, YanlisSayisi, BosSayisi, Net)
+  SELECT UUID(), x.SinavOgrenciID, x.SinavDersID, x.D, x.Y, x.B, x.D - IF(vCeza > 0, x.Y / vCeza, 0)
+  FROM (SELECT so.SinavOgrenciID, ss.SinavDersID,
+               SUM(CASE WHEN ss.SinavSoruDurumID IN (2, 3) THEN 1 WHEN ss.SinavSoruDurumID = 4 THEN 0 ELSE c.isDogru <=> 1 END) AS D,
+               SUM(ss.SinavSoruDurumID NOT IN (2, 3, 4) AND c.isDogru <=> 0) AS Y,
+               SUM(ss.SinavSoruDurumID NOT IN (2, 3, 4) AND c.isDogru IS NULL) AS B
+        FROM SNV_SinavOgrencileri so
+        JOIN SNV_SinavSiniflari sf ON sf.SinavSinifID = so.SinavSinifID
+        JOIN SNV_SinavSorulari ss ON ss.SinavID = sf.SinavID AND ss.SinavDersID IS NOT NULL
+        LEFT JOIN SNV_SinavOgrenciSoruCevaplari c ON c.SinavOgrenciID = so.SinavOgrenciID AND c.SinavSoruID = ss.SinavSoruID
+        WHERE sf.SinavID = SinavID
+          AND EXISTS (SELECT 1 FROM SNV_SinavOgrenciSoruCevaplari a WHERE a.SinavOgrenciID = so.SinavOgrenciID)
+        GROUP BY so.SinavOgrenciID, ss.SinavDersID) x;
+
+  DROP TEMPORARY TABLE IF EXISTS tmpOgrenciKategoriNetleri;
+  CREATE TEMPORARY TABLE tmpOgrenciKategoriNetleri (SinavOgrenciID CHAR(36) NOT NULL, SinavKategoriID CHAR(36) NOT NULL,
+    Net DECIMAL(18,6) NOT NULL, PRIMARY KEY (SinavOgrenciID, SinavKategoriID));
+  INSERT INTO tmpOgrenciKategoriNetleri (SinavOgrenciID, SinavKategoriID, Net)
+  SELECT r.SinavOgrenciID, sd.SinavKategoriID, SUM(r.Net)
+  FROM OD_OgrenciSonuclari r
+  JOIN SNV_SinavDersleri sd ON sd.SinavDersID = r.SinavDersID
+  JOIN SNV_SinavKategorileri k ON k.SinavKategoriID = sd.SinavKategoriID
+  WHERE k.SinavID = SinavID
+  GROUP BY r.SinavOgrenciID, sd.SinavKategoriID;
+
+  IF vOrtalama THEN
+    UPDATE SNV_SinavKategorileri k
+    JOIN (SELECT t.SinavKategoriID, AVG(t.Net) AS Ortalama, STDDEV_POP(t.Net) AS Sapma
+          FROM tmpOgrenciKategoriNetleri t GROUP BY t.SinavKategoriID) a ON a.SinavKategoriID = k.SinavKategoriID
+    SET k.AritmetikOrtalama = a.Ortalama, k.StandartSapma = a.Sapma;
+  END IF;
+
+  INSERT INTO OD_SinavPuanTipleri (SinavPuanTipID, SinavID, PuanTipID)
+  SELECT UUID(), SinavID, t.PuanTipID
+  FROM (SELECT DISTINCT c.PuanTipID
+        FROM OD_SinavBolumKategoriCarpimKatsayilari x
+        JOIN OD_BolumKategoriCarpimKatsayilari c ON c.BolumKategoriCarpimKatsayiID = x.BolumKategoriCarpimKatsayiID
+        JOIN SNV_SinavKategorileri k ON k.SinavKategoriID = x.SinavKategoriID
+        WHERE k.SinavID = SinavID) t
+  WHERE NOT EXISTS (SELECT 1 FROM OD_SinavPuanTipleri p WHERE p.SinavID = SinavID AND p.PuanTipID = t.PuanTipID);
+
+  INSERT INTO OD_OgrenciPuanlari (OgrenciPuanID, SinavPuanTipID, SinavOgrenciID, Puan)
+  SELECT UUID(), p.SinavPuanTipID, t.SinavOgrenciID, SUM(FN_OD_StandartPuan(t.Net, k.AritmetikOrtalama, k.StandartSapma) * x.Katsayi)
+  FROM tmpOgrenciKategoriNetleri t
+  JOIN SNV_SinavKategorileri k ON k.SinavKategoriID = t.SinavKategoriID
+  JOIN OD_SinavBolumKategoriCarpimKatsayilari x ON x.SinavKategoriID = t.SinavKategoriID
+  JOIN OD_BolumKategoriCarpimKatsayilari c ON c.BolumKategoriCarpimKatsayiID = x.BolumKategoriCarpimKatsayiID
+  JOIN OD_SinavPuanTipleri p ON p.SinavID = SinavID AND p.PuanTipID = c.PuanTipID
+  GROUP BY p.SinavPuanTipID, t.SinavOgrenciID;
+  DROP TEMPORARY TABLE tmpOgrenciKategoriNetleri;
+
+  INSERT INTO OD_OgrenciPuanSiralari (OgrenciPuanID, PuanSiralamaTipID, Sira)
+  SELECT p.OgrenciPuanID, 1, RANK() OVER (PARTITION BY p.SinavPuanTipID, so.SinavaGirecegiOkulID ORDER BY p.Puan DESC)
+  FROM OD_OgrenciPuanlari p JOIN OD_SinavPuanTipleri spt ON spt.SinavPuanTipID = p.SinavPuanTipID
+  JOIN SNV_SinavOgrencileri so ON so.SinavOgrenciID = p.SinavOgrenciID
+  WHERE spt.SinavID = SinavID
+  UNION ALL
+  SELECT p.OgrenciPuanID, 7, RANK() OVER (PARTITION BY p.SinavPuanTipID, so.SinavSinifID ORDER BY p.Puan DESC)
+  FROM OD_OgrenciPuanlari p JOIN OD_SinavPuanTipleri spt ON spt.SinavPuanTipID = p.SinavPuanTipID
+  JOIN SNV_SinavOgrencileri so ON so.SinavOgrenciID = p.SinavOgrenciID
+  WHERE spt.SinavID = SinavID
+  UNION ALL
+  SELECT p.OgrenciPuanID, 5, RANK() OVER (PARTITION BY p.SinavPuanTipID ORDER BY p.Puan DESC)
+  FROM OD_OgrenciPuanlari p JOIN OD_SinavPuanTipleri spt ON spt.SinavPuanTipID = p.SinavPuanTipID
+  WHERE spt.SinavID = SinavID;
+
+  UPDATE SNV_Sinavlar s SET s.isDegerlendirildi = 1 WHERE s.SinavID = SinavID;
 END$$
 
 DELIMITER ;

@@ -1392,4 +1392,20 @@ BEGIN
                     WHERE f.SinavID = SinavID);
 END$$
 
+-- SinavOgrenciSoruCevaplariDAL.Save: an exam student's answer to a question: the chosen choice of
+-- his booklet (SinavKitapcikSoruCevapSiraID), whether it is right, its points, the answer as given
+-- and the time; without an ID it replaces the student's answer to the question, if any.
+CREATE PROCEDURE PRC_SNV_SinavOgrenciSoruCevaplari_Save(INOUT SinavOgrenciSoruCevapID CHAR(36), IN SinavKitapcikSoruCevapSiraID CHAR(36),
+  IN SinavOgrenciID CHAR(36), IN SinavSoruID CHAR(36), IN AldigiPuan DECIMAL(10,4), IN isDogru TINYINT(1), IN OgrenciYaniti VARCHAR(50), IN Sure INT)
+BEGIN
+  SET SinavOgrenciSoruCevapID = COALESCE(SinavOgrenciSoruCevapID,
+    (SELECT c.SinavOgrenciSoruCevapID FROM SNV_SinavOgrenciSoruCevaplari c WHERE c.SinavOgrenciID = SinavOgrenciID AND c.SinavSoruID = SinavSoruID LIMIT 1),
+    UUID());
+  INSERT INTO SNV_SinavOgrenciSoruCevaplari (SinavOgrenciSoruCevapID, SinavKitapcikSoruCevapSiraID, SinavOgrenciID, SinavSoruID, AldigiPuan,
+    isDogru, OgrenciYaniti, Sure)
+  VALUES (SinavOgrenciSoruCevapID, SinavKitapcikSoruCevapSiraID, SinavOgrenciID, SinavSoruID, AldigiPuan, isDogru, OgrenciYaniti, Sure)
+  ON DUPLICATE KEY UPDATE SinavKitapcikSoruCevapSiraID = VALUES(SinavKitapcikSoruCevapSiraID), AldigiPuan = VALUES(AldigiPuan),
+    isDogru = VALUES(isDogru), OgrenciYaniti = VALUES(OgrenciYaniti), Sure = VALUES(Sure);
+END$$
+
 DELIMITER ;

@@ -27,3 +27,73 @@ BEGIN
 END$$
 
 DELIMITER ;
+
+DELIMITER $$
+
+-- SinavOgrencileriDAL.DeleteBySinavIDForSinavaGirmeyenOgrenciler (procedure name cut to 64
+-- characters; the score calculation's option): the exam's students who have no answer are taken
+-- out of the exam.
+CREATE PROCEDURE PRC_SNV_SinavOgrencileri_DeleteBySinavIDForSinavaGirmeyenOgrenci(IN SinavID CHAR(36))
+BEGIN
+  DELETE so FROM SNV_SinavOgrencileri so
+  JOIN SNV_SinavSiniflari sf ON sf.SinavSinifID = so.SinavSinifID
+  WHERE sf.SinavID = SinavID
+    AND NOT EXISTS (SELECT 1 FROM SNV_SinavOgrenciSoruCevaplari c WHERE c.SinavOgrenciID = so.SinavOgrenciID);
+END$$
+
+-- SinavDuyurulariDAL.SaveForSinavSonuc (the score calculation's announcement): the heading and
+-- one message to each student who has results ("Sayın öğrencimiz <name>, <date> tarihinde
+-- girmiş olduğunuz <exam> ..."), one to each school of the exam ("Sayın <school> yetkilisi,
+-- <date> tarihindeki <exam> ..."); the parts come in the user's language.
+CREATE PROCEDURE PRC_SNV_SinavDuyurulari_SaveForSinavSonucDuyurusu(IN SinavID CHAR(36), IN MsgBaslik VARCHAR(250),
+  IN MsgOgrenciPart1 VARCHAR(250), IN MsgOgrenciPart2 VARCHAR(250), IN MsgGENEL VARCHAR(1000), IN MsgOkulPart1 VARCHAR(250),
+  IN MsgOkulPart2 VARCHAR(250), IN MsgOkulPart3 VARCHAR(250))
+BEGIN
+  INSERT INTO SNV_SinavDuyurulari (SinavDuyuruID, UserID, SinavDuyuruTuruID, Mesaj, Baslik, isAktif, DuyuruTarihi)
+  SELECT UUID(), so.UserID, 4,
+         CONCAT_WS(' ', MsgOgrenciPart1, CONCAT(k.Adi, ' ', k.Soyadi, ','), DATE_FORMAT(s.SinavTarihi, '%d.%m.%Y'), MsgOgrenciPart2,
+                   s.SinavAciklamasi, MsgGENEL), MsgBaslik, 1, NOW()
+  FROM SNV_Sinavlar s
+  JOIN SNV_SinavSiniflari sf ON sf.SinavID = s.SinavID
+  JOIN SNV_SinavOgrencileri so ON so.SinavSinifID = sf.SinavSinifID
+  JOIN Portal_Users u ON u.UserID = so.UserID
+  JOIN GNL_Kisiler k ON k.KisiID = u.KisiID
+  WHERE s.SinavID = SinavID AND EXISTS (SELECT 1 FROM OD_OgrenciSonuclari r WHERE r.SinavOgrenciID = so.SinavOgrenciID);
+  INSERT INTO SNV_SinavDuyurulari (SinavDuyuruID, SinavOkulID, SinavDuyuruTuruID, Mesaj, Baslik, isAktif, DuyuruTarihi)
+  SELECT UUID(), sok.SinavOkulID, 3,
+         CONCAT_WS(' ', MsgOkulPart1, o.OkulAdi, CONCAT(MsgOkulPart2, ','), DATE_FORMAT(s.SinavTarihi, '%d.%m.%Y'), MsgOkulPart3,
+                   s.SinavAciklamasi, MsgGENEL), MsgBaslik, 1, NOW()
+  FROM SNV_Sinavlar s
+  JOIN SNV_SinavKurumlari sk ON sk.SinavID = s.SinavID
+  JOIN SNV_SinavOkullari sok ON sok.SinavKurumID = sk.SinavKurumID
+  JOIN GNL_Okullar o ON o.OkulID = sok.OkulID
+  WHERE s.SinavID = SinavID;
+END$$
+
+DELIMITER ;
+
+DELIMITER $$
+
+-- SinavOgrencileriDAL.FindBySinavIDForSinavaGirenOgrenciler (the results by SMS and e-mail): the
+-- exam's students who have answers, with their class, number, name, e-mail and mobile numbers:
+-- their own, their guardian's (Veli) and their female and male relatives' (mother, father).
+CREATE PROCEDURE PRC_SNV_SinavOgrencileri_FindBySinavID_ForSinavaGirenOgrenciler(IN SinavID CHAR(36))
+BEGIN
+  SELECT so.SinavOgrenciID, so.UserID, sf.SinifKodu, COALESCE(so.OgrenciNumarasi, o.OgrenciNumarasi) AS OgrenciNumarasi, k.Adi, k.Soyadi,
+         k.EPosta, k.CepTelefonu,
+         (SELECT yk.CepTelefonu FROM GNL_OgrenciYakinlari y JOIN GNL_Kisiler yk ON yk.KisiID = y.KisiID
+          WHERE y.OgrenciID = o.OgrenciID AND y.Veli = 1 LIMIT 1) AS VeliCepTelefonu,
+         (SELECT yk.CepTelefonu FROM GNL_OgrenciYakinlari y JOIN GNL_Kisiler yk ON yk.KisiID = y.KisiID
+          WHERE y.OgrenciID = o.OgrenciID AND yk.CinsiyetID = 2 LIMIT 1) AS AnneCepTelefonu,
+         (SELECT yk.CepTelefonu FROM GNL_OgrenciYakinlari y JOIN GNL_Kisiler yk ON yk.KisiID = y.KisiID
+          WHERE y.OgrenciID = o.OgrenciID AND yk.CinsiyetID = 1 LIMIT 1) AS BabaCepTelefonu
+  FROM SNV_SinavOgrencileri so
+  JOIN SNV_SinavSiniflari sf ON sf.SinavSinifID = so.SinavSinifID
+  JOIN Portal_Users u ON u.UserID = so.UserID
+  JOIN GNL_Kisiler k ON k.KisiID = u.KisiID
+  LEFT JOIN GNL_Ogrenciler o ON o.UserID = so.UserID
+  WHERE sf.SinavID = SinavID AND EXISTS (SELECT 1 FROM SNV_SinavOgrenciSoruCevaplari c WHERE c.SinavOgrenciID = so.SinavOgrenciID)
+  ORDER BY sf.SinifKodu, OgrenciNumarasi, k.Adi, k.Soyadi;
+END$$
+
+DELIMITER ;

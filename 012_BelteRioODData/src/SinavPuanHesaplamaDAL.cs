@@ -78,8 +78,7 @@ namespace BelteRio.OD.Data
         }
 
         /// <summary>
-        /// Triggers result calculation for one exam. The transaction argument is not passed to the
-        /// command.
+        /// Triggers result calculation for one exam, on the caller's transaction.
         /// </summary>
         public void SinavHesapla(string sinavID, DbTransaction transaction)
         {
@@ -90,7 +89,7 @@ namespace BelteRio.OD.Data
 
             AddInParameter(dbCommand, new SinavlarDAL().FIELD_SINAVID, DbType.Guid, GuidIDConverter(sinavID));
 
-            ExecuteDataSet(dbCommand);
+            ExecuteDataSet(dbCommand, transaction);
         }
 
         /// <summary>

@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text.RegularExpressions;
+using BelteRio.OD.Business.Entities;
+using Xunit;
+
+namespace BelteRio.Tests.Jobs
+{
+    /// <summary>
+    /// Jobs "calculate the active exam's scores" and "cancel them" (Menu_SinavYonetimi_SinavPuanHesaplama,
+    /// DesktopModules/SinavPuanHesaplama.ascx) through the running site, as the seeded teacher on an
+    /// exam of its own with three students' answers (PuanliSinavOrnegi).
+    /// </summary>
+    public class SinavPuanHesaplamaTests
+    {
+        private const string Modul = "DesktopDefault.aspx?tabid=17&tabindex=13";
+
+        private readonly SiteClient site = new SiteClient();
+
+        /// <summary>
+        /// The calculation drops the student who did not sit and announces the results: each
+        /// student's correct, wrong, blank and net (wrong / 3 off), each score (50 + 10 x (net -
+        /// mean) / deviation times the multiplier of "Matematik ve fen") and ranks; once evaluated
+        /// the exam cannot be calculated again.
+        /// </summary>
+        [Fact]
+        public void PuanlarHesaplanirSinavaGirmeyenSilinirDuyuruYapilir()
+        {
+            string sinavID = PuanliSinavOrnegi.Sinav(site, "BCD", "BA ");
+            string sayfa = SiteClient.Read(site.Post(Modul, site.Get(Modul), new Dictionary<string, string>
+            {
+                { "BCheckBox_SinavaGirmeyenler", "on" }, { "chkDuyurular", "on" }
+            }, "actionBarHesaplama$__Save"));
+            Assert.Contains("alert('YeniSinav_HesaplamaTamamlandi')", sayfa);
+            Assert.Matches("<input[^>]*actionBarHesaplama\\$__Save[^>]*disabled", site.Get(Modul));
+
+            string duyuru = PuanliSinavOrnegi.SinavOgrenciID(sinavID, PuanliSinavOrnegi.DuyuruOgrenciUserID);
+            string deneme = PuanliSinavOrnegi.SinavOgrenciID(sinavID, PuanliSinavOrnegi.DenemeOgrenciUserID);
+            Assert.Equal("3 0 0 3.0000", Sonuc(duyuru));
+            Assert.Equal("1 1 1 0.6667", Sonuc(deneme));
+            Assert.Empty(PuanliSinavOrnegi.Sorgu("SELECT 1 FROM SNV_SinavOgrencileri WHERE UserID = '" + PuanliSinavOrnegi.GirmeyenOgrenciUserID
+                + "' AND SinavSinifID IN (SELECT SinavSinifID FROM SNV_SinavSiniflari WHERE SinavID = '" + sinavID + "')").Rows);
+
+            // The scores of Tamamı (3) and Yetenekliliği geliştirme (6), by the exam's parameters.
+            DataRow kategori = PuanliSinavOrnegi.Sorgu("SELECT AritmetikOrtalama, StandartSapma FROM SNV_SinavKategorileri WHERE SinavID = '"
+                + sinavID + "' AND BolumKategoriID = 1360201").Rows[0];
+            foreach (int puanTipi in new[] { 3, 6 })
+            {
+                decimal katsayi = SinavBolumKategoriCarpimKatsayilariBLL.FindBySinavIDPuanTipID(sinavID, puanTipi).Tables[0].Rows.Cast<DataRow>()
+                    .Where(r => Convert.ToInt32(r["BolumKategoriID"]) == 1360201).Select(r => (decimal)r["Katsayi"]).Single();
+                foreach (var ogrenci in new[] { new { ID = duyuru, Net = 3m, Sira = 1 }, new { ID = deneme, Net = 0.6667m, Sira = 2 } })
+                {
+                    DataRow puan = PuanliSinavOrnegi.Sorgu("SELECT p.Puan, (SELECT GROUP_CONCAT(s.PuanSiralamaTipID, ':', s.Sira ORDER BY s.PuanSiralamaTipID)"
+                        + " FROM OD_OgrenciPuanSiralari s WHERE s.OgrenciPuanID = p.OgrenciPuanID) AS Siralar FROM OD_OgrenciPuanlari p"
+                        + " JOIN OD_SinavPuanTipleri t ON t.SinavPuanTipID = p.SinavPuanTipID"
+                        + " WHERE p.SinavOgrenciID = '" + ogrenci.ID + "' AND t.PuanTipID = " + puanTipi).Rows[0];
+                    decimal beklenen = (50 + 10 * (ogrenci.Net - (decimal)kategori["AritmetikOrtalama"]) / (decimal)kategori["StandartSapma"]) * katsayi;
+                    Assert.InRange((decimal)puan["Puan"], beklenen - 0.001m, beklenen + 0.001m);
+                    Assert.Equal(string.Format("1:{0},5:{0},7:{0}", ogrenci.Sira), puan["Siralar"].ToString());
+                }
+            }
+
+            // The announcement: to each student with results, and to the exam's school.
+            DataTable duyurular = PuanliSinavOrnegi.Sorgu("SELECT d.UserID, d.SinavOkulID, d.Mesaj FROM SNV_SinavDuyurulari d"
+                + " WHERE d.Baslik = 'YeniSinav_SinavDuyurusu' AND d.Mesaj LIKE CONCAT('%', (SELECT s.SinavAciklamasi FROM SNV_Sinavlar s WHERE s.SinavID = '"
+                + sinavID + "'), '%')");
+            Assert.Equal(3, duyurular.Rows.Count);
+            Assert.Contains(duyurular.Rows.Cast<DataRow>(), r => r["UserID"].ToString() == PuanliSinavOrnegi.DuyuruOgrenciUserID
+                && r["Mesaj"].ToString().StartsWith("YeniSinav_SayinOgrencimiz Duyuru Öğrenci, 15.03.2012 YeniSinav_TarihindeGirmisOldugunuz Puan sınavı"));
+            Assert.Contains(duyurular.Rows.Cast<DataRow>(), r => r["SinavOkulID"].ToString() != "");
+        }
+
+        /// <summary>
+        /// Cancelling: unticking "the optical evaluation too" gets the page's warning, and the
+        /// cancel then removes the results and scores but keeps the answers; calculated again and
+        /// cancelled with the box ticked, the answers go too.
+        /// </summary>
+        [Fact]
+        public void HesaplananPuanlarIptalEdilir()
+        {
+            string sinavID = PuanliSinavOrnegi.Sinav(site, "BCD", "BA ");
+            SiteClient.Read(site.Post(Modul, site.Get(Modul), new Dictionary<string, string>(), "actionBarHesaplama$__Save"));
+            string duyuru = PuanliSinavOrnegi.SinavOgrenciID(sinavID, PuanliSinavOrnegi.DuyuruOgrenciUserID);
+            Assert.Equal("3 0 0 3.0000", Sonuc(duyuru));
+
+            string sayfa = Regex.Replace(site.Get(Modul), "(<input[^>]*bcheckboxOptikFormDegerlendirme\"[^>]*) checked=\"checked\"", "$1");
+            sayfa = SiteClient.Read(site.Post(Modul, sayfa, new Dictionary<string, string>(), "bcheckboxOptikFormDegerlendirme"));
+            Assert.Contains("alert('SinavPuanHesaplama_Iptal_Uyarisi')", sayfa);
+            sayfa = SiteClient.Read(Tikla(sayfa, "bLinkButton_SinavPuanHesaplama_Iptal"));
+            Assert.Contains("alert('YeniSinav_IptalSuccessMsg')", sayfa);
+            Assert.Equal("0 0 6", Sayilar(sinavID));
+
+            SiteClient.Read(site.Post(Modul, site.Get(Modul), new Dictionary<string, string>(), "actionBarHesaplama$__Save"));
+            Assert.Equal("1 4 6", Sayilar(sinavID));
+            SiteClient.Read(Tikla(site.Get(Modul), "bLinkButton_SinavPuanHesaplama_Iptal"));
+            Assert.Equal("0 0 0", Sayilar(sinavID));
+        }
+
+        /// <summary>A click on the page's link of that ID (after its confirm).</summary>
+        private System.Net.Http.HttpResponseMessage Tikla(string sayfa, string id)
+        {
+            string hedef = Regex.Match(sayfa, "__doPostBack\\(&#39;([^&]*\\$" + id + ")&#39;").Groups[1].Value;
+            return site.Post(Modul, sayfa, new Dictionary<string, string> { { "__EVENTTARGET", hedef } });
+        }
+
+        /// <summary>The exam student's result: correct, wrong, blank and net.</summary>
+        private static string Sonuc(string sinavOgrenciID)
+        {
+            DataRow r = PuanliSinavOrnegi.Sorgu("SELECT DogruSayisi, YanlisSayisi, BosSayisi, Net FROM OD_OgrenciSonuclari WHERE SinavOgrenciID = '"
+                + sinavOgrenciID + "'").Rows[0];
+            return string.Join(" ", r.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)));
+        }
+
+        /// <summary>Whether the exam is evaluated, its number of scores, and of answers.</summary>
+        private static string Sayilar(string sinavID)
+        {
+            return string.Join(" ", PuanliSinavOrnegi.Sorgu("SELECT s.isDegerlendirildi,"
+                + " (SELECT COUNT(*) FROM OD_OgrenciPuanlari p JOIN OD_SinavPuanTipleri t ON t.SinavPuanTipID = p.SinavPuanTipID WHERE t.SinavID = s.SinavID),"
+                + " (SELECT COUNT(*) FROM SNV_SinavOgrenciSoruCevaplari c JOIN SNV_SinavSorulari q ON q.SinavSoruID = c.SinavSoruID WHERE q.SinavID = s.SinavID)"
+                + " FROM SNV_Sinavlar s WHERE s.SinavID = '" + sinavID + "'").Rows[0].ItemArray.Select(v => Convert.ToInt32(v).ToString()));
+        }
+    }
+}
