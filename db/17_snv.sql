@@ -1065,10 +1065,12 @@ BEGIN
   SELECT IF(EXISTS (SELECT 1 FROM SNV_SinavOgrenciSoruCevaplari c WHERE c.SinavOgrenciID = SinavOgrenciID), 'True', 'False') AS isCevapladi;
 END$$
 
--- SinavDersleriDAL.FindBySinavKategoriID: a category's subjects with the course's name.
+-- SinavDersleriDAL.FindBySinavKategoriID: a category's subjects with the course's name and the
+-- number of questions each still needs (EksikSoruSayisi, the booklet wizard's count step).
 CREATE PROCEDURE PRC_SNV_SinavDersleri_FindBySinavKategoriID(IN SinavKategoriID CHAR(36))
 BEGIN
-  SELECT sd.SinavDersID, sd.SinavKategoriID, sd.SinavDersSabitID, sd.DersSoruSayisi, d.DersID, d.DersAdi
+  SELECT sd.SinavDersID, sd.SinavKategoriID, sd.SinavDersSabitID, sd.DersSoruSayisi, d.DersID, d.DersAdi,
+         sd.DersSoruSayisi - (SELECT COUNT(*) FROM SNV_SinavSorulari ss WHERE ss.SinavDersID = sd.SinavDersID) AS EksikSoruSayisi
   FROM SNV_SinavDersleri sd
   JOIN SNV_SinavDersSabitleri dsb ON dsb.SinavDersSabitID = sd.SinavDersSabitID
   JOIN GNL_Dersler d ON d.DersID = dsb.DersID

@@ -186,6 +186,76 @@ namespace BelteRio.Tests.Jobs
             Assert.Equal(1, Convert.ToInt32(new SinavDersleriBLL().Find_KayitliOlanlarBySinavID(sinavID).Tables[0].Rows[0]["DersSoruSayisi"]));
         }
 
+        /// <summary>
+        /// The wizard on the bank's questions (job KitapcikOlusturma, an exam with the curriculum's
+        /// topics): two questions of the course's topic "Ondalık Gösterim" approved into the school's
+        /// bank; the administrator's exam type Okul bazında başarı değerlendirme (76, whose topic
+        /// step offers the grades 5-8) asks two questions of Matematik drawn at random; the topic
+        /// step lists the grade-5 curriculum with the bank's questions under it; with no topic
+        /// ticked it stays; the curriculum ticked, two of its questions are drawn, listed, and go
+        /// into the booklets A and B.
+        /// </summary>
+        [Fact]
+        public void SinavKitapcigi_KonulardanRastgeleSorular()
+        {
+            using (SoruOnayi komisyon = new SoruOnayi())
+            {
+                foreach (string soru in new[] { komisyon.Gonder("Rastgele birinci " + komisyon.Ek), komisyon.Gonder("Rastgele ikinci " + komisyon.Ek) })
+                    komisyon.Oyla(komisyon.Liste(), soru, true, "Uygun", true);
+
+                string page = KonuAdimi("6", out string sinavID);
+                Match matematik = Regex.Match(page, "-Matematik 5 \\(([0-9]+)\\)");
+                Assert.True(matematik.Success, "the topic step lists no curriculum");
+                Assert.True(int.Parse(matematik.Groups[1].Value) >= 2);
+
+                // No topic ticked: the step stays and no question is drawn.
+                string bos = Regex.Replace(page, "(<input[^>]*tvKn[^>]*) checked=\"checked\"", "$1");
+                Assert.Contains("tvKn", SiteClient.Read(site.Post(Modul, bos, new Dictionary<string, string>(), "btnIleri")));
+                Assert.Empty(SinavSorulari(sinavID).Rows);
+
+                page = SiteClient.Read(site.Post(Modul, page, new Dictionary<string, string>(), "btnIleri"));
+                DataRow[] sorular = SinavSorulari(sinavID).Rows.Cast<DataRow>().ToArray();
+                Assert.Equal(2, sorular.Length);
+                Assert.All(sorular, soru => Assert.Equal(SoruGirisi.OkulBankasi, new BelteRio.SB.Data.SorularDAL().GetByID(soru["SoruID"].ToString())["OkulSoruBankaID"].ToString()));
+                Assert.Matches("grdSorular\" id=\"[^\"]*_sel\" value=\"0,1\"", page);
+
+                site.Post(Modul, page, new Dictionary<string, string> { { "grdSorular", "0,1" } }, "btnIleri");
+                foreach (DataRow kitapcik in new SinavKitapciklariBLL().Find(sinavID).Tables[0].Rows)
+                    Assert.Equal(2, new SinavKitapcikSorulariBLL().Find(kitapcik["SinavKitapcikID"].ToString()).Tables[0].Rows.Count);
+            }
+        }
+
+        /// <summary>
+        /// The wizard's counts by topic and difficulty (SinavKitapcigiOlusturma_KonuKazanimSoruSayilari):
+        /// two questions of middle difficulty approved into the school's bank; the exam of the
+        /// administrator's type asks two Matematik questions by topic counts; the count step lists
+        /// the chosen curriculum with its middle-difficulty questions; two of them asked and drawn,
+        /// the question list and the booklets follow.
+        /// </summary>
+        [Fact]
+        public void SinavKitapcigi_KonuSoruSayilarinaGoreSorular()
+        {
+            using (SoruOnayi komisyon = new SoruOnayi())
+            {
+                foreach (string soru in new[] { komisyon.Gonder("Sayili birinci " + komisyon.Ek), komisyon.Gonder("Sayili ikinci " + komisyon.Ek) })
+                    komisyon.Oyla(komisyon.Liste(), soru, true, "Uygun", true);
+
+                string page = SiteClient.Read(site.Post(Modul, KonuAdimi("2", out string sinavID), new Dictionary<string, string>(), "btnIleri"));
+                Match orta = Regex.Match(page, "name=\"([^\"]*)\\$hO\"[^>]* value=\"([0-9]+)\"");
+                Assert.True(orta.Success, "the count step lists no topic");
+                Assert.True(int.Parse(orta.Groups[2].Value) >= 2);
+                page = SiteClient.Read(site.Post(Modul, page, new Dictionary<string, string> { { orta.Groups[1].Value + "$ddlO", "2" } }, "btnKaydet"));
+                Assert.Contains("SinavKitapcigiOlusturma_KonuKazanimSoruSayilari_SorularOlusturuldu", page);
+                DataRow[] sorular = SinavSorulari(sinavID).Rows.Cast<DataRow>().ToArray();
+                Assert.Equal(2, sorular.Length);
+                Assert.All(sorular, soru => Assert.InRange(Convert.ToDecimal(soru["ZorlukDerecesi"]), 40.01m, 60m));
+
+                page = SiteClient.Read(site.Post(Modul, page, new Dictionary<string, string>(), "btnIleri"));
+                site.Post(Modul, page, new Dictionary<string, string> { { "grdSorular", "0,1" } }, "btnIleri");
+                Assert.Equal(2, new SinavKitapciklariBLL().Find(sinavID).Tables[0].Rows.Count);
+            }
+        }
+
         [Fact]
         public void SinavKitapcigi_SoruSayisiYoksaIlerlemez()
         {
@@ -197,6 +267,19 @@ namespace BelteRio.Tests.Jobs
             Assert.Contains("SinavKitapcikOlusturma_DersMSG", page);
             Assert.Contains("txtSoruSayisi", page);
             Assert.Empty(new SinavDersleriBLL().Find_KayitliOlanlarBySinavID(sinavID).Tables[0].Rows);
+        }
+
+        /// <summary>
+        /// As the school's manager and administrator (takvim): a new exam of the type Okul bazında
+        /// başarı değerlendirme with the bank's questions chosen in the given way, two Matematik
+        /// questions asked on the wizard's first step; returns the topic step's page.
+        /// </summary>
+        private string KonuAdimi(string secimTuru, out string sinavID)
+        {
+            Assert.Equal(HttpStatusCode.OK, site.SignIn(SiteClient.KurumKodu, "takvim", "admin123").StatusCode);
+            sinavID = YeniSinav("R" + Guid.NewGuid().ToString("N").Substring(0, 10), "76", secimTuru);
+            return SiteClient.Read(site.Post(Modul, site.Get(Modul),
+                new Dictionary<string, string> { { "grdDersler", "0" }, { "txtSoruSayisi", "2" } }, "btnIleri"));
         }
 
         private const string CevapAnahtari = "DesktopDefault.aspx?tabid=17&tabindex=9";
@@ -219,28 +302,30 @@ namespace BelteRio.Tests.Jobs
         }
 
         /// <summary>
-        /// Makes a new exam in YeniSinav as SiteClient.YeniSinav does, with its boxes "registered
-        /// questions" and "registered topics" unticked: its questions are written for it and its
-        /// topics come from outside. Returns its SinavID.
+        /// Makes a new exam in YeniSinav as SiteClient.YeniSinav does, of the type (İlköğretim,
+        /// level 5, unless told) with its boxes "registered questions" and "registered topics"
+        /// unticked (its questions are written for it and its topics come from outside) or, for
+        /// the bank's questions, left ticked with the way they are chosen. Returns its SinavID.
         /// </summary>
-        private string YeniSinav(string kod)
+        private string YeniSinav(string kod, string tur = "136", string secimTuru = null)
         {
             const string yeniSinav = "DesktopDefault.aspx?tabid=17&tabindex=1";
             string page = SiteClient.Read(site.Post(yeniSinav, site.Get(yeniSinav), new Dictionary<string, string>(), "__New"));
-            page = SiteClient.Read(site.Post(yeniSinav, page, new Dictionary<string, string> { { "bDropDownList_SinavTuru", "136" } }, "bDropDownList_SinavTuru"));
-            page = Regex.Replace(page, "(<input[^>]*BCheckBox_IsKayitli(Soru|Konu)\"[^>]*) checked=\"checked\"", "$1");
+            page = SiteClient.Read(site.Post(yeniSinav, page, new Dictionary<string, string> { { "bDropDownList_SinavTuru", tur } }, "bDropDownList_SinavTuru"));
+            if (secimTuru == null)
+                page = Regex.Replace(page, "(<input[^>]*BCheckBox_IsKayitli(Soru|Konu)\"[^>]*) checked=\"checked\"", "$1");
             page = SiteClient.Read(site.Post(yeniSinav, page, new Dictionary<string, string>
             {
-                { "bDropDownList_SinavTuru", "136" }, { "bDropDownList_SinavSeviyesi", "5" },
+                { "bDropDownList_SinavTuru", tur }, { "bDropDownList_SinavSeviyesi", tur == "136" ? "5" : "" },
                 { "bDropDownList_SinavUygulamaSekli", "6" }, { "bDropDownListKitapcikSayisi", "2" },
                 { "bTextBox_SinavKodu", kod }, { "bTextBox_SinavAciklamasi", "Kitapçık sınavı " + kod },
                 { "bDateTimePicker_SinavTarihi", "2012-03-15" }, { "radTimePicker_SinavSaati", "09:30" },
                 { "dtpSinavBitisTarihi", "2012-03-15" }, { "tpSinavBitisSaati", "11:00" },
-                { "bDropDownList_SoruNumaralandirmaBicimi", "1" }, { "bDropDownList_SinavSoruSecimTuru", "3" }
+                { "bDropDownList_SoruNumaralandirmaBicimi", "1" }, { "bDropDownList_SinavSoruSecimTuru", secimTuru ?? "3" }
             }, "__Save"));
             Match yenile = Regex.Match(page, @"parent\.location\.href='Main\.aspx[^']*sid=([0-9a-f-]{36})'");
             Assert.True(yenile.Success, "the new exam was not saved");
-            Assert.False(new SinavlarBLL().Get(yenile.Groups[1].Value).IsKayitliKonu);
+            Assert.Equal(secimTuru != null, new SinavlarBLL().Get(yenile.Groups[1].Value).IsKayitliKonu);
             return yenile.Groups[1].Value;
         }
 

@@ -542,7 +542,7 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
                     // The step goes forward when at least one topic is selected, or when the
                     // returned XML already holds a DUGUM element; otherwise nothing happens and
                     // the topic step stays active.
-                    if (SinavKonulari.GetSelectedDugumCount() > 0 || DugumIDsXML.IndexOf("DUGUM") > -1)
+                    if (SinavKonulari.GetSelectedDugumCount() > 0 || DugumIDsXML.IndexOf("<DUGUM ") > -1)
                     {
                         if (SinavKonulari.SinavSorusuOlusTurmaSekli == SinavSorusuOlusturmaSekli.BosSoru)
                         {

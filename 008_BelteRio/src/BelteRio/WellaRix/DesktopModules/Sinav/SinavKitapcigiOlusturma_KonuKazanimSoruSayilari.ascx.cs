@@ -566,7 +566,8 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
         private int getSoruSayForDugumFromXML(string sinavDersID, string dugumID, ZorlukDereceleri zd)
         {
             int soruSayisi = 0;
-            for (int i = 0; i < xmlDoc.ChildNodes[1].ChildNodes.Count; i++)
+            // After a save the document is cleared (btnKaydet), and the grid bound again asks no counts.
+            for (int i = 0; xmlDoc != null && i < xmlDoc.ChildNodes[1].ChildNodes.Count; i++)
             {
                 XmlNode node = xmlDoc.ChildNodes[1].ChildNodes[i];
                 if (node.Attributes[SinavDersleriBLL.DAL.FIELD_SINAVDERSID].Value == sinavDersID && node.Attributes["ID"].Value == dugumID)
