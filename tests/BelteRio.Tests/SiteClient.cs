@@ -45,22 +45,23 @@ namespace BelteRio.Tests
 
         /// <summary>
         /// Makes a new exam as the signed-in user does in YeniSinav (Menu_SinavYonetimi_YeniSinav):
-        /// type İlköğretim (136), level 5, booklets A-B, 15 March 2012 09:30-11:00, with the given
+        /// type İlköğretim (136) by default, level 5, booklets A-B, 15 March 2012 09:30-11:00, with the given
         /// code and way of choosing its questions (SinavSoruOlusturmaTurleri); saving makes it the
         /// user's active exam. Unless <paramref name="kayitli"/>, the boxes "registered questions" and
         /// "registered topics" are unticked (its questions are written for it). It is applied as
-        /// <paramref name="uygulamaSekli"/> says (SinavUygulamaSekilleri). Returns its SinavID.
+        /// <paramref name="uygulamaSekli"/> says (SinavUygulamaSekilleri), of the type <paramref name="sinavTuru"/>
+        /// (a user of the role Admin may choose others). Returns its SinavID.
         /// </summary>
-        public string YeniSinav(string kod, string soruSecimTuru = "3", bool kayitli = true, string uygulamaSekli = "6")
+        public string YeniSinav(string kod, string soruSecimTuru = "3", bool kayitli = true, string uygulamaSekli = "6", string sinavTuru = "136")
         {
             const string modul = "DesktopDefault.aspx?tabid=17&tabindex=1";
             string page = Read(Post(modul, Get(modul), new Dictionary<string, string>(), "__New"));
-            page = Read(Post(modul, page, new Dictionary<string, string> { { "bDropDownList_SinavTuru", "136" } }, "bDropDownList_SinavTuru"));
+            page = Read(Post(modul, page, new Dictionary<string, string> { { "bDropDownList_SinavTuru", sinavTuru } }, "bDropDownList_SinavTuru"));
             if (!kayitli)
                 page = Regex.Replace(page, "(<input[^>]*BCheckBox_IsKayitli(Soru|Konu)\"[^>]*) checked=\"checked\"", "$1");
             page = Read(Post(modul, page, new Dictionary<string, string>
             {
-                { "bDropDownList_SinavTuru", "136" }, { "bDropDownList_SinavSeviyesi", "5" },
+                { "bDropDownList_SinavTuru", sinavTuru }, { "bDropDownList_SinavSeviyesi", "5" },
                 { "bDropDownList_SinavUygulamaSekli", uygulamaSekli }, { "bDropDownListKitapcikSayisi", "2" },
                 { "bTextBox_SinavKodu", kod }, { "bTextBox_SinavAciklamasi", "Deneme sınavı " + kod },
                 { "bDateTimePicker_SinavTarihi", "2012-03-15" }, { "radTimePicker_SinavSaati", "09:30" },

@@ -60,12 +60,18 @@ namespace BelteRio.Tests.Jobs
             site.Post(cevapAnahtari, page, anahtar);
 
             // The students, and their answers.
-            string dersYiliID = new DersYillariBLL().Find(OkulID, BelteRio.GNL.Enumeration.EgitimYillari._2011).Tables[0].Rows[0]["DersYiliID"].ToString();
-            new SinavOgrencileriBLL().SaveXML(sinavID, "<IDLIST>" + string.Concat(new[] { DuyuruOgrenciUserID, DenemeOgrenciUserID, GirmeyenOgrenciUserID }
-                .Select(u => "<ID VALUE=\"" + u + "\" SinavaGirecegiOkulID=\"" + OkulID + "\" isSave=\"1\" />")) + "</IDLIST>", dersYiliID);
+            Ogrenciler(sinavID);
             Cevapla(sinavID, DuyuruOgrenciUserID, duyuruCevaplari);
             Cevapla(sinavID, DenemeOgrenciUserID, denemeCevaplari);
             return sinavID;
+        }
+
+        /// <summary>The three students of class 5-A enter the exam, as SistemdekiOgrencilerdenAktarma saves them.</summary>
+        public static void Ogrenciler(string sinavID)
+        {
+            string dersYiliID = new DersYillariBLL().Find(OkulID, BelteRio.GNL.Enumeration.EgitimYillari._2011).Tables[0].Rows[0]["DersYiliID"].ToString();
+            new SinavOgrencileriBLL().SaveXML(sinavID, "<IDLIST>" + string.Concat(new[] { DuyuruOgrenciUserID, DenemeOgrenciUserID, GirmeyenOgrenciUserID }
+                .Select(u => "<ID VALUE=\"" + u + "\" SinavaGirecegiOkulID=\"" + OkulID + "\" isSave=\"1\" />")) + "</IDLIST>", dersYiliID);
         }
 
         /// <summary>The exam student of the user: SinavOgrenciID.</summary>
