@@ -269,6 +269,7 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
                     txtOptikFormAdi.Text = string.Empty;
                     txtOptikFormKodu.Text = string.Empty;
                     grdOptikFormlar.Rebind();
+                    grdOptikFormDetaylari.Rebind();
                     break;
             }
         }
