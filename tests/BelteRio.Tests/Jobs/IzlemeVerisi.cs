@@ -52,7 +52,7 @@ namespace BelteRio.Tests.Jobs
         /// <summary>The value of the report stand-in's parameter <paramref name="ad"/>.</summary>
         public static string Parametre(string rapor, string ad)
         {
-            Match m = Regex.Match(rapor, "<th>" + ad + "</th><td>(.*?)</td>");
+            Match m = Regex.Match(rapor, "<th>" + ad + "</th><td>(.*?)</td>", RegexOptions.Singleline);
             Assert.True(m.Success, "the report has no parameter " + ad);
             return WebUtility.HtmlDecode(m.Groups[1].Value);
         }
