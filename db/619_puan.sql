@@ -96,4 +96,49 @@ BEGIN
   ORDER BY sf.SinifKodu, OgrenciNumarasi, k.Adi, k.Soyadi;
 END$$
 
+-- SinavOgrencileriDAL.FindBySinavIDUserID: the user's entry in the exam, with the class code and
+-- number (a student's own results, OgrenciKarnesiForOgrenci).
+CREATE PROCEDURE PRC_SNV_SinavOgrencileri_Find_BySinavIDUserID(IN SinavID CHAR(36), IN UserID CHAR(36))
+BEGIN
+  SELECT so.SinavOgrenciID, so.SinavSinifID, so.UserID, so.OgrenciNumarasi, ss.SinifKodu
+  FROM SNV_SinavOgrencileri so
+  JOIN SNV_SinavSiniflari ss ON ss.SinavSinifID = so.SinavSinifID
+  WHERE ss.SinavID = SinavID AND so.UserID = UserID;
+END$$
+
+-- OgrenciSonuclariDAL.FindOgrenciSonuclariWithDersAdiSoruSayisiBySinavOgrenciID: an exam student's
+-- results per course with the course's code and question count, its section and category,
+-- grouped by section.
+CREATE PROCEDURE PRC_OD_OgrenciSonuclariWithDersAdiSoruSayisi_FindBySinavOgrenciI(IN SinavOgrenciID CHAR(36))
+BEGIN
+  SELECT r.OgrenciSonucID, r.SinavDersID, IFNULL(dsb.DersKodu, d.DersKodu) AS DersKodu, d.DersAdi, sd.DersSoruSayisi,
+         r.DogruSayisi, r.YanlisSayisi, r.BosSayisi, r.Net, b.BolumAdi, bk.BolumKategoriAdi
+  FROM OD_OgrenciSonuclari r
+  JOIN SNV_SinavDersleri sd ON sd.SinavDersID = r.SinavDersID
+  JOIN SNV_SinavDersSabitleri dsb ON dsb.SinavDersSabitID = sd.SinavDersSabitID
+  JOIN GNL_Dersler d ON d.DersID = dsb.DersID
+  JOIN SNV_SinavKategorileri k ON k.SinavKategoriID = sd.SinavKategoriID
+  JOIN SNV_BolumKategorileri bk ON bk.BolumKategoriID = k.BolumKategoriID
+  JOIN SNV_BolumSabitleri b ON b.BolumSabitID = bk.BolumSabitID
+  WHERE r.SinavOgrenciID = SinavOgrenciID
+  ORDER BY b.BolumSabitID, dsb.Sira;
+END$$
+
+-- OgrenciPuanlariDAL.FindPuanlarSiralamalar_BySinavOgrenciIDSiralamaTipleriXML: an exam student's
+-- scores with their ranks of the types <SiralamaTipleri><PuanSiralamaTipID ID=".."/>...</SiralamaTipleri>
+-- names, and the number of the exam's students with that score.
+CREATE PROCEDURE PRC_OD_RPT_SinavOgrenciPuanlari_FindBySinavIDSinavOgrenciIDSiral(IN SinavID CHAR(36),
+  IN SinavOgrenciID CHAR(36), IN SiralamaTipleriXML LONGTEXT)
+BEGIN
+  SELECT pt.PuanTipID, pt.PuanTipKodu, pt.PuanTipAdi, p.Puan, s.PuanSiralamaTipID, s.Sira,
+         (SELECT COUNT(*) FROM OD_OgrenciPuanlari x WHERE x.SinavPuanTipID = p.SinavPuanTipID) AS SinavaGirenOgrenciSayisi
+  FROM OD_OgrenciPuanlari p
+  JOIN OD_SinavPuanTipleri spt ON spt.SinavPuanTipID = p.SinavPuanTipID
+  JOIN OD_PuanTipleri pt ON pt.PuanTipID = spt.PuanTipID
+  JOIN OD_OgrenciPuanSiralari s ON s.OgrenciPuanID = p.OgrenciPuanID
+  WHERE spt.SinavID = SinavID AND p.SinavOgrenciID = SinavOgrenciID
+    AND CONCAT(' ', ExtractValue(SiralamaTipleriXML, '/SiralamaTipleri/PuanSiralamaTipID/@ID'), ' ') LIKE CONCAT('% ', s.PuanSiralamaTipID, ' %')
+  ORDER BY pt.PuanTipID, s.PuanSiralamaTipID;
+END$$
+
 DELIMITER ;
