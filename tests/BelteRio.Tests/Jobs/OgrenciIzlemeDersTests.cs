@@ -68,7 +68,7 @@ namespace BelteRio.Tests.Jobs
 
         /// <summary>The rows of the chart (the stand-in's table) titled <paramref name="baslik"/>: the
         /// exams, then each series' name and values.</summary>
-        private static string[][] Grafik(string sayfa, string baslik)
+        internal static string[][] Grafik(string sayfa, string baslik)
         {
             Match grafik = Regex.Match(sayfa, "<caption>" + Regex.Escape(baslik) + "</caption>(.*?)</table>", RegexOptions.Singleline);
             Assert.True(grafik.Success, "no chart of " + baslik);
@@ -78,7 +78,7 @@ namespace BelteRio.Tests.Jobs
         }
 
         /// <summary>The seeded student's result in the exam's Matematik.</summary>
-        private static OgrenciSonuclariBLL Sonuc(string sinavID, int dogru, int yanlis)
+        internal static OgrenciSonuclariBLL Sonuc(string sinavID, int dogru, int yanlis)
         {
             string sinavDersID = new SinavDersleriBLL().Find_BySinavID(sinavID).Tables[0].Rows[0]["SinavDersID"].ToString();
             string sinavOgrenciID = SinavOgrencileriBLL.Find(sinavID).Tables[0].Rows.Cast<DataRow>()
