@@ -555,3 +555,40 @@ BEGIN
 END$$
 
 DELIMITER ;
+
+-- Another question of the bank in place of one (SinavKitapcigiOlusturma_SoruDegistir).
+DELIMITER $$
+
+-- SinavSorulariDAL.Change: the exam question gets the other question; where it is in booklets
+-- already, it takes the new question's choices in their own order.
+CREATE PROCEDURE PRC_SNV_SinavSorulari_Change(IN SinavSoruID CHAR(36), IN SoruID CHAR(36))
+BEGIN
+  UPDATE SNV_SinavSorulari ss SET ss.SoruID = SoruID WHERE ss.SinavSoruID = SinavSoruID;
+  DELETE c FROM SNV_SinavKitapcikSoruCevapSiralari c
+  JOIN SNV_SinavKitapcikSorulari ks ON ks.SinavKitapcikSoruID = c.SinavKitapcikSoruID
+  WHERE ks.SinavSoruID = SinavSoruID;
+  INSERT INTO SNV_SinavKitapcikSoruCevapSiralari (SinavKitapcikSoruCevapSiraID, SinavKitapcikSoruID, SoruCevaplariID, CevapSiklariSirasi)
+  SELECT UUID(), ks.SinavKitapcikSoruID, c.SoruCevaplariID, ROW_NUMBER() OVER (PARTITION BY ks.SinavKitapcikSoruID ORDER BY c.Sira)
+  FROM SNV_SinavKitapcikSorulari ks JOIN SB_SoruCevaplari c ON c.SoruID = SoruID
+  WHERE ks.SinavSoruID = SinavSoruID;
+END$$
+
+-- KitapcikSorulariDAL (GetByID, Save): a question of a question-bank booklet at its place.
+CREATE PROCEDURE PRC_SB_KitapcikSorulari_Get(IN KitapcikSorulariID CHAR(36))
+BEGIN
+  SELECT ks.KitapcikSorulariID, ks.SoruKitapcikID, ks.SoruID, ks.Sira
+  FROM SB_KitapcikSorulari ks WHERE ks.KitapcikSorulariID = KitapcikSorulariID;
+END$$
+
+CREATE PROCEDURE PRC_SB_KitapcikSorulari_Save(INOUT KitapcikSorulariID CHAR(36), IN SoruKitapcikID CHAR(36), IN SoruID CHAR(36), IN Sira INT)
+BEGIN
+  IF EXISTS (SELECT 1 FROM SB_KitapcikSorulari ks WHERE ks.KitapcikSorulariID = KitapcikSorulariID) THEN
+    UPDATE SB_KitapcikSorulari ks SET ks.SoruKitapcikID = SoruKitapcikID, ks.SoruID = SoruID, ks.Sira = Sira
+    WHERE ks.KitapcikSorulariID = KitapcikSorulariID;
+  ELSE
+    SET KitapcikSorulariID = IFNULL(KitapcikSorulariID, UUID());
+    INSERT INTO SB_KitapcikSorulari (KitapcikSorulariID, SoruKitapcikID, SoruID, Sira) VALUES (KitapcikSorulariID, SoruKitapcikID, SoruID, Sira);
+  END IF;
+END$$
+
+DELIMITER ;

@@ -133,7 +133,7 @@ public partial class DesktopModules_SB_KitapcikSorulariKayit : PortalModuleContr
             btnView.OnClientClick = "View('" + ((Telerik.WebControls.GridDataItem)item)[KitapcikSorulariBLL.DAL.FIELD_SORUID].Text + "');return false;";
             LinkButton btnChange = (LinkButton)((Telerik.WebControls.GridDataItem)item)["Change"].FindControl("btnChange");
             btnChange.OnClientClick = "Change('" + ((Telerik.WebControls.GridDataItem)item)[KitapcikSorulariBLL.DAL.FIELD_KITAPCIKSORULARIID].Text + "','" +
-                ((Telerik.WebControls.GridDataItem)item)[DersBLL.DAL.FIELD_DERS_ID].Text + "','" + getSeviyeler() + "','" + redirect.URLbWindow(Redirect.SoruBankasi.Menu_SB_AktifKonuSecimiSoruGirisi) + "',1);return false;";
+                ((Telerik.WebControls.GridDataItem)item)[DersBLL.DAL.FIELD_DERS_ID].Text + "','" + getSeviyeler() + "','" + redirect.URLbWindow(Redirect.Sinavlar.Menu_SinavYonetimi_SinavKitapcigiOlusturma_SoruDegistir) + "',1);return false;";
 
         }
     }

@@ -256,6 +256,88 @@ namespace BelteRio.Tests.Jobs
             }
         }
 
+        /// <summary>
+        /// Job "another question of the topic in place of one" (SinavKitapcigiOlusturma_SoruDegistir):
+        /// three questions of middle difficulty approved into the school's bank on "Ondalık
+        /// Gösterim", two of them drawn by the counts; the question list's swap link opens the
+        /// window on the first one's topic, the one not in the exam is chosen in the selector and
+        /// saved in its place.
+        /// </summary>
+        [Fact]
+        public void SinavKitapcigi_SoruDegistir_KonununBaskaSorusu()
+        {
+            using (SoruOnayi komisyon = new SoruOnayi())
+            {
+                foreach (string soru in new[] { "birinci", "ikinci", "üçüncü" }.Select(s => komisyon.Gonder("Değişen " + s + " " + komisyon.Ek)))
+                    komisyon.Oyla(komisyon.Liste(), soru, true, "Uygun", true);
+                string page = SiteClient.Read(site.Post(Modul, KonuAdimi("2", out string sinavID), new Dictionary<string, string>(), "btnIleri"));
+                Match orta = Regex.Match(page, "name=\"([^\"]*)\\$hO\"[^>]* value=\"([0-9]+)\"");
+                page = SiteClient.Read(site.Post(Modul, page, new Dictionary<string, string> { { orta.Groups[1].Value + "$ddlO", "2" } }, "btnKaydet"));
+                page = SiteClient.Read(site.Post(Modul, page, new Dictionary<string, string>(), "btnIleri"));
+                string[] secilenler = SinavSorulari(sinavID).Rows.Cast<DataRow>().Select(r => r["SoruID"].ToString()).ToArray();
+
+                Match degistir = Regex.Match(WebUtility.HtmlDecode(page), "rdirectDegistir\\('([0-9a-f-]{36})','([^']*)','([^']*)','([^']*)',0\\)");
+                Assert.True(degistir.Success, "the question list has no swap link");
+                string pencere = degistir.Groups[4].Value.TrimStart('/') + "&ssid=" + degistir.Groups[1].Value + "&sdid=" + degistir.Groups[2].Value
+                    + "&svy=" + Uri.EscapeDataString(degistir.Groups[3].Value) + "&tip=0";
+                string secim = site.Get(pencere);
+                Assert.Contains("Ondalık Gösterim", secim);
+                List<string> konuSorulari = new BelteRio.SB.Business.Entities.SorularBLL().FindDugumSorulariByDugumID(SoruOnayi.Dugum, SoruGirisi.OkulBankasi)
+                    .Tables[0].Rows.Cast<DataRow>().Select(r => r["SoruID"].ToString()).ToList();
+                string yeni = konuSorulari.Single(id => !secilenler.Contains(id));
+
+                secim = SiteClient.Read(site.Post(pencere, secim, new Dictionary<string, string>(), "soruSelector$Soru" + (konuSorulari.IndexOf(yeni) + 1)));
+                Assert.Contains(Regex.Replace(SoruGirisi.Metin(yeni), "<[^>]*>", ""), WebUtility.HtmlDecode(secim));
+                secim = SiteClient.Read(site.Post(pencere, secim, new Dictionary<string, string>(), "actionBar$__Save"));
+                Assert.Contains("SinavKitapcigiOlusturma_SoruDegistir_DegistirmeTamam", secim);
+                SinavSorulariBLL sinavSorusu = new SinavSorulariBLL();
+                sinavSorusu.Get(degistir.Groups[1].Value);
+                Assert.Equal(yeni, sinavSorusu.SoruID);
+            }
+        }
+
+        /// <summary>
+        /// The same window from a question-bank booklet's page (KitapcikSorulariKayit, tip 1): the
+        /// booklet of the teacher's two questions, a third question entered on the topic; the first
+        /// row's swap link, the third chosen and saved in its place, and the page lists it when
+        /// the window closes.
+        /// </summary>
+        [Fact]
+        public void KitapcikSorusu_SoruDegistir_KonununBaskaSorusu()
+        {
+            string ek = Guid.NewGuid().ToString("N").Substring(0, 8);
+            List<string> sorular = new List<string>();
+            try
+            {
+                sorular = Kitapcik.SorulariGir(site, "Kitapçıkta birinci " + ek, "Kitapçıkta ikinci " + ek);
+                string kitapcikID = Kitapcik.KitapcikID(Kitapcik.Olustur(site, Kitapcik.KonuyuSec(site)));
+                SoruGirisi.Kaydet(site, Kitapcik.Dugum, SoruGirisi.Ac(site, Kitapcik.Dugum), "Yerine giren " + ek, "2", "60");
+                sorular.Add(SoruGirisi.SoruID(Kitapcik.Dugum, "Yerine giren " + ek));
+                string modul = Kitapcik.Kayit + "&SoruKitapcikID=" + kitapcikID;
+                string kayit = site.Get(modul);
+
+                Match degistir = Regex.Match(WebUtility.HtmlDecode(kayit), "Change\\('([0-9a-f-]{36})','([^']*)','([^']*)','([^']*)',1\\)");
+                Assert.True(degistir.Success, "the booklet has no swap link");
+                string pencere = degistir.Groups[4].Value.TrimStart('/') + "&ssid=" + degistir.Groups[1].Value + "&sdid=" + degistir.Groups[2].Value
+                    + "&svy=" + Uri.EscapeDataString(degistir.Groups[3].Value) + "&tip=1";
+                string secim = site.Get(pencere);
+                secim = SiteClient.Read(site.Post(pencere, secim, new Dictionary<string, string>(), "soruSelector$Soru" + SoruGirisi.Sira(Kitapcik.Dugum, sorular[2])));
+                secim = SiteClient.Read(site.Post(pencere, secim, new Dictionary<string, string>(), "actionBar$__Save"));
+                Assert.Contains("KitapcikSorulariKayit_SoruDegistir_DegistirmeTamam", secim);
+                BelteRio.SB.Business.Entities.KitapcikSorulariBLL kitapcikSorusu = new BelteRio.SB.Business.Entities.KitapcikSorulariBLL();
+                kitapcikSorusu.Get(degistir.Groups[1].Value);
+                Assert.Equal(sorular[2], kitapcikSorusu.SoruID);
+                Assert.Contains(sorular[2], Kitapcik.Sorulari(kitapcikID));
+                string ram = Regex.Match(kayit, "__doPostBack\\('([^']*RAM)',a\\)").Groups[1].Value;
+                Assert.Contains(">" + sorular[2] + "<", SiteClient.Read(site.Post(modul, kayit,
+                    new Dictionary<string, string> { { "__EVENTTARGET", ram }, { "__EVENTARGUMENT", "RefreshKS" } })));
+            }
+            finally
+            {
+                Kitapcik.Sil(sorular);
+            }
+        }
+
         [Fact]
         public void SinavKitapcigi_SoruSayisiYoksaIlerlemez()
         {

@@ -4,11 +4,12 @@
      options below; Download sends the file (DownloadKitapcik.aspx). --%>
 <script type="text/javascript">
     function View(soruID) { window.open('<%= ResolveUrl("~/bWindowLoader.aspx") %>?tabid=6&tabindex=13&sid=' + soruID); }
-    // Another question in place of this one: the topic window (url) on the question's course and
-    // grades (drs, svy, as it reads them), with the booklet question (ssid) and tip 1 for the swap.
+    // Another question of the topic in place of this one (SoruDegistir, tip 1: a booklet's question);
+    // the window's closing lists the questions again.
     function Change(kitapcikSorulariID, dersID, seviyeler, url, tip) {
-        window.open(url + '&drs=' + dersID + '&whCl=&svy=' + encodeURIComponent(seviyeler) + '&ssid=' + kitapcikSorulariID + '&tip=' + tip);
+        window.open(url + '&ssid=' + kitapcikSorulariID + '&sdid=' + dersID + '&svy=' + encodeURIComponent(seviyeler) + '&tip=' + tip);
     }
+    function RefreshKS() { window['<%= RAM.ClientID %>'].AjaxRequest('RefreshKS'); }
 </script>
 <rad:RadAjaxManager ID="RAM" runat="server" OnAjaxRequest="RAM_AjaxRequest" />
 <table>

@@ -3,8 +3,9 @@
      kinds when Kaydet (btnKaydet) or the point distribution (btnPuanlariDagit) saves them. --%>
 <script type="text/javascript">
     function View(soruID) { return false; }
+    // Another question of the topic in place of this one (SoruDegistir: tip 0, an exam question).
     function rdirectDegistir(sinavSoruID, dersID, seviyeler, url, kitapcik) {
-        window.open(url + '&SinavSoruID=' + sinavSoruID + '&DersID=' + dersID + '&Seviyeler=' + seviyeler); return false;
+        window.open(url + '&ssid=' + sinavSoruID + '&sdid=' + dersID + '&svy=' + encodeURIComponent(seviyeler) + '&tip=' + kitapcik); return false;
     }
     function cmbSoruTuru_OnChangedIndex_DisableDegistirButton(cmb, id) {
         var b = document.getElementById(id); if (b) b.style.display = cmb.value == '1' ? 'block' : 'none';
