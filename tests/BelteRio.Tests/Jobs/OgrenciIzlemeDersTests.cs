@@ -44,13 +44,14 @@ namespace BelteRio.Tests.Jobs
                 Assert.Equal(HttpStatusCode.OK, ogrenci.SignIn(SiteClient.KurumKodu, "ogrenci", "ogretmen123").StatusCode);
                 string sayfa = ogrenci.Get(Modul);
                 Assert.Contains(">47 Duyuru Öğrenci (10000000478)<", WebUtility.HtmlDecode(sayfa));
-                // The two exams (of one date, in code order): right/wrong/blank/net/success of each.
+                // The two exams (among the student's others): right/wrong/blank/net/success of each.
                 foreach (string grafik in new[] { "KazanimAnalizleri_OgrenciSinavBasarilari", "Matematik" })
                 {
                     string[][] seriler = Grafik(sayfa, grafik);
                     Assert.Equal(new[] { "Dogru", "Yanlış", "Boş", "Net", "BasariYuzde" }, seriler.Skip(1).Select(s => s[0]));
-                    Assert.Equal(new[] { "1/1/0/0.67/50", "2/0/0/2/100" }, Enumerable.Range(1, 2)
-                        .Select(i => string.Join("/", seriler.Skip(1).Select(s => s[i]))).OrderBy(s => s));
+                    string[] sinavlarinDegerleri = Enumerable.Range(1, seriler[0].Length - 1).Select(i => string.Join("/", seriler.Skip(1).Select(s => s[i]))).ToArray();
+                    Assert.Contains("2/0/0/2/100", sinavlarinDegerleri);
+                    Assert.Contains("1/1/0/0.67/50", sinavlarinDegerleri);
                 }
                 Assert.DoesNotContain("KazanimAnalizleri_OgrenciSBSSinavBasarilari", sayfa);
 
