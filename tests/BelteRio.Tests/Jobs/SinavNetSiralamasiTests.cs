@@ -21,29 +21,36 @@ namespace BelteRio.Tests.Jobs
         public void ToplamNetDersVeOgrenciNetListeleri()
         {
             string sinavID = SinavBasariSiralamasiTests.HesaplanmisSinav(site);
-            DataRow sinav = PuanliSinavOrnegi.Sorgu("SELECT s.SinavKodu, s.SinavAciklamasi, d.SinavDersID FROM SNV_Sinavlar s"
-                + " JOIN SNV_SinavKategorileri k ON k.SinavID = s.SinavID JOIN SNV_SinavDersleri d ON d.SinavKategoriID = k.SinavKategoriID"
-                + " WHERE s.SinavID = '" + sinavID + "'").Rows[0];
-            string sayfa = site.Get(Modul);
-            Assert.Equal(new[] { "Matematik=" + sinav["SinavDersID"] }, SinavBasariSiralamasiTests.Secenekler(sayfa, "bDropDownList_Ders"));
-            string xml = AnalizSinaviOrnegi.SinifXml(sayfa);
+            try
+            {
+                DataRow sinav = PuanliSinavOrnegi.Sorgu("SELECT s.SinavKodu, s.SinavAciklamasi, d.SinavDersID FROM SNV_Sinavlar s"
+                    + " JOIN SNV_SinavKategorileri k ON k.SinavID = s.SinavID JOIN SNV_SinavDersleri d ON d.SinavKategoriID = k.SinavKategoriID"
+                    + " WHERE s.SinavID = '" + sinavID + "'").Rows[0];
+                string sayfa = site.Get(Modul);
+                Assert.Equal(new[] { "Matematik=" + sinav["SinavDersID"] }, SinavBasariSiralamasiTests.Secenekler(sayfa, "bDropDownList_Ders"));
+                string xml = AnalizSinaviOrnegi.SinifXml(sayfa);
 
-            string rapor = AnalizSinaviOrnegi.Rapor(site, Modul, sayfa, "bButton_ToplamNetBazinda", AnalizSinaviOrnegi.Sinif(sayfa));
-            Assert.Contains("<caption>/BelteRio.OD.Reports/NetListeleri_ToplamNetSirali_A4</caption>", rapor);
-            Assert.Contains("<th>SinavID</th><td>" + sinavID + "</td>", rapor);
-            Assert.Contains("<th>sinifxml</th><td>" + xml + "</td>", rapor);
-            Assert.Matches("<th>ReportHeader</th><td>[^<]*\n" + sinav["SinavKodu"] + "/" + sinav["SinavAciklamasi"] + "</td>", rapor);
+                string rapor = AnalizSinaviOrnegi.Rapor(site, Modul, sayfa, "bButton_ToplamNetBazinda", AnalizSinaviOrnegi.Sinif(sayfa));
+                Assert.Contains("<caption>/BelteRio.OD.Reports/NetListeleri_ToplamNetSirali_A4</caption>", rapor);
+                Assert.Contains("<th>SinavID</th><td>" + sinavID + "</td>", rapor);
+                Assert.Contains("<th>sinifxml</th><td>" + xml + "</td>", rapor);
+                Assert.Matches("<th>ReportHeader</th><td>[^<]*\n" + sinav["SinavKodu"] + "/" + sinav["SinavAciklamasi"] + "</td>", rapor);
 
-            rapor = AnalizSinaviOrnegi.Rapor(site, Modul, sayfa, "bButton1", AnalizSinaviOrnegi.Sinif(sayfa));
-            Assert.Contains("<caption>/BelteRio.OD.Reports/NetListeleri_DersSirali_A4</caption>", rapor);
-            Assert.Contains("<th>SinavDersID</th><td>" + sinav["SinavDersID"] + "</td>", rapor);
-            Assert.Contains("<th>sinifxml</th><td>" + xml + "</td>", rapor);
+                rapor = AnalizSinaviOrnegi.Rapor(site, Modul, sayfa, "bButton1", AnalizSinaviOrnegi.Sinif(sayfa));
+                Assert.Contains("<caption>/BelteRio.OD.Reports/NetListeleri_DersSirali_A4</caption>", rapor);
+                Assert.Contains("<th>SinavDersID</th><td>" + sinav["SinavDersID"] + "</td>", rapor);
+                Assert.Contains("<th>sinifxml</th><td>" + xml + "</td>", rapor);
 
-            Dictionary<string, string> alanlar = AnalizSinaviOrnegi.Sinif(sayfa);
-            alanlar["chknetListesiOgrenciA4"] = "on";
-            rapor = AnalizSinaviOrnegi.Rapor(site, Modul, sayfa, "bButton2", alanlar);
-            Assert.Contains("<caption>/BelteRio.OD.Reports/NetListeleri_OgrenciBazinda</caption>", rapor);
-            Assert.Contains("<th>sinifxml</th><td>" + xml + "</td>", rapor);
+                Dictionary<string, string> alanlar = AnalizSinaviOrnegi.Sinif(sayfa);
+                alanlar["chknetListesiOgrenciA4"] = "on";
+                rapor = AnalizSinaviOrnegi.Rapor(site, Modul, sayfa, "bButton2", alanlar);
+                Assert.Contains("<caption>/BelteRio.OD.Reports/NetListeleri_OgrenciBazinda</caption>", rapor);
+                Assert.Contains("<th>sinifxml</th><td>" + xml + "</td>", rapor);
+            }
+            finally
+            {
+                SinavBasariSiralamasiTests.HesaplamaIptal(site);
+            }
         }
     }
 }
