@@ -141,4 +141,36 @@ BEGIN
   ORDER BY pt.PuanTipID, s.PuanSiralamaTipID;
 END$$
 
+-- OgrenciPuanlariDAL.FindForSms (the results by SMS): the scores of the students of
+-- <Nodes><Dugum SinavOgrenciID=".."/>...</Nodes>, a row a student (SinavOgrenciID) with a column a
+-- score type, named by its PuanTipID; when none of them has a score, no result at all (the page
+-- then says there are no scores). The exam type is not needed for that.
+CREATE PROCEDURE PRC_OD_OgrenciPuanlari_FindForSms(IN SinavTurID INT, IN XMLData LONGTEXT)
+BEGIN
+  DECLARE i INT DEFAULT 1;
+  DECLARE n INT DEFAULT ExtractValue(XMLData, 'count(/Nodes/Dugum)');
+  DECLARE kolonlar LONGTEXT;
+  DROP TEMPORARY TABLE IF EXISTS tmpSmsOgrencileri;
+  CREATE TEMPORARY TABLE tmpSmsOgrencileri (SinavOgrenciID CHAR(36) NOT NULL PRIMARY KEY);
+  WHILE i <= n DO
+    INSERT IGNORE INTO tmpSmsOgrencileri VALUES (ExtractValue(XMLData, CONCAT('/Nodes/Dugum[', i, ']/@SinavOgrenciID')));
+    SET i = i + 1;
+  END WHILE;
+  SELECT GROUP_CONCAT(DISTINCT CONCAT('ROUND(MAX(CASE WHEN spt.PuanTipID = ', spt.PuanTipID, ' THEN p.Puan END), 3) AS `', spt.PuanTipID, '`')
+                      ORDER BY spt.PuanTipID)
+    INTO kolonlar
+  FROM tmpSmsOgrencileri t
+  JOIN OD_OgrenciPuanlari p ON p.SinavOgrenciID = t.SinavOgrenciID
+  JOIN OD_SinavPuanTipleri spt ON spt.SinavPuanTipID = p.SinavPuanTipID;
+  IF kolonlar IS NOT NULL THEN
+    SET @sql = CONCAT('SELECT p.SinavOgrenciID, ', kolonlar, ' FROM tmpSmsOgrencileri t',
+                      ' JOIN OD_OgrenciPuanlari p ON p.SinavOgrenciID = t.SinavOgrenciID',
+                      ' JOIN OD_SinavPuanTipleri spt ON spt.SinavPuanTipID = p.SinavPuanTipID GROUP BY p.SinavOgrenciID');
+    PREPARE komut FROM @sql;
+    EXECUTE komut;
+    DEALLOCATE PREPARE komut;
+  END IF;
+  DROP TEMPORARY TABLE tmpSmsOgrencileri;
+END$$
+
 DELIMITER ;

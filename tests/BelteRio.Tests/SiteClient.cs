@@ -161,6 +161,15 @@ namespace BelteRio.Tests
             return m.Success ? m.Groups[1].Value : null;
         }
 
+        /// <summary>The folder of the site that the setting of the site's Web.config names ("~/...").</summary>
+        public static string SiteKlasoru(string ayar)
+        {
+            string site = System.IO.Path.GetFullPath(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../008_BelteRio/src"));
+            string klasor = XDocument.Load(System.IO.Path.Combine(site, "Web.config")).Root.Element("appSettings").Elements("add")
+                .Single(e => (string)e.Attribute("key") == ayar).Attribute("value").Value;
+            return System.IO.Path.Combine(site, klasor.Substring(2));
+        }
+
         /// <summary>
         /// App.config's SiteUrl, read from the file: code of System.Web that tests call may turn
         /// ConfigurationManager to the web configuration under Mono.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using BelteRio.OD.Business.Entities;
@@ -96,6 +97,54 @@ namespace BelteRio.Tests.Jobs
             Assert.Equal("1 4 6", Sayilar(sinavID));
             SiteClient.Read(Tikla(site.Get(Modul), "bLinkButton_SinavPuanHesaplama_Iptal"));
             Assert.Equal("0 0 0", Sayilar(sinavID));
+        }
+
+        /// <summary>
+        /// Results by SMS (?SMS=1) to the students who sat: before the calculation the page says
+        /// there are no scores; after it, the SMS of each selected student with a mobile number
+        /// (Duyuru Öğrenci's, set as the account page saves it) reaches the SMS stand-in, the
+        /// student without one is skipped.
+        /// </summary>
+        [Fact]
+        public void SonuclarSmsIleGonderilir()
+        {
+            string sinavID = PuanliSinavOrnegi.Sinav(site, "BCD", "BA ");
+            Dictionary<string, string> secim = new Dictionary<string, string> { { "grdSinavOgrencileri", "0,1" }, { "ddlMesajGondermeSecenekleri", "1" } };
+            string sayfa = site.Get(Modul + "&SMS=1");
+            Assert.Contains(">Deneme</td>", sayfa);
+            Assert.Contains("alert('SinavPuanHesaplama_SmsPuanYokMsg')", SiteClient.Read(site.Post(Modul + "&SMS=1", sayfa, secim, "btnSmsGonder")));
+
+            SiteClient.Read(site.Post(Modul, site.Get(Modul), new Dictionary<string, string>(), "actionBarHesaplama$__Save"));
+            const string kisiID = "c4700000-0001-4c5e-8a9b-000000000001";
+            string numara = "0555" + new Random().Next(1000000, 9999999);
+            Telefon(kisiID, numara);
+            try
+            {
+                string klasor = SiteClient.SiteKlasoru("SmsPickupDirectory");
+                string[] onceki = Directory.Exists(klasor) ? Directory.GetFiles(klasor) : new string[0];
+                sayfa = SiteClient.Read(site.Post(Modul + "&SMS=1", site.Get(Modul + "&SMS=1"), secim, "btnSmsGonder"));
+                Assert.Contains("alert('SMSManager_SUCCESS')", sayfa);
+                string[] sms = File.ReadAllLines(Directory.GetFiles(klasor).Except(onceki).Single());
+                Assert.Equal("6b1d2f3a-0001-4c5e-8a9b-000000000001\tYeniSinavSonuclari\tOgrenci", sms[0]);
+                Assert.Equal(numara + "\tDuyuru Öğrenci SMSManager_Ogrenci 3/15/2012 SMSManager_Tarih IlkOgretim SMSManager_SinavSonuclari ", sms[1]);
+                Assert.Equal(2, sms.Length);
+            }
+            finally
+            {
+                Telefon(kisiID, "");
+            }
+        }
+
+        /// <summary>Sets the person's mobile number as the account page (KullaniciBilgisi) saves it.</summary>
+        private static void Telefon(string kisiID, string numara)
+        {
+            BelteRio.GNL.Data.DAL dal = new BelteRio.GNL.Data.DAL();
+            System.Data.Common.DbTransaction islem = dal.GetTransaction();
+            BelteRio.GNL.Business.Entities.KisilerBLL kisi = new BelteRio.GNL.Business.Entities.KisilerBLL();
+            kisi.ConvertToEntity(kisi.Get(kisiID));
+            kisi.CepTelefonu = numara;
+            kisi.Save(islem);
+            islem.Commit();
         }
 
         /// <summary>A click on the page's link of that ID (after its confirm).</summary>

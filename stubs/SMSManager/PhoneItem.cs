@@ -1,5 +1,5 @@
-// Site helper class written from its one caller (SinavPuanHesaplama.ascx.cs): one student's SMS,
-// the number of the chosen recipient (only one of the GSM fields is set) and the message text.
+// Stand-in for the SMS gateway client's item (stubs/SMSManager): one student's SMS, the number of
+// the chosen recipient (only one of the GSM fields is set) and the message text.
 using System;
 
 public class PhoneItem
