@@ -410,8 +410,8 @@ public class SinavPuanHesaplama : PortalModuleControl
 
         foreach (GridDataItem item in grdSinavOgrencileri.SelectedItems)
         {
-            string EMail = item[KisilerBLL.DAL.FIELD_EPOSTA].Text.Trim();
-            // Students with no e-mail address are skipped.
+            string EMail = Server.HtmlDecode(item[KisilerBLL.DAL.FIELD_EPOSTA].Text).Trim();
+            // Students with no e-mail address (an empty cell's &nbsp;) are skipped.
             if (EMail == "")
                 continue;
 

@@ -135,6 +135,69 @@ namespace BelteRio.Tests.Jobs
             }
         }
 
+        /// <summary>
+        /// Result links by e-mail, with the institution's mail settings (as KurumBilgisi saves them): to an
+        /// administrator's address one mail with the selected students' certificate links; to the
+        /// students each one's own link, the student without an address skipped. An empty
+        /// administrator's address sends nothing.
+        /// </summary>
+        [Fact]
+        public void SonucBelgesiLinkleriEpostaIleGonderilir()
+        {
+            string sinavID = PuanliSinavOrnegi.Sinav(site, "BCD", "BA ");
+            string ek = Guid.NewGuid().ToString("N").Substring(0, 8);
+            Smtp("sinav" + ek + "@belterio.example", "smtp.belterio.example");
+            try
+            {
+                string klasor = SiteClient.SiteKlasoru("MailPickupDirectory");
+                Directory.CreateDirectory(klasor);
+                string[] onceki = Directory.GetFiles(klasor);
+                string sayfa = site.Get(Modul + "&SMS=1");
+                Dictionary<string, string> secim = new Dictionary<string, string> { { "grdSinavOgrencileri", "0,1" } };
+                Assert.DoesNotContain("alert(", SiteClient.Read(site.Post(Modul + "&SMS=1", sayfa, secim, "BButton_EmailAdmin")));
+                Assert.Empty(Directory.GetFiles(klasor).Except(onceki));
+
+                secim["bTextBox_EMailAdmin"] = "yonetim" + ek + "@belterio.example";
+                Assert.Contains("alert('SinavPuanHesaplama_MSGOK')", SiteClient.Read(site.Post(Modul + "&SMS=1", sayfa, secim, "BButton_EmailAdmin")));
+                secim.Remove("bTextBox_EMailAdmin");
+                Assert.Contains("alert('SinavPuanHesaplama_MSGOK')", SiteClient.Read(site.Post(Modul + "&SMS=1", sayfa, secim, "BButton_EmailOgrenci")));
+                string[] postalar = Directory.GetFiles(klasor).Except(onceki).Select(File.ReadAllText).ToArray();
+                Assert.Equal(2, postalar.Length);
+                string link = "/DesktopModules/Reports/ExternalReports.aspx?ReportType=1&SID=" + sinavID + "&UID=";
+                string yonetim = postalar.Single(p => p.Contains("yonetim" + ek + "@belterio.example"));
+                Assert.Contains("sinav" + ek + "@belterio.example", yonetim);
+                Assert.Contains(link + PuanliSinavOrnegi.DuyuruOgrenciUserID + "&STID=136", Govde(yonetim));
+                Assert.Contains(link + PuanliSinavOrnegi.DenemeOgrenciUserID + "&STID=136", Govde(yonetim));
+                string ogrenci = postalar.Single(p => p.Contains("To: ogrenci@belterio.example"));
+                Assert.Contains(link + PuanliSinavOrnegi.DuyuruOgrenciUserID + "&STID=136", Govde(ogrenci));
+                Assert.DoesNotContain(PuanliSinavOrnegi.DenemeOgrenciUserID, Govde(ogrenci));
+            }
+            finally
+            {
+                Smtp(null, null);
+            }
+        }
+
+        /// <summary>A mail's body, its quoted-printable or base64 text decoded.</summary>
+        private static string Govde(string posta)
+        {
+            string govde = posta.Substring(posta.IndexOf("\r\n\r\n") + 4);
+            if (posta.Contains("Content-Transfer-Encoding: base64"))
+                return System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(govde.Trim()));
+            govde = Regex.Replace(govde, "=\r\n", "");
+            return Regex.Replace(govde, "=([0-9A-F]{2})", m => ((char)Convert.ToInt32(m.Groups[1].Value, 16)).ToString());
+        }
+
+        /// <summary>Sets the seeded institution's mail account and server as its page (KurumBilgisi) saves them.</summary>
+        private static void Smtp(string kullanici, string sunucu)
+        {
+            BelteRio.GNL.Business.Entities.KurumBLL kurum = new BelteRio.GNL.Business.Entities.KurumBLL { KurumID = "6b1d2f3a-0001-4c5e-8a9b-000000000001" };
+            kurum.Get();
+            kurum.SmtpUserName = kullanici;
+            kurum.SmtpHost = sunucu;
+            kurum.Save();
+        }
+
         /// <summary>Sets the person's mobile number as the account page (KullaniciBilgisi) saves it.</summary>
         private static void Telefon(string kisiID, string numara)
         {
