@@ -54,7 +54,8 @@ BEGIN
 END$$
 
 -- SinavDersleriDAL.SaveXML_WithSinavKategorileri: the chosen courses of an exam (DERSLER/DERS:
--- SinavDersID, SinavID, SinavKategoriID, SinavDersSabitID, DersSoruSayisi, isPrintable): each
+-- SinavDersID, SinavID, SinavKategoriID, SinavDersSabitID, DersSoruSayisi, isPrintable; the older wizard
+-- sends no isPrintable: a new course is printable): each
 -- becomes (or stays) an exam course with its count; the exam's other courses go with their
 -- questions.
 CREATE PROCEDURE PRC_SNV_SinavDersleri_SaveXML_WithSinavKategorileri(IN DerslerXML LONGTEXT)
@@ -72,10 +73,10 @@ BEGIN
       VALUES (vSinavDersID, ExtractValue(DerslerXML, '/DERSLER/DERS[$i]/@SinavKategoriID'),
               ExtractValue(DerslerXML, '/DERSLER/DERS[$i]/@SinavDersSabitID'),
               IFNULL(NULLIF(ExtractValue(DerslerXML, '/DERSLER/DERS[$i]/@DersSoruSayisi'), ''), 0),
-              ExtractValue(DerslerXML, '/DERSLER/DERS[$i]/@isPrintable'));
+              IFNULL(NULLIF(ExtractValue(DerslerXML, '/DERSLER/DERS[$i]/@isPrintable'), ''), 1));
     ELSE
       UPDATE SNV_SinavDersleri sd SET sd.DersSoruSayisi = IFNULL(NULLIF(ExtractValue(DerslerXML, '/DERSLER/DERS[$i]/@DersSoruSayisi'), ''), 0),
-        sd.isPrintable = ExtractValue(DerslerXML, '/DERSLER/DERS[$i]/@isPrintable')
+        sd.isPrintable = IFNULL(NULLIF(ExtractValue(DerslerXML, '/DERSLER/DERS[$i]/@isPrintable'), ''), sd.isPrintable)
       WHERE sd.SinavDersID = vSinavDersID;
     END IF;
     INSERT INTO tmp_SinavDersleri (SinavDersID) VALUES (vSinavDersID);
@@ -589,6 +590,72 @@ BEGIN
     SET KitapcikSorulariID = IFNULL(KitapcikSorulariID, UUID());
     INSERT INTO SB_KitapcikSorulari (KitapcikSorulariID, SoruKitapcikID, SoruID, Sira) VALUES (KitapcikSorulariID, SoruKitapcikID, SoruID, Sira);
   END IF;
+END$$
+
+DELIMITER ;
+
+-- The older one-control wizard (SinavYeniKitapcikOlusturma): its topic step offers the grades of
+-- the exam types it knows (Sinav 135: grades 5-9), here with one section whose category holds
+-- Matematik.
+INSERT IGNORE INTO SNV_SinavTurleri (SinavTurID, KurumGrupID, SinavTurAdi, SinavTurAciklama, SecenekSayisi)
+VALUES (135, 1, 'Sinav', 'Sınav', 4);
+INSERT IGNORE INTO SNV_BolumSabitleri (BolumSabitID, SinavTurID, BolumKodu, BolumAdi) VALUES (61603, 135, 'SN', 'Sınav');
+INSERT IGNORE INTO SNV_BolumKategorileri (BolumKategoriID, BolumSabitID, BolumKategoriAdi, AritmetikOrtalama, StandartSapma)
+VALUES (61603, 61603, 'Sınav', 0, 0);
+INSERT IGNORE INTO SNV_SinavDersSabitleri (SinavDersSabitID, BolumKategoriID, DersID, Sira, SoruSayisi, DersKodu)
+VALUES (61603, 61603, '6b1d2f3a-5001-4c5e-8a9b-000000000001', 1, 0, 'MAT');
+
+DELIMITER $$
+
+-- DugumDAL.Find_BySeviyeIDDersYiliIDDerslerXML: the top nodes of the chosen courses' curricula
+-- (DERSLER/DERS/@DersID) at the grade in the school's teaching year, each with the bank's
+-- questions under it and whether questions hang on it directly (HasDirectSoru: it can be ticked).
+CREATE PROCEDURE PRC_KA_Dugum_FindBySeviyeIDDersYiliID(IN SeviyeID INT, IN DersYiliID CHAR(36), IN DerslerXML LONGTEXT,
+  IN OkulSoruBankaID CHAR(36))
+BEGIN
+  CREATE OR REPLACE TEMPORARY TABLE tmp_Kokler AS
+  SELECT dg.DugumID
+  FROM KA_Dugumler dg
+  JOIN KA_OgretimProgramlari op ON op.OgretimProgramiID = dg.OgretimProgramiID
+  JOIN GNL_DersHavuzlari dh ON dh.DersHavuzuID = op.DersHavuzuID
+  JOIN GNL_OkulSeviyeleri os ON os.OkulSeviyeID = dh.OkulSeviyeID
+  JOIN GNL_OkulDersleri od ON od.OkulDersID = dh.OkulDersID
+  JOIN GNL_DersYillari dy ON dy.OkulID = os.OkulID AND dy.EgitimYiliID = os.EgitimYiliID
+  WHERE dg.ParentDugumID IS NULL AND dg.isAktif = 1 AND dy.DersYiliID = DersYiliID AND os.SeviyeID = SeviyeID
+    AND FIND_IN_SET(od.DersID, REPLACE(ExtractValue(DerslerXML, '/DERSLER/DERS/@DersID'), ' ', ',')) > 0;
+  CALL PRC_KA_Dugum_BankaSoruSayilari(OkulSoruBankaID, NULL, NULL);
+END$$
+
+-- DugumDAL.Find_ParentDugumIDOkulSoruBankaIDBaslangicTarihiBitisTarihi: a node's children, as above,
+-- counting the bank's questions of the dates given.
+CREATE PROCEDURE PRC_KA_Dugum_FindByParentDugumIDOkulSoruBankaIDBaslangicTarihiBi(IN ParentDugumID CHAR(36),
+  IN OkulSoruBankaID CHAR(36), IN BaslangicTarihi DATETIME, IN BitisTarihi DATETIME)
+BEGIN
+  CREATE OR REPLACE TEMPORARY TABLE tmp_Kokler AS
+  SELECT c.DugumID FROM KA_Dugumler c WHERE c.ParentDugumID = ParentDugumID AND c.isAktif = 1;
+  CALL PRC_KA_Dugum_BankaSoruSayilari(OkulSoruBankaID, BaslangicTarihi, BitisTarihi);
+END$$
+
+-- SinavSorulariDAL.Find_BySinavID: the exam's questions (ExistsSoru: whether it has any).
+CREATE PROCEDURE PRC_SNV_SinavSorulari_Find_BySinavID(IN SinavID CHAR(36))
+BEGIN
+  SELECT ss.SinavSoruID, ss.SinavID, ss.SoruID, ss.SinavSoruDurumID, ss.SinavDersID, ss.SoruPuani
+  FROM SNV_SinavSorulari ss WHERE ss.SinavID = SinavID;
+END$$
+
+-- The nodes of tmp_Kokler with the bank's active questions (of the dates, when given) under them.
+CREATE PROCEDURE PRC_KA_Dugum_BankaSoruSayilari(IN pBankaID CHAR(36), IN pBaslangic DATETIME, IN pBitis DATETIME)
+BEGIN
+  CALL PRC_KA_AltDugumler();
+  CREATE OR REPLACE TEMPORARY TABLE tmp_BankaSorulari AS
+  SELECT s.SoruID, s.DugumID FROM SB_Sorular s
+  WHERE s.OkulSoruBankaID = pBankaID AND s.isAktif = 1
+    AND (pBaslangic IS NULL OR s.SoruTarihi >= pBaslangic) AND (pBitis IS NULL OR s.SoruTarihi < pBitis + INTERVAL 1 DAY);
+  SELECT dg.DugumID, dg.DugumAciklama, dg.isKazanim,
+         (SELECT COUNT(*) FROM tmp_AltDugumler a JOIN tmp_BankaSorulari s ON s.DugumID = a.DugumID WHERE a.UstDugumID = k.DugumID) AS SoruSayisi,
+         IF(EXISTS (SELECT 1 FROM SB_Sorular s WHERE s.DugumID = k.DugumID AND s.OkulSoruBankaID = pBankaID), 'True', 'False') AS HasDirectSoru
+  FROM tmp_Kokler k JOIN KA_Dugumler dg ON dg.DugumID = k.DugumID
+  ORDER BY dg.DugumSira, dg.DugumAciklama;
 END$$
 
 DELIMITER ;

@@ -338,6 +338,60 @@ namespace BelteRio.Tests.Jobs
             }
         }
 
+        /// <summary>
+        /// Job "the older one-control wizard" (Menu_SinavYonetimi_YeniKitapcikOlusturma,
+        /// DesktopModules/Sinav/SinavYeniKitapcikOlusturma.ascx): two questions approved into the
+        /// school's bank on "Ondalık Gösterim"; the administrator's exam of the type Sınav asks two
+        /// Matematik questions; the grade-5 curriculum opened down to the topic, which is ticked
+        /// with the random choice (with none ticked the step stays); two questions are drawn, the
+        /// booklets A and B made with them, and the last step gives booklet A's Word file.
+        /// </summary>
+        [Fact]
+        public void SinavYeniKitapcik_KonudanRastgeleSorularKitapciklarVeWord()
+        {
+            const string eskiSihirbaz = "DesktopDefault.aspx?tabid=17&tabindex=16";
+            using (SoruOnayi komisyon = new SoruOnayi())
+            {
+                foreach (string soru in new[] { komisyon.Gonder("Eski birinci " + komisyon.Ek), komisyon.Gonder("Eski ikinci " + komisyon.Ek) })
+                    komisyon.Oyla(komisyon.Liste(), soru, true, "Uygun", true);
+                Assert.Equal(HttpStatusCode.OK, site.SignIn(SiteClient.KurumKodu, "takvim", "admin123").StatusCode);
+                string sinavID = YeniSinav("E" + Guid.NewGuid().ToString("N").Substring(0, 10), "135", "6");
+
+                string page = SiteClient.Read(site.Post(eskiSihirbaz, site.Get(eskiSihirbaz),
+                    new Dictionary<string, string> { { "grdDersler", "0" }, { "txtSoruSayisi", "2" } }, "btnIleri"));
+                Assert.Equal(2, Convert.ToInt32(new SinavDersleriBLL().Find_KayitliOlanlarBySinavID(sinavID).Tables[0].Rows[0]["DersSoruSayisi"]));
+                foreach (string dugum in new[] { "6b1d2f3a-6123-4c5e-8a9b-000000000001", "6b1d2f3a-6123-4c5e-8a9b-000000000002" })
+                {
+                    Match yol = Regex.Match(page, "'([0-9_]+)',(?:true|false),event,[^)]*'" + dugum + "'\\)");
+                    Assert.True(yol.Success, "the tree has no node " + dugum);
+                    page = SiteClient.Read(site.Post(eskiSihirbaz, page, new Dictionary<string, string>
+                    {
+                        { "__EVENTTARGET", Regex.Match(page, "__doPostBack\\('([^']*tvKn)','Expand:").Groups[1].Value },
+                        { "__EVENTARGUMENT", "Expand:" + yol.Groups[1].Value }
+                    }));
+                }
+                // No topic ticked: the step says so and stays.
+                page = SiteClient.Read(site.Post(eskiSihirbaz, page, new Dictionary<string, string>(), "btnIleri"));
+                Assert.Contains("SinavYeniKitapcikOlusturma_KonuSecimiYapilmadiMsg", page);
+                Match kutu = Regex.Match(page, "<input type=\"checkbox\" name=\"([^\"]*\\$cb)\" value=\"([^\"]*)\"[^>]*data-value=\"" + SoruGirisi.OndalikGosterim + "\"");
+                Assert.True(kutu.Success, "the topic cannot be ticked");
+                page = SiteClient.Read(site.Post(eskiSihirbaz, page, new Dictionary<string, string>
+                    { { kutu.Groups[1].Value, kutu.Groups[2].Value }, { "chkSorulariRasgeleSec", "on" } }, "btnIleri"));
+                Assert.Equal(2, SinavSorulari(sinavID).Rows.Count);
+
+                page = SiteClient.Read(site.Post(eskiSihirbaz, page, new Dictionary<string, string>(), "btnIleri"));
+                DataTable kitapciklar = new SinavKitapciklariBLL().Find(sinavID).Tables[0];
+                Assert.Equal(new[] { "A", "B" }, kitapciklar.Rows.Cast<DataRow>().Select(r => r["KitapcikAdi"].ToString()));
+                Assert.Equal(2, new SinavKitapcikSorulariBLL().Find(kitapciklar.Rows[0]["SinavKitapcikID"].ToString()).Tables[0].Rows.Count);
+
+                HttpResponseMessage word = site.Post(eskiSihirbaz, page, new Dictionary<string, string>(), "btnIleri");
+                Assert.Equal((byte)'P', word.Content.ReadAsByteArrayAsync().Result[0]);
+                SinavKitapciklariBLL a = new SinavKitapciklariBLL();
+                a.Get(kitapciklar.Rows[0]["SinavKitapcikID"].ToString());
+                Assert.NotNull(a.KitapcikIcerigi);
+            }
+        }
+
         [Fact]
         public void SinavKitapcigi_SoruSayisiYoksaIlerlemez()
         {
