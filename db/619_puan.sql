@@ -173,4 +173,14 @@ BEGIN
   DROP TEMPORARY TABLE tmpSmsOgrencileri;
 END$$
 
+-- SinavOgrencileriDAL.FindBySinavOkulID: the exam's students of one exam school (the parents'
+-- result documents, prepared school by school).
+CREATE PROCEDURE PRC_SNV_SinavOgrencileri_FindBySinavOkulID(IN SinavOkulID CHAR(36))
+BEGIN
+  SELECT so.SinavOgrenciID, so.UserID, so.SinavSinifID, so.OgrenciNumarasi
+  FROM SNV_SinavOgrencileri so
+  WHERE so.SinavOkulID = SinavOkulID
+  ORDER BY so.OgrenciNumarasi;
+END$$
+
 DELIMITER ;

@@ -210,6 +210,32 @@ namespace BelteRio.Tests.Jobs
             islem.Commit();
         }
 
+        /// <summary>
+        /// The parents' result documents, school by school: on the administrator yonetici's SBS
+        /// exam (SBSSinavi, 18) with the three students of 5-A, each student's certificate, topic
+        /// and outcome analysis are written as PDFs into the exam's folder of WordDocs, and the
+        /// page sends the window back to the exam list.
+        /// </summary>
+        [Fact]
+        public void VeliRaporlariOkulOkulHazirlanir()
+        {
+            Assert.Equal(System.Net.HttpStatusCode.OK, site.SignIn(SiteClient.KurumKodu, "yonetici", "admin123").StatusCode);
+            string sinavID = site.YeniSinav("V" + Guid.NewGuid().ToString("N").Substring(0, 8), sinavTuru: "18");
+            PuanliSinavOrnegi.Ogrenciler(sinavID);
+
+            string sayfa = SiteClient.Read(Tikla(site.Get(Modul), "bLinkButton_SinavVeliRaporlariniHazirlama"));
+            Assert.Contains("parent.window.location.href='", sayfa);
+            string klasor = Path.Combine(Path.GetDirectoryName(SiteClient.SiteKlasoru("MailPickupDirectory")), sinavID);
+            foreach (string userID in new[] { PuanliSinavOrnegi.DuyuruOgrenciUserID, PuanliSinavOrnegi.DenemeOgrenciUserID, PuanliSinavOrnegi.GirmeyenOgrenciUserID })
+            {
+                string sinavOgrenciID = PuanliSinavOrnegi.SinavOgrenciID(sinavID, userID);
+                foreach (string dosya in new[] { userID + "__BelteRio.OD.Reports_SBS_SinavSonucBelgesi_OgrenciRpt", sinavOgrenciID + "_KonuAnalizi", sinavOgrenciID + "_KazanimAnalizi" })
+                    Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(klasor, dosya + ".pdf")));
+            }
+            Assert.Equal(9, Directory.GetFiles(klasor).Length);
+            Directory.Delete(klasor, true);
+        }
+
         /// <summary>A click on the page's link of that ID (after its confirm).</summary>
         private System.Net.Http.HttpResponseMessage Tikla(string sayfa, string id)
         {
