@@ -1079,14 +1079,16 @@ BEGIN
 END$$
 
 -- SinavOgrenciSoruCevaplariDAL.FindIstatistik_BySinavOgrenciID: the exam student's answers to the
--- subject's questions (all the exam's when no subject): right, wrong, left empty, the seconds used,
--- with the user name and the exam's date and length (OgrenciListeleri shows them).
+-- subject's questions (all the exam's when no subject): right, wrong, left empty (no choice and no
+-- answer given), the seconds used, with the user name and the exam's date and length
+-- (OgrenciListeleri shows them); then each question of his booklet (OnlineSinav's list): its
+-- number, course, the places of the right and the chosen choice (0: none), right or not, time.
 CREATE PROCEDURE PRC_SNV_SinavOgrenciSoruCevaplari_FindIstatistikler(IN SinavOgrenciID CHAR(36), IN SinavDersID CHAR(36))
 BEGIN
   SELECT COUNT(*) AS ToplamSoruSayisi,
          COALESCE(SUM(c.isDogru = 1), 0) AS DogruCevap,
-         COALESCE(SUM(COALESCE(c.OgrenciYaniti, '') <> '' AND COALESCE(c.isDogru, 0) = 0), 0) AS YanlisCevap,
-         COALESCE(SUM(COALESCE(c.OgrenciYaniti, '') = ''), 0) AS BosBirakilanSoruSayisi,
+         COALESCE(SUM((c.SinavKitapcikSoruCevapSiraID IS NOT NULL OR COALESCE(c.OgrenciYaniti, '') <> '') AND COALESCE(c.isDogru, 0) = 0), 0) AS YanlisCevap,
+         COALESCE(SUM(c.SinavKitapcikSoruCevapSiraID IS NULL AND COALESCE(c.OgrenciYaniti, '') = ''), 0) AS BosBirakilanSoruSayisi,
          COALESCE(SUM(c.Sure), 0) AS KullanilanSure,
          u.UserName, s.SinavTarihi, s.SinavSuresi
   FROM SNV_SinavOgrencileri so
@@ -1097,6 +1099,25 @@ BEGIN
   JOIN SNV_SinavSorulari ss ON ss.SinavSoruID = c.SinavSoruID
   WHERE so.SinavOgrenciID = SinavOgrenciID AND (SinavDersID IS NULL OR ss.SinavDersID = SinavDersID)
   GROUP BY u.UserName, s.SinavTarihi, s.SinavSuresi;
+
+  SELECT ks.SinavKitapcikSoruID, ks.Sira, ss.SoruID, d.DersAdi, NULL AS SoruKokeni,
+         COALESCE((SELECT k.CevapSiklariSirasi FROM SNV_SinavKitapcikSoruCevapSiralari k
+                   WHERE k.SinavKitapcikSoruID = ks.SinavKitapcikSoruID AND k.SoruCevaplariID = i.SoruCevaplariID LIMIT 1), 0) AS DogruCevapSira,
+         COALESCE(sec.CevapSiklariSirasi, 0) AS OgrenciCevabi, c.isDogru, c.Sure,
+         IF(EXISTS (SELECT 1 FROM SB_SoruKazanimlari sk WHERE sk.SoruID = ss.SoruID), 'True', 'False') AS isVitaminKazanimExists,
+         (SELECT MIN(k.KazanimKodu) FROM SB_SoruKazanimlari sk JOIN KA_Kazanimlar k ON k.KazanimID = sk.KazanimID
+          WHERE sk.SoruID = ss.SoruID) AS VitaminKazanimlari
+  FROM SNV_SinavOgrencileri so
+  JOIN SNV_SinavKitapcikSorulari ks ON ks.SinavKitapcikID = so.SinavKitapcikID
+  JOIN SNV_SinavSorulari ss ON ss.SinavSoruID = ks.SinavSoruID
+  LEFT JOIN SNV_SinavDersleri sd ON sd.SinavDersID = ss.SinavDersID
+  LEFT JOIN SNV_SinavDersSabitleri dsb ON dsb.SinavDersSabitID = sd.SinavDersSabitID
+  LEFT JOIN GNL_Dersler d ON d.DersID = dsb.DersID
+  LEFT JOIN SB_SoruIcerikleri i ON i.SoruID = ss.SoruID
+  LEFT JOIN SNV_SinavOgrenciSoruCevaplari c ON c.SinavOgrenciID = so.SinavOgrenciID AND c.SinavSoruID = ss.SinavSoruID
+  LEFT JOIN SNV_SinavKitapcikSoruCevapSiralari sec ON sec.SinavKitapcikSoruCevapSiraID = c.SinavKitapcikSoruCevapSiraID
+  WHERE so.SinavOgrenciID = SinavOgrenciID AND (SinavDersID IS NULL OR ss.SinavDersID = SinavDersID)
+  ORDER BY ks.Sira;
 END$$
 
 DELIMITER ;

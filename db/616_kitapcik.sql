@@ -110,8 +110,9 @@ BEGIN
     SELECT COUNT(*) INTO vVar FROM SNV_SinavSorulari ss WHERE ss.SinavDersID = vSinavDersID;
     WHILE vVar < vSayi DO
       SET vSoruID = UUID();
-      INSERT INTO SB_Sorular (SoruID, OkulSoruBankaID, SoruTurID, SoruDurumID, CevapYerlesimSekilID, SoruTarihi)
-      VALUES (vSoruID, vBankaID, 1, 3, 1, NOW());
+      INSERT INTO SB_Sorular (SoruID, OkulSoruBankaID, SoruTurID, SoruDurumID, CevapYerlesimSekilID, SoruSinifID, SoruGrupID,
+        ZorlukDerecesi, AyirtEtmeGuclugu, SoruTarihi)
+      VALUES (vSoruID, vBankaID, 1, 3, 1, 0, 0, 0, 0, NOW());
       INSERT INTO SB_SoruIcerikleri (SoruID) VALUES (vSoruID);
       SET j = 1;
       WHILE j <= SoruSecenekSayisi DO
