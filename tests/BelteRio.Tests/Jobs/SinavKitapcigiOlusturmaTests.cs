@@ -38,6 +38,8 @@ namespace BelteRio.Tests.Jobs
             Assert.Equal(2, Convert.ToInt32(ders["DersSoruSayisi"]));
             Assert.Contains("İlköğretim - Matematik", page);
             Assert.Equal(2, SinavSorulari(sinavID).Rows.Count);
+            // A blank question's swap window asks for a topic first.
+            Assert.Contains("SoruGirisi_AktifKonuSeciniz", site.Get(DegistirmePenceresi(page, out _)));
 
             // The question list: both questions ticked, ten points shared out (5 each).
             page = SiteClient.Read(site.Post(Modul, page,
@@ -276,10 +278,7 @@ namespace BelteRio.Tests.Jobs
                 page = SiteClient.Read(site.Post(Modul, page, new Dictionary<string, string>(), "btnIleri"));
                 string[] secilenler = SinavSorulari(sinavID).Rows.Cast<DataRow>().Select(r => r["SoruID"].ToString()).ToArray();
 
-                Match degistir = Regex.Match(WebUtility.HtmlDecode(page), "rdirectDegistir\\('([0-9a-f-]{36})','([^']*)','([^']*)','([^']*)',0\\)");
-                Assert.True(degistir.Success, "the question list has no swap link");
-                string pencere = degistir.Groups[4].Value.TrimStart('/') + "&ssid=" + degistir.Groups[1].Value + "&sdid=" + degistir.Groups[2].Value
-                    + "&svy=" + Uri.EscapeDataString(degistir.Groups[3].Value) + "&tip=0";
+                string pencere = DegistirmePenceresi(page, out string sinavSoruID);
                 string secim = site.Get(pencere);
                 Assert.Contains("Ondalık Gösterim", secim);
                 List<string> konuSorulari = new BelteRio.SB.Business.Entities.SorularBLL().FindDugumSorulariByDugumID(SoruOnayi.Dugum, SoruGirisi.OkulBankasi)
@@ -291,7 +290,7 @@ namespace BelteRio.Tests.Jobs
                 secim = SiteClient.Read(site.Post(pencere, secim, new Dictionary<string, string>(), "actionBar$__Save"));
                 Assert.Contains("SinavKitapcigiOlusturma_SoruDegistir_DegistirmeTamam", secim);
                 SinavSorulariBLL sinavSorusu = new SinavSorulariBLL();
-                sinavSorusu.Get(degistir.Groups[1].Value);
+                sinavSorusu.Get(sinavSoruID);
                 Assert.Equal(yeni, sinavSorusu.SoruID);
             }
         }
@@ -416,6 +415,16 @@ namespace BelteRio.Tests.Jobs
             sinavID = YeniSinav("R" + Guid.NewGuid().ToString("N").Substring(0, 10), "76", secimTuru);
             return SiteClient.Read(site.Post(Modul, site.Get(Modul),
                 new Dictionary<string, string> { { "grdDersler", "0" }, { "txtSoruSayisi", "2" } }, "btnIleri"));
+        }
+
+        /// <summary>The swap window of the question list's first question (its link's script: tip 0); gives the exam question.</summary>
+        private static string DegistirmePenceresi(string page, out string sinavSoruID)
+        {
+            Match degistir = Regex.Match(WebUtility.HtmlDecode(page), "rdirectDegistir\\('([0-9a-f-]{36})','([^']*)','([^']*)','([^']*)',0\\)");
+            Assert.True(degistir.Success, "the question list has no swap link");
+            sinavSoruID = degistir.Groups[1].Value;
+            return degistir.Groups[4].Value.TrimStart('/') + "&ssid=" + sinavSoruID + "&sdid=" + degistir.Groups[2].Value
+                + "&svy=" + Uri.EscapeDataString(degistir.Groups[3].Value) + "&tip=0";
         }
 
         private const string CevapAnahtari = "DesktopDefault.aspx?tabid=17&tabindex=9";
