@@ -74,6 +74,12 @@ namespace BelteRio.Tests.Jobs
                 .Select(u => "<ID VALUE=\"" + u + "\" SinavaGirecegiOkulID=\"" + OkulID + "\" isSave=\"1\" />")) + "</IDLIST>", dersYiliID);
         }
 
+        /// <summary>The exam's calculation cancelled as its page does it, so that the seeded students keep no results of it.</summary>
+        public static void Iptal(string sinavID)
+        {
+            new BelteRio.OD.Business.App_Entities.SinavHesaplamaBLL().SinavSonuclariIptal(sinavID, false);
+        }
+
         /// <summary>The exam student of the user: SinavOgrenciID.</summary>
         public static string SinavOgrenciID(string sinavID, string userID)
         {

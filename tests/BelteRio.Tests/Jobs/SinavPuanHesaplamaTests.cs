@@ -30,47 +30,54 @@ namespace BelteRio.Tests.Jobs
         public void PuanlarHesaplanirSinavaGirmeyenSilinirDuyuruYapilir()
         {
             string sinavID = PuanliSinavOrnegi.Sinav(site, "BCD", "BA ");
-            string sayfa = SiteClient.Read(site.Post(Modul, site.Get(Modul), new Dictionary<string, string>
+            try
             {
-                { "BCheckBox_SinavaGirmeyenler", "on" }, { "chkDuyurular", "on" }
-            }, "actionBarHesaplama$__Save"));
-            Assert.Contains("alert('YeniSinav_HesaplamaTamamlandi')", sayfa);
-            Assert.Matches("<input[^>]*actionBarHesaplama\\$__Save[^>]*disabled", site.Get(Modul));
-
-            string duyuru = PuanliSinavOrnegi.SinavOgrenciID(sinavID, PuanliSinavOrnegi.DuyuruOgrenciUserID);
-            string deneme = PuanliSinavOrnegi.SinavOgrenciID(sinavID, PuanliSinavOrnegi.DenemeOgrenciUserID);
-            Assert.Equal("3 0 0 3.0000", Sonuc(duyuru));
-            Assert.Equal("1 1 1 0.6667", Sonuc(deneme));
-            Assert.Empty(PuanliSinavOrnegi.Sorgu("SELECT 1 FROM SNV_SinavOgrencileri WHERE UserID = '" + PuanliSinavOrnegi.GirmeyenOgrenciUserID
-                + "' AND SinavSinifID IN (SELECT SinavSinifID FROM SNV_SinavSiniflari WHERE SinavID = '" + sinavID + "')").Rows);
-
-            // The scores of Tamamı (3) and Yetenekliliği geliştirme (6), by the exam's parameters.
-            DataRow kategori = PuanliSinavOrnegi.Sorgu("SELECT AritmetikOrtalama, StandartSapma FROM SNV_SinavKategorileri WHERE SinavID = '"
-                + sinavID + "' AND BolumKategoriID = 1360201").Rows[0];
-            foreach (int puanTipi in new[] { 3, 6 })
-            {
-                decimal katsayi = SinavBolumKategoriCarpimKatsayilariBLL.FindBySinavIDPuanTipID(sinavID, puanTipi).Tables[0].Rows.Cast<DataRow>()
-                    .Where(r => Convert.ToInt32(r["BolumKategoriID"]) == 1360201).Select(r => (decimal)r["Katsayi"]).Single();
-                foreach (var ogrenci in new[] { new { ID = duyuru, Net = 3m, Sira = 1 }, new { ID = deneme, Net = 0.6667m, Sira = 2 } })
+                string sayfa = SiteClient.Read(site.Post(Modul, site.Get(Modul), new Dictionary<string, string>
                 {
-                    DataRow puan = PuanliSinavOrnegi.Sorgu("SELECT p.Puan, (SELECT GROUP_CONCAT(s.PuanSiralamaTipID, ':', s.Sira ORDER BY s.PuanSiralamaTipID)"
-                        + " FROM OD_OgrenciPuanSiralari s WHERE s.OgrenciPuanID = p.OgrenciPuanID) AS Siralar FROM OD_OgrenciPuanlari p"
-                        + " JOIN OD_SinavPuanTipleri t ON t.SinavPuanTipID = p.SinavPuanTipID"
-                        + " WHERE p.SinavOgrenciID = '" + ogrenci.ID + "' AND t.PuanTipID = " + puanTipi).Rows[0];
-                    decimal beklenen = (50 + 10 * (ogrenci.Net - (decimal)kategori["AritmetikOrtalama"]) / (decimal)kategori["StandartSapma"]) * katsayi;
-                    Assert.InRange((decimal)puan["Puan"], beklenen - 0.001m, beklenen + 0.001m);
-                    Assert.Equal(string.Format("1:{0},5:{0},7:{0}", ogrenci.Sira), puan["Siralar"].ToString());
-                }
-            }
+                    { "BCheckBox_SinavaGirmeyenler", "on" }, { "chkDuyurular", "on" }
+                }, "actionBarHesaplama$__Save"));
+                Assert.Contains("alert('YeniSinav_HesaplamaTamamlandi')", sayfa);
+                Assert.Matches("<input[^>]*actionBarHesaplama\\$__Save[^>]*disabled", site.Get(Modul));
 
-            // The announcement: to each student with results, and to the exam's school.
-            DataTable duyurular = PuanliSinavOrnegi.Sorgu("SELECT d.UserID, d.SinavOkulID, d.Mesaj FROM SNV_SinavDuyurulari d"
-                + " WHERE d.Baslik = 'YeniSinav_SinavDuyurusu' AND d.Mesaj LIKE CONCAT('%', (SELECT s.SinavAciklamasi FROM SNV_Sinavlar s WHERE s.SinavID = '"
-                + sinavID + "'), '%')");
-            Assert.Equal(3, duyurular.Rows.Count);
-            Assert.Contains(duyurular.Rows.Cast<DataRow>(), r => r["UserID"].ToString() == PuanliSinavOrnegi.DuyuruOgrenciUserID
-                && r["Mesaj"].ToString().StartsWith("YeniSinav_SayinOgrencimiz Duyuru Öğrenci, 15.03.2012 YeniSinav_TarihindeGirmisOldugunuz Puan sınavı"));
-            Assert.Contains(duyurular.Rows.Cast<DataRow>(), r => r["SinavOkulID"].ToString() != "");
+                string duyuru = PuanliSinavOrnegi.SinavOgrenciID(sinavID, PuanliSinavOrnegi.DuyuruOgrenciUserID);
+                string deneme = PuanliSinavOrnegi.SinavOgrenciID(sinavID, PuanliSinavOrnegi.DenemeOgrenciUserID);
+                Assert.Equal("3 0 0 3.0000", Sonuc(duyuru));
+                Assert.Equal("1 1 1 0.6667", Sonuc(deneme));
+                Assert.Empty(PuanliSinavOrnegi.Sorgu("SELECT 1 FROM SNV_SinavOgrencileri WHERE UserID = '" + PuanliSinavOrnegi.GirmeyenOgrenciUserID
+                    + "' AND SinavSinifID IN (SELECT SinavSinifID FROM SNV_SinavSiniflari WHERE SinavID = '" + sinavID + "')").Rows);
+
+                // The scores of Tamamı (3) and Yetenekliliği geliştirme (6), by the exam's parameters.
+                DataRow kategori = PuanliSinavOrnegi.Sorgu("SELECT AritmetikOrtalama, StandartSapma FROM SNV_SinavKategorileri WHERE SinavID = '"
+                    + sinavID + "' AND BolumKategoriID = 1360201").Rows[0];
+                foreach (int puanTipi in new[] { 3, 6 })
+                {
+                    decimal katsayi = SinavBolumKategoriCarpimKatsayilariBLL.FindBySinavIDPuanTipID(sinavID, puanTipi).Tables[0].Rows.Cast<DataRow>()
+                        .Where(r => Convert.ToInt32(r["BolumKategoriID"]) == 1360201).Select(r => (decimal)r["Katsayi"]).Single();
+                    foreach (var ogrenci in new[] { new { ID = duyuru, Net = 3m, Sira = 1 }, new { ID = deneme, Net = 0.6667m, Sira = 2 } })
+                    {
+                        DataRow puan = PuanliSinavOrnegi.Sorgu("SELECT p.Puan, (SELECT GROUP_CONCAT(s.PuanSiralamaTipID, ':', s.Sira ORDER BY s.PuanSiralamaTipID)"
+                            + " FROM OD_OgrenciPuanSiralari s WHERE s.OgrenciPuanID = p.OgrenciPuanID) AS Siralar FROM OD_OgrenciPuanlari p"
+                            + " JOIN OD_SinavPuanTipleri t ON t.SinavPuanTipID = p.SinavPuanTipID"
+                            + " WHERE p.SinavOgrenciID = '" + ogrenci.ID + "' AND t.PuanTipID = " + puanTipi).Rows[0];
+                        decimal beklenen = (50 + 10 * (ogrenci.Net - (decimal)kategori["AritmetikOrtalama"]) / (decimal)kategori["StandartSapma"]) * katsayi;
+                        Assert.InRange((decimal)puan["Puan"], beklenen - 0.001m, beklenen + 0.001m);
+                        Assert.Equal(string.Format("1:{0},5:{0},7:{0}", ogrenci.Sira), puan["Siralar"].ToString());
+                    }
+                }
+
+                // The announcement: to each student with results, and to the exam's school.
+                DataTable duyurular = PuanliSinavOrnegi.Sorgu("SELECT d.UserID, d.SinavOkulID, d.Mesaj FROM SNV_SinavDuyurulari d"
+                    + " WHERE d.Baslik = 'YeniSinav_SinavDuyurusu' AND d.Mesaj LIKE CONCAT('%', (SELECT s.SinavAciklamasi FROM SNV_Sinavlar s WHERE s.SinavID = '"
+                    + sinavID + "'), '%')");
+                Assert.Equal(3, duyurular.Rows.Count);
+                Assert.Contains(duyurular.Rows.Cast<DataRow>(), r => r["UserID"].ToString() == PuanliSinavOrnegi.DuyuruOgrenciUserID
+                    && r["Mesaj"].ToString().StartsWith("YeniSinav_SayinOgrencimiz Duyuru Öğrenci, 15.03.2012 YeniSinav_TarihindeGirmisOldugunuz Puan sınavı"));
+                Assert.Contains(duyurular.Rows.Cast<DataRow>(), r => r["SinavOkulID"].ToString() != "");
+            }
+            finally
+            {
+                PuanliSinavOrnegi.Iptal(sinavID);
+            }
         }
 
         /// <summary>
@@ -132,6 +139,7 @@ namespace BelteRio.Tests.Jobs
             finally
             {
                 Telefon(kisiID, "");
+                PuanliSinavOrnegi.Iptal(sinavID);
             }
         }
 
