@@ -4,8 +4,10 @@ namespace BelteRio.SNV.Enumeration
 {
     /// <summary>
     /// Database meaning of an optical form field, as stored in OptikFormAlanDBKarsilikID and
-    /// named in AlanAdi; the names are also column names, so each name has its own number.
-    /// Category is the column the read data has for the field, shared by the names of one field.
+    /// named in AlanAdi; Category is the column the read data has for the field. The students'
+    /// answers page names one field in several ways (a button, its bulk run and the worker they
+    /// share; an editor, its filling and its saving): those names are one number and one column
+    /// (the T.C. number, the student number, the booklet, the gender, the school code).
     /// </summary>
     public enum OptikFormAlanDBKarsiliklari
     {
@@ -36,13 +38,13 @@ namespace BelteRio.SNV.Enumeration
         [Category("KburomsSnvOptikOmxsinavogrencitc"), Description("OptikFormAlanDBKarsiliklari_KburomsSnvOptikOmxsinavogrencitc")]
         KburomsSnvOptikOmxsinavogrencitc = 13,
         [Category("CINSIYET"), Description("OptikFormAlanDBKarsiliklari_CinsiyetKodu")]
-        CinsiyetKodu = 14,
+        CinsiyetKodu = Cinsiyeti,
         [Category("TurNo"), Description("OptikFormAlanDBKarsiliklari_TurNo")]
         TurNo = 15,
         [Category("KITAPCIKTURU"), Description("OptikFormAlanDBKarsiliklari_KitapcikTurKod")]
-        KitapcikTurKod = 16,
-        [Category("Kburtx5OgrenOptikogrenciokulno"), Description("OptikFormAlanDBKarsiliklari_Kburtx5OgrenOptikogrenciokulno")]
-        Kburtx5OgrenOptikogrenciokulno = 17,
+        KitapcikTurKod = KitapcikTuru,
+        [Category("OGRENCINO"), Description("OptikFormAlanDBKarsiliklari_Kburtx5OgrenOptikogrenciokulno")]
+        Kburtx5OgrenOptikogrenciokulno = OgrenciNo,
         [Category("OKULKODU"), Description("OptikFormAlanDBKarsiliklari_OkulKodu")]
         OkulKodu = 18,
         [Category("Kburtx0OgrenOptikogrenciokulad"), Description("OptikFormAlanDBKarsiliklari_Kburtx0OgrenOptikogrenciokulad")]
@@ -51,34 +53,34 @@ namespace BelteRio.SNV.Enumeration
         YeniOkuluAlani = 20,
         [Category("OkulKoduAlani"), Description("OptikFormAlanDBKarsiliklari_OkulKoduAlani")]
         OkulKoduAlani = 21,
-        [Category("Alrinia_Kod_Ogrenci_No_Tc"), Description("OptikFormAlanDBKarsiliklari_Alrinia_Kod_Ogrenci_No_Tc")]
-        Alrinia_Kod_Ogrenci_No_Tc = 22,
+        [Category("TCKIMLIKNO"), Description("OptikFormAlanDBKarsiliklari_Alrinia_Kod_Ogrenci_No_Tc")]
+        Alrinia_Kod_Ogrenci_No_Tc = TCKimlikNo,
         [Category("KITAPCIKTURU"), Description("OptikFormAlanDBKarsiliklari_KitapcikTipi")]
-        KitapcikTipi = 23,
-        [Category("OgrenciALRINIAKodu"), Description("OptikFormAlanDBKarsiliklari_OgrenciALRINIAKodu")]
-        OgrenciALRINIAKodu = 24,
+        KitapcikTipi = KitapcikTuru,
+        [Category("OKULKODU"), Description("OptikFormAlanDBKarsiliklari_OgrenciALRINIAKodu")]
+        OgrenciALRINIAKodu = OkulKodu,
         [Category("CINSIYET"), Description("OptikFormAlanDBKarsiliklari_Cinsiyet")]
-        Cinsiyet = 25,
+        Cinsiyet = Cinsiyeti,
         [Category("TCKIMLIKNO"), Description("OptikFormAlanDBKarsiliklari_TCKimlikNo")]
         TCKimlikNo = 26,
         [Category("TCKIMLIKNO"), Description("OptikFormAlanDBKarsiliklari_TCKIMLIKNO")]
-        TCKIMLIKNO = 27,
+        TCKIMLIKNO = TCKimlikNo,
         [Category("OGRENCINO"), Description("OptikFormAlanDBKarsiliklari_OGRENCINUMARASI")]
-        OGRENCINUMARASI = 28,
+        OGRENCINUMARASI = OgrenciNo,
         [Category("ADISOYADI"), Description("OptikFormAlanDBKarsiliklari_ADSOYAD")]
         ADSOYAD = 29,
         [Category("OKULKODU"), Description("OptikFormAlanDBKarsiliklari_OKULKODU")]
-        OKULKODU = 30,
+        OKULKODU = OkulKodu,
         [Category("TELEFON"), Description("OptikFormAlanDBKarsiliklari_TELEFON")]
         TELEFON = 31,
         [Category("CINSIYET"), Description("OptikFormAlanDBKarsiliklari_CINSIYET")]
-        CINSIYET = 32,
+        CINSIYET = Cinsiyeti,
         [Category("SINIF"), Description("OptikFormAlanDBKarsiliklari_SINIF")]
         SINIF = 33,
         [Category("SUBE"), Description("OptikFormAlanDBKarsiliklari_SUBE")]
         SUBE = 34,
         [Category("KITAPCIKTURU"), Description("OptikFormAlanDBKarsiliklari_KITAPCIKTURU")]
-        KITAPCIKTURU = 35,
+        KITAPCIKTURU = KitapcikTuru,
         [Category("SORUSAYISI"), Description("OptikFormAlanDBKarsiliklari_SORUSAYISI")]
         SORUSAYISI = 36,
         [Category("EGITIMYILI"), Description("OptikFormAlanDBKarsiliklari_EGITIMYILI")]
@@ -120,35 +122,35 @@ namespace BelteRio.SNV.Enumeration
         [Category("KITAPCIK_SIRA_NO"), Description("OptikFormAlanDBKarsiliklari_KITAPCIK_SIRA_NO")]
         KITAPCIK_SIRA_NO = 55,
         [Category("TCKIMLIKNO"), Description("OptikFormAlanDBKarsiliklari_TC_KIMLIK_NO")]
-        TC_KIMLIK_NO = 56,
+        TC_KIMLIK_NO = TCKimlikNo,
         [Category("BOLUM_USER"), Description("OptikFormAlanDBKarsiliklari_BOLUM_USER")]
         BOLUM_USER = 57,
         [Category("KITAPCIKTURU"), Description("OptikFormAlanDBKarsiliklari_BOLUM_KITAPCIK_TURU")]
-        BOLUM_KITAPCIK_TURU = 58,
+        BOLUM_KITAPCIK_TURU = KitapcikTuru,
         [Category("OGRENCIADI"), Description("OptikFormAlanDBKarsiliklari_OGRENCI_ADI")]
         OGRENCI_ADI = 59,
         [Category("OKULKODU"), Description("OptikFormAlanDBKarsiliklari_OKUL_KODU")]
-        OKUL_KODU = 60,
+        OKUL_KODU = OkulKodu,
         [Category("OGRENCI_SOYADI"), Description("OptikFormAlanDBKarsiliklari_OGRENCI_SOYADI")]
         OGRENCI_SOYADI = 61,
         [Category("OGRENCINO"), Description("OptikFormAlanDBKarsiliklari_OGRENCI_NO")]
-        OGRENCI_NO = 62,
+        OGRENCI_NO = OgrenciNo,
         [Category("OGRENCINO"), Description("OptikFormAlanDBKarsiliklari_Ogrenci_OgrenciNo")]
-        Ogrenci_OgrenciNo = 63,
+        Ogrenci_OgrenciNo = OgrenciNo,
         [Category("OGRENCIADI"), Description("OptikFormAlanDBKarsiliklari_Ogrenci_OgrenciAdi")]
         Ogrenci_OgrenciAdi = 64,
         [Category("OGRENCI_SOYADI"), Description("OptikFormAlanDBKarsiliklari_Ogrenci_OgrenciSoyadi")]
         Ogrenci_OgrenciSoyadi = 65,
         [Category("TCKIMLIKNO"), Description("OptikFormAlanDBKarsiliklari_Ogrenci_TCNo")]
-        Ogrenci_TCNo = 66,
+        Ogrenci_TCNo = TCKimlikNo,
         [Category("Ogrenci_BabaAdi"), Description("OptikFormAlanDBKarsiliklari_Ogrenci_BabaAdi")]
         Ogrenci_BabaAdi = 67,
         [Category("Ogrenci_AnaAdi"), Description("OptikFormAlanDBKarsiliklari_Ogrenci_AnaAdi")]
         Ogrenci_AnaAdi = 68,
         [Category("CINSIYET"), Description("OptikFormAlanDBKarsiliklari_Ogrenci_OgrenciCinsiyet")]
-        Ogrenci_OgrenciCinsiyet = 69,
-        [Category("Ogrenci_YigindakiSiraNo"), Description("OptikFormAlanDBKarsiliklari_Ogrenci_YigindakiSiraNo")]
-        Ogrenci_YigindakiSiraNo = 70,
+        Ogrenci_OgrenciCinsiyet = Cinsiyeti,
+        [Category("KITAPCIKTURU"), Description("OptikFormAlanDBKarsiliklari_Ogrenci_YigindakiSiraNo")]
+        Ogrenci_YigindakiSiraNo = KitapcikTuru,
         [Category("Ogrenci_YigindakiSiraNoUzunCevap"), Description("OptikFormAlanDBKarsiliklari_Ogrenci_YigindakiSiraNoUzunCevap")]
         Ogrenci_YigindakiSiraNoUzunCevap = 71,
         [Category("Ogrenci_DogumTarihi"), Description("OptikFormAlanDBKarsiliklari_Ogrenci_DogumTarihi")]
@@ -164,9 +166,9 @@ namespace BelteRio.SNV.Enumeration
         [Category("SINIF"), Description("OptikFormAlanDBKarsiliklari_Sinif")]
         Sinif = 77,
         [Category("KITAPCIKTURU"), Description("OptikFormAlanDBKarsiliklari_KitapcikTur")]
-        KitapcikTur = 78,
+        KitapcikTur = KitapcikTuru,
         [Category("OGRENCINO"), Description("OptikFormAlanDBKarsiliklari_OgrenciNumarasi")]
-        OgrenciNumarasi = 79,
+        OgrenciNumarasi = OgrenciNo,
         [Category("SinifKoduRumuzu"), Description("OptikFormAlanDBKarsiliklari_SinifKoduRumuzu")]
         SinifKoduRumuzu = 80,
         [Category("ADISOYADI"), Description("OptikFormAlanDBKarsiliklari_AdiSoyadi")]

@@ -1432,3 +1432,43 @@ BEGIN
 END$$
 
 DELIMITER ;
+
+DELIMITER $$
+
+-- SinavOptikFormlariDAL.Get: one exam form with its form's code.
+CREATE PROCEDURE PRC_SNV_SinavOptikFormlari_Get(IN SinavOptikFormID CHAR(36))
+BEGIN
+  SELECT f.SinavOptikFormID, f.SinavID, f.OptikFormID, o.OptikFormKodu
+  FROM SNV_SinavOptikFormlari f
+  LEFT JOIN SNV_OptikFormlar o ON o.OptikFormID = f.OptikFormID
+  WHERE f.SinavOptikFormID = SinavOptikFormID;
+END$$
+
+-- SinavKitapcikSorulariDAL.FindBySinavKitapcikIDUseReader: a booklet's questions in its order
+-- (RowNumber), each with its course constant, state, right choice and points (the answers read
+-- from an optical file or given online are scored against them).
+CREATE PROCEDURE PRC_SNV_SinavKitapcikSorulari_FindBySinavKitapcikID(IN SinavKitapcikID CHAR(36))
+BEGIN
+  SELECT ks.SinavKitapcikSoruID, ks.SinavKitapcikID, ks.SinavSoruID, ks.Sira,
+         ROW_NUMBER() OVER (ORDER BY ks.Sira) AS RowNumber, sd.SinavDersSabitID, ss.SinavSoruDurumID, i.SoruCevaplariID,
+         COALESCE(ss.SoruPuani, 0) AS SoruPuani
+  FROM SNV_SinavKitapcikSorulari ks
+  JOIN SNV_SinavSorulari ss ON ss.SinavSoruID = ks.SinavSoruID
+  JOIN SNV_SinavDersleri sd ON sd.SinavDersID = ss.SinavDersID
+  LEFT JOIN SB_SoruIcerikleri i ON i.SoruID = ss.SoruID
+  WHERE ks.SinavKitapcikID = SinavKitapcikID
+  ORDER BY ks.Sira;
+END$$
+
+-- SinavKitapcikSoruCevapSiralariDAL.FindBySinavKitapcikIDUseReader: the choices of a booklet's
+-- questions in the booklet's order (A first).
+CREATE PROCEDURE PRC_SNV_SinavKitapcikSoruCevapSiralari_FindBySinavKitapcikID(IN SinavKitapcikID CHAR(36))
+BEGIN
+  SELECT c.SinavKitapcikSoruCevapSiraID, c.SinavKitapcikSoruID, c.SoruCevaplariID, c.CevapSiklariSirasi
+  FROM SNV_SinavKitapcikSoruCevapSiralari c
+  JOIN SNV_SinavKitapcikSorulari ks ON ks.SinavKitapcikSoruID = c.SinavKitapcikSoruID
+  WHERE ks.SinavKitapcikID = SinavKitapcikID
+  ORDER BY ks.Sira, c.CevapSiklariSirasi;
+END$$
+
+DELIMITER ;

@@ -638,17 +638,19 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : BelteRio.G
         switch (kitapcikTurleri)
         {
             case SinavKitapcikTurleri.IkiKitapcik:
-                filterExpression = colName + "<>'A' AND " + colName + "<>''";
+                filterExpression = colName + "<>'A' AND " + colName + "<>'B' AND " + colName + "<>''";
                 break;
             case SinavKitapcikTurleri.UcKitapcik:
                 filterExpression = colName + "<>'A' AND " +
                                    colName + "<>'B' AND " +
+                                   colName + "<>'C' AND " +
                                    colName + "<>''";
                 break;
             case SinavKitapcikTurleri.DortKitapcik:
                 filterExpression = colName + "<>'A' AND " +
                                    colName + "<>'B' AND " +
                                    colName + "<>'C' AND " + 
+                                   colName + "<>'D' AND " +
                                    colName + "<>''";
                 break;
             case SinavKitapcikTurleri.BesKitapcik:
@@ -656,6 +658,7 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : BelteRio.G
                                    colName + "<>'B' AND " +
                                    colName + "<>'C' AND " +
                                    colName + "<>'D' AND " +
+                                   colName + "<>'E' AND " +
                                    colName + "<>''";
                 break;
         }

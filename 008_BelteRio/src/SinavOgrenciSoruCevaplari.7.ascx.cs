@@ -43,7 +43,7 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : PortalModu
             string imageItemClientId = ChangeControlId(((GridEditableItem)item)[SinavOptikDosyalariBLL.DAL.FIELD_ISDEGERLENDIRILDI].ClientID, ((GridEditableItem)item)[SinavOptikDosyalariBLL.DAL.FIELD_ISDEGERLENDIRILDI].Parent.ClientID);
             image = (Image)((GridEditableItem)item)[SinavOptikDosyalariBLL.DAL.FIELD_ISDEGERLENDIRILDI].FindControl(imageItemClientId);
             string sinavOptikFormId = ((GridEditableItem)item)[SinavOptikFormlariBLL.DAL.FIELD_SINAVOPTIKFORMID].Text;
-            string optikDosyaId = ((GridEditableItem)item)["SinavOptikDosyaId"].Text;
+            string optikDosyaId = ((GridEditableItem)item)[SinavOptikDosyalariBLL.DAL.FIELD_SINAVOPTIKDOSYAID].Text;
             // Read optik form
             SinavOptikFormlariBLL optikForm = new SinavOptikFormlariBLL();
             optikForm.Get(sinavOptikFormId);

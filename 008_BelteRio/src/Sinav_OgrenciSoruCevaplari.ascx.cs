@@ -48,9 +48,7 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : PortalModu
                     // bound and visible in the row.
                     String sinavOptikFormID = item[SinavOptikFormlariBLL.DAL.FIELD_SINAVOPTIKFORMID].Text;
 
-                    // The file ID is read by its literal column name here. The save block reads
-                    // the same cell through the DAL field constant.
-                    String sinavOptikDosyaID = ((GridEditableItem)((LinkButton)sender).Parent.Parent)["SinavOptikDosyaId"].Text;
+                    String sinavOptikDosyaID = ((GridEditableItem)((LinkButton)sender).Parent.Parent)[SinavOptikDosyalariBLL.DAL.FIELD_SINAVOPTIKDOSYAID].Text;
                     SinavOptikFormlariBLL _sinavOptikForm = new SinavOptikFormlariBLL();
                     _sinavOptikForm.Get(sinavOptikFormID);
 

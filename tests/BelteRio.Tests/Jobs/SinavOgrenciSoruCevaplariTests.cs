@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text.RegularExpressions;
+using BelteRio.OD.Business.Entities;
+using BelteRio.SNV.Business.Entities;
+using Xunit;
+
+namespace BelteRio.Tests.Jobs
+{
+    /// <summary>
+    /// Job "check and correct the students in the uploaded files, then evaluate one file or all"
+    /// (Menu_SinavYonetimi_SinavOgrenciSoruCevaplari, DesktopModules/Sinav/SinavOgrenciSoruCevaplari.ascx)
+    /// as kayit on an optical exam of its own (OptikSinavOrnegi) whose school's reader file names
+    /// its students by student number only: the check by student number writes the school's
+    /// students Üç Öğrenci (63) and Dört Öğrenci (64) into their lines; the line of a number that
+    /// matches nobody keeps its empty T.C. number, which the file's evaluation refuses; the empty
+    /// booklet gets the one chosen, the line nobody matches is deleted, and the evaluation of all
+    /// files stores the two students' answers and results.
+    /// </summary>
+    public class SinavOgrenciSoruCevaplariTests
+    {
+        private const string Modul = "DesktopDefault.aspx?tabid=17&tabindex=12";
+
+        private readonly SiteClient site = new SiteClient();
+
+        [Fact]
+        public void OgrenciCevaplari_DenetlenirDuzeltilirDegerlendirilir()
+        {
+            string sinavID = OptikSinavOrnegi.Sinav(site);
+            const string dosyalar = "DesktopDefault.aspx?tabid=17&tabindex=11";
+            string page = site.Get(dosyalar);
+            site.PostFile(dosyalar, page, new Dictionary<string, string>(), Regex.Match(page, "name=\"[^\"]*SOD[^\"]*\\$([^\"$]+\\$file0)\"").Groups[1].Value,
+                "okul.txt", OptikSinavOrnegi.Dosya(
+                    OptikSinavOrnegi.Satir("", "", "", "A", "0063", "CA"),
+                    OptikSinavOrnegi.Satir("", "", "", "", "0064", "BD"),
+                    OptikSinavOrnegi.Satir("", "", "", "A", "6399", "AA")), "actionBarSinavOptikDosyalari$__Save");
+
+            // The file's three lines, read in the form's fields.
+            page = site.Get(Modul);
+            Assert.Contains(">6399<", page);
+
+            // The check by student number: the school's students' T.C. numbers, names and genders.
+            page = Post(page, "btnOgrencilerOgrenciNoControl");
+            Assert.Contains(">10000006158<", page);
+            Assert.Contains(">10000006159<", page);
+            Assert.Matches(">6399</td>", page);
+
+            // The file's evaluation refuses the line with no T.C. number, the third.
+            string degerlendir = Regex.Match(page, "__doPostBack\\(&#39;([^&]*SOD[^&]*)&#39;").Groups[1].Value;
+            page = SiteClient.Read(site.Post(Modul, page, new Dictionary<string, string> { { "__EVENTTARGET", degerlendir } }));
+            Assert.Contains("SinavOptikDosyalari_TCKimlikNoBosMsg", page);
+            Assert.Empty(new SinavOgrenciSoruCevaplariBLL().Find(sinavID).Tables[0].Rows);
+
+            // The empty booklet gets booklet B; the line nobody matches is deleted.
+            page = Post(page, "btnKitapcikAta", new Dictionary<string, string> { { "ddlSinavKitapciklari", "2" } });
+            page = SiteClient.Read(site.RowClick(Modul, page, "grdOgrenciOptikDosya", "2"));
+            page = Post(page, "actionBarEditItemFields$__Delete");
+            Assert.DoesNotContain(">6399<", page);
+
+            // All files evaluated, one at each tick of the timer, then back to the files' page.
+            page = Post(page, "bLinkButton_TopluDegerlendirme");
+            for (int i = 0; i < 3 && page.Contains("RadAjaxTimer1"); i++)
+                page = Post(page, "RadAjaxTimer1");
+            DataRow[] cevaplar = new SinavOgrenciSoruCevaplariBLL().Find(sinavID).Tables[0].Rows.Cast<DataRow>().ToArray();
+            Assert.Equal(4, cevaplar.Length);
+            Assert.True(Assert.Single(SinavOptikDosyalariBLL.FindSinavOptikDosyalariBySinavID(sinavID)).IsDegerlendirildi);
+        }
+
+        private string Post(string page, string hedef, Dictionary<string, string> alanlar = null)
+        {
+            // A link button or a running timer posts back by its name in __doPostBack, a button by its field.
+            alanlar = alanlar ?? new Dictionary<string, string>();
+            Match link = Regex.Match(page, "__doPostBack\\((?:&#39;|')([^&']*\\$" + hedef + ")(?:&#39;|')");
+            if (link.Success)
+                alanlar["__EVENTTARGET"] = link.Groups[1].Value;
+            return SiteClient.Read(site.Post(Modul, page, alanlar, link.Success ? null : hedef));
+        }
+    }
+}
