@@ -18,12 +18,8 @@ INSERT INTO SNV_OptikFormDetaylari (OptikFormDetayID, OptikFormID, OptikFormAlan
   (61705, 61700, 2, NULL, 52, 5, 34, 37, 34, 37, 'OgrenciNo'),
   (61706, 61700, 1, 61601, NULL, 6, 38, 39, 38, 39, NULL);
 
--- The booklet wizard offers the courses of the exam's school and writes the exam's questions in
--- its maker's bank: the main institution's school (615_sinavkurumlari.sql) teaches Matematik
--- (50_kazanim.sql), whose constant the form reads, and its user kayit has a bank (as a teacher's
--- is made with the teacher).
-INSERT INTO GNL_OkulDersleri (OkulDersID, OkulID, DersID) VALUES
-  ('6b1d2f3a-6170-4c5e-8a9b-000000000001', '6b1d2f3a-6151-4c5e-8a9b-000000000001', '6b1d2f3a-5001-4c5e-8a9b-000000000001');
+-- The booklet wizard writes the exam's questions in its maker's bank: the main institution's user
+-- kayit (615_sinavogrencileri.sql) has one, as a teacher's is made with the teacher.
 INSERT INTO SB_OkulSoruBankalari (OkulSoruBankaID, OkulID, UserID, BankaAdi, OlusturulmaTarihi, isAktif) VALUES
   ('6b1d2f3a-6170-4c5e-8a9b-000000000002', '6b1d2f3a-6151-4c5e-8a9b-000000000001', '6b1d2f3a-6156-4c5e-8a9b-000000000011',
    'Kayıt Sorumlusu Soru Bankası', '2011-09-01', 1);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;
+using BelteRio.GNL.Business.Entities;
 using BelteRio.OD.Business.Entities;
 using BelteRio.SNV.Business.Entities;
 using Xunit;
@@ -28,44 +29,54 @@ namespace BelteRio.Tests.Jobs
         [Fact]
         public void OgrenciCevaplari_DenetlenirDuzeltilirDegerlendirilir()
         {
-            string sinavID = OptikSinavOrnegi.Sinav(site);
-            const string dosyalar = "DesktopDefault.aspx?tabid=17&tabindex=11";
-            string page = site.Get(dosyalar);
-            site.PostFile(dosyalar, page, new Dictionary<string, string>(), Regex.Match(page, "name=\"[^\"]*SOD[^\"]*\\$([^\"$]+\\$file0)\"").Groups[1].Value,
-                "okul.txt", OptikSinavOrnegi.Dosya(
-                    OptikSinavOrnegi.Satir("", "", "", "A", "0063", "CA"),
-                    OptikSinavOrnegi.Satir("", "", "", "", "0064", "BD"),
-                    OptikSinavOrnegi.Satir("", "", "", "A", "6399", "AA")), "actionBarSinavOptikDosyalari$__Save");
+            // The booklet wizard offers the courses of the exam's school: its school teaches Matematik
+            // while the test runs (saved through the school course's business class).
+            string okulDersID = new OkulDersleriBLL(string.Empty, "6b1d2f3a-6151-4c5e-8a9b-000000000001", "6b1d2f3a-5001-4c5e-8a9b-000000000001").Save();
+            try
+            {
+                string sinavID = OptikSinavOrnegi.Sinav(site);
+                const string dosyalar = "DesktopDefault.aspx?tabid=17&tabindex=11";
+                string page = site.Get(dosyalar);
+                site.PostFile(dosyalar, page, new Dictionary<string, string>(), Regex.Match(page, "name=\"[^\"]*SOD[^\"]*\\$([^\"$]+\\$file0)\"").Groups[1].Value,
+                    "okul.txt", OptikSinavOrnegi.Dosya(
+                        OptikSinavOrnegi.Satir("", "", "", "A", "0063", "CA"),
+                        OptikSinavOrnegi.Satir("", "", "", "", "0064", "BD"),
+                        OptikSinavOrnegi.Satir("", "", "", "A", "6399", "AA")), "actionBarSinavOptikDosyalari$__Save");
 
-            // The file's three lines, read in the form's fields.
-            page = site.Get(Modul);
-            Assert.Contains(">6399<", page);
+                // The file's three lines, read in the form's fields.
+                page = site.Get(Modul);
+                Assert.Contains(">6399<", page);
 
-            // The check by student number: the school's students' T.C. numbers, names and genders.
-            page = Post(page, "btnOgrencilerOgrenciNoControl");
-            Assert.Contains(">10000006158<", page);
-            Assert.Contains(">10000006159<", page);
-            Assert.Matches(">6399</td>", page);
+                // The check by student number: the school's students' T.C. numbers, names and genders.
+                page = Post(page, "btnOgrencilerOgrenciNoControl");
+                Assert.Contains(">10000006158<", page);
+                Assert.Contains(">10000006159<", page);
+                Assert.Matches(">6399</td>", page);
 
-            // The file's evaluation refuses the line with no T.C. number, the third.
-            string degerlendir = Regex.Match(page, "__doPostBack\\(&#39;([^&]*SOD[^&]*)&#39;").Groups[1].Value;
-            page = SiteClient.Read(site.Post(Modul, page, new Dictionary<string, string> { { "__EVENTTARGET", degerlendir } }));
-            Assert.Contains("SinavOptikDosyalari_TCKimlikNoBosMsg", page);
-            Assert.Empty(new SinavOgrenciSoruCevaplariBLL().Find(sinavID).Tables[0].Rows);
+                // The file's evaluation refuses the line with no T.C. number, the third.
+                string degerlendir = Regex.Match(page, "__doPostBack\\(&#39;([^&]*SOD[^&]*)&#39;").Groups[1].Value;
+                page = SiteClient.Read(site.Post(Modul, page, new Dictionary<string, string> { { "__EVENTTARGET", degerlendir } }));
+                Assert.Contains("SinavOptikDosyalari_TCKimlikNoBosMsg", page);
+                Assert.Empty(new SinavOgrenciSoruCevaplariBLL().Find(sinavID).Tables[0].Rows);
 
-            // The empty booklet gets booklet B; the line nobody matches is deleted.
-            page = Post(page, "btnKitapcikAta", new Dictionary<string, string> { { "ddlSinavKitapciklari", "2" } });
-            page = SiteClient.Read(site.RowClick(Modul, page, "grdOgrenciOptikDosya", "2"));
-            page = Post(page, "actionBarEditItemFields$__Delete");
-            Assert.DoesNotContain(">6399<", page);
+                // The empty booklet gets booklet B; the line nobody matches is deleted.
+                page = Post(page, "btnKitapcikAta", new Dictionary<string, string> { { "ddlSinavKitapciklari", "2" } });
+                page = SiteClient.Read(site.RowClick(Modul, page, "grdOgrenciOptikDosya", "2"));
+                page = Post(page, "actionBarEditItemFields$__Delete");
+                Assert.DoesNotContain(">6399<", page);
 
-            // All files evaluated, one at each tick of the timer, then back to the files' page.
-            page = Post(page, "bLinkButton_TopluDegerlendirme");
-            for (int i = 0; i < 3 && page.Contains("RadAjaxTimer1"); i++)
-                page = Post(page, "RadAjaxTimer1");
-            DataRow[] cevaplar = new SinavOgrenciSoruCevaplariBLL().Find(sinavID).Tables[0].Rows.Cast<DataRow>().ToArray();
-            Assert.Equal(4, cevaplar.Length);
-            Assert.True(Assert.Single(SinavOptikDosyalariBLL.FindSinavOptikDosyalariBySinavID(sinavID)).IsDegerlendirildi);
+                // All files evaluated, one at each tick of the timer, then back to the files' page.
+                page = Post(page, "bLinkButton_TopluDegerlendirme");
+                for (int i = 0; i < 3 && page.Contains("RadAjaxTimer1"); i++)
+                    page = Post(page, "RadAjaxTimer1");
+                DataRow[] cevaplar = new SinavOgrenciSoruCevaplariBLL().Find(sinavID).Tables[0].Rows.Cast<DataRow>().ToArray();
+                Assert.Equal(4, cevaplar.Length);
+                Assert.True(Assert.Single(SinavOptikDosyalariBLL.FindSinavOptikDosyalariBySinavID(sinavID)).IsDegerlendirildi);
+            }
+            finally
+            {
+                new OkulDersleriBLL().Delete(okulDersID);
+            }
         }
 
         private string Post(string page, string hedef, Dictionary<string, string> alanlar = null)
