@@ -529,8 +529,9 @@ END$$
 -- reports' class selector Reports/OD/SinifSelector.ascx; the class lists of the exam's student
 -- pages read the codes). A class's school is its students' exam school, else the exam's own
 -- school. All schools of the exam for a user of the exam's own school, else those of the user's
--- school; of that kind of institution (KurumNitelikleri; HicBiri 0 and an institution of no kind
--- pass). Ordered by type, province, district, school as the selector's tree groups them.
+-- school; of that kind of institution (KurumNitelikleri; HicBiri 0 and an institution of no kind,
+-- HicBiri or NULL as KurumBLL reads it, pass). Ordered by type, province, district, school as the
+-- selector's tree groups them.
 CREATE OR REPLACE PROCEDURE PRC_SNV_SinavOgrencileri_SinavSiniflari_Find(IN SinavID CHAR(36), IN OkulID CHAR(36),
   IN UserID CHAR(36), IN KurumNitelikID INT)
 BEGIN
@@ -549,7 +550,7 @@ BEGIN
   LEFT JOIN GNL_Ilceler ilce ON ilce.IlceID = a.IlceID
   LEFT JOIN GNL_Il il ON il.IlID = ilce.IlID
   WHERE ss.SinavID = SinavID AND (s.OkulID = OkulID OR o.OkulID = OkulID)
-    AND (KurumNitelikID = 0 OR k.KurumNitelikID IS NULL OR k.KurumNitelikID = KurumNitelikID)
+    AND (KurumNitelikID = 0 OR IFNULL(k.KurumNitelikID, 0) = 0 OR k.KurumNitelikID = KurumNitelikID)
   GROUP BY so.SinavOkulID, ss.SinifKodu, o.OkulID, o.ALRINIAKodu, o.OkulAdi, il.IlAdi, ilce.IlceAdi, k.AlriniaKurumTurID, t.AlriniaKurumTuru
   ORDER BY AlriniaKurumTuru, IlAdi, IlceAdi, o.OkulAdi, so.SinavOkulID, ss.SinifKodu;
 END$$
