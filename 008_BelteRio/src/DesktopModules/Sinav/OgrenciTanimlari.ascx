@@ -53,7 +53,12 @@
 <b:bActionBar ID="bactionBar_TCKimlikNoYeni" runat="server" OnActionBarClick="bactionBar_TCKimlikNoYeni_ActionBarClick" />
 </div>
 <div id="divMesajlar" runat="server">
-<rad:RadRotator ID="ROT" runat="server" OnItemDataBound="ROT_ItemDataBound" />
+<rad:RadRotator ID="ROT" runat="server" OnItemDataBound="ROT_ItemDataBound">
+<FrameTemplate>
+<asp:HiddenField ID="hdnID" runat="server" Value='<%# Eval("SinavDuyuruID") %>' />
+<b:bLinkButton ID="lnkBtn" runat="server" Text='<%# Eval("Baslik") %>' />
+</FrameTemplate>
+</rad:RadRotator>
 </div>
 <b:bLabel ID="lblAdi" runat="server" Text="OgrenciTanimlari_Adi" />
 <b:bTextBox ID="txtAdi" runat="server" />
