@@ -20,8 +20,15 @@ INSERT INTO Portal_Roles (RoleID, RoleName) VALUES
 INSERT INTO GNL_KurumTur (KurumTurID, KurumTuru, KurumGrupID, IsOgretimProgramiGir) VALUES
   (2, 'İlköğretim Okulu', 1, 1);
 
-INSERT INTO GNL_Kurumlar (KurumID, KurumAdi, KurumTurID, AlriniaKurumTurID, YerlesimYerID, ALRINIAKodu, Acik, HizmeteGirisTarihi) VALUES
-  ('6b1d2f3a-0001-4c5e-8a9b-000000000001', 'Belterio Deneme İlköğretim Okulu', 2, 0, 0, 123456, 1, '2011-09-01');
+-- The institution's contact record and its address (Ankara, Çankaya), as the institution page
+-- (KurumTanimlama) makes them with an institution; its info page (KurumBilgisi) saves into them.
+INSERT INTO GNL_Adresler (AdresID, IlceID, Irtibat) VALUES ('6b1d2f3a-0008-4c5e-8a9b-000000000001', 601, 1);
+
+INSERT INTO GNL_IletisimBilgileri (IletisimBilgiID, AdresID) VALUES
+  ('6b1d2f3a-0009-4c5e-8a9b-000000000001', '6b1d2f3a-0008-4c5e-8a9b-000000000001');
+
+INSERT INTO GNL_Kurumlar (KurumID, KurumAdi, KurumTurID, AlriniaKurumTurID, YerlesimYerID, IletisimBilgiID, ALRINIAKodu, Acik, HizmeteGirisTarihi) VALUES
+  ('6b1d2f3a-0001-4c5e-8a9b-000000000001', 'Belterio Deneme İlköğretim Okulu', 2, 0, 0, '6b1d2f3a-0009-4c5e-8a9b-000000000001', 123456, 1, '2011-09-01');
 
 INSERT INTO GNL_Okullar (OkulID, OkulAdi, OgretimSuresi, KurumID, KurumTurID, AlriniaKurumTurID, ALRINIAKodu) VALUES
   ('6b1d2f3a-0002-4c5e-8a9b-000000000001', 'Belterio Deneme İlköğretim Okulu', 8, '6b1d2f3a-0001-4c5e-8a9b-000000000001', 2, 0, 123456);

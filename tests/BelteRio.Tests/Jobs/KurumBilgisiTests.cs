@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
+using BelteRio.GNL.Business;
 using BelteRio.GNL.Business.Entities;
 using Xunit;
 
@@ -92,6 +93,41 @@ namespace BelteRio.Tests.Jobs
             finally
             {
                 BagliOkullarTests.Sil(kod);
+            }
+        }
+
+        /// <summary>
+        /// The seeded administrator saves the seeded institution's info: its contact record
+        /// (db/90_seed.sql) takes the e-mail typed. The institution, the school and the contact record
+        /// are put back after (the save gives the school a contact record, whose district other
+        /// pages would show).
+        /// </summary>
+        [Fact]
+        public void KurumunKendiBilgileriKaydedilir()
+        {
+            KurumBLL kurum = new KurumBLL { KurumID = "6b1d2f3a-0001-4c5e-8a9b-000000000001" };
+            kurum.Get();
+            IletisimBilgiBLL iletisim = new IletisimBilgiBLL();
+            iletisim.ConvertToEntity(IletisimBilgiBLL.Get(kurum.IletisimBilgiID));
+            OkulBLL okul = new OkulBLL();
+            okul.ConvertToEntity(OkulBLL.Get("6b1d2f3a-0002-4c5e-8a9b-000000000001"));
+            string ePosta = "bilgi" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@belterio.example";
+            SiteClient site = new SiteClient();
+            site.SignIn();
+            try
+            {
+                string sayfa = BagliOkullarTests.Read(site.Post(Modul, site.Get(Modul), new Dictionary<string, string> { { "txtEPosta", ePosta } }, "bactionBar$__Save"));
+                Assert.Contains("alert('KurumTanimlama_KayitBasarili');", sayfa);
+                IletisimBilgiBLL kaydedilen = new IletisimBilgiBLL();
+                kaydedilen.ConvertToEntity(IletisimBilgiBLL.Get(kurum.IletisimBilgiID));
+                Assert.Equal(ePosta, kaydedilen.EPosta);
+            }
+            finally
+            {
+                if (iletisim.IletisimBilgiID != string.Empty)
+                    iletisim.Save();
+                kurum.Save();
+                okul.Save();
             }
         }
 
