@@ -144,7 +144,7 @@ namespace BelteRio.Tests.Jobs
         }
 
         /// <summary>
-        /// Result links by e-mail, with the institution's mail settings (as KurumBilgisi saves them): to an
+        /// Result links by e-mail, with the institution's mail settings: to an
         /// administrator's address one mail with the selected students' certificate links; to the
         /// students each one's own link, the student without an address skipped. An empty
         /// administrator's address sends nothing.
@@ -196,14 +196,16 @@ namespace BelteRio.Tests.Jobs
             return Regex.Replace(govde, "=([0-9A-F]{2})", m => ((char)Convert.ToInt32(m.Groups[1].Value, 16)).ToString());
         }
 
-        /// <summary>Sets the seeded institution's mail account and server as its page (KurumBilgisi) saves them.</summary>
+        /// <summary>
+        /// Sets the seeded institution's mail account and server (null: none, as seeded); its page
+        /// (KurumBilgisi) cannot save this institution, which has no contact record, and a save of
+        /// the whole record would change its other columns.
+        /// </summary>
         private static void Smtp(string kullanici, string sunucu)
         {
-            BelteRio.GNL.Business.Entities.KurumBLL kurum = new BelteRio.GNL.Business.Entities.KurumBLL { KurumID = "6b1d2f3a-0001-4c5e-8a9b-000000000001" };
-            kurum.Get();
-            kurum.SmtpUserName = kullanici;
-            kurum.SmtpHost = sunucu;
-            kurum.Save();
+            new BelteRio.GNL.Data.DAL().DALDatabase.ExecuteNonQuery(CommandType.Text, "UPDATE GNL_Kurumlar SET SmtpUserName = "
+                + (kullanici == null ? "NULL" : "'" + kullanici + "'") + ", SmtpHost = " + (sunucu == null ? "NULL" : "'" + sunucu + "'")
+                + " WHERE KurumID = '6b1d2f3a-0001-4c5e-8a9b-000000000001'");
         }
 
         /// <summary>Sets the person's mobile number as the account page (KullaniciBilgisi) saves it.</summary>
