@@ -52,7 +52,7 @@ namespace BelteRio.Tests
         /// <paramref name="uygulamaSekli"/> says (SinavUygulamaSekilleri), of the type <paramref name="sinavTuru"/>
         /// (a user of the role Admin may choose others). Returns its SinavID.
         /// </summary>
-        public string YeniSinav(string kod, string soruSecimTuru = "3", bool kayitli = true, string uygulamaSekli = "6", string sinavTuru = "136")
+        public string YeniSinav(string kod, string soruSecimTuru = "3", bool kayitli = true, string uygulamaSekli = "6", string sinavTuru = "136", string tarih = "2012-03-15")
         {
             const string modul = "DesktopDefault.aspx?tabid=17&tabindex=1";
             string page = Read(Post(modul, Get(modul), new Dictionary<string, string>(), "__New"));
@@ -64,8 +64,8 @@ namespace BelteRio.Tests
                 { "bDropDownList_SinavTuru", sinavTuru }, { "bDropDownList_SinavSeviyesi", "5" },
                 { "bDropDownList_SinavUygulamaSekli", uygulamaSekli }, { "bDropDownListKitapcikSayisi", "2" },
                 { "bTextBox_SinavKodu", kod }, { "bTextBox_SinavAciklamasi", "Deneme sınavı " + kod },
-                { "bDateTimePicker_SinavTarihi", "2012-03-15" }, { "radTimePicker_SinavSaati", "09:30" },
-                { "dtpSinavBitisTarihi", "2012-03-15" }, { "tpSinavBitisSaati", "11:00" },
+                { "bDateTimePicker_SinavTarihi", tarih }, { "radTimePicker_SinavSaati", "09:30" },
+                { "dtpSinavBitisTarihi", tarih }, { "tpSinavBitisSaati", "11:00" },
                 { "bDropDownList_SoruNumaralandirmaBicimi", "1" }, { "bDropDownList_SinavSoruSecimTuru", soruSecimTuru }
             }, "__Save"));
             Match yenile = Regex.Match(page, @"parent\.location\.href='Main\.aspx[^']*sid=([0-9a-f-]{36})'");

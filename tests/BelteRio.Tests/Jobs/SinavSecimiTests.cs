@@ -30,12 +30,13 @@ namespace BelteRio.Tests.Jobs
         {
             Assert.Equal(HttpStatusCode.OK, site.SignIn("615000", "merkez", "admin123").StatusCode);
             string kodA = "A" + Guid.NewGuid().ToString("N").Substring(0, 8), kodB = "B" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            string sinavA = site.YeniSinav(kodA);
+            // Dated after the other tests' exams: the exams' grids list the latest first, ten a page.
+            string sinavA = site.YeniSinav(kodA, tarih: "2012-04-16");
             string sayfa = site.Get(Kurumlar);
             string kutu = Regex.Match(sayfa, "name=\"([^\"]*chkSec)\"(?:(?!</tr>).)*Şube Bir Okulu", RegexOptions.Singleline).Groups[1].Value;
             sayfa = SiteClient.Read(site.Post(Kurumlar, sayfa, new Dictionary<string, string> { { kutu, "on" } }, "__Save"));
             site.Post(Kurumlar, sayfa, new Dictionary<string, string>(), "__Custom");
-            string sinavB = site.YeniSinav(kodB);
+            string sinavB = site.YeniSinav(kodB, tarih: "2012-04-16");
 
             // B's page opens the window in copy mode (its type and level): A is offered, B is not.
             sayfa = site.Get(YeniSinav);
