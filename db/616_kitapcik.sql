@@ -267,14 +267,15 @@ DELIMITER ;
 
 -- The exam type Okul bazında başarı değerlendirme (76), an administrator's type whose topic step
 -- offers the grades 5-8 (SinavKonulariSecimi.loadSeviyeler gives the teacher's types 136-147 no
--- grade, so their topic tree stays empty), with one section whose category holds Matematik.
+-- grade, so their topic tree stays empty), with one section whose category holds Matematik (its
+-- constant's ID out of the way of the next ID that OkulDersleri gives a course of category 30).
 INSERT IGNORE INTO SNV_SinavTurleri (SinavTurID, KurumGrupID, SinavTurAdi, SinavTurAciklama, SecenekSayisi)
 VALUES (76, 1, 'OkulBazindaBasariDegerlendirme', 'Okul bazında başarı değerlendirme', 4);
 INSERT IGNORE INTO SNV_BolumSabitleri (BolumSabitID, SinavTurID, BolumKodu, BolumAdi) VALUES (61602, 76, 'OB', 'Okul bazında');
 INSERT IGNORE INTO SNV_BolumKategorileri (BolumKategoriID, BolumSabitID, BolumKategoriAdi, AritmetikOrtalama, StandartSapma)
 VALUES (61602, 61602, 'Okul bazında', 0, 0);
 INSERT IGNORE INTO SNV_SinavDersSabitleri (SinavDersSabitID, BolumKategoriID, DersID, Sira, SoruSayisi, DersKodu)
-VALUES (61602, 61602, '6b1d2f3a-5001-4c5e-8a9b-000000000001', 1, 0, 'MAT');
+VALUES (61692, 61602, '6b1d2f3a-5001-4c5e-8a9b-000000000001', 1, 0, 'MAT');
 
 DELIMITER $$
 
@@ -604,7 +605,7 @@ INSERT IGNORE INTO SNV_BolumSabitleri (BolumSabitID, SinavTurID, BolumKodu, Bolu
 INSERT IGNORE INTO SNV_BolumKategorileri (BolumKategoriID, BolumSabitID, BolumKategoriAdi, AritmetikOrtalama, StandartSapma)
 VALUES (61603, 61603, 'Sınav', 0, 0);
 INSERT IGNORE INTO SNV_SinavDersSabitleri (SinavDersSabitID, BolumKategoriID, DersID, Sira, SoruSayisi, DersKodu)
-VALUES (61603, 61603, '6b1d2f3a-5001-4c5e-8a9b-000000000001', 1, 0, 'MAT');
+VALUES (61693, 61603, '6b1d2f3a-5001-4c5e-8a9b-000000000001', 1, 0, 'MAT');
 
 DELIMITER $$
 

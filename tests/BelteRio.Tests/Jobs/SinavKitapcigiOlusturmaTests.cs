@@ -270,7 +270,8 @@ namespace BelteRio.Tests.Jobs
         {
             using (SoruOnayi komisyon = new SoruOnayi())
             {
-                foreach (string soru in new[] { "birinci", "ikinci", "üçüncü" }.Select(s => komisyon.Gonder("Değişen " + s + " " + komisyon.Ek)))
+                string[] kendi = new[] { "birinci", "ikinci", "üçüncü" }.Select(s => komisyon.Gonder("Değişen " + s + " " + komisyon.Ek)).ToArray();
+                foreach (string soru in kendi)
                     komisyon.Oyla(komisyon.Liste(), soru, true, "Uygun", true);
                 string page = SiteClient.Read(site.Post(Modul, KonuAdimi("2", out string sinavID), new Dictionary<string, string>(), "btnIleri"));
                 Match orta = Regex.Match(page, "name=\"([^\"]*)\\$hO\"[^>]* value=\"([0-9]+)\"");
@@ -283,7 +284,8 @@ namespace BelteRio.Tests.Jobs
                 Assert.Contains("Ondalık Gösterim", secim);
                 List<string> konuSorulari = new BelteRio.SB.Business.Entities.SorularBLL().FindDugumSorulariByDugumID(SoruOnayi.Dugum, SoruGirisi.OkulBankasi)
                     .Tables[0].Rows.Cast<DataRow>().Select(r => r["SoruID"].ToString()).ToList();
-                string yeni = konuSorulari.Single(id => !secilenler.Contains(id));
+                // One of this test's questions that was not drawn (the topic may hold other tests' questions too).
+                string yeni = konuSorulari.First(id => kendi.Contains(id) && !secilenler.Contains(id));
 
                 secim = SiteClient.Read(site.Post(pencere, secim, new Dictionary<string, string>(), "soruSelector$Soru" + (konuSorulari.IndexOf(yeni) + 1)));
                 Assert.Contains(Regex.Replace(SoruGirisi.Metin(yeni), "<[^>]*>", ""), WebUtility.HtmlDecode(secim));
