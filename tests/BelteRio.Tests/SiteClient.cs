@@ -36,11 +36,16 @@ namespace BelteRio.Tests
         /// <summary>Opens login.aspx and signs in with its login control, as the user does.</summary>
         public HttpResponseMessage SignIn(string kurumKodu = KurumKodu, string kullaniciAdi = KullaniciAdi, string sifre = Sifre)
         {
-            string login = Get("login.aspx");
-            return Post("login.aspx", login, new Dictionary<string, string>
-            {
-                { "bTxtAlriniaKodu", kurumKodu }, { "UserName", kullaniciAdi }, { "Password", sifre }, { "LoginButton", "Giriş" }
-            });
+            HttpResponseMessage girdi = null;
+            // Mono's FastCGI host now and then fails a request whose redirect aborts its thread
+            // ("Unable to reset abort because no abort was requested", a 500 in .run/fastcgi.log):
+            // then the user signs in once more.
+            for (int deneme = 0; deneme < 2 && (girdi == null || girdi.StatusCode == HttpStatusCode.InternalServerError); deneme++)
+                girdi = Post("login.aspx", Get("login.aspx"), new Dictionary<string, string>
+                {
+                    { "bTxtAlriniaKodu", kurumKodu }, { "UserName", kullaniciAdi }, { "Password", sifre }, { "LoginButton", "Giriş" }
+                });
+            return girdi;
         }
 
         /// <summary>
