@@ -111,7 +111,7 @@ END$$
 -- grouped by section.
 CREATE PROCEDURE PRC_OD_OgrenciSonuclariWithDersAdiSoruSayisi_FindBySinavOgrenciI(IN SinavOgrenciID CHAR(36))
 BEGIN
-  SELECT r.OgrenciSonucID, r.SinavDersID, IFNULL(dsb.DersKodu, d.DersKodu) AS DersKodu, d.DersAdi, sd.DersSoruSayisi,
+  SELECT r.OgrenciSonucID, r.SinavDersID, sd.SinavDersSabitID, IFNULL(dsb.DersKodu, d.DersKodu) AS DersKodu, d.DersAdi, sd.DersSoruSayisi,
          r.DogruSayisi, r.YanlisSayisi, r.BosSayisi, r.Net, b.BolumAdi, bk.BolumKategoriAdi
   FROM OD_OgrenciSonuclari r
   JOIN SNV_SinavDersleri sd ON sd.SinavDersID = r.SinavDersID

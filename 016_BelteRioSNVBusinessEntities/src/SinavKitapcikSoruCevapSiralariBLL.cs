@@ -11,6 +11,7 @@ namespace BelteRio.SNV.Business.Entities
     /// Position of one answer (SoruCevaplariID) among the choices of a booklet question
     /// (SinavKitapcikSoruID). Written from its callers over SinavKitapcikSoruCevapSiralariDAL.
     /// </summary>
+    [Serializable]
     public class SinavKitapcikSoruCevapSiralariBLL : Entity
     {
         #region Fields
