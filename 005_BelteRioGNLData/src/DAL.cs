@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data;
 using System.Data.Common;
@@ -85,15 +86,25 @@ namespace BelteRio.GNL.Data
         }
 
         /// <summary>
-        /// Opens a connection and leaves it open for the returned transaction. The caller owns both
-        /// and must commit or roll back, then dispose the connection reached through the
-        /// transaction's Connection property.
+        /// The transactions handed out, with their connections: the next call closes (gives back to the
+        /// pool) the connection of each that has been committed or rolled back, as it names none then.
+        /// </summary>
+        private static readonly List<KeyValuePair<DbTransaction, DbConnection>> transactions = new List<KeyValuePair<DbTransaction, DbConnection>>();
+
+        /// <summary>
+        /// Opens a connection and leaves it open for the returned transaction. The caller owns the
+        /// transaction and must commit or roll back; a later call closes its connection.
         /// </summary>
         public DbTransaction GetTransaction()
         {
+            lock (transactions)
+                transactions.RemoveAll(item => { if (item.Key.Connection != null) return false; item.Value.Dispose(); return true; });
             DbConnection con = this.CreateConnection();
             con.Open();
-            return con.BeginTransaction();
+            DbTransaction transaction = con.BeginTransaction();
+            lock (transactions)
+                transactions.Add(new KeyValuePair<DbTransaction, DbConnection>(transaction, con));
+            return transaction;
         }
 
         protected virtual int ExecuteNonQuery(DbCommand command)

@@ -63,6 +63,31 @@ namespace BelteRio.Tests.Jobs
             }
         }
 
+        /// <summary>
+        /// Each Save runs in a transaction on a connection of its own (DAL.GetTransaction): after more
+        /// saves than the connection pool holds (100), the site still answers, the log-in and a module too.
+        /// </summary>
+        [Fact]
+        public void HavuzdanFazlaKayittanSonraSiteCalisir()
+        {
+            string sayfa = site.Get(Modul);
+            var haftalar = new Dictionary<string, string>
+            {
+                { "txtBirinciDonemHaftaSayisi", Deger(sayfa, "txtBirinciDonemHaftaSayisi") },
+                { "txtIkinciDonemHaftaSayisi", Deger(sayfa, "txtIkinciDonemHaftaSayisi") }
+            };
+            int baglantilar = Baglantilar();
+            for (int i = 0; i < 150; i++)
+                Assert.Contains("parent.location.href='Main.aspx", Read(site.Post(Modul, sayfa, haftalar, "actionBar$__Save")));
+            // The saves' connections went back to the pool, to be taken again: the pool did not fill up
+            // with them, waiting for the collector.
+            Assert.InRange(Baglantilar() - baglantilar, 0, 9);
+
+            SiteClient yeni = new SiteClient();
+            yeni.SignIn(kullaniciAdi: "takvim", sifre: SiteClient.Sifre);
+            Assert.Contains("txtBirinciDonemHaftaSayisi", yeni.Get(Modul));
+        }
+
         [Fact]
         public void BosHaftaSayisiylaKaydedilmez()
         {
@@ -154,6 +179,13 @@ namespace BelteRio.Tests.Jobs
         private static string Deger(string sayfa, string id)
         {
             return Regex.Match(Regex.Match(sayfa, "<input[^>]*name=\"[^\"]*\\$" + id + "\"[^>]*>").Value, "value=\"([^\"]*)\"").Groups[1].Value;
+        }
+
+        /// <summary>The database's open connections of the program's user.</summary>
+        private static int Baglantilar()
+        {
+            return Convert.ToInt32(new GNL.Data.DAL().DALDatabase.ExecuteScalar(CommandType.Text,
+                "SELECT COUNT(*) FROM information_schema.PROCESSLIST WHERE USER = 'belterio'"));
         }
 
         private static int[] HaftaSayilari()
