@@ -15,8 +15,9 @@ namespace BelteRio.Tests.Jobs
     /// through the running site: the main institution's user kayit (db/615_sinavogrencileri.sql)
     /// makes two exams and takes the school's student Üç Öğrenci into both; the student signs in and
     /// finds both among his exams, none under another exam type, and a row opens the exam's detail
-    /// for his exam-student record. The detail module (Menu_Izleme_KisiselSinavDetay) has no host
-    /// class in the code, so only the address the page sends the student to is checked.
+    /// (Menu_Izleme_KisiselSinavDetay, DesktopModules/Izleme/KisiselSinavDetay.ascx) for his
+    /// exam-student record. The seeded student ogrenci opens the detail of the teacher's exam with
+    /// its scores calculated (SinavBasariSiralamasiTests.HesaplanmisSinav) and sees its rows.
     /// </summary>
     public class KisiselSinavTests
     {
@@ -54,6 +55,38 @@ namespace BelteRio.Tests.Jobs
             string satir0 = Regex.Match(liste, "<tr[^>]*data-idx=\"([^\"]+)\"(?:(?!</tr>).)*>" + kodlar[0] + "<", RegexOptions.Singleline).Groups[1].Value;
             HttpResponseMessage ayrinti = ogrenci.RowClick(Modul, liste, "BGrid1", satir0);
             Assert.Contains("&sinavOgrenciid=" + sinavOgrenciID + "&sinavID=" + sinavlar[0], ayrinti.RequestMessage.RequestUri.ToString());
+        }
+
+        [Fact]
+        public void OgrenciSinavininAyrintisindaSonuclariniGorur()
+        {
+            SiteClient ogretmen = new SiteClient();
+            string sinavID = SinavBasariSiralamasiTests.HesaplanmisSinav(ogretmen);
+            try
+            {
+                string kod = PuanliSinavOrnegi.Sorgu("SELECT SinavKodu FROM SNV_Sinavlar WHERE SinavID = '" + sinavID + "'").Rows[0][0].ToString();
+                SiteClient ogrenci = new SiteClient();
+                Assert.Equal(HttpStatusCode.OK, ogrenci.SignIn(SiteClient.KurumKodu, "ogrenci", "ogretmen123").StatusCode);
+                // The exam's page of the list (the student's exams of other tests come first or around it).
+                string liste = ogrenci.Get(Modul);
+                for (int p = 1; !liste.Contains(">" + kod + "<") && liste.Contains("'Page::" + p + "'"); p++)
+                    liste = SiteClient.Read(ogrenci.Post(Modul, liste, new Dictionary<string, string>(), "BGrid1", "Page::" + p));
+                string satir = Regex.Match(liste, "<tr[^>]*data-idx=\"([^\"]+)\"(?:(?!</tr>).)*>" + kod + "<", RegexOptions.Singleline).Groups[1].Value;
+                string ayrinti = SiteClient.Read(ogrenci.RowClick(Modul, liste, "BGrid1", satir));
+
+                // Matematik: 3 questions, all right; then the totals with the score; first in his exam class, school and overall.
+                string[][] satirlar = Regex.Matches(Regex.Match(ayrinti, "<table[^>]*BGrid1.*?</table>", RegexOptions.Singleline).Value, "<tr[^>]*>(.*?)</tr>", RegexOptions.Singleline)
+                    .Cast<Match>().Select(m => Regex.Matches(m.Groups[1].Value, "<td[^>]*>([^<]*)</td>").Cast<Match>().Select(h => h.Groups[1].Value).ToArray())
+                    .Where(h => h.Length == 12).ToArray();
+                Assert.Equal(new[] { "Matematik", "Toplam" }, satirlar.Select(h => h[0]));
+                Assert.All(satirlar, h => Assert.Equal(new[] { "3", "3", "0", "3.0000" }, h.Skip(1).Take(4)));
+                Assert.Matches("^[0-9]+\\.[0-9]+$", satirlar[1][5]);
+                Assert.All(satirlar, h => Assert.Equal(new[] { "1", "1", "1" }, new[] { h[6], h[7], h[11] }));
+            }
+            finally
+            {
+                SinavBasariSiralamasiTests.HesaplamaIptal(ogretmen);
+            }
         }
     }
 }
