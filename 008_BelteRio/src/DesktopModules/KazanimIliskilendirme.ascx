@@ -30,7 +30,17 @@
             </table>
             <b:bActionBar ID="actionBarIslem" runat="server" OnActionBarClick="actionBarIslem_Click" />
         </div>
-        <b:bGrid ID="grdKazanim" runat="server" OnNeedDataSource="grdKazanimNeedDataSource" ClientSettings-ClientEvents-OnGridCreated="GridCreated" />
+        <b:bGrid ID="grdKazanim" runat="server" OnNeedDataSource="grdKazanimNeedDataSource" ClientSettings-ClientEvents-OnGridCreated="GridCreated">
+            <MasterTableView>
+                <Columns>
+                    <rad:GridBoundColumn UniqueName="KazanimID" DataField="KazanimID" Display="false" />
+                    <rad:GridBoundColumn UniqueName="isFenrario" DataField="isFenrario" Display="false" />
+                    <rad:GridBoundColumn UniqueName="KazanimKodu" DataField="KazanimKodu" HeaderText="KazanimIliskilendirme_KazanimKodu" />
+                    <rad:GridBoundColumn UniqueName="KazanimAciklama" DataField="KazanimAciklama" HeaderText="KazanimIliskilendirme_Kazanim" />
+                    <rad:GridBoundColumn UniqueName="KazanilanBeceri" DataField="KazanilanBeceri" HeaderText="KazanimIliskilendirme_Beceri" />
+                </Columns>
+            </MasterTableView>
+        </b:bGrid>
         <b:bActionBar ID="actionBarKazanim" runat="server" OnActionBarClick="actionBarKazanim_Click" />
     </asp:Panel>
 </asp:Panel>
