@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Linq;
+using System.Text.RegularExpressions;
 using BelteRio.SB.Business.Entities;
 using Xunit;
 
@@ -69,6 +70,48 @@ namespace BelteRio.Tests.Jobs
                 Sql("DELETE FROM SB_KitapcikSorulari WHERE SoruKitapcikID IN (SELECT SoruKitapcikID FROM SB_SoruKitapciklari WHERE KitapcikAdi IN (@a, ''))", kitapcik);
                 Sql("DELETE FROM SB_SoruKitapciklari WHERE KitapcikAdi IN (@a, '')", kitapcik);
             }
+        }
+
+        /// <summary>
+        /// Eleven questions entered today, searched for from yesterday to today: the grid pages ten
+        /// rows, and its second page lists the eleventh.
+        /// </summary>
+        [Fact]
+        public void OnbirSoruIkinciSayfadaDaListelenir()
+        {
+            List<string> metinler = Enumerable.Range(1, 11).Select(i => "Sayfa " + i + " " + Guid.NewGuid().ToString("N").Substring(0, 8)).ToList();
+            List<string> sorular = new List<string>();
+            try
+            {
+                string sayfa = SoruGirisi.Ac(site, Dugum);
+                foreach (string metin in metinler)
+                {
+                    sayfa = SoruGirisi.Kaydet(site, Dugum, sayfa, metin, "1", "60");
+                    sorular.Add(SoruGirisi.SoruID(Dugum, metin));
+                }
+
+                string pencere = SoruGirisi.Pencere(SiteClient.Read(site.Post(SoruGirisi.Modul(Dugum), sayfa, new Dictionary<string, string>(), "btnGunlukSorular")));
+                string birinci = SiteClient.Read(site.Post(pencere, site.Get(pencere), new Dictionary<string, string>
+                {
+                    { "dtpFirstDate", DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") }, { "dtpLastDate", DateTime.Today.ToString("yyyy-MM-dd") }
+                }, "btnAra"));
+                string ikinci = SiteClient.Read(site.Post(pencere, birinci, new Dictionary<string, string>(), "grdSorular", "Page::1"));
+
+                Assert.Equal(10, Listelenen(birinci, sorular).Count);
+                Assert.Single(Listelenen(ikinci, sorular));
+                Assert.Equal(sorular.OrderBy(id => id), Listelenen(birinci, sorular).Concat(Listelenen(ikinci, sorular)).OrderBy(id => id));
+            }
+            finally
+            {
+                SoruGirisi.Sil(sorular);
+            }
+        }
+
+        /// <summary>The questions of <paramref name="sorular"/> that the grid's rows hold.</summary>
+        private static List<string> Listelenen(string sayfa, List<string> sorular)
+        {
+            return Regex.Matches(sayfa, "<tr[^>]*data-idx=\"[0-9]+\"[^>]*>(?:(?!</tr>).)*</tr>", RegexOptions.Singleline).Cast<Match>()
+                .SelectMany(m => sorular.Where(id => m.Value.Contains(id))).ToList();
         }
 
         private static IEnumerable<DataRow> Kitapciklar(string ad)

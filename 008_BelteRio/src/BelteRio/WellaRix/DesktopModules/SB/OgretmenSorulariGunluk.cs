@@ -133,6 +133,9 @@ namespace BelteRio.WellaRix.DesktopModules.SB
                 ddlWordSablon.Items.Add(new ListItem(GARTEDOR.ResourceManager.GetString("KitapcikSorulariKayit_YaprakTest"), "YaprakTest.dotx"));
                 ddlWordSablon.Items.Add(new ListItem(GARTEDOR.ResourceManager.GetString("KitapcikSorulariKayit_SoruBankasi"), "Template1.dotx"));
                 ddlWordSablon.SelectedIndex = ddlWordSablon.Items.Count - 1;
+
+                dtpFirstDate.SelectedDate = DateTime.Today;
+                dtpLastDate.SelectedDate = DateTime.Today;
             }
         }
 
@@ -163,16 +166,12 @@ namespace BelteRio.WellaRix.DesktopModules.SB
 
         protected void grdSorular_NeedDataSource(object source, GridNeedDataSourceEventArgs e)
         {
-            if (!Page.IsPostBack)
-            {
-                grdSorular.DataSource = getResults(DateTime.Today, DateTime.Today.AddHours(23).AddMinutes(59));
-            }
+            grdSorular.DataSource = getResults(dtpFirstDate.SelectedDate, dtpLastDate.SelectedDate.Value.AddHours(23).AddMinutes(59));
         }
 
         protected void btnAra_Click(object sender, System.EventArgs e)
         {
-            grdSorular.DataSource = getResults(dtpFirstDate.SelectedDate, dtpLastDate.SelectedDate.Value.AddHours(23).AddMinutes(59));
-            grdSorular.DataBind();
+            grdSorular.Rebind();
         }
 
         #endregion
