@@ -17,6 +17,18 @@ BEGIN
   SELECT b.BransID, b.BransAdi, b.BransKodu FROM GNL_Branslar b ORDER BY b.BransAdi;
 END$$
 
+-- BransDAL.GetByID and OgretmenDAL.GetByID: a branch, a teacher (the account viewer shows a
+-- teacher's branch, KullaniciBilgisiViewer).
+CREATE OR REPLACE PROCEDURE PRC_GNL_Branslar_Get(IN BransID INT)
+BEGIN
+  SELECT b.BransID, b.BransAdi, b.BransKodu FROM GNL_Branslar b WHERE b.BransID = BransID;
+END$$
+
+CREATE OR REPLACE PROCEDURE PRC_GNL_Ogretmen_Get(IN OgretmenID CHAR(36))
+BEGIN
+  SELECT o.OgretmenID, o.BransID, o.OgretmenTurID, o.IsActive FROM GNL_Ogretmenler o WHERE o.OgretmenID = OgretmenID;
+END$$
+
 -- OgretmenDAL.Find_KurumIDOkulIDIsActive: the teachers of the school (users of the institution
 -- linked to the school by GNL_OkulOgretmenler), with person, user and teacher columns; IsActive is
 -- an Active value (1 active, 0 passive, 2 all) on the user.

@@ -1,6 +1,7 @@
 -- Own account (KullaniciBilgisi): the procedures it calls (PRC_Portal_Users_Get, PRC_GNL_Kisi_Get,
 -- Portal_GetRolesByUserId, PRC_GNL_Kurum_Get, PRC_GNL_Logs_Find; PRC_Portal_Users_Save and
--- PRC_GNL_Kisi_Save) are in 02_gnl_portal.sql and 37_ogretmen.sql. This file only seeds a user who
+-- PRC_GNL_Kisi_Save; for a teacher PRC_GNL_Ogretmen_Get, PRC_GNL_Branslar_Get) are in
+-- 02_gnl_portal.sql and 37_ogretmen.sql. This file only seeds a user who
 -- edits his own account: sign in with institution code 123456, user name hesap, password hesap123
 -- (Password holds PortalSecurity.Encrypt("hesap123"), Cevap Encrypt("Ataturk")), role SinavGorevlisi.
 INSERT INTO GNL_Kisiler (KisiID, CinsiyetID, Adi, Soyadi, TCKimlikNo, EPosta, Yasamiyor) VALUES

@@ -106,7 +106,8 @@ public class DesktopModules_Sabitler_KullaniciBilgisi : PortalModuleControl
         actionBar.ButtonList.Add(ActionBarButtonType.Save);
         actionBar.ButtonList.Add(ActionBarButtonType.Close);
 
-        UserId = base.currentUser.Kullanici.UserID;
+        // Opened from the user choice (Menu_KullaniciBilgileri), the editor loads the user it handed over.
+        UserId = Request.Url.Query.StartsWith(redirect.getUrl(Redirect.Sabitler.Menu_KullaniciBilgileri.ToString())) ? Session["SelectedUser"].ToString() : base.currentUser.Kullanici.UserID;
         LoadUser();
         kullaniciBilgisiViewer.Load(this.UserId);
     }
@@ -295,7 +296,7 @@ public class DesktopModules_Sabitler_KullaniciBilgisi : PortalModuleControl
         {
             UserId = user.Save(transaction);
             KisilerBLL kisi=new KisilerBLL();
-            kisi.ConvertToEntity(kisi.Get(base.currentUser.Kullanici.KisiID));
+            kisi.ConvertToEntity(kisi.Get(this.KisiId));
             kisi.Adi=txtAdi.Text.Trim();
             kisi.Soyadi=txtSoyadi.Text.Trim();
             kisi.TCKimlikNo = Convert.ToInt64(txtTCKimlikNo.Text);
