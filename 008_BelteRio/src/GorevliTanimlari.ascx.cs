@@ -350,6 +350,7 @@ public class DesktopModules_Sinav_GorevliTanimlari : PortalModuleControl
         objPortalUsersBLL.KullaniciTuruAciklama = string.Empty;
         objPortalUsersBLL.KurumID = currentUser.KurumID;
         objPortalUsersBLL.UserID = UserId;
+        objPortalUsersBLL.Soru = txtHatirlatmaSorusu.Text;
 
         try
         {

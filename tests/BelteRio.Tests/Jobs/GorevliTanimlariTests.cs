@@ -12,7 +12,8 @@ namespace BelteRio.Tests.Jobs
     /// <summary>
     /// Exam staff definitions (Menu_SinavYonetimi_GorevliTanimlari, DesktopModules/Sinav/GorevliTanimlari.ascx)
     /// through the running site, as the seeded administrator: New, fill the person and user, Save;
-    /// the staff member shows in the grid and is a person, a user and a SinavGorevlisi in the database.
+    /// the staff member shows in the grid and is a person, a user and a SinavGorevlisi in the database;
+    /// Edit shows the reminder question saved.
     /// </summary>
     public class GorevliTanimlariTests
     {
@@ -39,7 +40,7 @@ namespace BelteRio.Tests.Jobs
             {
                 { "txtAdi", "Gözetmen" }, { "txtSoyadi", "Soyad" + ek }, { "txtTCKimlikNo", tc.ToString() },
                 { "txtEPosta", ek + "@okul.test" }, { "txtKullaniciAdi", "grv" + ek }, { "txtSifre", "sifre" + ek },
-                { "chkAktifMi", "on" }
+                { "chkAktifMi", "on" }, { "txtHatirlatmaSorusu", "İlk öğretmenim?" }
             }, "actionBarKullanici$__Save"));
 
             try
@@ -56,6 +57,16 @@ namespace BelteRio.Tests.Jobs
                 Assert.Equal(ek + "@okul.test", kullanici["EPosta"]);
                 Assert.Equal(tc, Convert.ToInt64(kullanici["TCKimlikNo"]));
                 Assert.Equal((int)KullaniciTuru.SinavGorevlisi, Convert.ToInt32(kullanici["KullaniciTurID"]));
+
+                // Picked and edited, the staff member shows the reminder question again.
+                Assert.Equal("İlk öğretmenim?", PortalUsersBLL.Get(kullanici["UserID"].ToString())["Soru"]);
+                Match idx = Regex.Match(satir.Value, "data-idx=\"([^\"]+)\"");
+                string duzenle = SiteClient.Read(site.Post(Modul, sonuc, new Dictionary<string, string>
+                {
+                    { "GRD_GRV", idx.Groups[1].Value }, { "txtHatirlatmaSorusu", "" }
+                }, "actionBar$__Edit"));
+                Match kutu = Regex.Match(duzenle, "<input[^>]*name=\"[^\"]*\\$txtHatirlatmaSorusu\"[^>]*>");
+                Assert.Contains("value=\"İlk öğretmenim?\"", kutu.Value);
             }
             finally
             {
