@@ -498,14 +498,15 @@ namespace BelteRio.WellaRix.DesktopModules.Aktarim
                         ((CheckBox)dataItem["checkbox"].FindControl("chkSec")).Checked = true;
                     }
 
-                    // This runs after validation, so a duplicate TC number disables the checkbox
-                    // even on a row that passed validation.
+                    // This runs after validation, so a duplicate TC number disables and unticks the
+                    // checkbox even on a row that passed validation.
                     string filter = "TCKimlikNo='" + dataItem["TCKimlikNo"].Text.Replace("'", "''") + "'";
                     DataRow[] rows = RecurrentTcKimlikNo.Select(filter);
                     if (rows.Length > 0)
                     {
                         dataItem["TCKimlikNo"].BackColor = System.Drawing.Color.Red;
                         ((bCheckBox)dataItem["checkbox"].FindControl("chkSec")).Enabled = false;
+                        ((CheckBox)dataItem["checkbox"].FindControl("chkSec")).Checked = false;
                     }
                     break;
             }
