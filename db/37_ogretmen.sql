@@ -9,12 +9,28 @@ INSERT IGNORE INTO GNL_Branslar (BransID, BransAdi, BransKodu) VALUES
   (1, 'Sınıf Öğretmenliği', 'SNF'), (2, 'Türkçe', 'TRK'), (3, 'Matematik', 'MAT'),
   (4, 'Fen ve Teknoloji', 'FEN'), (5, 'Sosyal Bilgiler', 'SOS'), (6, 'İngilizce', 'ING');
 
+-- The seeded teacher (ogretmen, db/33_sinav.sql) teaches Matematik (the teacher definitions make
+-- this row with the teacher): the home page's user card shows the branch.
+INSERT INTO GNL_Ogretmenler (OgretmenID, BransID, OgretmenTurID) VALUES ('c3300000-0001-4c5e-8a9b-000000000001', 3, 1);
+
 DELIMITER $$
 
 -- BransDAL.Find: all branches.
 CREATE OR REPLACE PROCEDURE PRC_GNL_Branslar_Find()
 BEGIN
   SELECT b.BransID, b.BransAdi, b.BransKodu FROM GNL_Branslar b ORDER BY b.BransAdi;
+END$$
+
+-- BransDAL.GetByID: the branch (the home page's user card of a teacher).
+CREATE OR REPLACE PROCEDURE PRC_GNL_Branslar_Get(IN BransID INT)
+BEGIN
+  SELECT b.BransID, b.BransAdi, b.BransKodu FROM GNL_Branslar b WHERE b.BransID = BransID;
+END$$
+
+-- OgretmenDAL.GetByID (OgretmenBLL.Get): the teacher's branch and kind.
+CREATE OR REPLACE PROCEDURE PRC_GNL_Ogretmen_Get(IN OgretmenID CHAR(36))
+BEGIN
+  SELECT o.OgretmenID, o.BransID, o.OgretmenTurID FROM GNL_Ogretmenler o WHERE o.OgretmenID = OgretmenID;
 END$$
 
 -- OgretmenDAL.Find_KurumIDOkulIDIsActive: the teachers of the school (users of the institution

@@ -13,7 +13,8 @@ namespace BelteRio.Tests.Jobs
     /// The signed-in user's card on the home page (DesktopModules/Sabitler/KullaniciBilgisiViewer.ascx
     /// inside announcements.ascx) through the running site: the administrator's sessions
     /// (PRC_GNL_Logs_Find) in a grid whose columns the viewer adds in Page_Load on every request.
-    /// After a postback (the home page's first tab) the grid keeps its rows.
+    /// After a postback (the home page's first tab) the grid keeps its rows. A teacher's card shows
+    /// the teacher's branch (PRC_GNL_Ogretmen_Get, PRC_GNL_Branslar_Get).
     /// </summary>
     public class KullaniciBilgisiViewerTests
     {
@@ -39,6 +40,26 @@ namespace BelteRio.Tests.Jobs
             // The tab strip posts the page back: the rows come back from view state with their cells.
             string geri = SiteClient.Read(site.Post(AnaSayfa, sayfa, new Dictionary<string, string>(), "RadTabStrip1", "0"));
             Assert.Equal(oturumlar, Oturumlar(geri));
+        }
+
+        [Fact]
+        public void OgretmeninKartindaBransiGorunur()
+        {
+            SiteClient site = new SiteClient();
+            site.SignIn(SiteClient.KurumKodu, "ogretmen", "ogretmen123");
+            string sayfa = site.Get(AnaSayfa);
+
+            Assert.Equal("Deneme Öğretmen", Metin(sayfa, "bLinkButton_Adi"));
+            Assert.Equal("KullaniciBilgisiViewer_Brans", Metin(sayfa, "blabel_Custom1"));
+            Assert.Equal("MAT Matematik", Metin(sayfa, "bLegendLabel_Custom1"));
+        }
+
+        /// <summary>The text of the card's control with that ID.</summary>
+        private static string Metin(string sayfa, string id)
+        {
+            Match m = Regex.Match(sayfa, "id=\"[^\"]*kBV_" + id + "\"[^>]*>([^<]*)<");
+            Assert.True(m.Success, "the card has no " + id);
+            return m.Groups[1].Value;
         }
 
         /// <summary>The session grid's rows, each as its cells' texts joined with "|".</summary>
