@@ -36,7 +36,8 @@ INSERT INTO GNL_Ogrenciler (OgrenciID, UserID, SinifID, OgrenciNumarasi) VALUES
 -- school's grade 5 in 2009 and its Matematik course pool (50_kazanim.sql) in both years, each with
 -- its programme and a topic, the 2010 topic made from the 2009 one (OncekiDugumID), and two
 -- questions of the seeded teacher (db/33_sinav.sql) under the course permission of 612_soru.sql on
--- the 2009 topic; the pages make questions only in the current year.
+-- the 2009 topic, with what the question entry saves for a new question (answers on separate
+-- lines, Bilgi, Sayısal, Orta, 0); the pages make questions only in the current year.
 INSERT INTO GNL_OkulSeviyeleri (OkulSeviyeID, OkulID, SeviyeID, EgitimYiliID) VALUES
   ('6b1d2f3a-6111-4c5e-8a9b-000000000002', '6b1d2f3a-0002-4c5e-8a9b-000000000001', 5, 2009);
 INSERT INTO GNL_DersHavuzlari (DersHavuzuID, OkulSeviyeID, OkulDersID, HaftalikDersSaati, DersAdi) VALUES
@@ -48,11 +49,12 @@ INSERT INTO KA_OgretimProgramlari (OgretimProgramiID, DersHavuzuID, ToplamDersSa
 INSERT INTO KA_Dugumler (DugumID, OgretimProgramiID, DugumAciklama, DugumSira, OncekiDugumID) VALUES
   ('6b1d2f3a-6118-4c5e-8a9b-000000000001', '6b1d2f3a-6117-4c5e-8a9b-000000000001', 'Doğal Sayılar', 1, '6b1d2f3a-6118-4c5e-8a9b-000000000002'),
   ('6b1d2f3a-6118-4c5e-8a9b-000000000002', '6b1d2f3a-6117-4c5e-8a9b-000000000002', 'Doğal Sayılar', 1, NULL);
-INSERT INTO SB_Sorular (SoruID, OkulSoruBankaID, SoruTurID, SoruDurumID, OgretmenDersYetkiID, DugumID, SoruTarihi, OgretmenID) VALUES
+INSERT INTO SB_Sorular (SoruID, OkulSoruBankaID, SoruTurID, SoruDurumID, OgretmenDersYetkiID, DugumID, SoruTarihi, OgretmenID,
+  CevapYerlesimSekilID, SoruSinifID, SoruGrupID, ZorlukDerecesi, AyirtEtmeGuclugu) VALUES
   ('6b1d2f3a-6119-4c5e-8a9b-000000000001', '6b1d2f3a-0034-4c5e-8a9b-000000000001', 1, 1, '6b1d2f3a-6121-4c5e-8a9b-000000000001',
-   '6b1d2f3a-6118-4c5e-8a9b-000000000002', '2010-03-01', 'c3300000-0001-4c5e-8a9b-000000000001'),
+   '6b1d2f3a-6118-4c5e-8a9b-000000000002', '2010-03-01', 'c3300000-0001-4c5e-8a9b-000000000001', 1, 1, 1, 60, 0),
   ('6b1d2f3a-6119-4c5e-8a9b-000000000002', '6b1d2f3a-0034-4c5e-8a9b-000000000001', 1, 1, '6b1d2f3a-6121-4c5e-8a9b-000000000001',
-   '6b1d2f3a-6118-4c5e-8a9b-000000000002', '2010-03-02', 'c3300000-0001-4c5e-8a9b-000000000001');
+   '6b1d2f3a-6118-4c5e-8a9b-000000000002', '2010-03-02', 'c3300000-0001-4c5e-8a9b-000000000001', 1, 1, 1, 60, 0);
 INSERT INTO SB_SoruCevaplari (SoruCevaplariID, SoruID, Sira, CevapIcerik) VALUES
   ('6b1d2f3a-6119-4c5e-8a9b-000000000011', '6b1d2f3a-6119-4c5e-8a9b-000000000001', 1, '12'),
   ('6b1d2f3a-6119-4c5e-8a9b-000000000012', '6b1d2f3a-6119-4c5e-8a9b-000000000001', 2, '21');

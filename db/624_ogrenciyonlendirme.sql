@@ -16,12 +16,14 @@ INSERT INTO SNV_SinavSiniflari (SinavSinifID, SinavID, MekanID, SinifKodu, Acikl
 INSERT INTO SNV_SinavOgrencileri (SinavOgrenciID, SinavSinifID, UserID, SinavKitapcikID, SinavaGirecegiOkulID, SinavOkulID, OgrenciNumarasi, MekanYeriSiraNo) VALUES
   ('6b1d2f3a-6244-4c5e-8a9b-000000000003', '6b1d2f3a-6244-4c5e-8a9b-000000000002', 'c4700000-0002-4c5e-8a9b-000000000001', NULL, '6b1d2f3a-0002-4c5e-8a9b-000000000001', NULL, 47, NULL);
 
--- Two questions on "Kesirleri karşılaştırır." and two on "Ondalık gösterimleri okur."
-INSERT INTO SB_Sorular (SoruID, OkulSoruBankaID, SoruTurID, SoruDurumID, DugumID, SoruTarihi) VALUES
-  ('6b1d2f3a-6244-4c5e-8a9b-000000000011', '6b1d2f3a-0034-4c5e-8a9b-000000000001', 1, 5, '6b1d2f3a-6125-4c5e-8a9b-000000000012', '2012-03-01'),
-  ('6b1d2f3a-6244-4c5e-8a9b-000000000012', '6b1d2f3a-0034-4c5e-8a9b-000000000001', 1, 5, '6b1d2f3a-6125-4c5e-8a9b-000000000012', '2012-03-01'),
-  ('6b1d2f3a-6244-4c5e-8a9b-000000000013', '6b1d2f3a-0034-4c5e-8a9b-000000000001', 1, 5, '6b1d2f3a-6125-4c5e-8a9b-000000000013', '2012-03-01'),
-  ('6b1d2f3a-6244-4c5e-8a9b-000000000014', '6b1d2f3a-0034-4c5e-8a9b-000000000001', 1, 5, '6b1d2f3a-6125-4c5e-8a9b-000000000013', '2012-03-01');
+-- Two questions on "Kesirleri karşılaştırır." and two on "Ondalık gösterimleri okur.", with what
+-- the question entry saves for a new question (answers on separate lines, Bilgi, Sayısal, Orta, 0).
+INSERT INTO SB_Sorular (SoruID, OkulSoruBankaID, SoruTurID, SoruDurumID, DugumID, SoruTarihi,
+  CevapYerlesimSekilID, SoruSinifID, SoruGrupID, ZorlukDerecesi, AyirtEtmeGuclugu) VALUES
+  ('6b1d2f3a-6244-4c5e-8a9b-000000000011', '6b1d2f3a-0034-4c5e-8a9b-000000000001', 1, 5, '6b1d2f3a-6125-4c5e-8a9b-000000000012', '2012-03-01', 1, 1, 1, 60, 0),
+  ('6b1d2f3a-6244-4c5e-8a9b-000000000012', '6b1d2f3a-0034-4c5e-8a9b-000000000001', 1, 5, '6b1d2f3a-6125-4c5e-8a9b-000000000012', '2012-03-01', 1, 1, 1, 60, 0),
+  ('6b1d2f3a-6244-4c5e-8a9b-000000000013', '6b1d2f3a-0034-4c5e-8a9b-000000000001', 1, 5, '6b1d2f3a-6125-4c5e-8a9b-000000000013', '2012-03-01', 1, 1, 1, 60, 0),
+  ('6b1d2f3a-6244-4c5e-8a9b-000000000014', '6b1d2f3a-0034-4c5e-8a9b-000000000001', 1, 5, '6b1d2f3a-6125-4c5e-8a9b-000000000013', '2012-03-01', 1, 1, 1, 60, 0);
 INSERT INTO SNV_SinavSorulari (SinavSoruID, SinavID, SoruID, SinavSoruDurumID, SinavDersID, SoruPuani)
 SELECT CONCAT('6b1d2f3a-6244-4c5e-8a9b-00000000002', RIGHT(q.SoruID, 1)), '6b1d2f3a-6244-4c5e-8a9b-000000000001', q.SoruID, 0, NULL, 25 FROM SB_Sorular q WHERE q.SoruID LIKE '6b1d2f3a-6244-4c5e-8a9b-00000000001_';
 -- The first question answered wrong: 50 % on the first outcome, 100 % on the second.

@@ -260,22 +260,22 @@ namespace BelteRio.Tests.Jobs
 
         /// <summary>
         /// Job "another question of the topic in place of one" (SinavKitapcigiOlusturma_SoruDegistir):
-        /// three questions of middle difficulty approved into the school's bank on "Ondalık
-        /// Gösterim", two of them drawn by the counts; the question list's swap link opens the
-        /// window on the first one's topic, the one not in the exam is chosen in the selector and
-        /// saved in its place.
+        /// three hard questions approved into the school's bank on "Ondalık Gösterim" (the seeded
+        /// bank questions are of middle difficulty), two of them drawn by the counts; the question
+        /// list's swap link opens the window on the first one's topic, the one not in the exam is
+        /// chosen in the selector and saved in its place.
         /// </summary>
         [Fact]
         public void SinavKitapcigi_SoruDegistir_KonununBaskaSorusu()
         {
             using (SoruOnayi komisyon = new SoruOnayi())
             {
-                string[] kendi = new[] { "birinci", "ikinci", "üçüncü" }.Select(s => komisyon.Gonder("Değişen " + s + " " + komisyon.Ek)).ToArray();
+                string[] kendi = new[] { "birinci", "ikinci", "üçüncü" }.Select(s => komisyon.Gonder("Değişen " + s + " " + komisyon.Ek, zorluk: "40")).ToArray();
                 foreach (string soru in kendi)
                     komisyon.Oyla(komisyon.Liste(), soru, true, "Uygun", true);
                 string page = SiteClient.Read(site.Post(Modul, KonuAdimi("2", out string sinavID), new Dictionary<string, string>(), "btnIleri"));
-                Match orta = Regex.Match(page, "name=\"([^\"]*)\\$hO\"[^>]* value=\"([0-9]+)\"");
-                page = SiteClient.Read(site.Post(Modul, page, new Dictionary<string, string> { { orta.Groups[1].Value + "$ddlO", "2" } }, "btnKaydet"));
+                Match zor = Regex.Match(page, "name=\"([^\"]*)\\$hZ\"[^>]* value=\"([0-9]+)\"");
+                page = SiteClient.Read(site.Post(Modul, page, new Dictionary<string, string> { { zor.Groups[1].Value + "$ddlZ", "2" } }, "btnKaydet"));
                 page = SiteClient.Read(site.Post(Modul, page, new Dictionary<string, string>(), "btnIleri"));
                 string[] secilenler = SinavSorulari(sinavID).Rows.Cast<DataRow>().Select(r => r["SoruID"].ToString()).ToArray();
 
@@ -295,6 +295,38 @@ namespace BelteRio.Tests.Jobs
                 sinavSorusu.Get(sinavSoruID);
                 Assert.Equal(yeni, sinavSorusu.SoruID);
             }
+        }
+
+        /// <summary>
+        /// The same window on a seeded question of the school's bank (db/624_ogrenciyonlendirme.sql):
+        /// all the middle-difficulty questions of the curriculum drawn, the list's first is the
+        /// seeded one of the lowest computer number (on the outcome "Kesirleri karşılaştırır.");
+        /// its swap link opens the window on that outcome, the outcome's other seeded question is
+        /// chosen and saved in its place.
+        /// </summary>
+        [Fact]
+        public void SinavKitapcigi_SoruDegistir_BankaninKayitliSorusu()
+        {
+            const string kazanim = "6b1d2f3a-6125-4c5e-8a9b-000000000012";
+            const string soru = "6b1d2f3a-6244-4c5e-8a9b-000000000011", diger = "6b1d2f3a-6244-4c5e-8a9b-000000000012";
+            string page = SiteClient.Read(site.Post(Modul, KonuAdimi("2", out string sinavID), new Dictionary<string, string>(), "btnIleri"));
+            Match orta = Regex.Match(page, "name=\"([^\"]*)\\$hO\"[^>]* value=\"([0-9]+)\"");
+            page = SiteClient.Read(site.Post(Modul, page, new Dictionary<string, string> { { orta.Groups[1].Value + "$ddlO", orta.Groups[2].Value } }, "btnKaydet"));
+            page = SiteClient.Read(site.Post(Modul, page, new Dictionary<string, string>(), "btnIleri"));
+
+            string pencere = DegistirmePenceresi(page, out string sinavSoruID);
+            SinavSorulariBLL sinavSorusu = new SinavSorulariBLL();
+            sinavSorusu.Get(sinavSoruID);
+            Assert.Equal(soru, sinavSorusu.SoruID);
+            string secim = site.Get(pencere);
+            Assert.Contains("Kesirleri karşılaştırır.", secim);
+            List<string> kazanimSorulari = new BelteRio.SB.Business.Entities.SorularBLL().FindDugumSorulariByDugumID(kazanim, SoruGirisi.OkulBankasi)
+                .Tables[0].Rows.Cast<DataRow>().Select(r => r["SoruID"].ToString()).ToList();
+            secim = SiteClient.Read(site.Post(pencere, secim, new Dictionary<string, string>(), "soruSelector$Soru" + (kazanimSorulari.IndexOf(diger) + 1)));
+            secim = SiteClient.Read(site.Post(pencere, secim, new Dictionary<string, string>(), "actionBar$__Save"));
+            Assert.Contains("SinavKitapcigiOlusturma_SoruDegistir_DegistirmeTamam", secim);
+            sinavSorusu.Get(sinavSoruID);
+            Assert.Equal(diger, sinavSorusu.SoruID);
         }
 
         /// <summary>

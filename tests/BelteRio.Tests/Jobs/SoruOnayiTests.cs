@@ -116,10 +116,10 @@ namespace BelteRio.Tests.Jobs
             giris = SoruGirisi.Ac(Ogretmen, Dugum);
         }
 
-        /// <summary>The seeded teacher enters a question with the text (and keywords) and sends it for approval.</summary>
-        public string Gonder(string metin, string anahtarKelimeler = "")
+        /// <summary>The seeded teacher enters a question with the text (keywords, difficulty) and sends it for approval.</summary>
+        public string Gonder(string metin, string anahtarKelimeler = "", string zorluk = "60")
         {
-            giris = SoruGirisi.Kaydet(Ogretmen, Dugum, giris, metin, "2", "60",
+            giris = SoruGirisi.Kaydet(Ogretmen, Dugum, giris, metin, "2", zorluk,
                 new Dictionary<string, string> { { "BTextBoxAnahtarKelimeler", anahtarKelimeler } });
             Sorular.Add(SoruGirisi.SoruID(Dugum, metin));
             giris = Oku(Ogretmen.Post(SoruGirisi.Modul(Dugum), giris, new Dictionary<string, string>(), "abCustom$__Onay"));

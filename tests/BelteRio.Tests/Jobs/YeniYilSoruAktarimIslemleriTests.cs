@@ -13,7 +13,8 @@ namespace BelteRio.Tests.Jobs
     /// DesktopModules/Aktarim/YeniYilSoruAktarimIslemleri.ascx) through the running site, as the
     /// seeded administrator: the seeded teacher ticked and Aktar pressed, the teacher's two questions
     /// of 2009-2010 (db/611_aktarim.sql) are copied onto the 2010-2011 topic made from theirs, with
-    /// their text and the correct choice; with no teacher ticked nothing is copied.
+    /// their text and the correct choice, and the question entry on that topic opens on them; with
+    /// no teacher ticked nothing is copied.
     /// </summary>
     public class YeniYilSoruAktarimIslemleriTests
     {
@@ -47,6 +48,11 @@ namespace BelteRio.Tests.Jobs
                 DataRow dogruCevap = new SoruCevaplariBLL().find(icerik.SoruID).Tables[0].Rows.Cast<DataRow>()
                     .Single(r => r["SoruCevaplariID"].ToString() == icerik.SoruCevaplariID);
                 Assert.Equal(2, System.Convert.ToInt32(dogruCevap["Sira"]));
+
+                // The question entry on the new topic (the school's bank) opens on the first copy, with both to choose.
+                string giris = site.Get(SoruGirisi.Modul(YeniDugumID));
+                Assert.Contains(">" + kopyalar[0]["BilgisayarNo"] + "<", Regex.Match(giris, "<[^>]*bLabelBilgisayarNo\"[^>]*>[^<]*<").Value);
+                Assert.Contains("soruSelector$Soru2", giris);
             }
             finally
             {
