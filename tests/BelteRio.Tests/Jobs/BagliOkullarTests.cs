@@ -86,6 +86,19 @@ namespace BelteRio.Tests.Jobs
             Assert.DoesNotContain("value=", Regex.Match(sayfa, "<input[^>]*txtAlriniaKodu[^>]*>").Value);
         }
 
+        /// <summary>
+        /// The sub-institution form runs only inside the connected schools (its host calls its
+        /// load()): the main menu offers the connected schools and not the form alone (Menu_KurumTanimlama).
+        /// </summary>
+        [Fact]
+        public void MenudeKurumTanimlamaYalnizBagliOkullarIcinde()
+        {
+            site.SignIn();
+            string menu = site.Get("Main.aspx");
+            Assert.Contains("DesktopDefault.aspx?tabid=18&amp;tabindex=0\"", menu);
+            Assert.DoesNotContain("DesktopDefault.aspx?tabid=2&amp;tabindex=3\"", menu);
+        }
+
         /// <summary>An institution code no institution has.</summary>
         internal static long YeniKod()
         {
