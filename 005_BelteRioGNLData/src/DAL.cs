@@ -4,6 +4,7 @@ using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data;
 using System.Data.Common;
 using System.ComponentModel;
+using System.Web;
 
 
 namespace BelteRio.GNL.Data
@@ -92,6 +93,31 @@ namespace BelteRio.GNL.Data
         private static readonly List<KeyValuePair<DbTransaction, DbConnection>> transactions = new List<KeyValuePair<DbTransaction, DbConnection>>();
 
         /// <summary>
+        /// The readers and connections handed out to a web request, which many callers never close:
+        /// the request's end (Global.asax) closes them by <see cref="CloseRequestConnections"/>, giving
+        /// their connections back to the pool. Outside a request nothing is kept.
+        /// </summary>
+        private static T KeepForRequest<T>(T item) where T : IDisposable
+        {
+            HttpContext context = HttpContext.Current;
+            if (context != null)
+            {
+                List<IDisposable> items = context.Items[typeof(DAL)] as List<IDisposable>;
+                if (items == null)
+                    context.Items[typeof(DAL)] = items = new List<IDisposable>();
+                items.Add(item);
+            }
+            return item;
+        }
+
+        public static void CloseRequestConnections(HttpContext context)
+        {
+            List<IDisposable> items = context.Items[typeof(DAL)] as List<IDisposable>;
+            if (items != null)
+                items.ForEach(item => item.Dispose());
+        }
+
+        /// <summary>
         /// Opens a connection and leaves it open for the returned transaction. The caller owns the
         /// transaction and must commit or roll back; a later call closes its connection.
         /// </summary>
@@ -137,7 +163,7 @@ namespace BelteRio.GNL.Data
         }
         protected virtual DbConnection CreateConnection()
         {
-            return _DALDatabase.CreateConnection();
+            return KeepForRequest(_DALDatabase.CreateConnection());
         }
         protected virtual DbCommand GetStoredProcCommand(string storedProcedureName)
         {
@@ -255,14 +281,14 @@ namespace BelteRio.GNL.Data
         }
         protected virtual IDataReader ExecuteReader(DbCommand command)
         {
-            // No time limit. The caller must dispose the returned reader to release the
-            // connection.
+            // No time limit. The caller disposes the returned reader to release the connection;
+            // else the request's end does.
             command.CommandTimeout = 0;
-            return _DALDatabase.ExecuteReader(command);
+            return KeepForRequest(_DALDatabase.ExecuteReader(command));
         }
         protected virtual IDataReader ExecuteReader(CommandType commandType, string commandText)
         {
-            return _DALDatabase.ExecuteReader(commandType, commandText);
+            return KeepForRequest(_DALDatabase.ExecuteReader(commandType, commandText));
         }
         protected virtual IDataReader ExecuteReader(DbCommand command, DbTransaction transaction)
         {
@@ -272,7 +298,7 @@ namespace BelteRio.GNL.Data
         }
         protected virtual IDataReader ExecuteReader(string storedProcedureName, params object[] parameterValues)
         {
-            return _DALDatabase.ExecuteReader(storedProcedureName, parameterValues);
+            return KeepForRequest(_DALDatabase.ExecuteReader(storedProcedureName, parameterValues));
         }
         protected virtual IDataReader ExecuteReader(DbTransaction transaction, CommandType commandType, string commandText)
         {

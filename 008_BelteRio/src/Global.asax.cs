@@ -8,8 +8,8 @@ namespace BelteRio.WellaRix
 {
     /// <summary>
     /// The site's application class (Global.asax). Written from what the code leaves to it: the
-    /// portal settings of each request, the user's roles from the "portalroles" cookie that the
-    /// login writes, and GetApplicationPath.
+    /// portal settings of each request, the connections it left open, the user's roles from the
+    /// "portalroles" cookie that the login writes, and GetApplicationPath.
     /// </summary>
     public class Global : HttpApplication
     {
@@ -41,6 +41,15 @@ namespace BelteRio.WellaRix
 
             Context.Items.Add("PortalSettings", new PortalSettings(tabIndex, tabId));
             Context.Items.Add("SiteSettings", Configuration.GetSiteSettings());
+        }
+
+        /// <summary>
+        /// Gives back to the pool the connections of the readers and connections that the request's
+        /// code left open (DAL keeps them for the request).
+        /// </summary>
+        protected void Application_EndRequest(Object sender, EventArgs e)
+        {
+            BelteRio.GNL.Data.DAL.CloseRequestConnections(Context);
         }
 
         /// <summary>

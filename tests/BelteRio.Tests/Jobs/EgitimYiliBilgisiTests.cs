@@ -182,7 +182,8 @@ namespace BelteRio.Tests.Jobs
         }
 
         /// <summary>The database's open connections of the program's user.</summary>
-        private static int Baglantilar()
+        /// <summary>The site's connections to MariaDB (with the tests' own, which stay few).</summary>
+        internal static int Baglantilar()
         {
             return Convert.ToInt32(new GNL.Data.DAL().DALDatabase.ExecuteScalar(CommandType.Text,
                 "SELECT COUNT(*) FROM information_schema.PROCESSLIST WHERE USER = 'belterio'"));

@@ -28,5 +28,20 @@ namespace BelteRio.Tests.Jobs
             Assert.Equal(HttpStatusCode.InternalServerError, bozuk.StatusCode);
             Assert.Contains("FormatException", SiteClient.Read(bozuk));
         }
+
+        /// <summary>
+        /// The page reads the announcement with a reader that its code never closes: after more
+        /// openings than the connection pool holds (100), the request's end has given their
+        /// connections back, and the site still answers, the log-in too.
+        /// </summary>
+        [Fact]
+        public void HavuzdanFazlaAcilistanSonraSiteCalisir()
+        {
+            int baglantilar = EgitimYiliBilgisiTests.Baglantilar();
+            for (int i = 0; i < 150; i++)
+                Assert.Contains("src=\"duyuru60901.htm\"", site.Get("DesktopModules/ShowAnnouncements.aspx?id=60901"));
+            Assert.InRange(EgitimYiliBilgisiTests.Baglantilar() - baglantilar, 0, 9);
+            Assert.Equal(HttpStatusCode.OK, site.SignIn().StatusCode);
+        }
     }
 }
