@@ -78,9 +78,14 @@ namespace BelteRio.Tests
             return yenile.Groups[1].Value;
         }
 
+        /// <summary>
+        /// Opens the page. Mono now and then fails the request that follows a redirect of the same
+        /// thread ("Unable to reset abort because no abort was requested"): then the user opens it again.
+        /// </summary>
         public string Get(string url)
         {
-            return Read(Client.GetAsync(new Uri(Site, url)).Result);
+            string page = Read(Client.GetAsync(new Uri(Site, url)).Result);
+            return page.Contains("Unable to reset abort") ? Read(Client.GetAsync(new Uri(Site, url)).Result) : page;
         }
 
         /// <summary>

@@ -27,9 +27,10 @@ namespace BelteRio.Tests.Jobs
         {
             Assert.Equal(HttpStatusCode.OK, site.SignIn("615000", "merkez", "admin123").StatusCode);
             string kodA = "O" + Guid.NewGuid().ToString("N").Substring(0, 8), kodB = "O" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            site.YeniSinav(kodA);
+            // The grid shows ten exams, the latest first: these two are dated after the others.
+            site.YeniSinav(kodA, tarih: "2012-04-20");
             site.Post(Kurumlar, site.Get(Kurumlar), new Dictionary<string, string>(), "__Custom");
-            string sinavB = site.YeniSinav(kodB);
+            string sinavB = site.YeniSinav(kodB, tarih: "2012-04-20");
 
             string liste = site.Get(Modul);
             Assert.Matches(">" + kodA + "<(?:(?!</tr>).)*<td>2</td>", liste);
