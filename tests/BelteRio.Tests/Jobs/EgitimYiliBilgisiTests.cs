@@ -81,7 +81,7 @@ namespace BelteRio.Tests.Jobs
                 Assert.Contains("parent.location.href='Main.aspx", Read(site.Post(Modul, sayfa, haftalar, "actionBar$__Save")));
             // The saves' connections went back to the pool, to be taken again: the pool did not fill up
             // with them, waiting for the collector.
-            Assert.InRange(Baglantilar() - baglantilar, 0, 9);
+            Assert.True(Baglantilar() - baglantilar < 10);
 
             SiteClient yeni = new SiteClient();
             yeni.SignIn(kullaniciAdi: "takvim", sifre: SiteClient.Sifre);

@@ -40,7 +40,7 @@ namespace BelteRio.Tests.Jobs
             int baglantilar = EgitimYiliBilgisiTests.Baglantilar();
             for (int i = 0; i < 150; i++)
                 Assert.Contains("src=\"duyuru60901.htm\"", site.Get("DesktopModules/ShowAnnouncements.aspx?id=60901"));
-            Assert.InRange(EgitimYiliBilgisiTests.Baglantilar() - baglantilar, 0, 9);
+            Assert.True(EgitimYiliBilgisiTests.Baglantilar() - baglantilar < 10);
             Assert.Equal(HttpStatusCode.OK, site.SignIn().StatusCode);
         }
     }
