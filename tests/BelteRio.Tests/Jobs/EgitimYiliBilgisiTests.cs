@@ -181,8 +181,7 @@ namespace BelteRio.Tests.Jobs
             return Regex.Match(Regex.Match(sayfa, "<input[^>]*name=\"[^\"]*\\$" + id + "\"[^>]*>").Value, "value=\"([^\"]*)\"").Groups[1].Value;
         }
 
-        /// <summary>The database's open connections of the program's user.</summary>
-        /// <summary>The site's connections to MariaDB (with the tests' own, which stay few).</summary>
+        /// <summary>The database's open connections of the program's user (the site's and the tests' own).</summary>
         internal static int Baglantilar()
         {
             return Convert.ToInt32(new GNL.Data.DAL().DALDatabase.ExecuteScalar(CommandType.Text,
