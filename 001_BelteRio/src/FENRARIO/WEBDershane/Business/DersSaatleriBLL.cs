@@ -103,8 +103,8 @@ namespace FENRARIO.WEBDershane.Business
         #endregion
 
         /// <summary>
-        /// Gun and Sira are unboxed directly as int and the hours as decimal, so a DBNull in any of
-        /// these columns throws InvalidCastException even though the hour properties are nullable.
+        /// Gun and Sira are unboxed directly as int, so a DBNull in either of these columns throws
+        /// InvalidCastException; a DBNull hour is loaded as null.
         /// </summary>
         public override void ConvertToEntity(DataRow dataRow)
         {
@@ -117,8 +117,8 @@ namespace FENRARIO.WEBDershane.Business
             DersYiliID = dataRow[DAL.FIELD_DERSYILIID].ToString();
             Gun = (int)dataRow[DAL.FIELD_GUN];
             Sira = (int)dataRow[DAL.FIELD_SIRA];
-            BaslangicSaati = (decimal)dataRow[DAL.FIELD_BASLANGICSAATI];
-            BitisSaati = (decimal)dataRow[DAL.FIELD_BITISSAATI];
+            BaslangicSaati = dataRow.IsNull(DAL.FIELD_BASLANGICSAATI) ? (decimal?)null : (decimal)dataRow[DAL.FIELD_BASLANGICSAATI];
+            BitisSaati = dataRow.IsNull(DAL.FIELD_BITISSAATI) ? (decimal?)null : (decimal)dataRow[DAL.FIELD_BITISSAATI];
         }
 
         public override IDictionary ConvertToParameterArray()
