@@ -152,7 +152,7 @@ namespace FENRARIO.WEBDershane.Business
         }
 
         private string _OgrenciID = string.Empty;
-        private string _OgrencininGeldigiOkulID = string.Empty;
+        private string _OgrencininGeldigiOkulID = null;
         private string _OgretmenID = string.Empty;
         /// <summary>
         /// Defaults that a new record carries if the caller never sets branch or reference.
