@@ -93,7 +93,7 @@ namespace BelteRio.GNL.Business.Entities
             // These direct casts need the column to hold exactly a decimal and a bool. DBNull or
             // any other type throws InvalidCastException, unlike the ToString reads above.
             this.HaftalikDersSaati = (decimal)dataRow[DAL.FIELD_HAFTALIKDERSSAATI];
-            this.DersAdi = dataRow[DAL.FIELD_OKULDERSID].ToString();
+            this.DersAdi = dataRow[DAL.FIELD_DERSADI].ToString();
             this.IsWebServiceVisible = (bool)dataRow[DAL.FIELD_ISWEBSERVICEVISIBLE];
         }
 
