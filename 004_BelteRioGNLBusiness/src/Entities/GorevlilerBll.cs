@@ -82,15 +82,14 @@ namespace BelteRio.GNL.Business.Entities
                 try
                 {
 
-                    // portalUsersBLL and portalRolesBLL are read as fields, bypassing lazy
-                    // creation, so both properties must have been set or read before calling;
-                    // otherwise a NullReferenceException triggers rollback.
-                    this.portalUsersBLL.KisiID = this.KisilerBLL.Save(transaction);
+                    // portalUsersBLL and portalRolesBLL are first read through their properties,
+                    // so they are created lazily when they were never set or read before calling.
+                    this.PortalUsersBLL.KisiID = this.KisilerBLL.Save(transaction);
                     this.portalUsersBLL.UserID = this.portalUsersBLL.Save(transaction);
 
                     #region======Sequence İD=======
 
-                    foreach (PortalRolesBLL obj in this.portalRolesBLL.UserPortalRoles)
+                    foreach (PortalRolesBLL obj in this.PortalRolesBLL.UserPortalRoles)
                     {
                         obj.UserID = this.portalUsersBLL.UserID;
                     }
