@@ -242,7 +242,7 @@ namespace BelteRio.GNL.Business.Entities
             // When the reader has no rows, this empty instance is returned (KisiID is
             // string.Empty, TCKimlikNo is 0), not null.
             KisilerBLL kisilerBLL = new KisilerBLL();
-            IDataReader dr = DAL.FindByTcKimlikNo(tcKimlikNo);
+            using (IDataReader dr = DAL.FindByTcKimlikNo(tcKimlikNo))
             // Each row overwrites the fields, so with several rows the last one wins.
             while (dr.Read())
             {
