@@ -345,12 +345,12 @@ namespace BelteRio.GNL.Business.Entities
     /// <summary>
     /// Builds the entity from a reader rather than a DataRow. If several rows match, the last one
     /// wins; if none match, an empty KurumBLL is returned and KurumID stays "". Only the core and
-    /// SMS fields are filled here. The reader is not closed in this method.
+    /// SMS fields are filled here. The reader is disposed before this method returns.
     /// </summary>
     public static KurumBLL FindByAlriniaKodu(long alriniaKodu)
     {
       KurumBLL kurum = new KurumBLL();
-      IDataReader dr = DAL.FindByAlriniaKodu(alriniaKodu);
+      using (IDataReader dr = DAL.FindByAlriniaKodu(alriniaKodu))
       while (dr.Read())
       {
         kurum.KurumID = dr[DAL.FIELD_KURUM_ID].ToString();
