@@ -24,8 +24,7 @@ namespace BelteRio.GNL.Business.Entities
         private string _XmlField_SinifKodu = string.Empty;
 
         /// <summary>
-        /// Backing fields for the lazily created child objects. Save reads portalUsersBLL and
-        /// portalRolesBLL directly.
+        /// Backing fields for the lazily created child objects.
         /// </summary>
         private PortalUsersBLL portalUsersBLL;
         private PortalRolesBLL portalRolesBLL;
@@ -376,10 +375,10 @@ namespace BelteRio.GNL.Business.Entities
 
                 #region Kullanıcı Roleri ekleniyor silinmesi gerekenler siliniyor
 
-                // This reads the field, not the property, so PortalRolesBLL must have been read or
-                // set before Save, or this throws NullReferenceException. Every listed role gets
+                // This reads the property, so an empty PortalRolesBLL is created if none was read
+                // or set before Save. Every listed role gets
                 // the user's key, which for a new user exists only after the save above.
-                foreach (PortalRolesBLL item in this.portalRolesBLL.UserPortalRoles)
+                foreach (PortalRolesBLL item in this.PortalRolesBLL.UserPortalRoles)
                     item.UserID = this.portalUsersBLL.UserID;
                 this.portalRolesBLL.AddDeleteUserRoles(transaction);
 
@@ -422,7 +421,8 @@ namespace BelteRio.GNL.Business.Entities
                 }
                 catch (Exception e)
                 {
-                    transaction.Rollback();
+                    if (transaction.Connection != null)
+                        transaction.Rollback();
                     throw e;
                 }
             }
