@@ -149,6 +149,7 @@ namespace BelteRio.GNL.Business.Entities
                 catch (Exception)
                 {
                     transaction.Rollback();
+                    throw;
                 }
             }
         }
