@@ -167,8 +167,7 @@ namespace BelteRio.GNL.Business.Entities
 
         private PortalRolesBLL portalRolesBLL;
         /// <summary>
-        /// Only the public getter creates the instance; SaveWithKisi reads the backing field
-        /// directly, so a null field there throws.
+        /// Only the public getter creates the instance; SaveWithKisi reads it through the getter.
         /// </summary>
         public PortalRolesBLL PortalRolesBLL
         {
@@ -450,13 +449,13 @@ namespace BelteRio.GNL.Business.Entities
 
                 // Each role row needs the new UserID before AddDeleteUserRoles; without it, roles
                 // would be written with a stale or empty user ID.
-                foreach (PortalRolesBLL obj in this.portalRolesBLL.UserPortalRoles)
+                foreach (PortalRolesBLL obj in this.PortalRolesBLL.UserPortalRoles)
                 {
                     obj.UserID = this.UserID;
                 }
                 #endregion
 
-                this.portalRolesBLL.AddDeleteUserRoles(transaction);
+                this.PortalRolesBLL.AddDeleteUserRoles(transaction);
             }
             catch (Exception ex)
             {
@@ -469,8 +468,7 @@ namespace BelteRio.GNL.Business.Entities
 
 
         /// <summary>
-        /// Opens its own transaction. A failure is rolled back and swallowed, not rethrown, so the
-        /// caller only sees the UserID value, which may have been set before the failure.
+        /// Opens its own transaction. A failure is rolled back and rethrown.
         /// </summary>
         public string SaveWithKisi()
         {
@@ -486,6 +484,7 @@ namespace BelteRio.GNL.Business.Entities
                 catch
                 {
                     transaction.Rollback();
+                    throw;
                 }
 
             }
