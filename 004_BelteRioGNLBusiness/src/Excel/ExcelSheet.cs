@@ -18,8 +18,7 @@ namespace BelteRio.GNL.Business.Excel
         private Sheet sheet;
         private SheetData sheetData = new SheetData();
         /// <summary>
-        /// Cell references are only A to Z, so a row with more than 26 cells will index past this
-        /// array.
+        /// Column letters A to Z; references past column Z are combined from these letters.
         /// </summary>
         private static readonly string[] HeaderColumns = new string[] { 
             "A", "B", "C", "D", "E", "F", "G", "H", "I", "J", "K", "L", "M", "N", "O", "P", "Q", 
@@ -83,7 +82,7 @@ namespace BelteRio.GNL.Business.Excel
                 {
                     // Cells fill columns left to right from A; the CLR type name of the value
                     // decides the cell type.
-                    var cell = new Cell() { CellReference = HeaderColumns[cellNumber] + rowNumber.ToString(), DataType = GetCellType(item.DataType.ToString()) };
+                    var cell = new Cell() { CellReference = GetColumnName(cellNumber) + rowNumber.ToString(), DataType = GetCellType(item.DataType.ToString()) };
 
                     cell.Append(new CellValue(item.CellValue));
                     Cell incomingCell = cell as Cell;
@@ -144,6 +143,22 @@ namespace BelteRio.GNL.Business.Excel
         #endregion
 
         #region private stuff
+
+        /// <summary>
+        /// builds the column letters for a zero based column index
+        /// </summary>
+        private static string GetColumnName(int index)
+        {
+            string name = string.Empty;
+            int number = index + 1;
+            while (number > 0)
+            {
+                int remainder = (number - 1) % 26;
+                name = HeaderColumns[remainder] + name;
+                number = (number - 1) / 26;
+            }
+            return name;
+        }
 
         /// <summary>
         /// retrieves the datatype
