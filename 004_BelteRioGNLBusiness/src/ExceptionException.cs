@@ -254,7 +254,7 @@ namespace BelteRio.GNL.Business
                        DateTime.Now.ToString(CultureInfo.InvariantCulture));
 
                     String sayfa = "Sayfa: " + HttpContext.Current.Request.Url.ToString();
-                    String icerik = "Icerik:" + message;
+                    String icerik = "Icerik:" + err;
 
                     w.WriteLine(sayfa);
                     w.WriteLine(icerik);
