@@ -74,6 +74,7 @@ namespace BelteRio.GNL.Business.Helpers
         {
             string fileName      = null;
             string randomFile    = null;
+            DocumentFormat.OpenXml.Packaging.SpreadsheetDocument document = null;
 
             try
             {
@@ -83,15 +84,15 @@ namespace BelteRio.GNL.Business.Helpers
                 // single letters exist here, so at most 26 columns can be addressed.
                 var filter0 = new string[] { "A", "B", "C", "D", "E", "F", "G", "H", "I", "J", "K", "L", "M", "N", "O", "P", "Q", "R", "S", "T", "U", "V", "W", "X", "Y", "Z" };
 
-                // The name carries the current local time to the second, e.g.
-                // OgrenciTercihleri_20240131154502.xlsx.
-                randomFile = String.Format("OgrenciTercihleri_{0}.xlsx", DateTime.Now.ToString("yyyyMMddHHmmss"));
+                // The name carries the current local time to the second followed by a unique id,
+                // so exports started in the same second get separate files.
+                randomFile = String.Format("OgrenciTercihleri_{0}_{1}.xlsx", DateTime.Now.ToString("yyyyMMddHHmmss"), Guid.NewGuid().ToString("N"));
                 // HttpContext.Current is only set inside a request, so this method has to run on a
                 // request thread.
                 fileName = HttpContext.Current.Server.MapPath("~/WordDocs/" + randomFile);
 
                 // Create overwrites any existing file with the same path.
-                DocumentFormat.OpenXml.Packaging.SpreadsheetDocument document = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Create(fileName, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook);
+                document = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Create(fileName, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook);
                 DocumentFormat.OpenXml.Packaging.WorkbookPart workbookpart1   = document.AddWorkbookPart();
                 workbookpart1.Workbook = new DocumentFormat.OpenXml.Spreadsheet.Workbook();
 
@@ -691,6 +692,12 @@ namespace BelteRio.GNL.Business.Helpers
             }
             catch (Exception ex)
             {
+                // Releases the file handle of a document left open by the failure.
+                if (document != null)
+                {
+                    try { document.Dispose(); } catch { }
+                }
+
                 // The names are cleared here, but the rethrow below means the caller never
                 // receives them.
                 fileName   = null;
