@@ -89,12 +89,12 @@ namespace BelteRio.GNL.Business
 
         public void Send()
         {
-            if (this.BodyEncoding.ToString() == string.Empty)
+            if (this.BodyEncoding == null)
             {
                 this.BodyEncoding = System.Text.Encoding.UTF8;
             }
 
-            if (this.SubjectEncoding.ToString() == string.Empty)
+            if (this.SubjectEncoding == null)
             {
                 this.SubjectEncoding = System.Text.Encoding.UTF8;
             }
