@@ -168,7 +168,7 @@ namespace BelteRio.GNL.Business
             // Returned unchanged when no school matches, so callers get an empty OkulID rather
             // than null.
             OkulBLL okulBLL = new OkulBLL();
-            IDataReader dr = OkulBLL.DAL.FindByAlriniaKodu(alriniaKodu);
+            using (IDataReader dr = OkulBLL.DAL.FindByAlriniaKodu(alriniaKodu))
             // With several matching rows, the fields of the last row remain.
             while (dr.Read())
             {
@@ -196,7 +196,7 @@ namespace BelteRio.GNL.Business
             // When nothing matches, an empty instance comes back (OkulID is string.Empty, ALRINIAKodu
             // is 0).
             OkulBLL okulBLL = new OkulBLL();
-            IDataReader dr = OkulBLL.DAL.FindByAlriniaKodu(alriniaKodu);
+            using (IDataReader dr = OkulBLL.DAL.FindByAlriniaKodu(alriniaKodu))
             // Same mapping as FindByKurumIDAlriniaKodu. Each row overwrites the previous one.
             while (dr.Read())
             {
