@@ -291,7 +291,7 @@ public class Redirect
         if (pageName == WINDOWURL)
             result = result.Substring(2).Replace("I", "i");
         else
-            result += "&noloadmenu=1";
+            result += (result.Contains("?") ? "&" : "?") + "noloadmenu=1";
 
         return result;
     }
