@@ -23,8 +23,7 @@ namespace BelteRio.GNL.Data
                     try
                     {
                         // Any failure in reading the configuration, constructing or opening is
-                        // swallowed; activeConnection may then hold an unopened connection rather
-                        // than null, so later calls may try it again.
+                        // rethrown; activeConnection is reset to null so later calls try it again.
                         String connectionString = ConfigurationManager.ConnectionStrings["TEYDEBASConn"].ConnectionString;
 
                         activeConnection = new AdomdConnection(connectionString);
@@ -32,6 +31,8 @@ namespace BelteRio.GNL.Data
                     }
                     catch
                     {
+                        activeConnection = null;
+                        throw;
                     }
                 }
 
@@ -44,8 +45,6 @@ namespace BelteRio.GNL.Data
             DataTable _temp = new DataTable();
             DataTable _result = new DataTable();
 
-            // With no connection an empty table is returned, so callers cannot tell a failed
-            // connection from an empty result.
             if (ActiveConnection == null)
                 return _temp;
 
@@ -88,6 +87,7 @@ namespace BelteRio.GNL.Data
             }
             catch
             {
+                throw;
             }
 
             return _temp;
