@@ -236,15 +236,28 @@ namespace BelteRio.GNL.Data
         }
         protected virtual void ConfigureParameter(DbParameter param, string name, DbType dbType, int size, ParameterDirection direction, bool nullable, byte precision, byte scale, string sourceColumn, DataRowVersion sourceVersion, object value)
         {
-            this.ConfigureParameter(param, name, dbType, size, direction, nullable, precision, scale, sourceColumn, sourceVersion, value);
+            param.ParameterName = name;
+            param.DbType = dbType;
+            param.Size = size;
+            param.Value = value ?? DBNull.Value;
+            param.Direction = direction;
+            param.IsNullable = nullable;
+            ((IDbDataParameter)param).Precision = precision;
+            ((IDbDataParameter)param).Scale = scale;
+            param.SourceColumn = sourceColumn;
+            param.SourceVersion = sourceVersion;
         }
         protected virtual DbParameter CreateParameter(string name)
         {
-            return this.CreateParameter(name);
+            DbParameter param = _DALDatabase.DbProviderFactory.CreateParameter();
+            param.ParameterName = this.BuildParameterName(name);
+            return param;
         }
         protected virtual DbParameter CreateParameter(string name, DbType dbType, int size, ParameterDirection direction, bool nullable, byte precision, byte scale, string sourceColumn, DataRowVersion sourceVersion, object value)
         {
-            return this.CreateParameter(name, dbType, size, direction, nullable, precision, scale, sourceColumn, sourceVersion, value);
+            DbParameter param = this.CreateParameter(name);
+            this.ConfigureParameter(param, param.ParameterName, dbType, size, direction, nullable, precision, scale, sourceColumn, sourceVersion, value);
+            return param;
         }
         protected virtual void DiscoverParameters(DbCommand command)
         {
@@ -386,16 +399,17 @@ namespace BelteRio.GNL.Data
         }
         protected virtual DbConnection OpenConnection()
         {
-            return this.OpenConnection();
+            DbConnection con = this.CreateConnection();
+            con.Open();
+            return con;
         }
         protected virtual bool SameNumberOfParametersAndValues(DbCommand command, object[] values)
         {
-            return this.SameNumberOfParametersAndValues(command, values);
+            return command.Parameters.Count == values.Length;
 
         }
         protected virtual void SetUpRowUpdatedEvent(DbDataAdapter adapter)
         {
-            this.SetUpRowUpdatedEvent(adapter);
         }
         protected virtual int UpdateDataSet(DataSet dataSet, string tableName, DbCommand insertCommand, DbCommand updateCommand, DbCommand deleteCommand, DbTransaction transaction)
         {
@@ -407,7 +421,7 @@ namespace BelteRio.GNL.Data
         }
         protected virtual int UserParametersStartIndex()
         {
-            return this.UserParametersStartIndex();
+            return 0;
         }
     }
 }

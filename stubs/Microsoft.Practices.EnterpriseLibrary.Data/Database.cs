@@ -36,6 +36,8 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 
         public string ConnectionString { get { return connectionString; } }
 
+        public DbProviderFactory DbProviderFactory { get { return MySqlConnectorFactory.Instance; } }
+
         #region Connections, commands and parameters
         public virtual DbConnection CreateConnection()
         {
