@@ -59,7 +59,7 @@ namespace BelteRio.GNL.Data
                 // The procedure hands back the new row ID as a 16-byte Guid output parameter, and
                 // its string form is the method's result.
                 AddOutParameter(dbCommand, FIELD_KURUMTURDERS_ID, DbType.Guid, 16);
-                ExecuteNonQuery(dbCommand);
+                ExecuteNonQuery(dbCommand, transaction);
                 return GetParameterValue(dbCommand, FIELD_KURUMTURDERS_ID).ToString();
             }
             catch (Exception ex)
