@@ -58,9 +58,8 @@ namespace BelteRio.GNL.Data
                 // assigns and never passes one in.
                 AddOutParameter(command, FIELD_KURUMTURDONEM_ID, DbType.Guid, 16);
 
-                // This call gets no transaction, so the save runs outside the one the caller
-                // passes in.
-                ExecuteNonQuery(command);
+                // This call runs inside the transaction the caller passes in.
+                ExecuteNonQuery(command, transaction);
                 return GetParameterValue(command, FIELD_KURUMTURDONEM_ID).ToString();
             }
             catch (Exception e)
