@@ -135,9 +135,8 @@ namespace BelteRio.GNL.Data
                     // Guid output.
                     AddOutParameter(dbCommand, FIELD_KURUMTURSEVIYE_ID, DbType.Guid, 16);
 
-                    // The transaction argument is not passed on, so this insert commits on its own
-                    // even when the caller supplies a transaction.
-                    ExecuteNonQuery(dbCommand);
+                    // The insert runs inside the caller's transaction.
+                    ExecuteNonQuery(dbCommand, transaction);
 
                     return GetParameterValue(dbCommand, FIELD_KURUMTURSEVIYE_ID).ToString();
                 }
