@@ -703,6 +703,7 @@ namespace BelteRio.GNL.Data
             }
             catch
             {
+                throw;
             }
             finally
             {
