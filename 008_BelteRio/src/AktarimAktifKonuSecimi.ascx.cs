@@ -311,7 +311,7 @@ public class DesktopModules_SB_AktarimAktifKonuSecimi : BelteRio.GNL.Business.Po
 
             case ActionBarButtonType.Remove:
                 // Only the first selected row of the chosen-outcomes grid is removed.
-                SecilenKazanim removableItem = SecilenKazanimlar.Find(kazanim => kazanim.KazanimId == grdSecilenKazanimlar.SelectedIDs[0].ToString());
+                SecilenKazanim removableItem = grdSecilenKazanimlar.SelectedIDs.Count == 0 ? null : SecilenKazanimlar.Find(kazanim => kazanim.KazanimId == grdSecilenKazanimlar.SelectedIDs[0].ToString());
 
                 if (removableItem != null)
                 {
@@ -526,7 +526,7 @@ public class DesktopModules_SB_AktarimAktifKonuSecimi : BelteRio.GNL.Business.Po
         }
 
 
-        if (xmlKazanimID.Length > 0)
+        if (xmlKazanimID.Length > 0 && TK.SelectedNode != null)
         {
             DataSet ds = new SorularBLL().FindByDugumIDOkulSoruBankaIDSoruTasnifNo(
                                TK.SelectedNode.Value,
