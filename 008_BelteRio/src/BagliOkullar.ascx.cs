@@ -104,7 +104,7 @@ public class DesktopModules_Sinav_BagliOkullar : PortalModuleControl
         switch (e.Button.Type)
         {
             case ActionBarButtonType.Save:
-                if(hiddenFieldKurumID.Value!="")
+                if(hiddenFieldKurumID.Value!="" && hiddenFieldKurumID.Value == Convert.ToString(Session["BagliOkullar_KurumID"]))
                 using (DbTransaction trn = KurumBLL.DAL.GetTransaction())
                 {
                     try
@@ -224,6 +224,7 @@ public class DesktopModules_Sinav_BagliOkullar : PortalModuleControl
 
                      BTextBox_KurumSifresi.Text = PortalSecurity.Decrypt(user.Password);
                      hiddenFieldKurumID.Value = user.KurumID;
+                     Session["BagliOkullar_KurumID"] = user.KurumID;
                  }
                 break;
             #endregion
