@@ -198,6 +198,9 @@ namespace BelteRio.Portal
                     if (row[BelteRio.SNV.Business.Entities.SinavlarBLL.DAL.FIELD_SINAVID].ToString() == istenenSinavID)
                     {
                         this.currentUser.AktifSinavID = istenenSinavID;
+                        this.currentUser.AktifSinavTuru = (SinavTurleri)row[BelteRio.SNV.Business.Entities.SinavlarBLL.DAL.FIELD_SINAVTURID];
+                        this.currentUser.AktifSinavUygulamaSekli = (SinavUygulamaSekilleri)row[BelteRio.SNV.Business.Entities.SinavlarBLL.DAL.FIELD_SINAVUYGULAMASEKLIID];
+                        this.currentUser.AktifSinavOkulID = row[BelteRio.SNV.Business.Entities.SinavlarBLL.DAL.FIELD_OKULID].ToString();
                         break;
                     }
                 }
