@@ -100,6 +100,7 @@ namespace BelteRio.WellaRix.DesktopModules.Aktarim
 
         protected void btnDosyaAktar_Click(object sender, EventArgs e)
         {
+            if (kurumDosya.UploadedFiles.Count == 0) return;
             UploadedFile file = kurumDosya.UploadedFiles[0];
 
             byte[] binary = new byte[file.InputStream.Length];
@@ -137,7 +138,11 @@ namespace BelteRio.WellaRix.DesktopModules.Aktarim
                 // Missing trailing columns leave their properties at default, so a line with only
                 // a code still adds a row.
                 if (arrdata.Length > 0)
-                    kurum.AlriniaKodu = Convert.ToInt32(arrdata[(int)EnumKurum.AlriniaKodu].TrimEnd('"').TrimStart('"'));
+                {
+                    int alriniaKodu;
+                    if (!Int32.TryParse(arrdata[(int)EnumKurum.AlriniaKodu].TrimEnd('"').TrimStart('"'), out alriniaKodu)) continue;
+                    kurum.AlriniaKodu = alriniaKodu;
+                }
                 if (arrdata.Length > 1)
                     kurum.KurumAdi = arrdata[(int)EnumKurum.KurumAdi].TrimEnd('"').TrimStart('"');
                 if (arrdata.Length > 2)

@@ -287,6 +287,7 @@ namespace BelteRio.WellaRix.DesktopModules.Aktarim
 
         protected void btnDosyaAktar_Click(object sender, EventArgs e)
         {
+            if (ogrenciDosya.UploadedFiles.Count == 0) return;
             UploadedFile UploadFiles = ogrenciDosya.UploadedFiles[0];
             // The buffer is sized by the stream length, but only ContentLength bytes are read into
             // it.
