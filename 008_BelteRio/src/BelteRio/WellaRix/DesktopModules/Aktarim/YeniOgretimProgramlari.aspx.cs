@@ -574,9 +574,9 @@ namespace BelteRio.WellaRix.DesktopModules.Aktarim
                     btnSorgula.Enabled = false;
                     btnGuncelle.Enabled = true;
                     btnIleri.Enabled = false;
-                    // The import order is reset only when something is selected; otherwise
-                    // IslemSirasi keeps its last value.
-                    if (OgretimProgramlari.Count > 0)
+                    // The import order is reset when something is selected or when it has not
+                    // been set yet; otherwise IslemSirasi keeps its last value.
+                    if (OgretimProgramlari.Count > 0 || ViewState["IslemSirasi"] == null)
                     {
                         IslemSirasi = 0;
                     }
@@ -645,6 +645,8 @@ namespace BelteRio.WellaRix.DesktopModules.Aktarim
                     break;
                 case "DeselectAll":
                     break;
+                default:
+                    return;
             }
 
             foreach (GridDataItem item in ((RadGrid)(bGrid)source).Items)
@@ -786,6 +788,8 @@ namespace BelteRio.WellaRix.DesktopModules.Aktarim
                     break;
                 case "DeselectAll":
                     break;
+                default:
+                    return;
             }
             
             // Any select-all change in this grid restarts the import order from the first
