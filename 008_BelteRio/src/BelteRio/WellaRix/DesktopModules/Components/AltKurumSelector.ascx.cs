@@ -64,8 +64,8 @@ namespace BelteRio.WellaRix.DesktopModules.Components
             }
         }
         /// <summary>
-        /// Returns an XML list of the checked nodes at the deepest checked level, one ID element
-        /// with an OkulID attribute each; returns an empty string when nothing is checked.
+        /// Returns an XML list of the checked school nodes, one ID element with an OkulID
+        /// attribute each; returns an empty string when no school is checked.
         /// </summary>
         public string SelectedXML
         {
@@ -74,17 +74,8 @@ namespace BelteRio.WellaRix.DesktopModules.Components
                 BelteRio.GNL.Business.XMLParameter x = new BelteRio.GNL.Business.XMLParameter("VALUES");
                 System.Xml.XmlElement el = null;
                 int j = 0;
-                // Resetting to 0 means the deepest checked level wins even when it is shallower
-                // than the tree built by load; checked group or district nodes are dropped only
-                // when a school below them is also checked.
-                MaxLevel = 0;
-                foreach (Telerik.WebControls.RadTreeNode item in TV.CheckedNodes)
-                {
-                    if (item.Level > MaxLevel)
-                    {
-                        MaxLevel = item.Level;
-                    }
-                }
+                // Only nodes at the school depth set by load are emitted; checked group or
+                // district nodes are never returned as schools.
                 foreach (Telerik.WebControls.RadTreeNode item in TV.CheckedNodes)
                 {
                     if (item.Level == MaxLevel)
@@ -151,22 +142,22 @@ namespace BelteRio.WellaRix.DesktopModules.Components
             this.TV.Nodes.Clear();
             string vOkulID = "";
             string vIlceAdi = "";
-            string vALRINIAKurumTurKod = "";
+            string vALRINIAKurumTurKod = null;
 
             int i = 0;
             Telerik.WebControls.RadTreeNode childNodeIlce = null;
             Telerik.WebControls.RadTreeNode childNodeOkulGrubu = null;
             Telerik.WebControls.RadTreeNode childNodeOkul = null;
-            // Depth of the school nodes: 1 flat, 2 with one grouping, 3 with both (type, then
-            // district, then school).
-            this.MaxLevel = 1;
+            // Level of the school nodes (roots are level 0): 0 flat, 1 with one grouping, 2 with
+            // both (type, then district, then school).
+            this.MaxLevel = 0;
             if (this.bCheckBoxIlce.Checked || this.bCheckBoxOkulGrubu.Checked)
             {
-                MaxLevel = 2;
+                MaxLevel = 1;
             }
             if (this.bCheckBoxIlce.Checked && this.bCheckBoxOkulGrubu.Checked)
             {
-                MaxLevel = 3;
+                MaxLevel = 2;
             }
 
             // Grouping only compares each row to the previous one, so rows must come ordered by
