@@ -287,13 +287,15 @@ namespace BelteRio.WellaRix.DesktopModules.KA
             Boolean hepsiniSecVeyaBirakVeyaNone = false;
             switch (e.CommandName)
             {
-                // Any command other than SelectAll leaves the flag false, so it clears every box
-                // on the page.
+                // Only SelectAll and DeselectAll change the boxes; other commands leave the
+                // selection as it is.
                 case "SelectAll":
                     hepsiniSecVeyaBirakVeyaNone = true;
                     break;
                 case "DeselectAll":
                     break;
+                default:
+                    return;
             }
             foreach (GridDataItem item in ((bGrid)source).Items)
             {
