@@ -290,8 +290,8 @@ namespace BelteRio.WellaRix.DesktopModules.KA
 
                 List<OgretimProgramiIliskiIcerikleriBLL> lstIliskiIcerikleri = new List<OgretimProgramiIliskiIcerikleriBLL>();
 
-                // Collects child items whose parent chain starts at the selected item. List.Find
-                // returns only the first match at each level.
+                // Collects all descendant items of the selected item, following every child at
+                // each level.
                 FindRecursive(ogretimProgramiIliskiIcerikleriBll.IliskiIcerikId, ref lstIliskiIcerikleri);
 
                 // Puts the selected item at the front, so after Reverse the descendants come first
@@ -358,21 +358,19 @@ namespace BelteRio.WellaRix.DesktopModules.KA
         }
 
         /// <summary>
-        /// Walks down one chain of children, following the first child found at each level, and
+        /// Walks down every branch of children, following each child found at each level, and
         /// appends each child to the list passed in. It stops when an id has no child.
         /// </summary>
         private void FindRecursive(string id, ref List<OgretimProgramiIliskiIcerikleriBLL> lstIliskiIcerikleri)
         {
-            OgretimProgramiIliskiIcerikleriBLL iliskiIcerik = OgretimProgramiIliskiIcerikleri.Find(iliskiIcerikleriBll => iliskiIcerikleriBll.ParentIliskiIcerikId == id);
+            List<OgretimProgramiIliskiIcerikleriBLL> iliskiIcerikleri = OgretimProgramiIliskiIcerikleri.FindAll(iliskiIcerikleriBll => iliskiIcerikleriBll.ParentIliskiIcerikId == id);
 
-            if (iliskiIcerik == null)
+            foreach (OgretimProgramiIliskiIcerikleriBLL iliskiIcerik in iliskiIcerikleri)
             {
-                return;
+                lstIliskiIcerikleri.Add(iliskiIcerik);
+
+                FindRecursive(iliskiIcerik.IliskiIcerikId, ref lstIliskiIcerikleri);
             }
-
-            lstIliskiIcerikleri.Add(iliskiIcerik);
-
-            FindRecursive(iliskiIcerik.IliskiIcerikId, ref lstIliskiIcerikleri);
         }
 
         private void NewNode()
@@ -879,6 +877,11 @@ namespace BelteRio.WellaRix.DesktopModules.KA
             }
 
             if (grdOgretimProgramiAlanOzellikleri.SelectedIndexes.Count == 0)
+            {
+                return;
+            }
+
+            if (tvIliskiIcerikleri.SelectedNode == null)
             {
                 return;
             }
