@@ -24,6 +24,7 @@ namespace BelteRio.WellaRix.DesktopModules.Ogrenci
         /// single bind. The header resets them and the footer writes them out.
         /// </summary>
         int ToplamSoruSayisi, ToplamDogruSayisi, ToplamYanlisSayisi, ToplamBosSayisi, ToplamNet;
+        decimal ToplamNetDegeri;
 
         #region Properties
 
@@ -114,6 +115,7 @@ namespace BelteRio.WellaRix.DesktopModules.Ogrenci
                 ToplamSoruSayisi =
                     ToplamDogruSayisi =
                     ToplamYanlisSayisi = ToplamBosSayisi = ToplamNet = 0;
+                ToplamNetDegeri = 0;
             }
             #endregion
 
@@ -126,13 +128,13 @@ namespace BelteRio.WellaRix.DesktopModules.Ogrenci
                 {
                     GridDataItem gridItem = (GridDataItem)item;
 
-                    // int.Parse throws if a cell is empty or not a whole number. Net is summed as
-                    // an integer. Example: course rows with Net 5 and 7 give a footer of 12.
+                    // int.Parse throws if a count cell is empty or not a whole number. Net is summed
+                    // as a decimal. Example: course rows with Net 5 and 7 give a footer of 12.
                     ToplamSoruSayisi += int.Parse(gridItem["ToplamSoruSayisi"].Text.Trim());
                     ToplamDogruSayisi += int.Parse(gridItem["DogruSayisi"].Text.Trim());
                     ToplamYanlisSayisi += int.Parse(gridItem["YanlisSayisi"].Text.Trim());
                     ToplamBosSayisi += int.Parse(gridItem["BosSayisi"].Text.Trim());
-                    ToplamNet += int.Parse(gridItem["Net"].Text.Trim());
+                    ToplamNetDegeri += decimal.Parse(gridItem["Net"].Text.Trim());
                 }
             }
             #endregion
@@ -150,7 +152,7 @@ namespace BelteRio.WellaRix.DesktopModules.Ogrenci
                     gridFooter["DogruSayisi"].Text = ToplamDogruSayisi.ToString();
                     gridFooter["YanlisSayisi"].Text = ToplamYanlisSayisi.ToString();
                     gridFooter["BosSayisi"].Text = ToplamBosSayisi.ToString();
-                    gridFooter["Net"].Text = ToplamNet.ToString();
+                    gridFooter["Net"].Text = ToplamNetDegeri.ToString();
                 }
             }
             #endregion
