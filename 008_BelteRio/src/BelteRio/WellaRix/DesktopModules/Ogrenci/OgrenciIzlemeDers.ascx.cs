@@ -291,10 +291,11 @@ namespace BelteRio.WellaRix.DesktopModules.Ogrenci
                     }
                     // Only the first row of an exam adds an axis label, so a sixth or later
                     // subject row for one exam is silently dropped. An exam with fewer than five
-                    // subjects leaves the later series one item short of the axis.
+                    // subjects gets empty items in the later series, so they stay in step with the axis.
                     switch (i_ders)
                     {
                         case 0:
+                            padSBSSeries(Chart.PlotArea.XAxis.Items.Count, seriesTur, seriesMat, seriesFen, seriesSos, seriesYDil);
                             Chart.PlotArea.XAxis.AddItem(dr[SinavlarBLL.DAL.FIELD_SINAVTARIHI].ToString());
                             seriesTur.AddItem(Convert.ToDouble((Decimal)dr["Net"]));
                             break;
@@ -313,8 +314,22 @@ namespace BelteRio.WellaRix.DesktopModules.Ogrenci
                     }
                 }
 
+                padSBSSeries(Chart.PlotArea.XAxis.Items.Count, seriesTur, seriesMat, seriesFen, seriesSos, seriesYDil);
                 radChartUtil.modifyRadChart(Chart);
                 return Chart;
+            }
+        }
+
+        private void padSBSSeries(int count, params ChartSeries[] series)
+        {
+            foreach (ChartSeries s in series)
+            {
+                while (s.Items.Count < count)
+                {
+                    ChartSeriesItem item = new ChartSeriesItem();
+                    item.Empty = true;
+                    s.AddItem(item);
+                }
             }
         }
         #endregion
