@@ -79,9 +79,8 @@ namespace BelteRio.WellaRix.DesktopModules.Ogrenci
                 var cu = CurrentUser.LoadSessionFromCookie(Page);
                 cu.AktifSinavID = SinavID;
                 CurrentUser.WriteCookieAndSession(Page, cu);
-                IsVeliSiralamaHidden = sinav.IsVeliSiralamaHidden;
-
             }
+            IsVeliSiralamaHidden = sinav.IsVeliSiralamaHidden;
 
             if (!Page.IsPostBack)
             {
