@@ -20,6 +20,7 @@ namespace BelteRio.WellaRix.DesktopModules.Ogrenci
         int ToplamYanlisSayisi;
         int ToplamBosSayisi;
         int ToplamNet;
+        decimal ToplamNetOndalik;
 
 
         #region Instance Variables
@@ -134,6 +135,7 @@ namespace BelteRio.WellaRix.DesktopModules.Ogrenci
                 ToplamDogruSayisi = 0;
                 ToplamYanlisSayisi = 0;
                 ToplamBosSayisi = 0;
+                ToplamNetOndalik = 0;
                 ToplamNet = 0; 
             }
             if (item.ItemType == GridItemType.Item || item.ItemType == GridItemType.AlternatingItem)
@@ -153,15 +155,15 @@ namespace BelteRio.WellaRix.DesktopModules.Ogrenci
                 if (e.Item.OwnerTableView.DataKeyNames[0] == "DersKodu")
                 {
                     GridDataItem dataItem = (GridDataItem)item;
-                    // Cells are read as rendered text and parsed as whole numbers, so an empty or
-                    // fractional cell throws here.
+                    // Cells are read as rendered text; counts are parsed as whole numbers and net as
+                    // a decimal, so an empty or fractional count cell throws here.
                     ToplamSoruSayisi += int.Parse(dataItem["DersSoruSayisi"].Text.Trim());
                     ToplamDogruSayisi += int.Parse(dataItem["DogruSayisi"].Text.Trim());
                     ToplamYanlisSayisi += int.Parse(dataItem["YanlisSayisi"].Text.Trim());
                     ToplamBosSayisi += int.Parse(dataItem["BosSayisi"].Text.Trim());
-                    // Net is summed as an integer, so fractional parts of a subject's net cannot
-                    // reach the footer total.
-                    ToplamNet += int.Parse(dataItem["Net"].Text.Trim());                    
+                    // Net is summed as a decimal, so fractional parts of a subject's net reach
+                    // the footer total.
+                    ToplamNetOndalik += decimal.Parse(dataItem["Net"].Text.Trim());
                 }
         
             }
@@ -176,7 +178,7 @@ namespace BelteRio.WellaRix.DesktopModules.Ogrenci
                     footerItem["DogruSayisi"].Text = ToplamDogruSayisi.ToString();
                     footerItem["YanlisSayisi"].Text = ToplamYanlisSayisi.ToString();
                     footerItem["BosSayisi"].Text = ToplamBosSayisi.ToString();
-                    footerItem["Net"].Text = ToplamNet.ToString();  
+                    footerItem["Net"].Text = ToplamNetOndalik.ToString();
                 }
             }
 
