@@ -148,11 +148,13 @@ namespace BelteRio.WellaRix.DesktopModules.Reports.OD.IlBazinda
         /// </summary>
         protected void bLinkButton_DersBazinda_Click(object sender, EventArgs e)
         {
+            // SelectedItem is null when the course list is empty, so the exam has no courses to report.
+            if (bDropDownList_SinavDersleri.SelectedItem == null)
+                return;
+
             ReportParameter[] parametreler = new ReportParameter[4];
             parametreler[0] = new ReportParameter("SinavID", base.currentUser.AktifSinavID);
             parametreler[1] = new ReportParameter("SinavDersID", bDropDownList_SinavDersleri.SelectedValue);
-            // SelectedItem is null when the course list is empty, so this line throws if the exam
-            // has no courses.
             parametreler[2] = new ReportParameter("ReportHeader", string.Format(ResourceManager.GetString("IlBazindaBasariSiralari_DersBazinda_Liste_Header"), bDropDownList_SinavDersleri.SelectedItem.Text.ToUpper()));
             parametreler[3] = new ReportParameter("Order", bDropDownList_SiralamaDersBazinda.SelectedValue);
             raporuCalistir("/BelteRio.OD.Reports/IlListeleri_IlceBazindaBasariSiralari_DersBazinda_SBS_Rpt", parametreler);
