@@ -167,10 +167,10 @@ namespace BelteRio.WellaRix.DesktopModules.Reports
                 BelteRio.WellaRix.ReportServer2005.ParameterValue[] parameterValue = null;
                 BelteRio.WellaRix.ReportServer2005.DataSourceCredentials[] dataSourceCredentials = null;
 
-                // The parameters are copied from _rptParams. Export therefore fails if
-                // ReportParameterSize and RptParams were never set, because the Length check below
+                // The parameters are copied from _rptParams when it is set. Export therefore fails if
+                // neither RptParams nor the supplied parameters hold an array, because the Length check below
                 // reads a null array.
-                this._parameters.RptParameters = this._rptParams;
+                if (this._rptParams != null) this._parameters.RptParameters = this._rptParams;
 
                 // This call's result is discarded.
                 rs.GetReportParameters(_reportPath,
