@@ -86,8 +86,7 @@ namespace BelteRio.WellaRix.DesktopModules.Reports.Sinav
 
             Microsoft.Reporting.WebForms.ReportParameter[] parameters = null;
 
-            // Only tabs "1" and "2" set a report. On tab "3" the path is not set and parameters
-            // stays null.
+            // Tab "1" uses the class report; tabs "2" and "3" use the distribution report.
             if (bTabStrip_Select.SelectedTab.Value == "1")
             {
                 if (currentUser.OkulGrubu == OkulGrup.Ortaogretim)
@@ -108,7 +107,7 @@ namespace BelteRio.WellaRix.DesktopModules.Reports.Sinav
                               , new Microsoft.Reporting.WebForms.ReportParameter("seviye", ((int)sinavHesaplananlar.SeviyeID).ToString())};
             }
 
-            if (bTabStrip_Select.SelectedTab.Value == "2")
+            if (bTabStrip_Select.SelectedTab.Value == "2" || bTabStrip_Select.SelectedTab.Value == "3")
             {
                 if (currentUser.OkulGrubu == OkulGrup.Ortaogretim)
                 {
