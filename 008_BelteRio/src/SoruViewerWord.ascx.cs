@@ -383,7 +383,7 @@ public partial class SoruViewerWord : System.Web.UI.UserControl {
         // Everything from the opening of the table that holds the layout id is cut, along with any
         // text after it, since the answer grid is rebuilt separately; if the id or a preceding
         // "<table" is missing, the html comes back unchanged.
-        string sTag = "id=\"CevapYerlesimSekilleri" + cevapYerlesimSekli.ToString() + "\"";
+        string sTag = "id=\"" + BelteRio.GNL.Business.ResourceManager.GetEnumDescription(typeof(CevapYerlesimSekilleri), cevapYerlesimSekli).Replace("_", "") + "\"";
         int startIndex = html.IndexOf(sTag);
         if (startIndex == -1) return html;
         int tableStart = html.Substring(0, startIndex).LastIndexOf("<table");
@@ -632,7 +632,9 @@ public partial class SoruViewerWord : System.Web.UI.UserControl {
                 // An element that has any id is never searched below, even when the id does not
                 // match, so the target table must not sit inside another element carrying an id.
                 if (((HtmlElement)node).Attributes["id"] != null) {
-                    if (((HtmlElement)node).Attributes["id"].Value == "CevapYerlesimSekilleri" + cevapYerlesimSekli.ToString()) {
+                    // The question editor (SoruGoster) names the table after the layout's
+                    // resource key without its "_", e.g. "CevapYerlesimSekilleriSutunlu2".
+                    if (((HtmlElement)node).Attributes["id"].Value == BelteRio.GNL.Business.ResourceManager.GetEnumDescription(typeof(CevapYerlesimSekilleri), cevapYerlesimSekli).Replace("_", "")) {
                         return node;
                     }
                 }
@@ -657,9 +659,9 @@ public partial class SoruViewerWord : System.Web.UI.UserControl {
                 }
                 else {
                     nodeTr = findRowNode(((HtmlElement)newNode).Nodes);
-                    // Only the first child element is searched; if it has no row, its siblings are
-                    // not tried and null comes back.
-                    return nodeTr;
+                    if (nodeTr != null) {
+                        return nodeTr;
+                    }
                 }
             }
         }

@@ -166,7 +166,7 @@ namespace BelteRio.WellaRix.DesktopModules.SB
 
         protected void grdSorular_NeedDataSource(object source, GridNeedDataSourceEventArgs e)
         {
-            grdSorular.DataSource = getResults(dtpFirstDate.SelectedDate, dtpLastDate.SelectedDate.Value.AddHours(23).AddMinutes(59));
+            grdSorular.DataSource = getResults(dtpFirstDate.SelectedDate, dtpLastDate.SelectedDate.HasValue ? dtpLastDate.SelectedDate.Value.AddHours(23).AddMinutes(59) : (DateTime?)null);
         }
 
         protected void btnAra_Click(object sender, System.EventArgs e)
@@ -273,7 +273,7 @@ namespace BelteRio.WellaRix.DesktopModules.SB
                 queryStringDelimiter = queryStringDelimiter + "&R=" + Server.UrlEncode(tempPath);
             }
 
-            queryStringDelimiter = queryStringDelimiter + "&SN=" + txtSoruBaslangicNo.Text;
+            queryStringDelimiter = queryStringDelimiter + "&SN=" + Server.UrlEncode(txtSoruBaslangicNo.Text);
 
             string htmlContent = string.Empty;
 
@@ -366,6 +366,9 @@ namespace BelteRio.WellaRix.DesktopModules.SB
                 PanelCevapSiklariYanYana.Visible = false;
                 PanelCevapSiklariSutunlu.Visible = false;
                 sutunluPH.Controls.Clear();
+                KDSUBLL.SoruCevaplariBLL soruCevaplari = new KDSUBLL.SoruCevaplariBLL();
+                DataSet ds = soruCevaplari.find(questionId);
+                CevapSikSayisi = ds.Tables[0].Rows.Count;
                 string strTdToAdd = "tdCevapAltAlta";
                 switch (sorular.CevapYerlesimSekili)
                 {
@@ -436,9 +439,6 @@ namespace BelteRio.WellaRix.DesktopModules.SB
                         PanelCevapSiklariSutunlu.Visible = true;
                         break;
                 }
-
-                KDSUBLL.SoruCevaplariBLL soruCevaplari = new KDSUBLL.SoruCevaplariBLL();
-                DataSet ds = soruCevaplari.find(questionId);
 
                 //Cevap Yerleşimi durumuna göre standart cevap şıkları eklenecek.
 
@@ -609,7 +609,11 @@ namespace BelteRio.WellaRix.DesktopModules.SB
                 {
                     if (((SOM.HtmlElement)node).Attributes["id"] != null)
                     {
-                        if (((SOM.HtmlElement)node).Attributes["id"].Value == "CevapYerlesimSekilleri" + cevapYerlesimSekli.ToString())
+                        // The question editor (SoruGoster) names the table after the layout's
+                        // resource key without its "_", e.g. "CevapYerlesimSekilleriSutunlu2"; the
+                        // enum's own name may be another alias of the value. Its number also matches.
+                        if (((SOM.HtmlElement)node).Attributes["id"].Value == GARTEDOR.ResourceManager.GetEnumDescription(typeof(BelteRio.SB.Enumeration.CevapYerlesimSekilleri), cevapYerlesimSekli).Replace("_", "")
+                            || ((SOM.HtmlElement)node).Attributes["id"].Value == "CevapYerlesimSekilleri" + ((int)cevapYerlesimSekli).ToString())
                         {
                             return node;
                         }
@@ -632,6 +636,10 @@ namespace BelteRio.WellaRix.DesktopModules.SB
             SOM.HtmlNode toReturn = null;
             foreach (SOM.HtmlNode node in nodes)
             {
+                if (!(node is SOM.HtmlElement))
+                {
+                    continue;
+                }
                 if (((SOM.HtmlElement)node).Name == "tr")
                 {
                     return node;
@@ -639,7 +647,10 @@ namespace BelteRio.WellaRix.DesktopModules.SB
                 else
                 {
                     toReturn = findRowNode(((SOM.HtmlElement)node).Nodes);
-                    return toReturn;
+                    if (toReturn != null)
+                    {
+                        return toReturn;
+                    }
                 }
             }
 

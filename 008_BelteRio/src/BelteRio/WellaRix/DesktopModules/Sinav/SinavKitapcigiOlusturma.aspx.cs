@@ -854,7 +854,9 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
                 {
                     if (((HtmlElement)node).Attributes["id"] != null)
                     {
-                        if (((HtmlElement)node).Attributes["id"].Value == "CevapYerlesimSekilleri" + cevapYerlesimSekli.ToString())
+                        // The question editor (SoruGoster) names the table after the layout's
+                        // resource key without its "_", e.g. "CevapYerlesimSekilleriSutunlu2".
+                        if (((HtmlElement)node).Attributes["id"].Value == ResourceManager.GetEnumDescription(typeof(CevapYerlesimSekilleri), cevapYerlesimSekli).Replace("_", ""))
                         {
                             return node;
                         }
@@ -881,14 +883,19 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
             HtmlNode returnValue = null;
             foreach (HtmlNode node in nodes)
             {
-                // Every node is cast to HtmlElement here, so this expects the first child at each
-                // level to be an element.
+                if (!(node is HtmlElement))
+                {
+                    continue;
+                }
                 if (((HtmlElement)node).Name == "tr")
                 {
                     return node;
                 }
                 returnValue = findRowNode(((HtmlElement)node).Nodes);
-                return returnValue;
+                if (returnValue != null)
+                {
+                    return returnValue;
+                }
             }
             return returnValue;
         }
