@@ -383,7 +383,7 @@ namespace BelteRio.WellaRix.DesktopModules.SB
                 {
                     if (((MIL.Html.HtmlElement)node).Attributes["id"] != null)
                     {
-                        if (((MIL.Html.HtmlElement)node).Attributes["id"].Value == ("CevapYerlesimSekilleri" + cevapYerlesimSekli.ToString()))
+                        if (((MIL.Html.HtmlElement)node).Attributes["id"].Value == BelteRio.GNL.Business.ResourceManager.GetEnumDescription(typeof(BelteRio.SB.Enumeration.CevapYerlesimSekilleri), cevapYerlesimSekli).Replace("_", ""))
                         {
                             return node;
                         }
@@ -406,6 +406,10 @@ namespace BelteRio.WellaRix.DesktopModules.SB
             MIL.Html.HtmlNode resultNode = null;
             foreach (MIL.Html.HtmlNode node in nodes)
             {
+                if (!(node is MIL.Html.HtmlElement))
+                {
+                    continue;
+                }
                 if (((MIL.Html.HtmlElement)node).Name == "tr")
                 {
                     return node;
@@ -413,7 +417,10 @@ namespace BelteRio.WellaRix.DesktopModules.SB
                 else
                 {
                     resultNode = this.findRowNode(((MIL.Html.HtmlElement)node).Nodes);
-                    return resultNode;
+                    if (resultNode != null)
+                    {
+                        return resultNode;
+                    }
                 }
             }
             return resultNode;
