@@ -119,6 +119,7 @@ namespace BelteRio.WellaRix.DesktopModules.Selectors
                 if (okulAdi != OKUL)
                 {
                     okulAdi = OKUL;
+                    seviye = null;
                     nodeOkul = new Telerik.WebControls.RadTreeNode(okulAdi, "O" + (++ID).ToString());
                     nodeIlce.Nodes.Add(nodeOkul);
                     nodeIlce.Expanded = true;
