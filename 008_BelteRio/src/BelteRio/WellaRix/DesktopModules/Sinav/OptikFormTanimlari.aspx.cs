@@ -120,8 +120,8 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
         private void optikFormDelete()
         {
             // Built-in forms carry this flag as "True" in the grid cell and are refused here,
-            // before any call to Delete. This reads SelectedItems[0], so a form row must be
-            // selected.
+            // before any call to Delete. With no form row selected nothing is deleted.
+            if (grdOptikFormlar.SelectedIndexes.Count <= 0) return;
             if (Convert.ToBoolean(((Telerik.WebControls.GridDataItem)grdOptikFormlar.SelectedItems[0])[OptikFormlarBLL.DAL.FIELD_ISBILSA].Text))
             {
                 RAM.ResponseScripts.Add(new Web.ToolboxControls.Component.bMessageBox(this).getInformationMessage("OptikFormTanimlari_FenrarioFormSilinemezMsg"));
