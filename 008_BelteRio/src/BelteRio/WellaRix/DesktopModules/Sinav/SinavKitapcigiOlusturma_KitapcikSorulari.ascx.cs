@@ -894,10 +894,10 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
                 else
                 {
                     // For column layouts, the options table embedded in the question text is
-                    // removed, matched by an id that ends in the layout's numeric value, either
-                    // quoted style. The options are then shown from the rebuilt table instead.
-                    tdSoruMetni.InnerHtml = System.Text.RegularExpressions.Regex.Replace(s, @"<table(\w|\W)+?id=('CevapYerlesimSekilleri" + (int)soru.CevapYerlesimSekili +
-                        "'|\"CevapYerlesimSekilleri" + ((int)soru.CevapYerlesimSekili).ToString() + "\")(\\w|\\W)+?</table>", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                    // removed, matched by an id that ends in the layout's numeric value or enum
+                    // name, either quoted style. The options are then shown from the rebuilt table instead.
+                    tdSoruMetni.InnerHtml = System.Text.RegularExpressions.Regex.Replace(s, @"<table(\w|\W)+?id=('CevapYerlesimSekilleri(" + (int)soru.CevapYerlesimSekili + "|" + soru.CevapYerlesimSekili.ToString() +
+                        ")'|\"CevapYerlesimSekilleri(" + ((int)soru.CevapYerlesimSekili).ToString() + "|" + soru.CevapYerlesimSekili.ToString() + ")\")(\\w|\\W)+?</table>", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 
                     string sCevaplar = "<table border=\"0\" cellpadding=\"0\" cellspacing=\"0\" class=\"pbrk\">";
                     MIL.Html.HtmlDocument doc = MIL.Html.HtmlDocument.Create(s);
@@ -1057,10 +1057,12 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
                 {
                     if (((MIL.Html.HtmlElement)item).Attributes["id"] != null)
                     {
-                        // A matching element is one whose id is "CevapYerlesimSekilleri" followed
-                        // by the enum name. An element that has an id but does not match is not
+                        // A matching element is one whose id is the layout's resource key without
+                        // its "_" (as the question editor writes it) or "CevapYerlesimSekilleri" and
+                        // its numeric value. An element that has an id but does not match is not
                         // searched further down.
-                        if (((MIL.Html.HtmlElement)item).Attributes["id"].Value == "CevapYerlesimSekilleri" + cevapYerlesimSekli.ToString())
+                        if (((MIL.Html.HtmlElement)item).Attributes["id"].Value == BelteRio.GNL.Business.ResourceManager.GetEnumDescription(typeof(BelteRio.SB.Enumeration.CevapYerlesimSekilleri), cevapYerlesimSekli).Replace("_", "") ||
+                            ((MIL.Html.HtmlElement)item).Attributes["id"].Value == "CevapYerlesimSekilleri" + ((int)cevapYerlesimSekli).ToString())
                         {
                             return item;
                         }
@@ -1082,8 +1084,10 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
 
             foreach (MIL.Html.HtmlNode item in nodes)
             {
-                // Only the first child is examined. The search either returns it as a tr or
-                // returns the result of descending into it, and later siblings are never checked.
+                if (!(item is MIL.Html.HtmlElement))
+                {
+                    continue;
+                }
                 if (((MIL.Html.HtmlElement)item).Name == "tr")
                 {
                     return item;
@@ -1091,7 +1095,10 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
                 else
                 {
                     r = findRowNode(((MIL.Html.HtmlElement)item).Nodes);
-                    return r;
+                    if (r != null)
+                    {
+                        return r;
+                    }
                 }
             }
                 return r;
