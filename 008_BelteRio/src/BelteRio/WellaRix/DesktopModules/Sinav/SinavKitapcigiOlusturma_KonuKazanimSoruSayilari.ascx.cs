@@ -411,13 +411,14 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
                         if (ddl.Style[HtmlTextWriterStyle.Display] != "none" && ((HiddenField)((GridEditableItem)item)["CokKolay"].FindControl("hCK")).Value != "0")
                         {
                             soruSayisi = getSoruSayisi(ddl);
-                            // A count of 0 is never written, so a node that already holds a count
-                            // stays as it is.
+                            // A posted count of 0 removes any node already stored for this level.
                             if (soruSayisi != 0)
                             {
                                 updateXMLNode(sinavDersID, dugumID, ZorlukDereceleri.CokKolay, soruSayisi);
                                 sum = sum + soruSayisi;
                             }
+                            else if (Request[ddl.UniqueID] != null)
+                                updateXMLNode(sinavDersID, dugumID, ZorlukDereceleri.CokKolay, 0);
                         }
                         ddl = item.FindControl("ddlK") as bDropDownList;
                         if (ddl.Style[HtmlTextWriterStyle.Display] != "none" && ((HiddenField)((GridEditableItem)item)["Kolay"].FindControl("hK")).Value != "0")
@@ -428,6 +429,8 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
                                 updateXMLNode(sinavDersID, dugumID, ZorlukDereceleri.Kolay, soruSayisi);
                                 sum = sum + soruSayisi;
                             }
+                            else if (Request[ddl.UniqueID] != null)
+                                updateXMLNode(sinavDersID, dugumID, ZorlukDereceleri.Kolay, 0);
                         }
                         ddl = item.FindControl("ddlO") as bDropDownList;
                         if (ddl.Style[HtmlTextWriterStyle.Display] != "none" && ((HiddenField)((GridEditableItem)item)["Orta"].FindControl("hO")).Value != "0")
@@ -438,6 +441,8 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
                                 updateXMLNode(sinavDersID, dugumID, ZorlukDereceleri.Orta, soruSayisi);
                                 sum = sum + soruSayisi;
                             }
+                            else if (Request[ddl.UniqueID] != null)
+                                updateXMLNode(sinavDersID, dugumID, ZorlukDereceleri.Orta, 0);
                         }
                         ddl = item.FindControl("ddlZ") as bDropDownList;
                         if (ddl.Style[HtmlTextWriterStyle.Display] != "none" && ((HiddenField)((GridEditableItem)item)["Zor"].FindControl("hZ")).Value != "0")
@@ -448,6 +453,8 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
                                 updateXMLNode(sinavDersID, dugumID, ZorlukDereceleri.Zor, soruSayisi);
                                 sum = sum + soruSayisi;
                             }
+                            else if (Request[ddl.UniqueID] != null)
+                                updateXMLNode(sinavDersID, dugumID, ZorlukDereceleri.Zor, 0);
                         }
                         ddl = item.FindControl("ddlCZ") as bDropDownList;
                         if (ddl.Style[HtmlTextWriterStyle.Display] != "none" && ((HiddenField)((GridEditableItem)item)["CokZor"].FindControl("hCZ")).Value != "0")
@@ -458,6 +465,8 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
                                 updateXMLNode(sinavDersID, dugumID, ZorlukDereceleri.CokZor, soruSayisi);
                                 sum = sum + soruSayisi;
                             }
+                            else if (Request[ddl.UniqueID] != null)
+                                updateXMLNode(sinavDersID, dugumID, ZorlukDereceleri.CokZor, 0);
                         }
                         ((GridEditableItem)((GridTableView)item.Parent.Parent).ParentItem)["EksikDersSoruSayisi"].Text = (eksikDersSoruSayisi - sum) + "";
                         eksikDersSoruSayisi = Convert.ToInt32(((GridEditableItem)((GridTableView)item.Parent.Parent).ParentItem)["EksikDersSoruSayisi"].Text);
@@ -487,24 +496,30 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
         /// There is one node for each (SinavDersID, ID, ZorlukDerecesi) triple, and the difficulty
         /// is stored as the enum's integer value. When no node matches, a new DUGUM element is put
         /// at the front of the root, and the whole document is saved back to ViewState through the
-        /// property setter.
+        /// property setter. A count of 0 removes the matching node and adds none.
         /// </summary>
         private void updateXMLNode(string sinavDersID, string dugumOrKazanimID,ZorlukDereceleri zd, int soruSayisi)
         {
             bool isUpdated = false;
-            for (int i = 0; i < xmlDoc.ChildNodes[1].ChildNodes.Count; i++)
+            XmlDocument doc = this.xmlDoc;
+            for (int i = 0; i < doc.ChildNodes[1].ChildNodes.Count; i++)
             {
-                XmlNode node = xmlDoc.ChildNodes[1].ChildNodes[i];
+                XmlNode node = doc.ChildNodes[1].ChildNodes[i];
                 if (node.Attributes[SinavDersleriBLL.DAL.FIELD_SINAVDERSID].Value == sinavDersID && node.Attributes["ID"].Value == dugumOrKazanimID)
                 {
                     if (node.Attributes["ZorlukDerecesi"].Value == ((int)zd).ToString())
                     {
-                        node.Attributes["SoruSayisi"].Value = soruSayisi.ToString();
+                        if (soruSayisi == 0)
+                            node.ParentNode.RemoveChild(node);
+                        else
+                            node.Attributes["SoruSayisi"].Value = soruSayisi.ToString();
                         isUpdated = true;
                     }
                 }
             }
-            if (!isUpdated)
+            if (isUpdated)
+                this.xmlDoc = doc;
+            if (!isUpdated && soruSayisi != 0)
             {
                 XmlDocument xmlDoc=new XmlDocument();
                 xmlDoc = this.xmlDoc;
@@ -529,27 +544,28 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
         {
             int total = 0;
             bDropDownList ddl;
-            int soruSayisi = getSoruSayForDugumFromXML(((GridEditableItem)item)[SinavDersleriBLL.DAL.FIELD_SINAVDERSID].Text, ((GridEditableItem)item)[DugumBLL.DAL.FIELD_DUGUMID].Text, ZorlukDereceleri.CokKolay);
+            string idField = SinavSoruOlusturmaTurleri == SinavSoruOlusturmaTurleri.KazanimSoruSayisi ? KazanimlarBLL.DAL.FIELD_KAZANIMID : DugumBLL.DAL.FIELD_DUGUMID;
+            int soruSayisi = getSoruSayForDugumFromXML(((GridEditableItem)item)[SinavDersleriBLL.DAL.FIELD_SINAVDERSID].Text, ((GridEditableItem)item)[idField].Text, ZorlukDereceleri.CokKolay);
             ddl = (bDropDownList)((GridEditableItem)item)["CokKolay"].FindControl("ddlCK");
             total += soruSayisi;
             loadDropDownList(ddl, 1, soruSayisi);
             ddl.SelectedValue = soruSayisi.ToString();
-            soruSayisi = getSoruSayForDugumFromXML(((GridEditableItem)item)[SinavDersleriBLL.DAL.FIELD_SINAVDERSID].Text, ((GridEditableItem)item)[DugumBLL.DAL.FIELD_DUGUMID].Text, ZorlukDereceleri.Kolay);
+            soruSayisi = getSoruSayForDugumFromXML(((GridEditableItem)item)[SinavDersleriBLL.DAL.FIELD_SINAVDERSID].Text, ((GridEditableItem)item)[idField].Text, ZorlukDereceleri.Kolay);
             ddl = (bDropDownList)((GridEditableItem)item)["Kolay"].FindControl("ddlK");
             total += soruSayisi;
             loadDropDownList(ddl, 1, soruSayisi);
             ddl.SelectedValue = soruSayisi.ToString();
-            soruSayisi = getSoruSayForDugumFromXML(((GridEditableItem)item)[SinavDersleriBLL.DAL.FIELD_SINAVDERSID].Text, ((GridEditableItem)item)[DugumBLL.DAL.FIELD_DUGUMID].Text, ZorlukDereceleri.Orta);
+            soruSayisi = getSoruSayForDugumFromXML(((GridEditableItem)item)[SinavDersleriBLL.DAL.FIELD_SINAVDERSID].Text, ((GridEditableItem)item)[idField].Text, ZorlukDereceleri.Orta);
             ddl = (bDropDownList)((GridEditableItem)item)["Orta"].FindControl("ddlO");
             total += soruSayisi;
             loadDropDownList(ddl, 1, soruSayisi);
             ddl.SelectedValue = soruSayisi.ToString();
-            soruSayisi = getSoruSayForDugumFromXML(((GridEditableItem)item)[SinavDersleriBLL.DAL.FIELD_SINAVDERSID].Text, ((GridEditableItem)item)[DugumBLL.DAL.FIELD_DUGUMID].Text, ZorlukDereceleri.Zor);
+            soruSayisi = getSoruSayForDugumFromXML(((GridEditableItem)item)[SinavDersleriBLL.DAL.FIELD_SINAVDERSID].Text, ((GridEditableItem)item)[idField].Text, ZorlukDereceleri.Zor);
             ddl = (bDropDownList)((GridEditableItem)item)["Zor"].FindControl("ddlZ");
             total += soruSayisi;
             loadDropDownList(ddl, 1, soruSayisi);
             ddl.SelectedValue = soruSayisi.ToString();
-            soruSayisi = getSoruSayForDugumFromXML(((GridEditableItem)item)[SinavDersleriBLL.DAL.FIELD_SINAVDERSID].Text, ((GridEditableItem)item)[DugumBLL.DAL.FIELD_DUGUMID].Text, ZorlukDereceleri.CokZor);
+            soruSayisi = getSoruSayForDugumFromXML(((GridEditableItem)item)[SinavDersleriBLL.DAL.FIELD_SINAVDERSID].Text, ((GridEditableItem)item)[idField].Text, ZorlukDereceleri.CokZor);
             ddl = (bDropDownList)((GridEditableItem)item)["CokZor"].FindControl("ddlCZ");
             total += soruSayisi;
             loadDropDownList(ddl, 1, soruSayisi);
