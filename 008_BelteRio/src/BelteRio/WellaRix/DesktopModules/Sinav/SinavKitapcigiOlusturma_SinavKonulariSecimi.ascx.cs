@@ -586,7 +586,7 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
             bool result = false;
             for (int i = 0; i < tvKn.Nodes.Count; i++)
             {
-                if (tvKn.Nodes[i].Value == dugumID)
+                if (InNode(tvKn.Nodes[i], dugumID))
                 {
                     result = true;
                     break;
@@ -594,6 +594,24 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
             }
 
             return result;
+        }
+
+        private bool InNode(RadTreeNode node, string dugumID)
+        {
+            if (node.Value == dugumID)
+            {
+                return true;
+            }
+
+            for (int i = 0; i < node.Nodes.Count; i++)
+            {
+                if (InNode(node.Nodes[i], dugumID))
+                {
+                    return true;
+                }
+            }
+
+            return false;
         }
 
         public int GetSelectedDugumCount()
