@@ -433,7 +433,7 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
             sinavDers.Get(ddlDers.SelectedValue);
 
 
-            txtSinavDersAdi.Text = ddlDers.SelectedItem.Text;
+            txtSinavDersAdi.Text = ddlDers.SelectedItem != null ? ddlDers.SelectedItem.Text : string.Empty;
             txtSinavDersSoruSayiisi.Text = sinavDers.DersSoruSayisi.ToString();
             txtSinavDersKayitliSoruSayisi.Text = kaydedilmisSoruSayisi.ToString();
             txtSinavDersKaydedilmesiGerekenSoruSayisi.Text = (sinavDers.DersSoruSayisi - kaydedilmisSoruSayisi).ToString();
@@ -541,7 +541,14 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
 
             SorularBLL soru = new SorularBLL();
 
-            DataTable dtSorular = soru.FindByKurumIDDersIDEgitimYiliIDBilgisayarNo(currentUser.AnaKurumID, sinavDersSabitleri.DersID, currentUser.EgitimYili, Convert.ToInt32(txtUstKurumBilgisayarNo.Text));
+            int ustKurumBilgisayarNo;
+            if (!int.TryParse(txtUstKurumBilgisayarNo.Text.Trim(), out ustKurumBilgisayarNo))
+            {
+                new bMessageBox(this).showMessage("SinavYeniKitapcikOlusturma_SoruBulunamadi");
+                return;
+            }
+
+            DataTable dtSorular = soru.FindByKurumIDDersIDEgitimYiliIDBilgisayarNo(currentUser.AnaKurumID, sinavDersSabitleri.DersID, currentUser.EgitimYili, ustKurumBilgisayarNo);
 
             if (dtSorular.Rows.Count == 0)
                 new bMessageBox(this).showMessage("SinavYeniKitapcikOlusturma_SoruBulunamadi");
