@@ -130,8 +130,10 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
                     dugumID = objSorular.DugumID;
 
                     loadSoruGuids();
-                    soruSelector.AktifSoru = soruSayisi;
-                    loadsoru(soruSayisi - 1);
+                    int aktifIndex = Array.IndexOf(SoruGuids, currentSoruID);
+                    if (aktifIndex < 0) aktifIndex = soruSayisi - 1;
+                    soruSelector.AktifSoru = aktifIndex + 1;
+                    loadsoru(aktifIndex);
                     if (dugumID == string.Empty)
                     {
                         bLegendLabel_AktifKonu.Text = BelteRio.GNL.Business.ResourceManager.GetString("SoruGirisi_AktifKonuSeciniz");
