@@ -140,6 +140,9 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
                 }
                 else
                 {
+                    item = new ListItem(BelteRio.GNL.Business.ResourceManager.GetEnumDescription(typeof(BelteRio.SB.Enumeration.SoruTurleri), BelteRio.SB.Enumeration.SoruTurleri.SecmeliSorular),
+                                        Convert.ToInt32(BelteRio.SB.Enumeration.SoruTurleri.SecmeliSorular).ToString());
+                    chkLstSoruTurleri.Items.Add(item);
                     item = new ListItem(BelteRio.GNL.Business.ResourceManager.GetEnumDescription(typeof(BelteRio.SB.Enumeration.SoruTurleri), BelteRio.SB.Enumeration.SoruTurleri.OrtakSorular),
                                         Convert.ToInt32(BelteRio.SB.Enumeration.SoruTurleri.OrtakSorular).ToString());
                     chkLstSoruTurleri.Items.Add(item);
