@@ -365,6 +365,8 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
                                 ((GridEditableItem)(((GridTableView)gridDataItem.Parent.Parent).ParentItem))["EksikDersSoruSayisi"].Text = (eksiSoruSayisi - soruSayisiSum).ToString();
                                 eksiSoruSayisi = Convert.ToInt32(((GridEditableItem)(((GridTableView)gridDataItem.Parent.Parent).ParentItem))["EksikDersSoruSayisi"].Text);
                             }
+                            else
+                                updateXMLNode(sinavDersID, dugumID, 0);
                         }
                     }
                 }
@@ -374,17 +376,26 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
         private void updateXMLNode(string sinavDersID, string dugumOrKazanimID, int soruSayisi)
         {
             bool recExists = false;
-            for (int i = 0; i < xmlDoc.ChildNodes[1].ChildNodes.Count; i++)
+            XmlDocument currentDoc = xmlDoc;
+            for (int i = 0; i < currentDoc.ChildNodes[1].ChildNodes.Count; i++)
             {
-                XmlNode node = xmlDoc.ChildNodes[1].ChildNodes[i];
+                XmlNode node = currentDoc.ChildNodes[1].ChildNodes[i];
                 if (node.Attributes[SinavDersleriBLL.DAL.FIELD_SINAVDERSID].Value == sinavDersID && node.Attributes["ID"].Value == dugumOrKazanimID)
                 {
-                    node.Attributes["SoruSayisi"].Value = soruSayisi.ToString();
+                    if (soruSayisi == 0)
+                        node.ParentNode.RemoveChild(node);
+                    else
+                        node.Attributes["SoruSayisi"].Value = soruSayisi.ToString();
                     recExists = true;
                 }
             }
 
-            if (!(recExists))
+            if (recExists)
+            {
+                xmlDoc = currentDoc;
+            }
+
+            if (!(recExists) && soruSayisi != 0)
             {
                 XmlDocument doc = new XmlDocument();
                 doc = xmlDoc;
