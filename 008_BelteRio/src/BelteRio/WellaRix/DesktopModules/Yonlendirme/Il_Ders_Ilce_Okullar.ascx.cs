@@ -116,9 +116,9 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
                 if (chkDersler.Items[i].Selected)
                 {
                     if (DersAdlari != string.Empty)
-                        DersAdlari = DersAdlari + ", '" + chkDersler.Items[i].Value + "'";
+                        DersAdlari = DersAdlari + ", '" + FiltreDegeri(chkDersler.Items[i].Value) + "'";
                     else
-                        DersAdlari = "'" + chkDersler.Items[i].Value + "'";
+                        DersAdlari = "'" + FiltreDegeri(chkDersler.Items[i].Value) + "'";
                 }
             }
             for (int i = 0; i < chkSeviyeler.Items.Count; i++)
@@ -164,9 +164,9 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
                 if (chkDersler.Items[i].Selected)
                 {
                     if (DersAdlari != string.Empty)
-                        DersAdlari = DersAdlari + ", '" + chkDersler.Items[i].Value + "'";
+                        DersAdlari = DersAdlari + ", '" + FiltreDegeri(chkDersler.Items[i].Value) + "'";
                     else
-                        DersAdlari = "'" + chkDersler.Items[i].Value + "'";
+                        DersAdlari = "'" + FiltreDegeri(chkDersler.Items[i].Value) + "'";
                 }
 
             }
@@ -186,9 +186,9 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
             xmlFile = new XmlTextReader(Server.MapPath("~/DesktopModules/Yonlendirme/OkullarDersKonuData.xml"));
             ds.ReadXml(xmlFile);
             DataTable dt = ds.Tables[0];
-            // OkulAdi is read from the parent row's cell text and goes into the filter as it is,
-            // unlike Ilce, which goes through FiltreDegeri.
-            dt.DefaultView.RowFilter = "Ilce = '" + FiltreDegeri(Ilce) + "' AND DersAdi IN (" + DersAdlari + ") AND Seviye IN(" + Seviyeler + ") AND OkulAdi='" + ((GridEditableItem)GridItem)["OkulAdi"].Text + "'";
+            // OkulAdi is read from the parent row's cell text and, like Ilce, goes through
+            // FiltreDegeri.
+            dt.DefaultView.RowFilter = "Ilce = '" + FiltreDegeri(Ilce) + "' AND DersAdi IN (" + DersAdlari + ") AND Seviye IN(" + Seviyeler + ") AND OkulAdi='" + FiltreDegeri(((GridEditableItem)GridItem)["OkulAdi"].Text) + "'";
             // Sort by Basari with no direction is ascending.
             dt.DefaultView.Sort = "Basari";
 
@@ -213,9 +213,9 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
                 if (chkDersler.Items[i].Selected)
                 {
                     if (DersAdlari != string.Empty)
-                        DersAdlari = DersAdlari + ", '" + chkDersler.Items[i].Value + "'";
+                        DersAdlari = DersAdlari + ", '" + FiltreDegeri(chkDersler.Items[i].Value) + "'";
                     else
-                        DersAdlari = "'" + chkDersler.Items[i].Value + "'";
+                        DersAdlari = "'" + FiltreDegeri(chkDersler.Items[i].Value) + "'";
                 }
             }
             for (int i = 0; i < chkSeviyeler.Items.Count; i++)
@@ -279,7 +279,7 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
             xmlFile = new XmlTextReader(Server.MapPath("~/DesktopModules/Yonlendirme/OkullarDersKazanimData.xml"));
             ds.ReadXml(xmlFile);
             DataTable dt = ds.Tables[0];
-            dt.DefaultView.RowFilter = "Seviye = '" + ((GridEditableItem)GridItem)["Seviye"].Text + "' AND OkulAdi='" + ((GridEditableItem)GridItem)["OkulAdi"].Text + "' AND DersAdi='" + ((GridEditableItem)GridItem)["DersAdi"].Text + "'";
+            dt.DefaultView.RowFilter = "Seviye = '" + FiltreDegeri(((GridEditableItem)GridItem)["Seviye"].Text) + "' AND OkulAdi='" + FiltreDegeri(((GridEditableItem)GridItem)["OkulAdi"].Text) + "' AND DersAdi='" + FiltreDegeri(((GridEditableItem)GridItem)["DersAdi"].Text) + "'";
             dt.DefaultView.Sort = "Basari";
 
             e.DetailTableView.DataSource = dt.DefaultView;
