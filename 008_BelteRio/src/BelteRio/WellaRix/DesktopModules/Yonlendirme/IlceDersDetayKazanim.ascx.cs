@@ -19,24 +19,27 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
         protected bDropDownList bDropDownListSinav;
 
         /// <summary>
-        /// This runs on every request, including postbacks. The exam list is cleared before its
+        /// The lists are filled on the first request only, not on postbacks. The exam list is cleared before its
         /// five items are added, so items never accumulate.
         /// </summary>
         protected void Page_Load(object sender, EventArgs e)
         {
-            DataSet d = new DataSet();
-            d.ReadXml(Server.MapPath("~/DesktopModules/Yonlendirme/BasariDereceleriData.xml"));
-            bDropDownList.DataSource = d.Tables["rows"].DefaultView;
-            bDropDownList.DataTextField = "text";
-            bDropDownList.DataValueField = "value";
-            bDropDownList.DataBind();
+            if (!IsPostBack)
+            {
+                DataSet d = new DataSet();
+                d.ReadXml(Server.MapPath("~/DesktopModules/Yonlendirme/BasariDereceleriData.xml"));
+                bDropDownList.DataSource = d.Tables["rows"].DefaultView;
+                bDropDownList.DataTextField = "text";
+                bDropDownList.DataValueField = "value";
+                bDropDownList.DataBind();
 
-            bDropDownListSinav.Items.Clear();
-            bDropDownListSinav.Items.Add("10 Soru");
-            bDropDownListSinav.Items.Add("20 Soru");
-            bDropDownListSinav.Items.Add("30 Soru");
-            bDropDownListSinav.Items.Add("40 Soru");
-            bDropDownListSinav.Items.Add("50 Soru");
+                bDropDownListSinav.Items.Clear();
+                bDropDownListSinav.Items.Add("10 Soru");
+                bDropDownListSinav.Items.Add("20 Soru");
+                bDropDownListSinav.Items.Add("30 Soru");
+                bDropDownListSinav.Items.Add("40 Soru");
+                bDropDownListSinav.Items.Add("50 Soru");
+            }
             
         }
 
