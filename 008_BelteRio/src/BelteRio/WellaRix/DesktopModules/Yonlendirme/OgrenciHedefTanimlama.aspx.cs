@@ -126,6 +126,9 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
             if (ActiveUserID == "")
                 return;
 
+            if (!bTextBox_HedefBolumPuani.DecimalValue.HasValue)
+                return;
+
             OgrenciOkulHedefleriBLL oBLL = new OgrenciOkulHedefleriBLL();
             oBLL.OgrenciOkulHedefID = Guid.NewGuid().ToString();
             oBLL.UserID = ActiveUserID;
@@ -142,7 +145,6 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
             {
                 oBLL.PuanTipID = (PuanTipleri)this.bDropDownList_PuanTuru.SelectedValueInt32;
             }
-            // DecimalValue.Value throws when the score box holds no number.
             oBLL.MinPuan = bTextBox_HedefBolumPuani.DecimalValue.Value;
             oBLL.Sira = null;
             oBLL.Save();
