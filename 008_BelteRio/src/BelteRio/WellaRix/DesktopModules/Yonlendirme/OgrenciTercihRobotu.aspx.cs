@@ -165,7 +165,7 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
         }
 
         /// <summary>
-        /// Writes the key to the web.config of the page's own folder only when the
+        /// Writes the key to the application's root web.config only when the
         /// application-level setting is missing or empty. Saving a web.config makes ASP.NET restart
         /// the application.
         /// </summary>
@@ -174,12 +174,7 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
             String currentValue = ConfigurationManager.AppSettings[MaxCollectionKey];
             if (String.IsNullOrEmpty(currentValue))
             {
-                String Path = Request.CurrentExecutionFilePath;
-                // Drops the page name to get its folder, e.g.
-                // "/a/DesktopModules/Yonlendirme/OgrenciTercihRobotu.aspx" becomes
-                // "/a/DesktopModules/Yonlendirme".
-                Path = Path.Substring(0, Path.LastIndexOf("/"));
-                System.Configuration.Configuration conf = WebConfigurationManager.OpenWebConfiguration(Path);
+                System.Configuration.Configuration conf = WebConfigurationManager.OpenWebConfiguration(Request.ApplicationPath);
                 KeyValueConfigurationElement elem = conf.AppSettings.Settings[MaxCollectionKey];
                 // An existing element is left unchanged, so the save that follows writes nothing
                 // new for it.
@@ -921,10 +916,13 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
 
         /// <summary>
         /// Every row needs parseable numbers in all six boxes. Parsing uses the current culture and
-        /// runs before the try block, so an empty or malformed box throws out of this handler.
+        /// runs inside the try block, so an empty or malformed box shows the failure message.
         /// </summary>
         protected void btnOgrenciSonuclariSave_OnClick(object sender, EventArgs e)
         {
+            String script;
+            try
+            {
             var obj = new List<YNL.Business.Entities.OsymOgrenciSonuclariPuanBasariSiralariBLL>();
             foreach (Telerik.WebControls.GridDataItem dataItem in grdOgrenciSonuclari.Items)
             {
@@ -940,9 +938,6 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
                 sonuclariPuanBasariSiralariBLL.EkPuanliBasariSirasi = Convert.ToInt32(((bTextBox)dataItem["EkPuanliBasariSirasi"].FindControl("txtEkPuanliBasariSirasi")).Text);
                 obj.Add(sonuclariPuanBasariSiralariBLL);
             }
-            String script;
-            try
-            {
                 // Saves all rows of the student together as one XML document.
                 YNL.Business.Entities.OsymOgrenciSonuclariPuanBasariSiralariBLL.SaveXml(ActiveOgrenciID, YNL.Business.YNL_XMLConverter.MakeXmlForOsymOgrenciSonuclariPuanBasariSiralari(obj));
                 script = new bMessageBox(this).getInformationMessage("OgrenciTercihRobotu_TercihSiraUpdateSuccessMsg");
