@@ -107,7 +107,7 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
                 // Convert.ToInt16 throws if the cell text is empty or is not a number within the
                 // short range.
                 egitimYiliID = Convert.ToInt16(((GridEditableItem)dataItem)[BelteRio.GNL.Business.EgitimDonemleriBLL.DAL.FIELD_EGITIMYILIID].Text);
-                ds = new OgrenciYoneltmeBLL().FindOgrenciDersEgitimYilliKonulariRoot_ByUserIDEgitimYiliIDDersID(this.ActiveUserID, this.currentUser.EgitimYili, dersID);
+                ds = new OgrenciYoneltmeBLL().FindOgrenciDersEgitimYilliKonulariRoot_ByUserIDEgitimYiliIDDersID(this.ActiveUserID, (EgitimYillari)egitimYiliID, dersID);
             }
             else if (e.DetailTableView.DataKeyNames[0] == "DugumID")
             {
@@ -118,7 +118,7 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
                 dersID = ((GridEditableItem)dataItem)[BelteRio.GNL.Business.Entities.DersBLL.DAL.FIELD_DERS_ID].Text;
                 egitimYiliID = Convert.ToInt16(((GridEditableItem)dataItem)[BelteRio.GNL.Business.EgitimDonemleriBLL.DAL.FIELD_EGITIMYILIID].Text);
                 konuId = ((GridEditableItem)dataItem)[BelteRio.YNL.Business.OgrenciYoneltmeBLL.DAL.FIELD_KONUID].Text;
-                ds = new OgrenciYoneltmeBLL().FindOgrenciDersEgitimYilliKonulari_ByUserIDEgitimYiliIDDersIDKonuID(this.ActiveUserID, this.currentUser.EgitimYili, dersID, konuId);
+                ds = new OgrenciYoneltmeBLL().FindOgrenciDersEgitimYilliKonulari_ByUserIDEgitimYiliIDDersIDKonuID(this.ActiveUserID, (EgitimYillari)egitimYiliID, dersID, konuId);
             }
             else if (e.DetailTableView.DataKeyNames[0] == "KazanimID")
             {
@@ -127,7 +127,7 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
 
                 egitimYiliID = Convert.ToInt16(((GridEditableItem)dataItem)[BelteRio.GNL.Business.EgitimDonemleriBLL.DAL.FIELD_EGITIMYILIID].Text);
                 dugumID = ((GridEditableItem)dataItem)[BelteRio.KA.Business.DugumBLL.DAL.FIELD_DUGUMID].Text;
-                ds = new OgrenciYoneltmeBLL().FindOgrenciDersEgitimYiliKonuKazanimlari_ByUserIDEgitimYiliIDDugumID(this.ActiveUserID, this.currentUser.EgitimYili, dugumID);
+                ds = new OgrenciYoneltmeBLL().FindOgrenciDersEgitimYiliKonuKazanimlari_ByUserIDEgitimYiliIDDugumID(this.ActiveUserID, (EgitimYillari)egitimYiliID, dugumID);
             }
             e.DetailTableView.DataSource = ds;
         }
