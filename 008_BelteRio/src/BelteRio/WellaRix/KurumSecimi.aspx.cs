@@ -41,6 +41,7 @@ namespace BelteRio.WellaRix
                     Response.Cookies["portalroles"].Value = null;
                     Response.Cookies["portalroles"].Expires = new DateTime(1999, 10, 12);
                     Response.Cookies["portalroles"].Path = "/";
+                    FormsAuthentication.SignOut();
                     Response.Redirect("~/Login.aspx", false);
                     break;
             }
@@ -48,6 +49,9 @@ namespace BelteRio.WellaRix
 
         private void UserLogin()
         {
+            if (grdKurumlar.SelectedItems.Count == 0)
+                return;
+
             string kurumID = ((GridDataItem)grdKurumlar.SelectedItems[0])["KurumID"].Text;
             string kisiID = ((GridDataItem)grdKurumlar.SelectedItems[0])["KisiID"].Text;
 
