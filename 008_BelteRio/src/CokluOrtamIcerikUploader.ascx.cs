@@ -108,8 +108,8 @@ public partial class DesktopModules_SB_CokluOrtamIcerikUploader : PortalModuleCo
             BLL.SoruID = soruIcerik.SoruID;
             BLL.YuklemeTarihi = DateTime.Now;
 
-            if(BLL.DosyaUzantisi == "jpg" || BLL.DosyaUzantisi == "jpeg" || BLL.DosyaUzantisi == "gif" || 
-                BLL.DosyaUzantisi == "JPG" || BLL.DosyaUzantisi == "JPEG" || BLL.DosyaUzantisi == "GIF")
+            if(BLL.DosyaUzantisi.ToLowerInvariant() == "jpg" || BLL.DosyaUzantisi.ToLowerInvariant() == "jpeg" || BLL.DosyaUzantisi.ToLowerInvariant() == "gif" || 
+                BLL.DosyaUzantisi.ToLowerInvariant() == "png")
                 BLL.CokluOrtamTuru = CokluOrtamTurleri.Resim;
             else
                 BLL.CokluOrtamTuru = CokluOrtamTurleri.Video;
