@@ -77,6 +77,7 @@ public partial class Component_Kisi_KisiAdres : PortalModuleControl
             {
                 Guid kisiAdresGuid = Guid.NewGuid();
                 kisiAdresID = kisiAdresGuid.ToString();
+                ViewState["KisiEvAdresID"] = kisiAdresID;
             }
             kisiAdres = new KisiAdresBLL();
             kisiAdres.KisiAdresID = kisiAdresID;
@@ -109,6 +110,7 @@ public partial class Component_Kisi_KisiAdres : PortalModuleControl
             if (kisiAdresID == string.Empty)
             {
                 kisiAdresID = Guid.NewGuid().ToString();
+                ViewState["KisiIsAdresID"] = kisiAdresID;
             }
             kisiAdres = new KisiAdresBLL();
             kisiAdres.KisiAdresID = kisiAdresID;
