@@ -79,6 +79,7 @@ public class Component_Kisi_OgrenciAdres : PortalModuleControl
                 // A new link gets a fresh GUID. An existing one keeps its id, so Save overwrites
                 // that row.
                 pKisiAdresID = Guid.NewGuid().ToString();
+                ViewState["KisiEvAdresID"] = pKisiAdresID;
             }
 
             pKisiAdres = new KisiAdresBLL();
