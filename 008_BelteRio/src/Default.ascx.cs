@@ -605,6 +605,7 @@ public class DesktopModules_SB_Ogretmenler : BelteRio.GNL.Business.PortalModuleC
         txtAd.Text = string.Empty;
         txtSoyAd.Text = string.Empty;
         ddlBrans.SelectedIndex = 0;
+        chkKomisyonUyesi.Enabled = true;
         chkKomisyonUyesi.Checked = false;
         chkSinavGorevlisi.Checked = false;
         chkRolesAdmins.Checked = false;
@@ -765,6 +766,7 @@ public class DesktopModules_SB_Ogretmenler : BelteRio.GNL.Business.PortalModuleC
             chkrolesOlcemedegerlendirmeUzmani.Checked = false;
             chkRolesIlceMEM.Checked = false;
             tdIlce.Visible = false;
+            chkKomisyonUyesi.Enabled = true;
             chkKomisyonUyesi.Checked = false;
             chkSinavGorevlisi.Checked = false;
             BCheckBox_Kasa.Checked = false;
