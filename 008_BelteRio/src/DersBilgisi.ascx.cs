@@ -137,11 +137,11 @@ public class DesktopModules_Sabitler_DersBilgisi : PortalModuleControl
         try
         {
             Telerik.WebControls.GridDataItem item = (Telerik.WebControls.GridDataItem)grdDersler.SelectedItems[0];
-            // DersID is overwritten by the delete, so a lesson that was open in the form before
-            // now points at the deleted row.
-            DersID = item[DAL.FIELD_DERS_ID].Text;
+            // The deleted row's ID is kept apart from DersID, so a lesson open in the form stays
+            // loaded.
+            string silinecekID = item[DAL.FIELD_DERS_ID].Text;
             DersBLL d = new DersBLL();
-            d.Delete(DersID);
+            d.Delete(silinecekID);
         }
         catch (Exception ex)
         {
