@@ -39,6 +39,11 @@ public partial class DesktopModules_Sabitler_DersHavuzuEdit : PortalModuleContro
         get { return (DersHavuzlariPRM)ViewState[DersHavuzlariPRM.SESSION_KEY + "_VS"]; }
         set { ViewState[DersHavuzlariPRM.SESSION_KEY + "_VS"] = value; }
     }
+
+    /// <summary>
+    /// Set by SaveDersHavuzu when its transaction is committed.
+    /// </summary>
+    private bool dersHavuzuKaydedildi;
     #endregion
 
     #region Page_Load
@@ -75,8 +80,9 @@ public partial class DesktopModules_Sabitler_DersHavuzuEdit : PortalModuleContro
                     SaveDersHavuzu();
 
                     // The window is closed only after SaveDersHavuzu returns. SaveDersHavuzu
-                    // catches its own exceptions, so this also closes after a rolled-back save.
-                    Page.ClientScript.RegisterStartupScript(this.GetType(), "CLOSE_WINDOW", "<script type=\"text/javascript\">radCloseWindow();</script>");
+                    // catches its own exceptions, so the window closes only after a committed save.
+                    if (dersHavuzuKaydedildi)
+                        Page.ClientScript.RegisterStartupScript(this.GetType(), "CLOSE_WINDOW", "<script type=\"text/javascript\">radCloseWindow();</script>");
                 }
                 catch (Exception ex)
                 {
@@ -188,6 +194,7 @@ public partial class DesktopModules_Sabitler_DersHavuzuEdit : PortalModuleContro
     {
         DAL tempDAL = new DAL();
         System.Data.Common.DbTransaction tempTransaction = tempDAL.GetTransaction();
+        dersHavuzuKaydedildi = false;
 
         try
         {
@@ -199,6 +206,7 @@ public partial class DesktopModules_Sabitler_DersHavuzuEdit : PortalModuleContro
                 new OgretimProgramiBLL().SaveWithBlankOgretimProgrami(dersHavuzuId, ddlModelSec.SelectedValue, tempTransaction);
 
             tempTransaction.Commit();
+            dersHavuzuKaydedildi = true;
         }
         catch (Exception ex)
         {
