@@ -85,6 +85,7 @@ public class DesktopModules_SB_DownloadKitapcik : System.Web.UI.Page
         soruYapisi.SoruTasnifNo = soru.SoruTasnifNo;
         soruYapisi.BilgisayarNo = soru.BilgisayarNo;
 
+        bool dosyaYazildi = false;
         try
         {
             //Soru Yapısı kaydediliyor.
@@ -125,6 +126,7 @@ public class DesktopModules_SB_DownloadKitapcik : System.Web.UI.Page
             Response.AppendHeader("Content-Disposition", "attachment; filename=" + fileName);
             Response.ContentType = "application/octet-stream";
             Response.WriteFile(downloadFile);
+            dosyaYazildi = true;
 
             objStreamReader.Close();
            }
@@ -134,7 +136,8 @@ public class DesktopModules_SB_DownloadKitapcik : System.Web.UI.Page
         }
         finally
         {
-            Response.End();
+            if (dosyaYazildi)
+                Response.End();
         }
     
     }
