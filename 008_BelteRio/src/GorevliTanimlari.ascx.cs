@@ -390,6 +390,7 @@ public class DesktopModules_Sinav_GorevliTanimlari : PortalModuleControl
     private void ClearAllInputs()
     {
         UserId = string.Empty;
+        KisiId = string.Empty;
 
         txtAdi.Text = string.Empty;
         txtSoyadi.Text = string.Empty;
