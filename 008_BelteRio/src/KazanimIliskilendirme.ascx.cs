@@ -282,6 +282,7 @@ public partial class UserControls_KazanimIliskilendirme : PortalModuleControl
 
         GridDataItem seciliRow = (GridDataItem)grdKazanim.SelectedItems[0];
 
+        ClearTextsKazanimID();
         KazanimId = seciliRow[KazanimlarBLL.DAL.FIELD_KAZANIMID].Text;
 
         // Empty cells render as HTML entities, so the text is decoded and trimmed before testing.
