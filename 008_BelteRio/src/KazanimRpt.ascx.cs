@@ -32,6 +32,7 @@ public partial class Reports_KazanimRpt : PortalModuleControl
     protected void bDdlSeviye_SelectedIndexChanged(object sender, EventArgs e)
     {
         bDdlDers.Items.Clear();
+        bActBar.ButtonList[0].Enabled = false;
         if (bDdlSeviye.SelectedIndex != 0)
         {
             // Index 0 is the blank entry, so a course list is loaded only for a real grade;
