@@ -100,7 +100,7 @@ using BelteRio.GNL.Enumeration;
             {
                 ort = Math.Round((double)toplam / count,2);
             }           
-            if (ort == 0)
+            if (count == 0)
                 return "&nbsp;";
             else
                 return ort.ToString("##.00");
