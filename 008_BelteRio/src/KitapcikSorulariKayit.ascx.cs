@@ -41,7 +41,7 @@ public partial class DesktopModules_SB_KitapcikSorulariKayit : PortalModuleContr
     protected bActionBar actionBarKitapcikSorulari;
     private string SoruKitapcikID
     {
-        get { return ViewState[SoruKitapciklariBLL.DAL.FIELD_SORUKITAPCIKID].ToString(); }
+        get { return Convert.ToString(ViewState[SoruKitapciklariBLL.DAL.FIELD_SORUKITAPCIKID]); }
         set { ViewState[SoruKitapciklariBLL.DAL.FIELD_SORUKITAPCIKID] = value; }
     }
     private DataTable SoruSeviyeleri
@@ -326,7 +326,7 @@ public partial class DesktopModules_SB_KitapcikSorulariKayit : PortalModuleContr
             strResult += "&R=" + Server.UrlEncode(upPath);
 
         }
-        strResult += "&SN=" + BTextBox_SoruBaslangicNo.Text;
+        strResult += "&SN=" + Server.UrlEncode(BTextBox_SoruBaslangicNo.Text);
 
         String html = String.Empty;
         
