@@ -124,8 +124,12 @@ public class DesktopModules_Reports_KA_KonuAnalizleriGenelIstatistikleri : Porta
     {
         this.ddlSeviye.Items.Clear();
 
-        // Throws if the year list is empty, because Convert.ToInt32 cannot parse an empty
-        // SelectedValue.
+        // With an empty year list there is no SelectedValue to convert, so the level list stays
+        // empty.
+        if (string.IsNullOrEmpty(this.ddlDersYillari.SelectedValue))
+        {
+            return;
+        }
         DataSet dsOkulSeviyeleri = OkulSeviyeleriBLL.Find_ByOkulIDEgitimYiliID(this.currentUser.OkulID, (EgitimYillari)Convert.ToInt32(this.ddlDersYillari.SelectedValue));
         this.ddlSeviye.DataValueField = OkulSeviyeleriBLL.DAL.FIELD_OKULSEVIYEID;
         this.ddlSeviye.DataTextField = SeviyeBLL.DAL.FIELD_SEVIYE_ACIKLAMA;
