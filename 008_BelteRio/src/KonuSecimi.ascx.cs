@@ -106,7 +106,7 @@ public partial class DesktopModules_SB_KonuSecimi : PortalModuleControl
 
                 // The OK button starts disabled on first load. It is re-enabled only from client
                 // script.
-                Page.ClientScript.RegisterStartupScript(GetType(), "DISABLE_OK_BUTTON", ScriptTypeTextJavascriptLanguageJavascriptBactionbarEnabledScript);
+                Page.ClientScript.RegisterStartupScript(GetType(), "DISABLE_OK_BUTTON", ScriptTypeTextJavascriptLanguageJavascriptBactionbarEnabledScript, true);
             }
         }
     }
