@@ -173,6 +173,19 @@ public class DesktopModules_SB_KonuSecimiSoruGirisi : BelteRio.GNL.Business.Port
             if (!this.Page.ClientScript.IsStartupScriptRegistered("SelectBookMark"))
                 this.Page.ClientScript.RegisterStartupScript(this.GetType(), "SelectBookMark", "SetInterval();", true);
     }
+
+    private static string JsEncode(string value)
+    {
+        System.Text.StringBuilder sb = new System.Text.StringBuilder();
+        foreach (char c in value ?? string.Empty)
+        {
+            if (char.IsLetterOrDigit(c) || c == '-' || c == '_')
+                sb.Append(c);
+            else
+                sb.Append("\\u").Append(((int)c).ToString("x4"));
+        }
+        return sb.ToString();
+    }
     #endregion Private Methods 
 
     #region Events (5) 
@@ -222,11 +235,11 @@ public class DesktopModules_SB_KonuSecimiSoruGirisi : BelteRio.GNL.Business.Port
                 string script = string.Empty;
                 if (!ForSoruDegistirme)
                 {
-                    script = "<script type=\"text/javascript\" language=\"javascript\">" + "radCloseWindowForSoruGirisiKonuDegistirme('" + hdnDugumID.Value + "');" + "</script>";
+                    script = "<script type=\"text/javascript\" language=\"javascript\">" + "radCloseWindowForSoruGirisiKonuDegistirme('" + JsEncode(hdnDugumID.Value) + "');" + "</script>";
                 }
                 else
                 {
-                    script = "<script type=\"text/javascript\" language=\"javascript\">" + "radCloseWindowForSoruDegistirme('" + hdnDugumID.Value + "');" + "</script>";
+                    script = "<script type=\"text/javascript\" language=\"javascript\">" + "radCloseWindowForSoruDegistirme('" + JsEncode(hdnDugumID.Value) + "');" + "</script>";
                 }
                 this.Page.ClientScript.RegisterStartupScript(this.GetType(), "CLOSE_WINDOW", script);
                 break;
