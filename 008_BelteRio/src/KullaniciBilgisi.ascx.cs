@@ -176,7 +176,7 @@ public class DesktopModules_Sabitler_KullaniciBilgisi : PortalModuleControl
         {
             txtPassword.Enabled = false;
         }
-        if (base.currentUser.Kullanici.isInRole(Roller.Ogrenci) && txtPassword.Attributes["value"].ToString() == txtKullaniciAdi.Text && kurum.IsOgrenciSifreChange)
+        if (base.currentUser.Kullanici.isInRole(Roller.Ogrenci) && txtPassword.Attributes["value"] == txtKullaniciAdi.Text && kurum.IsOgrenciSifreChange)
         {
             bLegendLabelPassWordChange.Visible = true;
             if (Page.Master != null) ((RadMenu)Page.Master.FindControl("mM")).Enabled = false;
