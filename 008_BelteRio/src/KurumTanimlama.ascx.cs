@@ -108,6 +108,7 @@ public partial class DesktopModules_Sabitler_KurumTanimlama : PortalModuleContro
         get { return ViewState["YeniKayit"] == null ? false : (bool)ViewState["YeniKayit"]; }
         set { ViewState["YeniKayit"] = value; }
     }
+    private bool kayitBasarili;
     #endregion
 
     protected override void OnInit(EventArgs e)
@@ -459,6 +460,7 @@ public partial class DesktopModules_Sabitler_KurumTanimlama : PortalModuleContro
                 #region KurumEtiket
                 bagliKurum = new BagliKurumBLL();
                 transaction.Commit();
+                kayitBasarili = true;
 
                 Page.ClientScript.RegisterStartupScript(GetType(), "MSG",new bMessageBox(this).getInformationMessage(ResourceManager.GetString("KurumTanimlama_KayitBasarili")),true);
 
@@ -533,7 +535,8 @@ public partial class DesktopModules_Sabitler_KurumTanimlama : PortalModuleContro
                 #region Save
                 KurumSave();
 
-                SetDefaultValuesForAllControls();
+                if (kayitBasarili)
+                    SetDefaultValuesForAllControls();
                 YeniKayit = true;
                 actionBarKurumTanimlama.ButtonList[1].Enabled = true;
                 break;
@@ -575,7 +578,10 @@ public partial class DesktopModules_Sabitler_KurumTanimlama : PortalModuleContro
     #region txtAlriniaKodu
     protected void txtAlriniaKoduTextChanged(object sender, EventArgs e)
     {
-        KurumBLL kbll = KurumBLL.FindByAlriniaKodu(Convert.ToInt64(txtAlriniaKodu.Text));
+        long alriniaKodu;
+        if (!Int64.TryParse(txtAlriniaKodu.Text, out alriniaKodu))
+            return;
+        KurumBLL kbll = KurumBLL.FindByAlriniaKodu(alriniaKodu);
 
         if (YeniKayit)
         {
