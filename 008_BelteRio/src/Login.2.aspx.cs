@@ -318,10 +318,12 @@ public class DesktopModules_login : PortalModuleControl
             UserLogin((int)LOGIN.LOGIN_ADMIN, string.Empty);
         }
 
+        long tcKimlikNoValue;
         if (!string.IsNullOrEmpty(((TextBox)Lgn.FindControl("tcKimlikNo")).Text) &&
-            !string.IsNullOrEmpty(((TextBox)Lgn.FindControl("tcKimlikNoSifre")).Text))
+            !string.IsNullOrEmpty(((TextBox)Lgn.FindControl("tcKimlikNoSifre")).Text) &&
+            long.TryParse(((TextBox)Lgn.FindControl("tcKimlikNo")).Text, out tcKimlikNoValue))
         {
-            DataSet sUserCredits = PortalUsersBLL.FindByTcKimlikNoPassword(Convert.ToInt64(((TextBox)Lgn.FindControl("tcKimlikNo")).Text), PortalSecurity.Encrypt(((TextBox)Lgn.FindControl("tcKimlikNoSifre")).Text));
+            DataSet sUserCredits = PortalUsersBLL.FindByTcKimlikNoPassword(tcKimlikNoValue, PortalSecurity.Encrypt(((TextBox)Lgn.FindControl("tcKimlikNoSifre")).Text));
             if (sUserCredits.Tables.Count > 0 && sUserCredits.Tables[0].Rows.Count > 1)
             {
                 CurrentUser user = new CurrentUser();
