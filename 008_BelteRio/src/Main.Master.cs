@@ -294,7 +294,7 @@ public void copyDirectory(string Src, string Dst)
         PortalSettings portalSettings = (PortalSettings)System.Web.HttpContext.Current.Items["PortalSettings"];
         SiteConfiguration webConfig = Configuration.GetSiteSettings();
         if (portalSettings == null)
-            System.Web.HttpContext.Current.Items.Add("PortalSettings", new PortalSettings(0, 1));
+            System.Web.HttpContext.Current.Items.Add("PortalSettings", portalSettings = new PortalSettings(0, 1));
 
         SiteConfiguration.TabRow RowAltMenuler;
 
@@ -371,7 +371,7 @@ public void copyDirectory(string Src, string Dst)
                     {
 
                         TabStripDetails tabAlt = (TabStripDetails)portalSettings.DesktopTabs[i];
-                        if (PortalSecurity.IsInRoles(tab.AuthorizedRoles))
+                        if (PortalSecurity.IsInRoles(tabAlt.AuthorizedRoles))
                         {
                             Telerik.WebControls.RadMenuItem menukendum = new Telerik.WebControls.RadMenuItem(BelteRio.GNL.Business.ResourceManager.GetString(tabAlt.TabName, "Menu"));
                             custAltMenuler = GetAltMenu(tabAlt.TabId);
