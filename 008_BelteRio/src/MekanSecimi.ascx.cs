@@ -37,7 +37,7 @@ public partial class DesktopModules_Sinav_MekanSecimi : PortalModuleControl
         switch (e.Button.Type)
         {
             case ActionBarButtonType.Onayla:
-                if (Convert.ToInt32(((HiddenField)tvBinalar.SelectedNode.FindControl("hdnTIP")).Value) != 3)
+                if (tvBinalar.SelectedNode == null || Convert.ToInt32(((HiddenField)tvBinalar.SelectedNode.FindControl("hdnTIP")).Value) != 3)
                 {
                     RAM.ResponseScripts.Add(new bMessageBox(this).getInformationMessage("MekanSecimi_MekanSecimiMsg"));
                 }
