@@ -141,7 +141,7 @@ public partial class DesktopModules_KA_ModelEkleme : PortalModuleControl
 
         // ModelID records which model is being edited. The duplicate and in-use checks run against
         // it.
-        ModelID = ddlModelSec.SelectedValue;
+        ModelID = ddlModelSec.SelectedIndex == 0 ? string.Empty : ddlModelSec.SelectedValue;
         DuzeyleriGetir();
     }
     private void DuzeyleriGetir()
