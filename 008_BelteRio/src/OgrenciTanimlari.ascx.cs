@@ -729,7 +729,8 @@ public partial class DesktopModules_Sinav_OgrenciTanimlari : PortalModuleControl
                 catch (Exception ex)
                 {
                     new bMessageBox(this).showMessage("OgrenciTanimlari_OgrenciSaveError" + "\n" + new ExceptionManager(ex).Message);
-                    trans.Rollback();
+                    if (trans.Connection != null)
+                        trans.Rollback();
                 }
             }
         }
@@ -1900,6 +1901,7 @@ public partial class DesktopModules_Sinav_OgrenciTanimlari : PortalModuleControl
 
 
                 hiddenField_TcKimlikNo.Value = kbll.TCKimlikNo.ToString();
+                ViewState["PasifTcKimlikNo"] = kbll.TCKimlikNo.ToString();
                 hiddenField_Adi.Value = kbll.Adi;
                 hiddenField_Soyadi.Value = kbll.Soyadi;
 
@@ -1989,7 +1991,7 @@ public partial class DesktopModules_Sinav_OgrenciTanimlari : PortalModuleControl
     private void OgrenciyiPasifYap()
     {
         Int64 newTC;
-        if (Int64.TryParse(hiddenField_TcKimlikNo.Value, out newTC))
+        if (ViewState["PasifTcKimlikNo"] != null && Int64.TryParse(ViewState["PasifTcKimlikNo"].ToString(), out newTC))
         {
             new PortalUsersDAL().UpdatePasif(newTC);
             txtTCKimlikNo.Text = hiddenField_TcKimlikNo.Value;
