@@ -184,14 +184,8 @@ public partial class DesktopModules_Sinav_OgrenciYakinlari : PortalModuleControl
 
         if (userEn.Password != string.Empty)
         {
-            try
-            {
-                txtPassword.Attributes["value"] = PortalSecurity.Decrypt(userEn.Password);
-            }
-            catch
-            {
-                txtPassword.Attributes["value"] = userEn.Password;
-            }
+            txtPassword.Attributes.Remove("value");
+            rfvPassword.Enabled = false;
         }
 
         dtpKayitTarihi.SelectedDate = userEn.KayitTarihi;
@@ -200,14 +194,7 @@ public partial class DesktopModules_Sinav_OgrenciYakinlari : PortalModuleControl
 
         if (userEn.Cevap != string.Empty)
         {
-            try
-            {
-                txtCevap.Attributes["value"] = PortalSecurity.Decrypt(userEn.Cevap);
-            }
-            catch
-            {
-                txtCevap.Attributes["value"] = userEn.Cevap;
-            }
+            txtCevap.Attributes.Remove("value");
         }
 
         KisilerBLL kisiEn = new KisilerBLL();
@@ -269,26 +256,32 @@ public partial class DesktopModules_Sinav_OgrenciYakinlari : PortalModuleControl
             ENPortalUsers.KisiID = KisiId;
             ENPortalUsers.KullaniciTurID = KullaniciTuru.Ogrenci;
 
-            try
+            if (txtPassword.Text != string.Empty || string.IsNullOrEmpty(ENPortalUsers.Password))
             {
-                ENPortalUsers.Password = PortalSecurity.Encrypt(txtPassword.Text);
-            }
-            catch
-            {
-                ENPortalUsers.Password = txtPassword.Text;
+                try
+                {
+                    ENPortalUsers.Password = PortalSecurity.Encrypt(txtPassword.Text);
+                }
+                catch
+                {
+                    ENPortalUsers.Password = txtPassword.Text;
+                }
             }
 
             ENPortalUsers.UserName = txtKullaniciAdi.Text;
             ENPortalUsers.IsActive = chkAktifMi.Checked;
             ENPortalUsers.Soru = txtSoru.Text;
 
-            try
+            if (txtCevap.Text != string.Empty || string.IsNullOrEmpty(ENPortalUsers.Cevap))
             {
-                ENPortalUsers.Cevap = PortalSecurity.Encrypt(txtCevap.Text);
-            }
-            catch
-            {
-                ENPortalUsers.Cevap = txtCevap.Text;
+                try
+                {
+                    ENPortalUsers.Cevap = PortalSecurity.Encrypt(txtCevap.Text);
+                }
+                catch
+                {
+                    ENPortalUsers.Cevap = txtCevap.Text;
+                }
             }
 
             ENPortalUsers.KayitTarihi = dtpKayitTarihi.SelectedDate.Value;
