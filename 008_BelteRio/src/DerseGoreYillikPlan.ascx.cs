@@ -30,6 +30,8 @@ public partial class DesktopModules_Reports_KA_DerseGoreYillikPlan : PortalModul
     protected void bDdlSeviye_SelectedIndexChanged(object sender, EventArgs e)
     {
         bDdlDers.Items.Clear();
+        bActBar.ButtonList[0].Enabled = false;
+        this.ViewState[OgretimProgramiBLL.DAL.FIELD_OGRETIMPROGRAMIID] = null;
         if (bDdlSeviye.SelectedIndex != 0)
         {
             bDdlDers.DataSource = DersHavuzlariBLL.Find(currentUser.OkulID, currentUser.EgitimYili, (Seviyeler)Convert.ToInt32(bDdlSeviye.SelectedValue));

@@ -29,11 +29,14 @@ public partial class DesktopModules_Reports_KA_OgretimPlanininHaftalaraGoreDagil
 
     /// <summary>
     /// Repopulates the course list for the selected grade level. Index 0 is the blank category
-    /// entry, so choosing it only clears the courses.
+    /// entry, so choosing it only clears the courses and the previous plan.
     /// </summary>
     protected void bDdlSeviye_SelectedIndexChanged(object sender, EventArgs e)
     {
         bDdlDers.Items.Clear();
+        bActBar.ButtonList[0].Enabled = false;
+        ViewState[OgretimProgramiBLL.DAL.FIELD_OGRETIMPROGRAMIID] = null;
+        tvOgretimProgrami.Nodes.Clear();
         if (bDdlSeviye.SelectedIndex != 0)
         {
             bDdlDers.DataSource = DersHavuzlariBLL.Find(currentUser.OkulID, currentUser.EgitimYili, (BelteRio.GNL.Enumeration.Seviyeler)Convert.ToInt32(bDdlSeviye.SelectedValue));
