@@ -150,7 +150,7 @@ public class DesktopModules_KA_OgretimProgramiParametreSecme : PortalModuleContr
     /// <param name="e"></param>
     protected void ddlModelSec_SelectedIndexChanged(object sender, EventArgs e)
     {
-        if (ddlModelSec.SelectedIndex != 0)
+        if (ddlModelSec.SelectedIndex >= 0)
         {
             DdlDuzeyLoad();
             lblDuzeySureGir.Enabled = true; ddlDuzey.Enabled = true;
