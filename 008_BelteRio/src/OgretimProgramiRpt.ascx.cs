@@ -58,6 +58,9 @@ public partial class Reports_OgretimProgramiRpt : BelteRio.GNL.Business.PortalMo
         // The course list is always cleared. When the placeholder at index 0 is chosen, it stays
         // empty.
         bDdlDers.Items.Clear();
+        bActBar.ButtonList[0].Enabled = bActBar.ButtonList[1].Enabled = false;
+        ViewState[OgretimProgramiBLL.DAL.FIELD_OGRETIMPROGRAMIID] = null;
+        tvOgretimProgrami.Nodes.Clear();
 
         
             if (bDdlSeviye.SelectedIndex != 0)
