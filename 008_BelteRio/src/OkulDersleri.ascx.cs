@@ -75,6 +75,10 @@ public class DesktopModules_Sabitler_OkulDersleri : PortalModuleControl
                         sinavDersSabitleri.BolumKategoriID = 40;
                         optikFormDetaylari.OptikFormID = 11;
                         break;
+                    case BelteRio.GNL.Enumeration.OkulGrup.GARTEDORPortalAdmin:
+                        sinavDersSabitleri.BolumKategoriID = 30;
+                        optikFormDetaylari.OptikFormID = 10;
+                        break;
                 }
                 
 
@@ -89,10 +93,13 @@ public class DesktopModules_Sabitler_OkulDersleri : PortalModuleControl
                     sinavDersSabitleri.BolumKategoriID);                    
 
                 // A nonzero ID means a constant already exists for this category and course, and
-                // it is reused. Save is still called below with a new Sira.
+                // it is reused; nothing new is saved.
                 if (sinavDersSabitleriTransaction.SinavDersSabitID != 0)
                 {                    
                     sinavDersSabitleri.SinavDersSabitID = sinavDersSabitleriTransaction.SinavDersSabitID;
+                    trans.Commit();
+                    RAM.ResponseScripts.Add(new bMessageBox(this).getInformationMessage(BelteRio.GNL.Business.ResourceManager.GetString("OkulBilgisi_StsEkleBasariliMsg")));
+                    return;
                 }
                 else
                 {
@@ -241,11 +248,12 @@ public class DesktopModules_Sabitler_OkulDersleri : PortalModuleControl
 
 
                 // For STS this is a second insert that reuses the same entity objects with new
-                // IDs. The max for Lise was read before the first insert, which matters when the
-                // school's own category is also Lise.
+                // IDs. It is skipped when the school's own category is also Lise, since the first
+                // insert already covers that category.
                 if (currentUser.LisansTipi == BelteRio.GNL.Enumeration.LisansTipleri.STS)
                 {
-                    if (sinavDersSabitleriTransactionHighSchool.SinavDersSabitID == 0)
+                    if (sinavDersSabitleriTransactionHighSchool.SinavDersSabitID == 0
+                        && (BelteRio.SNV.Enumeration.BolumKategorileri)sinavDersSabitleri.BolumKategoriID != BelteRio.SNV.Enumeration.BolumKategorileri.Lise)
                     {
                         // Same rule as above: the start value is the floor, and above it the ID is
                         // max + 1.
