@@ -148,7 +148,7 @@ public partial class DesktopModules_SB_OnaylananSorular : PortalModuleControl
         if (Agirlik != -1 && SoruID != string.Empty)
             grdSorular.DataSource = BLL.Find_BenzerSorularByOkulSoruBankaIDSoruIDAgirlik(currentUser.OkulSoruBankaID, SoruID, Agirlik);
         else
-            grdSorular.DataSource = BLL.FindForOnaylananlarByOkulSoruBankaIDKisiID(currentUser.UserSoruBankaID, currentUser.Kullanici.KisiID);
+            grdSorular.DataSource = BLL.FindForOnaylananlarByOkulSoruBankaIDKisiID(currentUser.OkulSoruBankaID, currentUser.Kullanici.KisiID);
     }
     protected void grdSorular_ItemDataBound(object sender, GridItemEventArgs e)
     {
