@@ -317,9 +317,12 @@ public class DesktopModules_Sinav_OnlineSinav : PortalModuleControl
                     string kazanimUrl = Vitamin.vitaminKazanimCheckURL+vitaminKazanimCode;
                     WebRequest request = WebRequest.Create(kazanimUrl);
                     request.Credentials = CredentialCache.DefaultCredentials;
-                    WebResponse response = request.GetResponse();
-                    StreamReader sr = new StreamReader(response.GetResponseStream());
-                    string results = sr.ReadToEnd();
+                    string results;
+                    using (WebResponse response = request.GetResponse())
+                    using (StreamReader sr = new StreamReader(response.GetResponseStream()))
+                    {
+                        results = sr.ReadToEnd();
+                    }
                     XmlDocument xmlDoc = new XmlDocument();
                     xmlDoc.XmlResolver = null;
                     xmlDoc.LoadXml(results);
