@@ -336,8 +336,15 @@ public class DesktopModules_Sinav_OnlineSinavPage : Page
 
     protected void RAM_AjaxRequest(object sender, AjaxRequestEventArgs e)
     {
-        this.sinaviBitir();
-        this.RAM.ResponseScripts.Add("radCloseWindow()");
+        try
+        {
+            this.sinaviBitir();
+            this.RAM.ResponseScripts.Add("radCloseWindow()");
+        }
+        catch (Exception exception)
+        {
+            this.RAM.ResponseScripts.Add(new bMessageBox(this).getInformationMessage(new ExceptionManager(exception).Message));
+        }
     }
 
     public void sinavSoruSelector_Click(object sender, DesktopModules_Sinav_SinavDersSoruSelector.SinavSoruSelectorEventArgs e)
@@ -368,6 +375,7 @@ public class DesktopModules_Sinav_OnlineSinavPage : Page
         catch
         {
             flag = true;
+            throw;
         }
         if (!flag)
         {
