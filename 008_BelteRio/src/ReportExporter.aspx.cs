@@ -219,6 +219,7 @@ public partial class DesktopModules_Reports_ReportExporter : System.Web.UI.Page
                  msg = "ERR: " + ex.Message.Replace("'", "`").Replace("\"", "`");
             }
             catch { }
+            _page.Session[RPT_ERROR] = msg;
             return msg;
         }
 
