@@ -33,7 +33,7 @@ public partial class Sabitler_KurumBilgisi : PortalModuleControl
     }
     private string IletisimBilgiId
     {
-        get { return ViewState["IletisimBilgiId"].ToString(); }
+        get { return Convert.ToString(ViewState["IletisimBilgiId"]); }
         set { ViewState["IletisimBilgiId"] = value; }
     }
     private string AdresId
@@ -322,7 +322,7 @@ public partial class Sabitler_KurumBilgisi : PortalModuleControl
         {
             try
             {
-                this.AdresId = string.Empty;
+                this.AdresId = Convert.ToString(ViewState["AdresId"]);
                 if (ddlIlceAdi.SelectedValue != "")
                 {
                     AdresBLL adresEntity = new AdresBLL(this.AdresId, System.Convert.ToInt32(ddlIlceAdi.SelectedValue), txtAdres.Text, txtPostaKodu.Text, txtSemt.Text, txtBeldeAdi.Text, txtKoyAdi.Text, true);
