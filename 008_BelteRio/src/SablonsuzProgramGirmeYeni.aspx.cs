@@ -683,7 +683,7 @@ public partial class DesktopModules_KA_SablonsuzProgramGirmeYeni : PortalModuleC
 
 			if (e.Argument.Substring(e.Argument.IndexOf("||") + 2) != string.Empty) {
 				string tmp = e.Argument.Substring(e.Argument.IndexOf("||") + 2);
-				while (tmp.Length > 0 && tmp.Substring(0, 1) == "0")
+				while (tmp.Length > 1 && tmp.Substring(0, 1) == "0")
 					tmp = tmp.Substring(1);
 				sure = Convert.ToDecimal(tmp.Replace('.', ','));
 			}
@@ -989,7 +989,7 @@ public partial class DesktopModules_KA_SablonsuzProgramGirmeYeni : PortalModuleC
 		row[DugumBLL.DAL.FIELD_ISKAZANIM] = "0";
 		row[DugumBLL.DAL.FIELD_DUGUMSURE] = OgretimProgramiPrm.ToplamDersSaati.ToString("#.00");
 		row[DugumBLL.DAL.FIELD_EGITIMBASLANGICTARIHI] = null;
-		row["DugumBilgisi"] = "D=" + nodeId + "||IK=0||DZ=||S=" + OgretimProgramiPrm.ToplamDersSaati + "||K=||O=";
+		row["DugumBilgisi"] = "D=" + nodeId + "||IK=0||DZ=||S=" + OgretimProgramiPrm.ToplamDersSaati + "||K=||O=||IB=" + (currentUser.Kullanici.isInRole(Roller.Fenrario) ? "1" : "0") + "||IA=1";
 
 		row[DugumBLL.DAL.FIELD_DUZEYID] = string.Empty;
 		row[DugumBLL.DAL.FIELD_ONCEKIDUGUMID] = string.Empty;
