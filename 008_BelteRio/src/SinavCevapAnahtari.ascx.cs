@@ -509,7 +509,7 @@ public partial class SinavCevapAnahtari : BelteRio.GNL.Business.PortalModuleCont
         errorLine = 0;
         errorLineStr = "";
         string lastDersAdi = "";
-        for (int loopDers = 1; loopDers < qAtReader.Tables[0].Rows.Count; loopDers++)
+        for (int loopDers = 0; loopDers < qAtReader.Tables[0].Rows.Count; loopDers++)
         {
             DataRow row = qAtReader.Tables[0].Rows[loopDers];
             kitapcikSayisi = (Int32)row[SinavlarBLL.DAL.SP_FIELD_KITAPCIKSAYISI];
