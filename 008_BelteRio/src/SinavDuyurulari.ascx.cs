@@ -531,7 +531,7 @@ public partial class DesktopModules_Sinav_SinavDuyurulari : PortalModuleControl
     {
         List<string> ogrenciEmailList;
         List<string> veliEmailList;
-        string xml = getXMLForOgrenciler(out ogrenciEmailList, out veliEmailList);
+        string xml;
         // The SMTP host, port, credentials and SSL flag for both mails come from the user's own
         // institution record.
         BelteRio.GNL.Business.Entities.KurumBLL kurum = new BelteRio.GNL.Business.Entities.KurumBLL();
@@ -540,6 +540,7 @@ public partial class DesktopModules_Sinav_SinavDuyurulari : PortalModuleControl
 
         try
         {
+            xml = getXMLForOgrenciler(out ogrenciEmailList, out veliEmailList);
             // The announcements are saved before any mail is sent. A failed send still reports an
             // error even though the records are already stored.
             new BelteRio.SNV.Business.Entities.SinavDuyurulariBLL().SaveXML(xml);
@@ -558,8 +559,8 @@ public partial class DesktopModules_Sinav_SinavDuyurulari : PortalModuleControl
                 {
                     case (SinavDuyuruTurleri.SinavaOgrenciyiAl):
                         mailBaslik = ResourceManager.GetString("SinavDuyurulari_OgrenciMesajBaslik");
-                        // The mail goes to the whole list as one message, so the name slot {0} is
-                        // left empty instead of holding one student's name.
+                        // Every address gets the same text, so the name slot {0} is left empty
+                        // instead of holding one student's name.
                         m[0] = string.Empty;
                         m[1] = snv.SinavTarihi.ToShortDateString();
                         m[2] = snv.SinavKodu + "(" + snv.SinavAciklamasi + ")";
@@ -582,10 +583,15 @@ public partial class DesktopModules_Sinav_SinavDuyurulari : PortalModuleControl
                         mailOgrencisi = string.Format(ResourceManager.GetString("SinavDuyuruTurleri_SinavIptalDuyurusuMesaj"), m);
                         mailVeli = string.Format(ResourceManager.GetString("SinavDuyuruTurleri_SinavIptalDuyurusuVeliMesaj"), m);
                         break;
+                    case (SinavDuyuruTurleri.OgrenciyeOzelDuyuru):
+                        mailBaslik = txtMesajBaslik.Text;
+                        mailOgrencisi = txtMesaj.Text;
+                        mailVeli = txtMesaj.Text;
+                        break;
                     default: break;
                 }
-                // One message carries every collected student address in To. If the list is empty,
-                // only the MailSender decides what Send does.
+                // Each collected address gets its own message, so no recipient sees the others. If
+                // the list is empty, nothing is sent.
                 if (chkOgrenciEMail.Checked)
                 {
                     BelteRio.GNL.Business.MailSender ogrenciMail;
@@ -596,9 +602,10 @@ public partial class DesktopModules_Sinav_SinavDuyurulari : PortalModuleControl
                                                   BelteRio.GNL.Business.MailSender.SmtpDeliveryMethodType.Network);
                     foreach (string oi in ogrenciEmailList)
                     {
+                        ogrenciMail.To.Clear();
                         ogrenciMail.To.Add(oi);
+                        ogrenciMail.Send();
                     }
-                    ogrenciMail.Send();
                 }
                 if (chkVeliEmail.Checked)
                 {
@@ -610,9 +617,10 @@ public partial class DesktopModules_Sinav_SinavDuyurulari : PortalModuleControl
                                                   BelteRio.GNL.Business.MailSender.SmtpDeliveryMethodType.Network);
                     foreach (string vi in veliEmailList)
                     {
+                        veliMail.To.Clear();
                         veliMail.To.Add(vi);
+                        veliMail.Send();
                     }
-                    veliMail.Send();
                 }
             }
             RAM.ResponseScripts.Add(new bMessageBox(this).getInformationMessage("SinavDuyurulari_DuyuruYapildi"));
