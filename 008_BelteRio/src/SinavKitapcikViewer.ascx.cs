@@ -175,7 +175,7 @@ public class DesktopModules_Sinav_SinavKitapcikViewer : BelteRio.GNL.Business.Po
             lBtnKitapcikDuzenle.Enabled = false;
             BLinkButtonKitapciklar.Enabled = false;
         }
-        if (SinaviDegistirmeYetkisi())
+        if (SinaviDegistirmeYetkisi() && currentUser.AktifFenrarioProgramID != FenrarioProgramlari.TemelSinav)
         {
             this.lBtnKitapcikSil.Enabled = true;
             this.lBtnKitapcikDuzenle.Enabled = true;
@@ -610,7 +610,7 @@ public class DesktopModules_Sinav_SinavKitapcikViewer : BelteRio.GNL.Business.Po
             {
                 if ((node as Html.HtmlElement).Attributes["id"] != null)
                 {
-                    if ((node as Html.HtmlElement).Attributes["id"].Value == "CevapYerlesimSekilleri" + cevapYerlesimSekli.ToString())
+                    if ((node as Html.HtmlElement).Attributes["id"].Value == BelteRio.GNL.Business.ResourceManager.GetEnumDescription(typeof(BelteRio.SB.Enumeration.CevapYerlesimSekilleri), cevapYerlesimSekli).Replace("_", ""))
                         return node;
                 }
                 else
