@@ -240,7 +240,7 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : BelteRio.G
                     }
                     // Keeps the booklet with the highest net. The comparison is strict, so on a
                     // tie the earlier booklet in A, B, C, D order is kept.
-                    ogrenciSonuclariBll = new OgrenciSonuclariBLL();
+                    ogrenciSonuclariBll = ogrenciSonuclariList.FirstOrDefault() ?? new OgrenciSonuclariBLL();
                     foreach (var ogrenciSonucBll in ogrenciSonuclariList)
                     {
                         if (ogrenciSonucBll.Net > ogrenciSonuclariBll.Net)
@@ -306,7 +306,8 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : BelteRio.G
                 }
                 else
                 {
-                    j += previousLinestringLen + baslangicIndexOfNewLine;
+                    if (i != 0)
+                        j += previousLinestringLen + baslangicIndexOfNewLine;
                 }
             }
             optikDosya.OptikDosya = toplamOptikFormByte;
@@ -373,7 +374,11 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : BelteRio.G
                 string ogrenci = ogrenciler[i];
                 ogrenci = ogrenci.Replace("\0", " ");
                 if (ogrenci.Trim() == "")
+                {
+                    if (i != 0)
+                        j += ogrenciler[i - 1].Length + baslangicIndexOfNewLine;
                     continue;
+                }
 
                 var previousLinestringLen = 0;
 
@@ -482,8 +487,8 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : BelteRio.G
                             }
 
                             // Builds the national ID from the form fields with database mapping
-                            // IDs 2 and 5. Each part goes through Int64, which drops leading
-                            // zeros. A part that is not numeric after removing spaces and '*'
+                            // IDs 2 and 5. Each part goes through Int64; the second part is padded
+                            // back to its own width. A part that is not numeric after removing spaces and '*'
                             // throws a FormatException, and this stops the whole repair before
                             // anything is saved.
                             var snvOptikFormDetaylari =
@@ -502,7 +507,8 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : BelteRio.G
 
                             tempOgrenciAlani =
                                 Convert.ToString(Convert.ToInt64(tcKimlik1)) +
-                                Convert.ToString(Convert.ToInt64(tcKimlik2.Replace(" ", "").Replace("*", "")));
+                                Convert.ToInt64(tcKimlik2.Replace(" ", "").Replace("*", "")).ToString(
+                                    new string('0', tcKimlik2.Replace(" ", "").Replace("*", "").Length));
 
                             tempOgrenciAlani = OptikDosyaAlanIcerikDuzenle(tempOgrenciAlani,
                                                                            sinavOptikFormDetaylariBll.Baslangic,
