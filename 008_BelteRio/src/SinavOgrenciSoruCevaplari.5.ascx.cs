@@ -199,9 +199,16 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : PortalModu
         _grdSinavOptikDosyalari.Rebind();
 
         // If the form has no uploaded files, the method stops here. The section and category lists
-        // and the student grid are then not reloaded for this form, and the earlier file, school
-        // code and institution values are left as they were.
-        if(_grdSinavOptikDosyalari.Items.Count <= 0) return;
+        // are then not reloaded for this form; the earlier file, school code and institution
+        // values are cleared and the student grid is rebound.
+        if(_grdSinavOptikDosyalari.Items.Count <= 0)
+        {
+            SinavOptikDosyaId = String.Empty;
+            AlriniaKodu = String.Empty;
+            KurumId = String.Empty;
+            grdOgrenciOptikDosya.Rebind();
+            return;
+        }
         
         // The first file row is selected by default so that the student grid has a file to show
         // without a click.
