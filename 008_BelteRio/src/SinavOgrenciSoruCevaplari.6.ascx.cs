@@ -323,10 +323,10 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : BelteRio.G
 
         if (ds.Tables[0].Columns.Contains(OptikFormAlanDBKarsiliklari.SINAVSINIFI.ToString()))
         {
-            // Find returns null when the selected form has no SINAVSINIFI field, and the Uzunluk
-            // check below reads its result.
+            // Null when no form is selected or the selected form has no SINAVSINIFI field; the
+            // value is then shown as read.
             SinavOptikFormDetaylariBLL snvSinavOptikFormDetary
-                        = SeciliOptikForm.SinavOptikFormDetaylari.Find(delegate(SinavOptikFormDetaylariBLL snvOptikFormDetaylariBll)
+                        = SeciliOptikForm == null ? null : SeciliOptikForm.SinavOptikFormDetaylari.Find(delegate(SinavOptikFormDetaylariBLL snvOptikFormDetaylariBll)
                         {
                             return snvOptikFormDetaylariBll.AlanAdi == OptikFormAlanDBKarsiliklari.SINAVSINIFI.ToString();
                         });
@@ -338,7 +338,7 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : BelteRio.G
                 // The letter mapping applies only when the form field is one character wide: a
                 // single slot holds "A", "B" or "C", which stand for classes 10, 11 and 12. Wider
                 // fields are shown as read.
-                if (snvSinavOptikFormDetary.Uzunluk == 1)
+                if (snvSinavOptikFormDetary != null && snvSinavOptikFormDetary.Uzunluk == 1)
                 {
                     // The letters are replaced one after another, so a value of "A" becomes "10".
                     sOgrenciNo = sOgrenciNo.Replace("A", "10")
