@@ -67,7 +67,7 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : PortalModu
                         for (int i = 0; i < ilkOgretim_HatalarTablosu.Rows.Count; i++) {
                             soruIdleri += siraStr + "=" + ilkOgretim_HatalarTablosu.Rows[i][siraStr] + NewLine;
                         }
-                        string.Format(ResourceManager.GetString("SinavOptikDosyalari_CevaplardaESikki"), soruIdleri);
+                        image.ToolTip = string.Format(ResourceManager.GetString("SinavOptikDosyalari_CevaplardaESikki"), soruIdleri);
                         image.ImageUrl = "../../App_Themes/Default/images/Sinav/off.gif";
                         return;
                     }
@@ -85,7 +85,7 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : PortalModu
                 foreach (DataRow _dr in readingDataRows) {
                     emptyTcKimlikNoStudents += siraStr + "=" + _dr[siraStr] + NewLine;
                 }
-                string.Format(ResourceManager.GetString("SinavOptikDosyalari_TCKimlikNoBosMsg"), emptyTcKimlikNoStudents);
+                image.ToolTip = string.Format(ResourceManager.GetString("SinavOptikDosyalari_TCKimlikNoBosMsg"), emptyTcKimlikNoStudents);
                 image.ImageUrl = "../../App_Themes/Default/images/Sinav/off.gif";
                 return;
             }
@@ -97,7 +97,7 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : PortalModu
                 foreach (DataRow _dr in readingDataRows) {
                     emptyAdiStudents += siraStr + "=" + _dr[siraStr] + NewLine;
                 }
-                string.Format(ResourceManager.GetString("SinavOptikDosyalari_AdiSoyadiBosMsg"), emptyAdiStudents);
+                image.ToolTip = string.Format(ResourceManager.GetString("SinavOptikDosyalari_AdiSoyadiBosMsg"), emptyAdiStudents);
                 image.ImageUrl = "../../App_Themes/Default/images/Sinav/off.gif";
                 return;
             }
@@ -115,7 +115,7 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : PortalModu
                         foreach (DataRow _dr in readingDataRows) {
                             emptyKitapcikStudents += siraStr + "=" + _dr[siraStr] + NewLine;
                         }
-                        string.Format(ResourceManager.GetString("SinavOptikDosyalari_KitapcikBosMsg"), emptyKitapcikStudents);
+                        image.ToolTip = string.Format(ResourceManager.GetString("SinavOptikDosyalari_KitapcikBosMsg"), emptyKitapcikStudents);
                         image.ImageUrl = "../../App_Themes/Default/images/Sinav/off.gif";
                         return;
                     }
@@ -128,7 +128,7 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : PortalModu
                 foreach (DataRow _dr in readingDataRows) {
                     emptyCinsiyetStudents += siraStr + "=" + _dr[siraStr] + NewLine;
                 }
-                string.Format(ResourceManager.GetString("SinavOptikDosyalari_CinsiyetBosMsg"), emptyCinsiyetStudents);
+                image.ToolTip = string.Format(ResourceManager.GetString("SinavOptikDosyalari_CinsiyetBosMsg"), emptyCinsiyetStudents);
                 image.ImageUrl = "../../App_Themes/Default/images/Sinav/off.gif";
                 return;
             }
@@ -140,7 +140,7 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : PortalModu
                 foreach (DataRow _dr in readingDataRows) {
                     emptySinifStudents += siraStr + "=" + _dr[siraStr] + NewLine;
                 }
-                string.Format(ResourceManager.GetString("SinavOptikDosyalari_SinifBosMsg"), emptySinifStudents);
+                image.ToolTip = string.Format(ResourceManager.GetString("SinavOptikDosyalari_SinifBosMsg"), emptySinifStudents);
                 image.ImageUrl = "../../App_Themes/Default/images/Sinav/off.gif";
                 return;
             }
@@ -151,7 +151,7 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : PortalModu
                 foreach (DataRow _dr in readingDataRows) {
                     emptyOkulKoduStudents += siraStr + "=" + _dr[siraStr] + NewLine;
                 }
-                string.Format(ResourceManager.GetString("SinavOptikDosyalari_OkulKoduBosMsg"), emptyOkulKoduStudents);
+                image.ToolTip = string.Format(ResourceManager.GetString("SinavOptikDosyalari_OkulKoduBosMsg"), emptyOkulKoduStudents);
                 image.ImageUrl = "../../App_Themes/Default/images/Sinav/off.gif";
                 return;
             }
@@ -162,7 +162,7 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : PortalModu
                 foreach (DataRow _dr in readingDataRows) {
                     emptyOkulKoduStudents += siraStr + "=" + _dr[siraStr] + NewLine;
                 }
-                string.Format(ResourceManager.GetString("SinavOptikDosyalari_OgrenciNoBosMsg"), emptyOkulKoduStudents);
+                image.ToolTip = string.Format(ResourceManager.GetString("SinavOptikDosyalari_OgrenciNoBosMsg"), emptyOkulKoduStudents);
                 image.ImageUrl = "../../App_Themes/Default/images/Sinav/off.gif";
                 return;
             }
@@ -176,7 +176,7 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : PortalModu
                 foreach (DataRow _dr in readingDataRows) {
                     duplicateTCKimlikNoStudents += siraStr + "=" + _dr[siraStr] + NewLine;
                 }
-                string.Format(ResourceManager.GetString("SinavOptikDosyalari_TCKimlikNoTekrariMsg"), duplicateTCKimlikNoStudents);
+                image.ToolTip = string.Format(ResourceManager.GetString("SinavOptikDosyalari_TCKimlikNoTekrariMsg"), duplicateTCKimlikNoStudents);
                 image.ImageUrl = "../../App_Themes/Default/images/Sinav/off.gif";
                 return;
             }
@@ -187,7 +187,7 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : PortalModu
                 foreach (DataRow _dr in readingDataRows) {
                     unusedKitapcikErrorLines += siraStr + "=" + _dr[siraStr] + NewLine;
                 }
-                string.Format(ResourceManager.GetString("SinavOptikDosyalari_SinavdaKullanilmayanKitapcikMsg"), unusedKitapcikErrorLines);
+                image.ToolTip = string.Format(ResourceManager.GetString("SinavOptikDosyalari_SinavdaKullanilmayanKitapcikMsg"), unusedKitapcikErrorLines);
                 image.ImageUrl = "../../App_Themes/Default/images/Sinav/off.gif";
                 return;
             }
@@ -197,7 +197,7 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : PortalModu
                 foreach (DataRow _dr in readingDataRows) {
                     unusedCinsiyetErrorLines += siraStr + "=" + _dr[siraStr] + NewLine;
                 }
-                string.Format(ResourceManager.GetString("SinavOptikDosyalari_GecersizCinsiyetMsg"), unusedCinsiyetErrorLines);
+                image.ToolTip = string.Format(ResourceManager.GetString("SinavOptikDosyalari_GecersizCinsiyetMsg"), unusedCinsiyetErrorLines);
                 image.ImageUrl = "../../App_Themes/Default/images/Sinav/off.gif";
                 return;
             }
@@ -232,13 +232,15 @@ public partial class DesktopModules_Sinav_SinavOgrenciSoruCevaplari : PortalModu
                     , aktifSinav.IsSinavOgrencisiToOgrenciSave
                     , out farkliDuzeydekiOgrenciler);
                 // An empty string means the save found no students at a different level.
+                string farkliSeviyeMesaji = string.Empty;
                 if (farkliDuzeydekiOgrenciler != "") {
-                    string.Format(ResourceManager.GetString("SinavOgrenciSoruCevaplari_FarkliSeviyeMSG"), farkliDuzeydekiOgrenciler);
+                    farkliSeviyeMesaji = string.Format(ResourceManager.GetString("SinavOgrenciSoruCevaplari_FarkliSeviyeMSG"), farkliDuzeydekiOgrenciler);
                 }
                 string imageClientId = ChangeControlId(((GridEditableItem)item)[SinavOptikDosyalariBLL.DAL.FIELD_ISDEGERLENDIRILDI].ClientID, ((GridEditableItem)item)[SinavOptikDosyalariBLL.DAL.FIELD_ISDEGERLENDIRILDI].Parent.ClientID);
                 image = (Image)((GridEditableItem)item)[SinavOptikDosyalariBLL.DAL.FIELD_ISDEGERLENDIRILDI].FindControl(imageClientId);
                 // ok.gif is set only after the save returns without throwing.
                 image.ImageUrl = "../../App_Themes/Default/images/Sinav/ok.gif";
+                image.ToolTip = farkliSeviyeMesaji;
             }
             catch {
                 string imageClientId = ChangeControlId(((GridEditableItem)item)[SinavOptikDosyalariBLL.DAL.FIELD_ISDEGERLENDIRILDI].ClientID, ((GridEditableItem)item)[SinavOptikDosyalariBLL.DAL.FIELD_ISDEGERLENDIRILDI].Parent.ClientID);
