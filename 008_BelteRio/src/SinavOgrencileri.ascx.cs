@@ -227,7 +227,7 @@ public partial class DesktopModules_Sinav_SinavOgrencileri : PortalModuleControl
         {
             return;
         }
-        if (bTreeView_SinavOgrencileri.SelectedNode.Level != 2)        
+        if (bTreeView_SinavOgrencileri.SelectedNode.Level != 2 && !(bTreeView_SinavOgrencileri.SelectedNode.Level == 1 && bTreeView_SinavOgrencileri.SelectedNode.Value.IndexOf("@") == -1))
         {
             return;
         }
@@ -274,7 +274,10 @@ public partial class DesktopModules_Sinav_SinavOgrencileri : PortalModuleControl
                 {
                     case 1:
                         string[] levelDegerleri = bTreeView_SinavOgrencileri.SelectedNode.Value.Split('@');
-                        target.DeleteBySinavOkulIDSinifKodu(levelDegerleri[0], levelDegerleri[1]);
+                        if (levelDegerleri.Length == 1)
+                            target.Delete(bTreeView_SinavOgrencileri.SelectedNode.Value);
+                        else
+                            target.DeleteBySinavOkulIDSinifKodu(levelDegerleri[0], levelDegerleri[1]);
                         break;
                     case 2:
                         target.Delete(bTreeView_SinavOgrencileri.SelectedNode.Value);
