@@ -169,7 +169,7 @@ public class DesktopModules_Sinav_SinavSecimi : PortalModuleControl
         else
         {
             bGridSinavlar.DataSource = new SnvBusiness.SinavlarBLL().FindByOkulIdUserIdEgitimYiliSinavTuruSinavIdSeviyeId(currentUser.OkulID, currentUser.Kullanici.UserID,
-                currentUser.EgitimYili, (SnvEnumeration.SinavTurleri)Convert.ToInt32(sinavTurID), currentUser.AktifSinavID, (GnlEnumeration.Seviyeler)Convert.ToInt32(seviyeID));
+                currentUser.EgitimYili, (SnvEnumeration.SinavTurleri)Convert.ToInt32(sinavTurID), currentUser.AktifSinavID, seviyeID == string.Empty ? default(GnlEnumeration.Seviyeler) : (GnlEnumeration.Seviyeler)Convert.ToInt32(seviyeID));
         }
     }
 
