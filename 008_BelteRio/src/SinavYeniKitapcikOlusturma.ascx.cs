@@ -1351,7 +1351,7 @@ public partial class DesktopModules_Sinav_SinavYeniKitapcikOlusturma : PortalMod
 
     /// <summary>
     /// Rebuilds DugumIDsXML from two sources. It keeps previously saved nodes from other levels, or
-    /// nodes whose level has no root node in the tree. It then adds the nodes checked in the tree
+    /// nodes that are not loaded in the tree. It then adds the nodes checked in the tree
     /// for the current level. This lets topic choices from several levels survive a change of
     /// level.
     /// </summary>
@@ -1380,7 +1380,7 @@ public partial class DesktopModules_Sinav_SinavYeniKitapcikOlusturma : PortalMod
                 // Entries for the current level are dropped here because the checked nodes below
                 // re-add them. This stops unchecked topics from being kept and duplicates from
                 // being written.
-                if (ddlSeviyeler.SelectedValue != SEVIYEID || !InTreeView(SEVIYEID))
+                if (ddlSeviyeler.SelectedValue != SEVIYEID || !InTreeView(ID))
                 {
                     xmlWriter.WriteStartElement("DUGUM");
                     xmlWriter.WriteAttributeString("ID", ID);
@@ -1415,13 +1415,25 @@ public partial class DesktopModules_Sinav_SinavYeniKitapcikOlusturma : PortalMod
         bool result = false;
         for (int i = 0; i < tvKn.Nodes.Count; i++)
         {
-            if (tvKn.Nodes[i].Value == dugumID)
+            if (InNode(tvKn.Nodes[i], dugumID))
             {
                 result = true;
                 break;
             }
         }
         return result;
+    }
+
+    private static Boolean InNode(RadTreeNode node, String dugumID)
+    {
+        if (node.Value == dugumID)
+            return true;
+        for (int i = 0; i < node.Nodes.Count; i++)
+        {
+            if (InNode(node.Nodes[i], dugumID))
+                return true;
+        }
+        return false;
     }
 
     private String createSoruDurumlariXML()
