@@ -233,6 +233,7 @@ public class DesktopModules_Reports_OD_SinifSelector : BelteRio.GNL.Business.Por
                 if (okuAlriniaKurumTur_old != okuAlriniaKurumTur_New)
                 {
                     okuAlriniaKurumTur_old = okuAlriniaKurumTur_New;
+                    ilceID_old = "";
                     rtnAlriniaKurumTur = new RadTreeNode();
                     rtnAlriniaKurumTur.Text = okuAlriniaKurumTur_New;
                     rtnAlriniaKurumTur.Value = dr[AlriniaKurumTurBLL.DAL.FIELD_MEBKURUMTUR_ID].ToString();
