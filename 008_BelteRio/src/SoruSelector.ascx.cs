@@ -117,7 +117,9 @@ public partial class DesktopModules_SB_SoruSelector : PortalModuleControl, IPost
 
     protected void soruBtn_Click(object sender, EventArgs e)
     {
-        ((Button)sorularPH.FindControl("Soru" + AktifSoru.ToString())).CssClass = "BtnRounded";
+        Button eskiBtn = (Button)sorularPH.FindControl("Soru" + AktifSoru.ToString());
+        if (eskiBtn != null)
+            eskiBtn.CssClass = "BtnRounded";
 
         if (ge != null)
         {
@@ -159,17 +161,19 @@ public partial class DesktopModules_SB_SoruSelector : PortalModuleControl, IPost
     }
 
     /// <summary>
-    /// The argument must be a question number whose button exists; the lookup goes through Page
-    /// rather than the placeholder.
+    /// The argument must be a question number whose button exists; the lookup goes through the
+    /// placeholder.
     /// </summary>
     public void RaisePostBackEvent(string eventArgument)
     {
-        ((Button)Page.FindControl("Soru" + AktifSoru.ToString())).CssClass = "BtnRounded";
+        Button eskiBtn = (Button)sorularPH.FindControl("Soru" + AktifSoru.ToString());
+        if (eskiBtn != null)
+            eskiBtn.CssClass = "BtnRounded";
 
         if (ge != null)
         {
             AktifSoru = Convert.ToInt32(eventArgument);
-            ((Button)Page.FindControl("Soru" + AktifSoru.ToString())).CssClass = "BtnRounded active";
+            ((Button)sorularPH.FindControl("Soru" + AktifSoru.ToString())).CssClass = "BtnRounded active";
             ge(this, new SoruSelectorEventArgs(SoruSayisi, AktifSoru));
         }
 
