@@ -70,7 +70,12 @@ public partial class DesktopModules_SB_SoruViewerWord : System.Web.UI.Page
         {
             isZipFile = true;
             zipPath = Request.QueryString["R"].ToString();
-            zipPath = Path.Combine(zipPath, "Images");
+            zipPath = Path.GetFullPath(Path.Combine(zipPath, "Images"));
+            string appRoot = Path.GetFullPath(Request.PhysicalApplicationPath);
+            if (!zipPath.StartsWith(appRoot, StringComparison.OrdinalIgnoreCase))
+            {
+                throw new HttpException(400, "Bad Request");
+            }
             if (!Directory.Exists(zipPath))
             {
                 Directory.CreateDirectory(zipPath);
