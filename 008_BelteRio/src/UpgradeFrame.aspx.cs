@@ -27,6 +27,12 @@ public class UpgradeFrame : System.Web.UI.Page
                 DataRow[] lastDBVersionRow = xmlDS.Tables[0].Select("[VersionNo] = '" + GetDBVersion() + "'");
                 DataRow[] scriptsToApply = xmlDS.Tables[0].Select("[Order] > 0", "[Order]  ASC");
 
+                if (lastDBVersionRow.Length == 0)
+                {
+                    Response.Write("Current database version was not found in the revision file.");
+                    return;
+                }
+
                 int lastVersion = int.Parse(lastDBVersionRow[0]["Order"].ToString());
                 int version;
 
