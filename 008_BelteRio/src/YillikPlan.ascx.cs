@@ -198,16 +198,17 @@ public partial class DesktopModules_KA_YillikPlan : PortalModuleControl
 			actionBarYillikPlan.ButtonList[1].Visible = true;
 
 
-			// Nodes[0] is used without the count guard above, but the row count check makes an
-			// empty tree unlikely to reach here.
-			tvOgretimProgrami.Nodes[0].Selected = true;
+			// Nodes[0] is only used when the tree has at least one node.
+			if (tvOgretimProgrami.Nodes.Count >= 1)
+				tvOgretimProgrami.Nodes[0].Selected = true;
 			// Runs the click logic to paint the first node, then clears selection so no node looks
 			// selected.
 			NodeClick();
 			AllNodeSelectedFalse();
 
 			//Konu adı ve konu tarihleri temizlensin
-			tvOgretimProgrami.Nodes[0].Selected = true;
+			if (tvOgretimProgrami.Nodes.Count >= 1)
+				tvOgretimProgrami.Nodes[0].Selected = true;
 			bLabel_KonuTarihleri.Text = "";
 			bLegendLabel_KonuAdi.Text = "";
 		}
@@ -257,8 +258,9 @@ public partial class DesktopModules_KA_YillikPlan : PortalModuleControl
 				DateTime tempDate;
 				if (DateTime.TryParse(rowView[DugumBLL.DAL.FIELD_EGITIMBASLANGICTARIHI].ToString(), out tempDate))
 				{
-					// tempDate becomes the computed end date, and the attribute below stores that
-					// end, not the original start from the row.
+					// tempDate becomes the computed end date; the attribute below keeps the
+					// original start from the row.
+					DateTime baslangicDate = tempDate;
 					EgitimBaslangicTarihiDuzenle(rowView[DugumBLL.DAL.FIELD_DUGUMSURE].ToString(), ref tempDate);
 
 					string baslangic, bitis;
@@ -269,7 +271,7 @@ public partial class DesktopModules_KA_YillikPlan : PortalModuleControl
 					if (week != "")
 						dugumTitle += " [" + week + "]";
 
-					node.Attributes[DugumBLL.DAL.FIELD_EGITIMBASLANGICTARIHI] = tempDate.ToShortDateString();
+					node.Attributes[DugumBLL.DAL.FIELD_EGITIMBASLANGICTARIHI] = baslangicDate.ToShortDateString();
 				}
 			}
 			else
@@ -834,9 +836,8 @@ public partial class DesktopModules_KA_YillikPlan : PortalModuleControl
 			ogretimProgramiBll.DegisimZamani = DateTime.Now;
 			ogretimProgramiBll.DegisimOncesindekiAciklama = selectedClone.Text;
 			ogretimProgramiBll.DegisimOncesiDugumSira = Convert.ToInt32(tempSelected);
-			// Convert.ToDecimal throws on an empty duration; the catch below shows it as a message
-			// after the tree has already moved.
-			ogretimProgramiBll.DegisimOncesiDugumSure = Convert.ToDecimal(selectedClone.Attributes[DugumBLL.DAL.FIELD_DUGUMSURE]);
+			// An empty duration is logged as zero.
+			ogretimProgramiBll.DegisimOncesiDugumSure = selectedClone.Attributes[DugumBLL.DAL.FIELD_DUGUMSURE] == "" ? 0 : Convert.ToDecimal(selectedClone.Attributes[DugumBLL.DAL.FIELD_DUGUMSURE]);
 			ogretimProgramiBll.Save();
 
             #endregion
