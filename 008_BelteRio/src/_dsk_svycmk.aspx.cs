@@ -435,7 +435,7 @@ public partial class DesktopModules_Sinav_MekanTanimlari : PortalModuleControl
 
         grdOkullar.AllowMultiRowSelection = true;
         grdOkullar.AllowSorting = false;
-        grdOkullar.AllowPaging = true;
+        grdOkullar.AllowPaging = false;
         grdOkullar.MasterTableView.PageSize = 10;
 
         // The column order and the hidden OkulID and MekanID columns matter: ItemDataBound reads
@@ -465,8 +465,8 @@ public partial class DesktopModules_Sinav_MekanTanimlari : PortalModuleControl
 
         w.WriteStartElement("SinavMekanOkul");
 
-        // Only rows on the grid's current page are read. With paging at 10 rows, a selection made
-        // on another page does not appear in this list.
+        // Paging is off, so every school row is on the single page and all selections are read
+        // here.
         foreach (GridDataItem item in grdOkullar.MasterTableView.Items)
         {
             if (item.Selected)
