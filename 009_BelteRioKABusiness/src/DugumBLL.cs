@@ -228,7 +228,7 @@ namespace BelteRio.KA.Business
         public static List<DugumBLL> FindExistOgretimProgramlari(string okulId, int egitimYiliId)
         {
             List<DugumBLL> dugumsBLL = new List<DugumBLL>();
-            IDataReader dr = DAL.FindExistOgretimProgramlari(okulId, egitimYiliId);
+            using (IDataReader dr = DAL.FindExistOgretimProgramlari(okulId, egitimYiliId))
             while (dr.Read())
             {
                 DugumBLL dugumBLL = new DugumBLL();
