@@ -261,7 +261,7 @@ namespace BelteRio.KA.Business.Entities
             DegisimOncesindekiAciklama = dataRow[DAL.FIELD_DEGISIMONCESINDEKIACIKLAMA].ToString();
             DegisimOncesiDugumSira = Convert.ToInt32(dataRow[DAL.FIELD_DEGISIMONCESIDUGUMSIRA].ToString());
             DegisimOncesiDugumSure = Convert.ToDecimal(dataRow[DAL.FIELD_DEGISIMONCESIDUGUMSURE].ToString());
-            DegisimOncesiEgitimBaslangicTarihi = Convert.ToDateTime(dataRow[DAL.FIELD_DEGISIMONCESIEGITIMBASLANGICTARIHI].ToString());
+            DegisimOncesiEgitimBaslangicTarihi = dataRow[DAL.FIELD_DEGISIMONCESIEGITIMBASLANGICTARIHI] is DBNull ? (DateTime?)null : Convert.ToDateTime(dataRow[DAL.FIELD_DEGISIMONCESIEGITIMBASLANGICTARIHI].ToString());
         }
 
         /// <summary>
