@@ -85,7 +85,7 @@ namespace BelteRio.KA.Business.Entities
 
         public override Entity GetInstance()
         {
-            return new OgretimProgramiIcerikOzellikleriBLL();
+            return new OgretimProgramiIliskiIcerikDugumleriBLL();
         }
         #endregion
 
