@@ -135,7 +135,8 @@ namespace BelteRio.KA.Business.Entities
         {
             List<OgretimProgramiIliskiOzellikleriBLL> list = new List<OgretimProgramiIliskiOzellikleriBLL>();
             OgretimProgramiIliskiOzellikleriDAL dal = new OgretimProgramiIliskiOzellikleriDAL();
-            IDataReader dr = dal.FindWithIliskiOzellikAciklamaByDersHavuzuId(dersHavuzuId);
+            using (IDataReader dr = dal.FindWithIliskiOzellikAciklamaByDersHavuzuId(dersHavuzuId))
+            {
 
             while (dr.Read())
             {
@@ -148,6 +149,7 @@ namespace BelteRio.KA.Business.Entities
                 item.SpOzellikAciklama= dr[new OgretimProgramiIcerikOzellikleriDAL().FIELD_OZELLIKACIKLAMA].ToString();
 
                 list.Add(item);
+            }
             }
 
             return list;
