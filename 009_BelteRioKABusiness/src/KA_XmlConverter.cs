@@ -32,6 +32,7 @@ namespace BelteRio.KA.Business
 			for(int i = 0; i < dsDugumAgaci.Tables[0].Rows.Count; i++)
 			{
 				dRow = dsDugumAgaci.Tables[0].Rows[i];
+				dugum = new XMLDugum();
 
 				// Every column is read through ToString, so DBNull becomes an empty string for the
 				// ID and text fields.
@@ -46,9 +47,9 @@ namespace BelteRio.KA.Business
 				// Convert.ToBoolean on a string accepts only "True" or "False", in any letter
 				// case. A bit column arriving as "1" or "0" throws here.
 				dugum.IsKazanim           = Convert.ToBoolean(dRow[DugumBLL.DAL.FIELD_ISKAZANIM].ToString());
-				// The duration is parsed as an int before being widened to decimal. A value such
-				// as "1.5" throws, and a whole number such as "3" becomes 3m.
-				dugum.DugumSure			  = (decimal) Convert.ToInt32(dRow[DugumBLL.DAL.FIELD_DUGUMSURE].ToString());				
+				// The duration is parsed as a decimal. A value such as "1.5" keeps its fraction,
+				// and a whole number such as "3" becomes 3m.
+				dugum.DugumSure			  = Convert.ToDecimal(dRow[DugumBLL.DAL.FIELD_DUGUMSURE].ToString());				
 				xmlDugumAgaci.Add(dugum);
 			}
 
