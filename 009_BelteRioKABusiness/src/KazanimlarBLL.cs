@@ -83,9 +83,9 @@ namespace BelteRio.KA.Business
 			SeviyeID = dataRow[DAL.FIELD_SEVIYEID].ToString();
 			KazanimAciklama = dataRow[DAL.FIELD_KAZANIMACIKLAMA].ToString();
 			KazanilanBeceri = dataRow[DAL.FIELD_KAZANILANBECERI].ToString();
-			// The code reads KazanimKodu from the FIELD_KAZANILANBECERI column, the same column
-			// used for KazanilanBeceri.
-			KazanimKodu = dataRow[DAL.FIELD_KAZANILANBECERI].ToString();
+			// The code reads KazanimKodu from the FIELD_KAZANIMKODU column, the same column
+			// used when saving.
+			KazanimKodu = dataRow[DAL.FIELD_KAZANIMKODU].ToString();
 			IsFenrario = (bool)dataRow[DAL.FIELD_ISBILSA];
 		}
 
