@@ -113,9 +113,9 @@ namespace BelteRio.OD.Business.Entities
         public static List<OgrenciKategoriSonuclariBLL> FindBySinavOgrenciIDXml(DataTable sinavOgrencileri)          
         {
             List<OgrenciKategoriSonuclariBLL> sinavOgrenciKategorilerList = new List<OgrenciKategoriSonuclariBLL>();
-            // The reader is not closed here; a leak or an open connection depends on how the data
-            // layer built it.
-            IDataReader reader = DAL.FindBySinavOgrenciIdXmlUseReader(OD_XMLConverter.MakeXmlForOgrenciKategoriSonuclari(sinavOgrencileri));
+            // The reader is disposed once the loop finishes; whether the connection closes with it
+            // depends on how the data layer built it.
+            using (IDataReader reader = DAL.FindBySinavOgrenciIdXmlUseReader(OD_XMLConverter.MakeXmlForOgrenciKategoriSonuclari(sinavOgrencileri)))
             while (reader.Read())
             {
                 OgrenciKategoriSonuclariBLL sinavKategoriOgrenciSonuclari = new OgrenciKategoriSonuclariBLL();
