@@ -124,9 +124,9 @@ namespace BelteRio.OD.Business.Entities
             // a joined row that has both sets of columns.
             string field_sinavkategoriID = new OD.Data.SinavBolumKategoriCarpimKatsayilariDAL().FIELD_SINAVKATEGORIID;
             List<SinavBolumKategoriSabitleriBLL> sinavDersKategorilerList = new List<SinavBolumKategoriSabitleriBLL>();
-            // The reader is never closed or disposed here, so the connection stays open until the
-            // data layer or garbage collection releases it.
-            IDataReader reader = DAL.FindBySinavBolumKategoriSabitleriIDUseReader(sinavID);
+            // The reader is disposed when reading ends or fails, which also releases its connection
+            // when the data layer opened it to close with the reader.
+            using (IDataReader reader = DAL.FindBySinavBolumKategoriSabitleriIDUseReader(sinavID))
             while (reader.Read())
             {
                 SinavBolumKategoriSabitleriBLL bolumKategoriSabitleri = new SinavBolumKategoriSabitleriBLL();
