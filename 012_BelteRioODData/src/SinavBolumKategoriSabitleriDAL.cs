@@ -102,6 +102,8 @@ namespace BelteRio.OD.Data
 
             dbCommand = base.GetStoredProcCommand(PROCEDURE_FINDBYSINAVID);
 
+            base.AddInParameter(dbCommand, new SinavlarDAL().FIELD_SINAVID, DbType.Guid, base.GuidIDConverter(sinavID));
+
             return base.ExecuteDataSet(dbCommand);
         }
 
