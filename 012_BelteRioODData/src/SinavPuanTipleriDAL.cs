@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Collections;
+using System.Globalization;
 using BelteRio.GNL.Data;
 
 namespace BelteRio.OD.Data
@@ -73,13 +74,13 @@ namespace BelteRio.OD.Data
             // The value is rendered to text and then parsed, so a non-integer value throws
             // FormatException before the command runs.
             AddInParameter(dbCommand, FIELD_PUANTIPID, DbType.Int32, Convert.ToInt32(parameterArray[FIELD_PUANTIPID].ToString()));
-            // The score limits and constants are sent as current-culture text. A value like 0.5
-            // reaches the procedure as "0,5" under a comma-decimal culture.
-            AddInParameter(dbCommand, FIELD_TABANPUAN, DbType.String, parameterArray[FIELD_TABANPUAN].ToString());
-            AddInParameter(dbCommand, FIELD_ENKUCUKPUAN, DbType.String, parameterArray[FIELD_ENKUCUKPUAN].ToString());
-            AddInParameter(dbCommand, FIELD_ENBUYUKPUAN, DbType.String, parameterArray[FIELD_ENBUYUKPUAN].ToString());
-            AddInParameter(dbCommand, FIELD_TOPLAMSABITI, DbType.String, parameterArray[FIELD_TOPLAMSABITI].ToString());
-            AddInParameter(dbCommand, FIELD_CARPIMSABITI, DbType.String, parameterArray[FIELD_CARPIMSABITI].ToString());
+            // The score limits and constants are sent as invariant-culture text, so a value like 0.5
+            // reaches the procedure as "0.5" whatever the thread culture.
+            AddInParameter(dbCommand, FIELD_TABANPUAN, DbType.String, Convert.ToString(parameterArray[FIELD_TABANPUAN], CultureInfo.InvariantCulture));
+            AddInParameter(dbCommand, FIELD_ENKUCUKPUAN, DbType.String, Convert.ToString(parameterArray[FIELD_ENKUCUKPUAN], CultureInfo.InvariantCulture));
+            AddInParameter(dbCommand, FIELD_ENBUYUKPUAN, DbType.String, Convert.ToString(parameterArray[FIELD_ENBUYUKPUAN], CultureInfo.InvariantCulture));
+            AddInParameter(dbCommand, FIELD_TOPLAMSABITI, DbType.String, Convert.ToString(parameterArray[FIELD_TOPLAMSABITI], CultureInfo.InvariantCulture));
+            AddInParameter(dbCommand, FIELD_CARPIMSABITI, DbType.String, Convert.ToString(parameterArray[FIELD_CARPIMSABITI], CultureInfo.InvariantCulture));
             ExecuteNonQuery(dbCommand, transaction);
             return GetParameterValue(dbCommand, FIELD_SINAVPUANTIPID).ToString();
         }
