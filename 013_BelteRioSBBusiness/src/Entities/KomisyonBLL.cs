@@ -102,8 +102,8 @@ namespace BelteRio.SB.Business.Entities
         }
 
         /// <summary>
-        /// The delete runs in its own transaction. Any exception rolls it back and is swallowed, so
-        /// callers get no sign that the delete failed.
+        /// The delete runs in its own transaction. Any exception rolls it back and is then rethrown
+        /// to the caller.
         /// </summary>
         public static void Delete(string komisyonID)
         {
@@ -119,6 +119,7 @@ namespace BelteRio.SB.Business.Entities
                     // A failing Rollback would throw out of the catch block, and the using block
                     // would still dispose the transaction.
                     transaction.Rollback();
+                    throw;
                 }
             }
         }
