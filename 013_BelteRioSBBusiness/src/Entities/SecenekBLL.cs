@@ -69,9 +69,9 @@ namespace BelteRio.SB.Business.Entities
         }
         public override Entity GetInstance()
         {
-            // This returns a DegerlendirilmisSoruBLL, not a SecenekBLL, so code that builds
+            // This returns a SecenekBLL, so code that builds
             // entities through GetInstance gets that type.
-            return new DegerlendirilmisSoruBLL();
+            return new SecenekBLL();
         }
 
         public override void ConvertToEntity(DataRow dataRow)
