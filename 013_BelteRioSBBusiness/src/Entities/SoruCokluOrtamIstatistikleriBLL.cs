@@ -91,8 +91,8 @@ namespace BelteRio.SB.Business.Entities
             this.SoruCokluOrtamIstatisikID = dataRow[DAL.FIELD_SORUCOKLUORTAMISTATISTIKID].ToString(); 
             this.SoruCokluOrtamIcerikID = dataRow[DAL.FIELD_SORUCOKLUORTAMICERIKID].ToString(); 
             this.UserID = dataRow[DAL.FIELD_USERID].ToString(); 
-            if (dataRow[DAL.FIELD_IZLENMETARIHI] != null)
-                this.IzlenmeTarihi = null;
+            if (dataRow[DAL.FIELD_IZLENMETARIHI] != DBNull.Value)
+                this.IzlenmeTarihi = Convert.ToDateTime(dataRow[DAL.FIELD_IZLENMETARIHI]);
             this.IzleyenIP = dataRow[DAL.FIELD_IZLEYENIP].ToString(); 
             this.Yorumu = dataRow[DAL.FIELD_YORUMU].ToString(); 
             
