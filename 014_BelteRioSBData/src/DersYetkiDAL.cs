@@ -68,9 +68,10 @@ namespace BelteRio.SB.Data
         {
             DbCommand dbCommand = GetStoredProcCommand(PROCEDURE_SAVE);
 
-            // The input key "ogretimProgramiID" is a literal with a lowercase first letter;
-            // callers must use exactly this key, since Hashtable lookups are case-sensitive.
-            AddInParameter(dbCommand, "ogretimProgramiID", DbType.Guid, GuidIDConverter(parameterArray["ogretimProgramiID"].ToString()));
+            // The input keys are the field-name constants;
+            // callers must use exactly these keys, since Hashtable lookups are case-sensitive.
+            AddInParameter(dbCommand, FIELD_SEVIYE_ID, DbType.Int32, Convert.ToInt32(parameterArray[FIELD_SEVIYE_ID]));
+            AddInParameter(dbCommand, FIELD_DERS_ID, DbType.Guid, GuidIDConverter(parameterArray[FIELD_DERS_ID].ToString()));
             // Output-only id filled by the procedure; 16 bytes for a Guid.
             AddOutParameter(dbCommand, FIELD_DERSYETKI_ID, DbType.Guid, 16);
 
