@@ -36,9 +36,9 @@ namespace BelteRio.SB.Data
 
         public override string Save(IDictionary parameterArray, DbTransaction transaction)
         {
-            // Unlike the other Save methods, this one reads back SoruKitapcikID, which is an
-            // input-only parameter. So it returns the booklet ID that was passed in, not the row
-            // ID written to KitapcikSorulariID.
+            // This one reads back KitapcikSorulariID, which is an InputOutput parameter. So it
+            // returns the row ID written to KitapcikSorulariID, not the booklet ID that was
+            // passed in.
             DbCommand dbCommand = GetStoredProcCommand(PROCEDURE_SAVE);
             //Parametreler
 
@@ -51,7 +51,7 @@ namespace BelteRio.SB.Data
             
             ExecuteNonQuery(dbCommand, transaction);
 
-            return GetParameterValue(dbCommand, FIELD_SORUKITAPCIKID).ToString();
+            return GetParameterValue(dbCommand, FIELD_KITAPCIKSORULARIID).ToString();
         }
 
         /// <summary>
