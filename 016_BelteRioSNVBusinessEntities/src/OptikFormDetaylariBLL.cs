@@ -185,8 +185,8 @@ namespace BelteRio.SNV.Business.Entities
         public static List<SinavOptikFormDetaylariBLL> FindByOptikFormIDUseListForSinavOptikFormu(SinavOptikFormlariBLL sinavOptikFormlariBLL)
         {
             List<SinavOptikFormDetaylariBLL> list = new List<SinavOptikFormDetaylariBLL>();
-            // The reader is not closed or disposed here, so its lifetime depends on the DAL.
-            IDataReader reader = DAL.Find_ByOptikFormIDUseReader(sinavOptikFormlariBLL.OptikFormID);
+            // The reader is disposed once the loop below completes or throws.
+            using (IDataReader reader = DAL.Find_ByOptikFormIDUseReader(sinavOptikFormlariBLL.OptikFormID))
             while (reader.Read())
             {
                 SinavOptikFormDetaylariBLL sbll = new SinavOptikFormDetaylariBLL();
@@ -222,7 +222,7 @@ namespace BelteRio.SNV.Business.Entities
         public static List<OptikFormDetaylariBLL> FindByOptikFormIDUseList(OptikFormlarBLL optikFormlarBLL)
         {
             List<OptikFormDetaylariBLL> list = new List<OptikFormDetaylariBLL>();
-            IDataReader reader = DAL.Find_ByOptikFormIDUseReader(optikFormlarBLL.OptikFormID);
+            using (IDataReader reader = DAL.Find_ByOptikFormIDUseReader(optikFormlarBLL.OptikFormID))
             while (reader.Read())
             {
                 OptikFormDetaylariBLL sbll = new OptikFormDetaylariBLL();
@@ -233,9 +233,11 @@ namespace BelteRio.SNV.Business.Entities
                     sbll.SinavDersSabitID = (int)reader[DAL.FIELD_SINAVDERSSABITID];
                 else
                     sbll.SinavDersSabitID = 0;
-                // Unlike ConvertToEntity this cast has no null check, so a null in this column
-                // throws here.
-                sbll.OptikFormAlanDBKarsilikID = (int)reader[DAL.FIELD_OPTIKFORMALANDBKARSILIKID];
+                // As in ConvertToEntity, a null in this column is stored as 0.
+                if (reader[DAL.FIELD_OPTIKFORMALANDBKARSILIKID].ToString() != string.Empty)
+                    sbll.OptikFormAlanDBKarsilikID = (int)reader[DAL.FIELD_OPTIKFORMALANDBKARSILIKID];
+                else
+                    sbll.OptikFormAlanDBKarsilikID = 0;
                 sbll.AlanAdi = reader[DAL.SP_FIELD_ALANADI].ToString();
                 sbll.Sira = (int)reader[DAL.FIELD_SIRA];
                 sbll.Baslangic = (int)reader[DAL.FIELD_BASLANGIC];
