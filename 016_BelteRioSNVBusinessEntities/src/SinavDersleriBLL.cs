@@ -179,8 +179,7 @@ namespace BelteRio.SNV.Business.Entities
         public static List<SinavDersleriBLL> FindBySinavDersleriUseList(string sinavID)
         {
             List<SinavDersleriBLL> SinavDersleriBLLList = new List<SinavDersleriBLL>();
-            // This overload never closes the reader, so the reader is released only if the DAL or
-            // the data provider does it.
+            // This overload closes the reader before returning so its connection is released.
             IDataReader reader = DAL.FindBySinavIDUseReader(sinavID);
             while (reader.Read())
             {
@@ -192,6 +191,7 @@ namespace BelteRio.SNV.Business.Entities
 
                 SinavDersleriBLLList.Add(p);
             }
+            reader.Close();
             return SinavDersleriBLLList;
         }
 
@@ -212,6 +212,7 @@ namespace BelteRio.SNV.Business.Entities
 
                 SinavDersleriBLLList.Add(p);
             }
+            reader.Close();
             return SinavDersleriBLLList;
         }
 
@@ -228,6 +229,7 @@ namespace BelteRio.SNV.Business.Entities
 
                 SinavDersleriBLLList.Add(p);
             }
+            reader.Close();
             return SinavDersleriBLLList;
         }
 
