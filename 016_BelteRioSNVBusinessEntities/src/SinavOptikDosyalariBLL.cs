@@ -157,13 +157,13 @@ namespace BelteRio.SNV.Business.Entities
 
         /// <summary>
         /// Builds one new object per reader row, unlike FindSinavOptikDosyaBySinavOptikDosyaID,
-        /// which reuses one instance. The reader is not closed here.
+        /// which reuses one instance. The reader is closed here.
         /// </summary>
         public static List<SinavOptikDosyalariBLL> FindBySinavOptikFormIDUseList(string sinavOptikFormID, string sinavID, string okulID)
         {
             List<SinavOptikDosyalariBLL> sinavOptikDosyalariBLLList = new List<SinavOptikDosyalariBLL>();
 
-            System.Data.IDataReader idatareader = DAL.FindBySinavOptikFormIDUseReader(sinavOptikFormID, sinavID, okulID);
+            using (System.Data.IDataReader idatareader = DAL.FindBySinavOptikFormIDUseReader(sinavOptikFormID, sinavID, okulID))
 
             while(idatareader.Read())
             {
@@ -197,7 +197,7 @@ namespace BelteRio.SNV.Business.Entities
         {
             SinavOptikDosyalariBLL sinavOptikDosyalariBLL = new SinavOptikDosyalariBLL(); 
 
-            System.Data.IDataReader idatareader = DAL.FindSinavOptikDosyaBySinavOptikDosyaID(sinavOptikDosyaID);
+            using (System.Data.IDataReader idatareader = DAL.FindSinavOptikDosyaBySinavOptikDosyaID(sinavOptikDosyaID))
 
             while(idatareader.Read())
             {                
@@ -228,7 +228,7 @@ namespace BelteRio.SNV.Business.Entities
         {
             List<SinavOptikDosyalariBLL> sinavOptikDosyalariBLList = new List<SinavOptikDosyalariBLL>(); 
 
-            System.Data.IDataReader idatareader = DAL.FindSinavOptikDosyalariBySinavID(sinavID);
+            using (System.Data.IDataReader idatareader = DAL.FindSinavOptikDosyalariBySinavID(sinavID))
 
             while (idatareader.Read())
             {
