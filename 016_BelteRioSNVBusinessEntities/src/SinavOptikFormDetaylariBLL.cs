@@ -188,7 +188,8 @@ namespace BelteRio.SNV.Business.Entities
         public List<SinavOptikFormDetaylariBLL> FindBySinavOptikFormIDUseList(string sinavOptikFormID)
         {
             List<SinavOptikFormDetaylariBLL> ret = new List<SinavOptikFormDetaylariBLL>();
-            IDataReader dr = DAL.FindBySinavOptikFormIDUseReader(sinavOptikFormID);
+            using (IDataReader dr = DAL.FindBySinavOptikFormIDUseReader(sinavOptikFormID))
+            {
             while (dr.Read())
             {
                 SinavOptikFormDetaylariBLL p = new SinavOptikFormDetaylariBLL();
@@ -258,8 +259,9 @@ namespace BelteRio.SNV.Business.Entities
                     p.SinavDersSabitID = 0;
                 }
 
-                // The reader is never closed here, unlike the booklet lists.
+                // The reader is closed once the rows are read or a read fails.
                 ret.Add(p);
+            }
             }
             return ret;
         }
