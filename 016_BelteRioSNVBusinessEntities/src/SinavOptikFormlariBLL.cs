@@ -113,7 +113,7 @@ namespace BelteRio.SNV.Business.Entities
         public static List<SinavOptikFormlariBLL> FindBySinavIDUseList(string sinavID)
         {
             List<SinavOptikFormlariBLL> list = new List<SinavOptikFormlariBLL>();
-            IDataReader dr = DAL.FindBySinavIDUseReader(sinavID);
+            using (IDataReader dr = DAL.FindBySinavIDUseReader(sinavID))
             while (dr.Read())
             {
                 SinavOptikFormlariBLL sinavOptikFormlariBLL = new SinavOptikFormlariBLL();
