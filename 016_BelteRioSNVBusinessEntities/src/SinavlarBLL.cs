@@ -366,10 +366,9 @@ namespace BelteRio.SNV.Business.Entities
             inputParameters.Add(DAL.FIELD_ISOGRENCISINAVSORUVISIBLE, isOgrenciSinavSoruVisible);
             inputParameters.Add(DAL.FIELD_ISKAYITLISORU, IsKayitliSoru);
             inputParameters.Add(DAL.FIELD_ISKAYITLIKONU, IsKayitliKonu);
-            // Precondition: SoruNumaralandirmaBicimleriID must have a value, because .Value throws
-            // InvalidOperationException on null. Loading through ConvertToEntity always sets one,
-            // but a new entity starts with null. The value is sent as short, not int.
-            inputParameters.Add(DAL.FIELD_SORUNUMARALANDIRMABICIMLERIID, (short)SoruNumaralandirmaBicimleriID.Value);
+            // A null SoruNumaralandirmaBicimleriID, as on a new entity, is sent as the same value
+            // ConvertToEntity uses for a database null. The value is sent as short, not int.
+            inputParameters.Add(DAL.FIELD_SORUNUMARALANDIRMABICIMLERIID, (short)(SoruNumaralandirmaBicimleriID ?? SoruNumaralandirmaBicimleri.SinavOlusturulurkenVerilenNumaralarOlduguGibiKalsin));
             // The nullable value goes in as is, so a null EgitimYiliID is passed as a null object.
             inputParameters.Add(DAL.FIELD_EGITIMYILIID, EgitimYiliID);
             inputParameters.Add(DAL.FIELD_ISOGRENCIVELISINAVVISIBLE, isOgrenciVeliSinavVisible);
