@@ -152,9 +152,8 @@ namespace BelteRio.SNV.Data
 			
 			ExecuteNonQuery(dbCommand, transaction);
 			
-			// Returns the form ID parameter, not the detail ID that the InputOutput parameter
-			// carries back.
-			return GetParameterValue(dbCommand, FIELD_OPTIKFORMID).ToString();
+			// Returns the detail ID that the InputOutput parameter carries back.
+			return GetParameterValue(dbCommand, FIELD_OPTIKFORMDETAYID).ToString();
 		}
 		
 		/// <summary>
