@@ -187,9 +187,9 @@ namespace BelteRio.Web.ToolboxControls.Component
         public Object this[Object oKey]
         {
             get { return hashValues[oKey]; }
-            // Setting a new key through this indexer stores the value without listing the key, so
-            // it is counted and enumerated but never reached by the int indexer.
-            set { hashValues[oKey] = value; }
+            // Setting a new key through this indexer lists the key as Add does, so the int indexer
+            // reaches it.
+            set { Add(oKey, value); }
         }
 
         /// <summary>
