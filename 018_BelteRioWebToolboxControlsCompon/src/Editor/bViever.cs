@@ -58,7 +58,8 @@ namespace BelteRio.Web.ToolboxControls.Component.Editor
         }
         protected override void OnLoad(EventArgs e)
         {
-            // OnChgFrm must exist on the hosting page. Note that base.OnLoad is not called here.
+            // OnChgFrm must exist on the hosting page.
+            base.OnLoad(e);
             if (ChangeCtrl && (this.Attributes["onchange"] == null || !this.Attributes["onchange"].Contains("OnChgFrm();")))
                 this.Attributes["onchange"] = "OnChgFrm();" + this.Attributes["onchange"];
         }
@@ -88,7 +89,7 @@ namespace BelteRio.Web.ToolboxControls.Component.Editor
                 retVal = retVal.Replace("ı", "&#305;");
                 retVal = retVal.Replace("ş", "&#351;");
                 retVal = retVal.Replace("Ğ", "&#286;");
-                retVal = retVal.Replace("İ", "i");
+                retVal = retVal.Replace("İ", "&#304;");
                 retVal = retVal.Replace("Ş", "&#350;");
             }
 
@@ -99,8 +100,8 @@ namespace BelteRio.Web.ToolboxControls.Component.Editor
         {
             UTF8Encoding enc = new UTF8Encoding();
             // This decode is overwritten whenever Page exists. Without a Page no URL or character
-            // changes are made, and null bytes throw here.
-            string retVal = enc.GetString(dBytes);
+            // changes are made, and null bytes give an empty string.
+            string retVal = dBytes == null ? "" : enc.GetString(dBytes);
             if (Page != null)
                 retVal = getModifiedText(dBytes, Page);
             Text = retVal;
