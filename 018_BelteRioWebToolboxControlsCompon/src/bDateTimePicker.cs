@@ -12,7 +12,7 @@ namespace BelteRio.Web.ToolboxControls.Component
             // The date range is fixed here, and the SelectedDate wrapper treats dates before
             // MinDate as no date.
             this.MinDate = new DateTime(1900, 1, 1);
-            this.MaxDate = new DateTime(2020, 1, 1);
+            this.MaxDate = DateTime.MaxValue.Date;
             this.DateInput.SkinsPath = "~/App_Themes/_Skins/input";
             this.DateInput.Skin = "default";
             this.Calendar.SkinsPath = "~/App_Themes/_Skins/calendar";
