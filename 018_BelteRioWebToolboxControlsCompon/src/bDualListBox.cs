@@ -157,7 +157,7 @@ namespace BelteRio.Web.ToolboxControls.Component
 
         public void SetOpener(WebControl opener, HiddenField keeper, WebControl displayControl)
         {
-            SetOpener(opener, keeper, displayControl, -1);
+            SetOpener(opener, keeper, displayControl, maxSelCount);
         }
 
         /// <summary>
