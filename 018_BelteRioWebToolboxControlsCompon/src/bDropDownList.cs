@@ -155,7 +155,7 @@ namespace BelteRio.Web.ToolboxControls.Component
         public override void DataBind()
         {
             base.DataBind();
-            if (AllowEmptyItem)
+            if (AllowEmptyItem && (Items.Count == 0 || Items[0].Value != ""))
             {
                 this.Items.Insert(0, "");
             }
@@ -311,7 +311,7 @@ namespace BelteRio.Web.ToolboxControls.Component
         private void RenderOptionGroupBeginTag(string name, HtmlTextWriter writer)
         {
             writer.WriteBeginTag("optgroup");
-            writer.WriteAttribute("label", name);
+            writer.WriteAttribute("label", name, true);
             writer.Write('>');
             writer.WriteLine();
         }
@@ -324,6 +324,7 @@ namespace BelteRio.Web.ToolboxControls.Component
 
         private void RenderListItem(ListItem item, HtmlTextWriter writer)
         {
+            if (Page != null) Page.ClientScript.RegisterForEventValidation(UniqueID, item.Value);
             writer.WriteBeginTag("option");
             writer.WriteAttribute("value", item.Value, true);
             if (item.Selected)

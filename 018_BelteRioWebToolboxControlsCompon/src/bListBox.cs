@@ -88,7 +88,7 @@ namespace BelteRio.Web.ToolboxControls.Component
         public override void DataBind()
         {
             base.DataBind();
-            if (AllowEmptyItem)
+            if (AllowEmptyItem && (Items.Count == 0 || Items[0].Value != ""))
             {
                 // The empty item is added after binding, so it is always at position 0 and has an
                 // empty value.
@@ -158,8 +158,8 @@ namespace BelteRio.Web.ToolboxControls.Component
                     }
                     if (AllowEmptyItem)
                     {
-                        // The empty item is added again on each assignment and on each DataBind
-                        // while the flag is set.
+                        // The empty item is added again on each assignment while the flag is set;
+                        // DataBind adds it only when position 0 is not already empty.
                         this.Items.Insert(0, "");
                     }
                 }
@@ -218,7 +218,7 @@ namespace BelteRio.Web.ToolboxControls.Component
         private void RenderOptionGroupBeginTag(string name, HtmlTextWriter writer)
         {
             writer.WriteBeginTag("optgroup");
-            writer.WriteAttribute("label", name);
+            writer.WriteAttribute("label", name, true);
             writer.Write('>');
             writer.WriteLine();
         }
@@ -231,6 +231,7 @@ namespace BelteRio.Web.ToolboxControls.Component
 
         private void RenderListItem(ListItem item, HtmlTextWriter writer)
         {
+            if (Page != null) Page.ClientScript.RegisterForEventValidation(UniqueID, item.Value);
             writer.WriteBeginTag("option");
             // The value is HTML-encoded; extra item attributes are written unencoded.
             writer.WriteAttribute("value", item.Value, true);
