@@ -39,8 +39,8 @@ namespace BelteRio.Web.ToolboxControls.Component
             }
             set
             {
-                // The field, not ViewState, drives OnLoad, so only a value set during this request
-                // affects the layout; otherwise the field's default enum value is used.
+                // OnLoad reads the value kept in ViewState, so a value set in an earlier request
+                // still affects the layout.
                 position = value;
                 ViewState["bLPPosition"] = value;
             }
@@ -69,6 +69,7 @@ namespace BelteRio.Web.ToolboxControls.Component
         protected override void OnLoad(EventArgs e)
         {
             string pos = "";
+            position = Position;
             // Maps the position enum to its CSS value; any value other than Absolute or Relative
             // becomes static.
             if (position == bLoadingPanelPosition.Absolute)
