@@ -250,9 +250,9 @@ namespace BelteRio.Web.ToolboxControls.Component
             {
                 if (!this.Page.ClientScript.IsClientScriptIncludeRegistered(base.GetType(), "NumericInputScript"))
                 {
-                    // Removing RawUrl from the full URL leaves scheme and host, which gives an
+                    // The authority part of the request URL holds scheme and host, which gives an
                     // absolute URL for the script.
-                    string scriptSrc = this.Page.Request.Url.ToString().Replace(this.Page.Request.RawUrl.ToString(), "");
+                    string scriptSrc = this.Page.Request.Url.GetLeftPart(UriPartial.Authority);
                     scriptSrc = scriptSrc + this.Page.ResolveUrl("~/scripts/input/NumericInput.js");
                     this.Page.ClientScript.RegisterClientScriptInclude(base.GetType(), "NumericInputScript", scriptSrc);
                 }
