@@ -132,9 +132,9 @@ namespace BelteRio.YNL.Business.Entities
             // A direct cast, so DBNull or a non-decimal column type throws here.
             MinPuan = (decimal)dataRow[DAL.FIELD_MINPUAN];
             
-            // Even though Sira is nullable, a DBNull here gives an empty string, which makes
-            // Convert.ToInt32 throw a FormatException, so rows must have a rank.
-            Sira = Convert.ToInt32(dataRow[DAL.FIELD_SIRA].ToString());           
+            // Sira is nullable, so a DBNull here becomes null; any other value goes through
+            // its string form to Convert.ToInt32.
+            Sira = dataRow[DAL.FIELD_SIRA] != DBNull.Value ? (int?)Convert.ToInt32(dataRow[DAL.FIELD_SIRA].ToString()) : null;           
         }
         #endregion
                
