@@ -140,5 +140,15 @@ namespace BelteRio.Tests.Rules
             Assert.Null(dal.GuidIDConverter("abc"));
             Assert.Null(dal.GuidIDConverter(DBNull.Value));
         }
+
+        [Fact]
+        public void DersHavuzlari_GetDersinAdiniOkur()
+        {
+            // The course pool "Türkçe" of db/611_aktarim.sql.
+            DersHavuzlariBLL dersHavuzu = new DersHavuzlariBLL();
+            dersHavuzu.Get("6b1d2f3a-611c-4c5e-8a9b-000000000002");
+
+            Assert.Equal("Türkçe", dersHavuzu.DersAdi);
+        }
     }
 }
