@@ -1,12 +1,16 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
 using BelteRio.GNL.Business;
 using BelteRio.GNL.Business.Entities;
+using BelteRio.GNL.Business.Helpers;
 using BelteRio.GNL.Data;
 using BelteRio.GNL.Enumeration;
 using Xunit;
@@ -149,6 +153,23 @@ namespace BelteRio.Tests.Rules
             dersHavuzu.Get("6b1d2f3a-611c-4c5e-8a9b-000000000002");
 
             Assert.Equal("Türkçe", dersHavuzu.DersAdi);
+        }
+
+        [Fact]
+        public void Excel_YirmiAltincidanSonrakiSutunAAOlur()
+        {
+            DataTable tablo = new DataTable("Liste");
+            for (int i = 1; i <= 27; i++)
+                tablo.Columns.Add("Sutun" + i);
+
+            using (MemoryStream dosya = ExcelHelper.CreateSimpleExcelReport(new List<DataTable> { tablo }))
+            using (ZipArchive arsiv = new ZipArchive(dosya))
+            using (StreamReader sayfa = new StreamReader(arsiv.Entries.Single(e => e.FullName.StartsWith("xl/worksheets/")).Open()))
+            {
+                string xml = sayfa.ReadToEnd();
+                Assert.Contains("r=\"Z1\"", xml);
+                Assert.Contains("r=\"AA1\"", xml);
+            }
         }
     }
 }
