@@ -259,6 +259,22 @@ namespace BelteRio.Tests.Jobs
         }
 
         /// <summary>
+        /// A count changed after a postback of the count step: two middle-difficulty questions
+        /// asked, the page posted back, then one asked and saved; one question is drawn.
+        /// </summary>
+        [Fact]
+        public void SinavKitapcigi_KonuSoruSayisiDegistirilir()
+        {
+            string page = SiteClient.Read(site.Post(Modul, KonuAdimi("2", out string sinavID), new Dictionary<string, string>(), "btnIleri"));
+            Match orta = Regex.Match(page, "name=\"([^\"]*)\\$hO\"[^>]* value=\"([0-9]+)\"");
+            Assert.True(int.Parse(orta.Groups[2].Value) >= 2);
+            page = SiteClient.Read(site.Post(Modul, page, new Dictionary<string, string> { { orta.Groups[1].Value + "$ddlO", "2" } }));
+            page = SiteClient.Read(site.Post(Modul, page, new Dictionary<string, string> { { orta.Groups[1].Value + "$ddlO", "1" } }, "btnKaydet"));
+            Assert.Contains("SinavKitapcigiOlusturma_KonuKazanimSoruSayilari_SorularOlusturuldu", page);
+            Assert.Single(SinavSorulari(sinavID).Rows);
+        }
+
+        /// <summary>
         /// Job "another question of the topic in place of one" (SinavKitapcigiOlusturma_SoruDegistir):
         /// three hard questions approved into the school's bank on "Ondalık Gösterim" (the seeded
         /// bank questions are of middle difficulty), two of them drawn by the counts; the question
