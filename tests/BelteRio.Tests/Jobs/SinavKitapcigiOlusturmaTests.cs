@@ -346,6 +346,28 @@ namespace BelteRio.Tests.Jobs
         }
 
         /// <summary>
+        /// The same window on the seeded question, saved without another question chosen: the exam
+        /// keeps its question.
+        /// </summary>
+        [Fact]
+        public void SinavKitapcigi_SoruDegistir_SecimsizKayitSoruyuKorur()
+        {
+            const string soru = "6b1d2f3a-6244-4c5e-8a9b-000000000011";
+            string page = SiteClient.Read(site.Post(Modul, KonuAdimi("2", out string sinavID), new Dictionary<string, string>(), "btnIleri"));
+            Match orta = Regex.Match(page, "name=\"([^\"]*)\\$hO\"[^>]* value=\"([0-9]+)\"");
+            page = SiteClient.Read(site.Post(Modul, page, new Dictionary<string, string> { { orta.Groups[1].Value + "$ddlO", orta.Groups[2].Value } }, "btnKaydet"));
+            page = SiteClient.Read(site.Post(Modul, page, new Dictionary<string, string>(), "btnIleri"));
+
+            string pencere = DegistirmePenceresi(page, out string sinavSoruID);
+            string secim = site.Get(pencere);
+            secim = SiteClient.Read(site.Post(pencere, secim, new Dictionary<string, string>(), "actionBar$__Save"));
+            Assert.Contains("SinavKitapcigiOlusturma_SoruDegistir_DegistirmeTamam", secim);
+            SinavSorulariBLL sinavSorusu = new SinavSorulariBLL();
+            sinavSorusu.Get(sinavSoruID);
+            Assert.Equal(soru, sinavSorusu.SoruID);
+        }
+
+        /// <summary>
         /// The same window from a question-bank booklet's page (KitapcikSorulariKayit, tip 1): the
         /// booklet of the teacher's two questions, a third question entered on the topic; the first
         /// row's swap link, the third chosen and saved in its place, and the page lists it when
