@@ -56,6 +56,29 @@ namespace BelteRio.Tests.Jobs
             }
         }
 
+        [Fact]
+        public void SifirEtkinlikOrtalamasiBirlesikNotaKatilir()
+        {
+            string ek = Guid.NewGuid().ToString("N").Substring(0, 8);
+            // Activities all 0, performance works 80 and 90: the combined grade is the mean of 0 and 85.
+            try
+            {
+                Ders("D0" + ek, "Sıfır " + ek, new int?[] { 70, null, null, null, null, null, 0, 0, 0, 80, 90, null, null, null });
+
+                SiteClient site = new SiteClient();
+                Assert.Equal(HttpStatusCode.OK, site.SignIn(SiteClient.KurumKodu, "ogrenci", "ogretmen123").StatusCode);
+                string[] hucre = Assert.Single(IzlemeVerisi.Satirlar(site.Get(Modul), ">Sıfır " + ek + "<"));
+
+                Assert.Equal(Yazi(0), hucre[11]);
+                Assert.Equal(Yazi(42.5), hucre[18]);
+                Assert.Equal(Yazi(56.25), hucre[20]);
+            }
+            finally
+            {
+                IzlemeVerisi.Sql("DELETE FROM IZL_DersNotlari WHERE DersKodu LIKE @p0", "D_" + ek);
+            }
+        }
+
         /// <summary>The mean of the grades given, rounded to two places; null when none is given.</summary>
         private static double? Ort(params double?[] notlar)
         {
