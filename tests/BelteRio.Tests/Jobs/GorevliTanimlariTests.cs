@@ -102,6 +102,41 @@ namespace BelteRio.Tests.Jobs
             Assert.DoesNotContain("Ogretmen_KimlikNoExist", sonuc);
         }
 
+        [Fact]
+        public void DuzenlenenGorevlidenSonraYeni_AyriKisiOlarakKaydedilir()
+        {
+            string ilk = Guid.NewGuid().ToString("N").Substring(0, 8), ikinci = Guid.NewGuid().ToString("N").Substring(0, 8);
+            try
+            {
+                string sonuc = Kaydet(YeniGorevliFormu(), ilk);
+                Match idx = Regex.Match(sonuc, "<tr[^>]*data-idx=\"([^\"]+)\"(?:(?!</tr>).)*>grv" + ilk + "<", RegexOptions.Singleline);
+                Assert.True(idx.Success, "the grid has no row for grv" + ilk);
+
+                // Edit the first, then New and Save the second: the first keeps its person.
+                string duzenle = SiteClient.Read(site.Post(Modul, sonuc, new Dictionary<string, string> { { "GRD_GRV", idx.Groups[1].Value } }, "actionBar$__Edit"));
+                Kaydet(SiteClient.Read(site.Post(Modul, duzenle, new Dictionary<string, string>(), "actionBar$__New")), ikinci);
+
+                Assert.Equal("Soyad" + ilk, Gorevli("grv" + ilk)["Soyadi"]);
+                Assert.Equal("Soyad" + ikinci, Gorevli("grv" + ikinci)["Soyadi"]);
+                Assert.NotEqual(Gorevli("grv" + ilk)["KisiID"].ToString(), Gorevli("grv" + ikinci)["KisiID"].ToString());
+            }
+            finally
+            {
+                Sil("grv" + ilk);
+                Sil("grv" + ikinci);
+            }
+        }
+
+        /// <summary>Fills the staff form for a new member and presses Save.</summary>
+        private string Kaydet(string form, string ek)
+        {
+            return SiteClient.Read(site.Post(Modul, form, new Dictionary<string, string>
+            {
+                { "txtAdi", "Gözetmen" }, { "txtSoyadi", "Soyad" + ek }, { "txtTCKimlikNo", YeniTc().ToString() },
+                { "txtEPosta", ek + "@okul.test" }, { "txtKullaniciAdi", "grv" + ek }, { "txtSifre", "sifre" + ek }, { "chkAktifMi", "on" }
+            }, "actionBarKullanici$__Save"));
+        }
+
         /// <summary>Opens the module and presses New: the page with the empty staff form.</summary>
         private string YeniGorevliFormu()
         {
