@@ -83,6 +83,40 @@ namespace BelteRio.Tests.Jobs
             }
         }
 
+        [Fact]
+        public void SabitiOlanDersSinavaEklenince_SabitiDegismez()
+        {
+            string ek = Guid.NewGuid().ToString("N").Substring(0, 8);
+            string fizik = YeniDers("Fizik " + ek);
+            try
+            {
+                site.SignIn();
+                string sayfa = Read(site.Post(Modul, site.Get(Modul), new Dictionary<string, string> { { "lbDersler", fizik } }, "BButton1"));
+                // The exam set-up has given the constant its question count.
+                SinavDersSabitleriBLL sabit = Sabit(fizik);
+                sabit.SoruSayisi = 20;
+                using (System.Data.Common.DbTransaction trans = OkulDersleriBLL.DAL.GetTransaction())
+                {
+                    sabit.Save(trans);
+                    trans.Commit();
+                }
+
+                // Pick the school course and click the add-to-exam link: the constant stays as it is.
+                Match hedef = Regex.Match(sayfa, "__doPostBack\\(&#39;([^&]*\\$lnkBtnStsSinavinaEkle)&#39;");
+                Assert.True(hedef.Success, "the page has no add-to-exam link");
+                Read(site.Post(Modul, sayfa, new Dictionary<string, string>
+                {
+                    { "lbOkulDersleri", Secenek(sayfa, "lbOkulDersleri", "Fizik " + ek) }, { "__EVENTTARGET", hedef.Groups[1].Value }, { "__EVENTARGUMENT", "" }
+                }));
+                Assert.Equal(20, Sabit(fizik).SoruSayisi);
+                Assert.Equal(sabit.Sira, Sabit(fizik).Sira);
+            }
+            finally
+            {
+                Sil(fizik);
+            }
+        }
+
         /// <summary>A catalogue course of the test's own (the course catalogue's Save).</summary>
         private static string YeniDers(string adi)
         {
