@@ -79,6 +79,40 @@ namespace BelteRio.Tests.Jobs
             }
         }
 
+        /// <summary>
+        /// A reader file with a blank line between two students: the booklet chosen for the empty
+        /// booklet is written into the second student's own line, the other lines kept as read.
+        /// </summary>
+        [Fact]
+        public void BosSatirliDosyada_KitapcikKendiSatirinaYazilir()
+        {
+            string okulDersID = new OkulDersleriBLL(string.Empty, "6b1d2f3a-6151-4c5e-8a9b-000000000001", "6b1d2f3a-5001-4c5e-8a9b-000000000001").Save();
+            try
+            {
+                string sinavID = OptikSinavOrnegi.Sinav(site);
+                const string dosyalar = "DesktopDefault.aspx?tabid=17&tabindex=11";
+                string page = site.Get(dosyalar);
+                string birinci = OptikSinavOrnegi.Satir("", "", "", "A", "0063", "CA");
+                site.PostFile(dosyalar, page, new Dictionary<string, string>(), Regex.Match(page, "name=\"[^\"]*SOD[^\"]*\\$([^\"$]+\\$file0)\"").Groups[1].Value,
+                    "okul.txt", OptikSinavOrnegi.Dosya(birinci, "", OptikSinavOrnegi.Satir("", "", "", "", "0064", "BD")), "actionBarSinavOptikDosyalari$__Save");
+
+                string[] satirlar = Satirlar(sinavID);
+                Post(site.Get(Modul), "btnKitapcikAta", new Dictionary<string, string> { { "ddlSinavKitapciklari", "2" } });
+                Assert.Equal(new[] { birinci, satirlar[1], OptikSinavOrnegi.Satir("", "", "", "B", "0064", "BD") }, Satirlar(sinavID).Take(3));
+            }
+            finally
+            {
+                new OkulDersleriBLL().Delete(okulDersID);
+            }
+        }
+
+        /// <summary>The lines of the exam's one stored reader file.</summary>
+        private static string[] Satirlar(string sinavID)
+        {
+            byte[] dosya = Assert.Single(SinavOptikDosyalariBLL.FindSinavOptikDosyalariBySinavID(sinavID)).OptikDosya;
+            return System.Text.Encoding.GetEncoding("iso-8859-9").GetString(dosya).Split(new[] { "\r\n" }, StringSplitOptions.None);
+        }
+
         private string Post(string page, string hedef, Dictionary<string, string> alanlar = null)
         {
             // A link button or a running timer posts back by its name in __doPostBack, a button by its field.
