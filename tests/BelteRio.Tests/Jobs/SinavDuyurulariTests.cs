@@ -56,5 +56,24 @@ namespace BelteRio.Tests.Jobs
             Assert.Equal(HttpStatusCode.OK, ogrenci.SignIn(SiteClient.KurumKodu, "ogrenci", "ogretmen123").StatusCode);
             Assert.Contains("value=\"" + duyuru["SinavDuyuruID"] + "\"", ogrenci.Get("DesktopDefault.aspx"));
         }
+
+        /// <summary>A typed message with a lone brace: the page says the announcement failed, nothing is stored.</summary>
+        [Fact]
+        public void OgrenciyeOzelDuyuru_TekParantezliMesajHataMesajiVerir()
+        {
+            Assert.Equal(HttpStatusCode.OK, site.SignIn(SiteClient.KurumKodu, "ogretmen", "ogretmen123").StatusCode);
+            site.Get("Main.aspx");
+            string liste = SiteClient.Read(site.Post(Modul, site.Get(Modul), new Dictionary<string, string> { { "ddlDuyuruTuru", "4" } }, "ddlDuyuruTuru"));
+            Match satir = Regex.Match(liste, "<tr[^>]*data-idx=\"([^\"]+)\"(?:(?!</tr>).)*" + OgrenciUserID, RegexOptions.Singleline);
+            Assert.True(satir.Success, "the grid does not list the exam's student");
+
+            string anahtar = Guid.NewGuid().ToString("N");
+            string sonuc = SiteClient.Read(site.Post(Modul, liste, new Dictionary<string, string>
+            {
+                { "GRD_OGR", satir.Groups[1].Value }, { "txtMesaj", "Sayın {0, " + anahtar }
+            }, "actionBar$__Save"));
+            Assert.Contains("alert('SinavDuyurulari_DuyuruSirasindaHataOlustu')", sonuc);
+            Assert.DoesNotContain(new SinavDuyurulariBLL().Find(OgrenciUserID).Tables[0].Rows.Cast<DataRow>(), r => r["Mesaj"].ToString().Contains(anahtar));
+        }
     }
 }
