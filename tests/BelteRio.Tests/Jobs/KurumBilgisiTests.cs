@@ -96,6 +96,36 @@ namespace BelteRio.Tests.Jobs
             }
         }
 
+        [Fact]
+        public void IkinciKayitAyniAdresiGunceller()
+        {
+            string ek = Guid.NewGuid().ToString("N").Substring(0, 8);
+            long kod = BagliOkullarTests.YeniKod();
+            SiteClient kurumYoneticisi = AltKurumYoneticisi("Kurum " + ek, kod);
+            try
+            {
+                string sayfa = BagliOkullarTests.Read(kurumYoneticisi.Post(Modul, kurumYoneticisi.Get(Modul), new Dictionary<string, string>
+                {
+                    { "txtAdres", "İnönü Cad. " + ek }, { "txtSmtpPort", "587" }
+                }, "bactionBar$__Save"));
+                string adresID = Adres(kod).AdresID;
+
+                // Saved again with another address: the same address record takes it.
+                sayfa = BagliOkullarTests.Read(kurumYoneticisi.Post(Modul, sayfa, new Dictionary<string, string>
+                {
+                    { "txtAdres", "Atatürk Bulvarı " + ek }, { "txtSmtpPort", "587" }
+                }, "bactionBar$__Save"));
+                Assert.Contains("alert('KurumTanimlama_KayitBasarili');", sayfa);
+                AdresBLL adres = Adres(kod);
+                Assert.Equal(adresID, adres.AdresID);
+                Assert.Equal("Atatürk Bulvarı " + ek, adres.Adres);
+            }
+            finally
+            {
+                BagliOkullarTests.Sil(kod);
+            }
+        }
+
         /// <summary>
         /// The seeded administrator saves the seeded institution's info: its contact record
         /// (db/90_seed.sql) takes the e-mail typed. The institution, the school and the contact record
@@ -140,6 +170,18 @@ namespace BelteRio.Tests.Jobs
             SiteClient kurumYoneticisi = new SiteClient();
             kurumYoneticisi.SignIn(kod.ToString(), "admin", "12345");
             return kurumYoneticisi;
+        }
+
+        /// <summary>The address of the institution's contact record.</summary>
+        private static AdresBLL Adres(long kod)
+        {
+            KurumBLL kurum = KurumBLL.FindByAlriniaKodu(kod);
+            kurum.Get();
+            IletisimBilgiBLL iletisim = new IletisimBilgiBLL();
+            iletisim.ConvertToEntity(IletisimBilgiBLL.Get(kurum.IletisimBilgiID));
+            AdresBLL adres = new AdresBLL();
+            adres.ConvertToEntity(AdresBLL.Get(iletisim.AdresID));
+            return adres;
         }
 
         private static string Girdi(string sayfa, string id, string etiket = "input")
