@@ -115,6 +115,28 @@ namespace BelteRio.Tests.Jobs
                 SoruGirisi.Sil(sorular);
             }
         }
+
+        [Fact]
+        public void BuyukNoktaliIliSoru_SecilipYenidenKaydedilinceMetniKorunur()
+        {
+            string metin = "İlçe " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            List<string> sorular = new List<string>();
+            try
+            {
+                string sayfa = SoruGirisi.Ac(site, Dugum);
+                sayfa = SoruGirisi.Kaydet(site, Dugum, sayfa, metin, "1", "60");
+                sorular.Add(SoruGirisi.SoruID(Dugum, metin));
+
+                // Chosen again and saved as the editor shows it: the capital dotted I stays an I.
+                sayfa = SiteClient.Read(site.Post(SoruGirisi.Modul(Dugum), sayfa, new Dictionary<string, string>(), "soruSelector$Soru" + SoruGirisi.Sira(Dugum, sorular[0])));
+                SiteClient.Read(site.Post(SoruGirisi.Modul(Dugum), sayfa, new Dictionary<string, string>(), "abSoruGirisi$__Save"));
+                Assert.Contains(metin, System.Net.WebUtility.HtmlDecode(SoruGirisi.Metin(sorular[0])));
+            }
+            finally
+            {
+                SoruGirisi.Sil(sorular);
+            }
+        }
     }
 
     /// <summary>
