@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
+using BelteRio.SNV.Business.Entities;
 using Xunit;
 
 namespace BelteRio.Tests.Jobs
@@ -43,6 +44,27 @@ namespace BelteRio.Tests.Jobs
                 Assert.Contains("<caption>/BelteRio.SNV.Reports/optik_CalvirelIl_sinavDagitim</caption>", rapor);
                 Assert.Contains("<th>SinavID</th><td>" + ornek.SinavID + "</td>", rapor);
                 Assert.Contains("<ID SinavSinifID=\"" + ornek.MekanA + "\" /><ID SinavSinifID=\"" + ornek.MekanB + "\" />", rapor);
+            }
+        }
+
+        /// <summary>
+        /// On the groups tab the exam's group 1 (the seating's groups of one, SaveOgrenciGruplari) is
+        /// chosen and the primary schools' form is printed with the distribution's report.
+        /// </summary>
+        [Fact]
+        public void SinavGruplarininOptikFormlariYazdirilir()
+        {
+            using (SinavYerleriOrnegi ornek = new SinavYerleriOrnegi(site))
+            {
+                new SinavOgrencileriBLL().SaveOgrenciGruplari(ornek.SinavID, SinavYerleriOrnegi.KurumID, 1);
+                string sayfa = SiteClient.Read(site.Post(Modul, site.Get(Modul), new Dictionary<string, string>(), "bTabStrip_Select", "2"));
+                string rapor = SinavYerleriOrnegi.Rapor(site, site.Post(Modul, sayfa, new Dictionary<string, string>
+                {
+                    { "SinifSelector$TV$cb", Kutu(sayfa, "Grup 1 (1)") }, { "bButton_ope120", "OptikFormBasimi_ope120" }
+                }));
+                Assert.Contains("<caption>/BelteRio.SNV.Reports/optik_ope120_sinavDagitim</caption>", rapor);
+                Assert.Contains("<th>SinavID</th><td>" + ornek.SinavID + "</td>", rapor);
+                Assert.Contains("SinavOkulID=\"" + SinavYerleriOrnegi.OkulID + "\" SinifKodu=\"Grup 1\"", rapor);
             }
         }
 
