@@ -65,6 +65,22 @@ namespace BelteRio.Tests.Jobs
             }
         }
 
+        /// <summary>A file whose first line names the columns: that line is skipped, the institution below it is listed.</summary>
+        [Fact]
+        public void BaslikSatiriAtlanir()
+        {
+            int kod = 611000000 + new Random().Next(9000000);
+            string ad = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string dosya = "Kod;Ad;Il;Ilce;Tur\r\n" + kod + ";\"Deneme Okulu " + ad + "\";Ankara;Çankaya;Anadolu Lisesi\r\n";
+            site.SignIn();
+            string sayfa = SiteClient.Read(site.PostFile(Modul, site.Get(Modul), new Dictionary<string, string>(), "kurumDosya$file0",
+                "kurumlar.txt", Encoding.GetEncoding("iso-8859-9").GetBytes(dosya), "btnDosyaAktar"));
+
+            Assert.Equal(new[] { "1" }, Regex.Matches(sayfa, "<tr[^>]*data-idx=\"[^\"]*\">\\s*<td>(\\d+)</td>")
+                .Cast<Match>().Select(m => m.Groups[1].Value));
+            Assert.Contains(">Deneme Okulu " + ad + "<", sayfa);
+        }
+
         /// <summary>The institution under the administrator's with this code, or null.</summary>
         private static DataRow AltKurum(long kod)
         {
