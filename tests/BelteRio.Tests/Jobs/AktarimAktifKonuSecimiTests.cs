@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Net;
+using System.Net.Http;
 using System.Text.RegularExpressions;
 using BelteRio.SB.Business.Entities;
 using Xunit;
@@ -58,6 +60,29 @@ namespace BelteRio.Tests.Jobs
                 Assert.Equal(new[] { Kazanim }, new SorularBLL().FindSoruKazanimlari(sorular[1], BelteRio.GNL.Enumeration.EgitimYillari.Belirsiz).Tables[0].Rows
                     .Cast<DataRow>().Where(r => Convert.ToInt32(r["isSelected"]) == -1).Select(r => r["KazanimID"].ToString()));
                 Assert.Equal(Dugum, DugumID(sorular[0]));
+            }
+            finally
+            {
+                SoruGirisi.Sil(sorular);
+            }
+        }
+
+        /// <summary>Remove under the chosen outcomes with no row of them chosen: the window stays as it was.</summary>
+        [Fact]
+        public void SecimsizKaldirPencereyiBozmaz()
+        {
+            string metin = "Aktarim " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            List<string> sorular = new List<string>();
+            try
+            {
+                string sayfa = SoruGirisi.Ac(site, Dugum);
+                sayfa = SoruGirisi.Kaydet(site, Dugum, sayfa, metin, "1", "60");
+                sorular.Add(SoruGirisi.SoruID(Dugum, metin));
+                string pencere = SoruGirisi.Pencere(SiteClient.Read(site.Post(SoruGirisi.Modul(Dugum), sayfa, new Dictionary<string, string>(), "abSoruGirisi$__Aktar")));
+
+                HttpResponseMessage sonuc = site.Post(pencere, site.Get(pencere), new Dictionary<string, string>(), "abEkleSil$__Remove");
+                Assert.Equal(HttpStatusCode.OK, sonuc.StatusCode);
+                Assert.Contains("grdSecilenKazanimlar", SiteClient.Read(sonuc));
             }
             finally
             {
