@@ -255,7 +255,7 @@ DELIMITER ;
 
 DELIMITER $$
 
--- The scores (issue 19). A category's standard score is 50 + 10 x (net - mean) / deviation, with
+-- The scores. A category's standard score is 50 + 10 x (net - mean) / deviation, with
 -- the category's mean (AritmetikOrtalama) and standard deviation (StandartSapma); without a
 -- deviation the net itself. A score of a score type is the sum, over the categories that have
 -- courses, of the category's standard score times its multiplier for the type (Katsayi).

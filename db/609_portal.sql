@@ -1,4 +1,4 @@
--- Portal jobs around the log-in (issue 9): the shell pages, the institution choice after a
+-- Portal jobs around the log-in: the shell pages, the institution choice after a
 -- T.C.-number login, the first install and the photo of a person. Tables and procedures that only
 -- these pages reach; seed GUIDs 6b1d2f3a-609x-4c5e-8a9b-00000000000y.
 

@@ -1,4 +1,4 @@
--- Import and year-change jobs (issue 11): the year-change of students
+-- Import and year-change jobs: the year-change of students
 -- (DesktopModules/Aktarim/YeniYilOgrenciAktarimIslemleri.ascx, Menu_YeniYilOgrenciAktarimIslemleri)
 -- and institutions from a file (DesktopModules/Aktarim/DosyadanKurumAktarim.ascx,
 -- Menu_DosyadanKurumAktarim) and exam students from a file

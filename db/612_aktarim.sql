@@ -1,4 +1,4 @@
--- Moving a question to another topic or outcome (issue 12: SB/AktarimAktifKonuSecimi.ascx, opened
+-- Moving a question to another topic or outcome (SB/AktarimAktifKonuSecimi.ascx, opened
 -- from the question entry's Aktar). The topics' tree is PRC_SB_OgretmenDersYetkileriFindByKosul /
 -- _FindDugumID in 14_sb.sql.
 

@@ -1,5 +1,5 @@
--- The questions a teacher entered in a date range, made into a Word booklet (issue 12:
--- SB/OgretmenSorulariGunluk, opened from the question entry). The booklets' tables and procedures
+-- The questions a teacher entered in a date range, made into a Word booklet
+-- (SB/OgretmenSorulariGunluk, opened from the question entry). The booklets' tables and procedures
 -- are in 14_sb.sql.
 
 DELIMITER $$

@@ -1,4 +1,4 @@
--- A question's sources (issue 12: SB/SoruKaynakcalariniSecme.ascx, opened from the question entry):
+-- A question's sources (SB/SoruKaynakcalariniSecme.ascx, opened from the question entry):
 -- new sources and the question's ticked ones. Tables and the list (PRC_SB_SoruKaynakcalari_Find)
 -- are in 14_sb.sql.
 

@@ -1,4 +1,4 @@
--- A question's outcomes (issue 12: SB/SoruKazanimlariSecme.ascx with SB/KazanimSecimi.ascx, opened
+-- A question's outcomes (SB/SoruKazanimlariSecme.ascx with SB/KazanimSecimi.ascx, opened
 -- from the question entry): the outcomes of its topic, the programme's tree to pick others from,
 -- and the saved choice. The list (PRC_SB_SoruKazanimlari_Find) is in 14_sb.sql, the tree's
 -- children (PRC_KA_Dugum_FindByParentDugumID) in 10_ka.sql.

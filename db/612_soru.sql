@@ -1,4 +1,4 @@
--- Question bank, entering and finding questions (issue 12: SoruGirisi.ascx, SB/KonuSecimi.ascx and
+-- Question bank, entering and finding questions (SoruGirisi.ascx, SB/KonuSecimi.ascx and
 -- the windows the entry opens). The shared question tables and procedures are in 14_sb.sql and
 -- 10_ka.sql; this file holds what only these modules use, and the teacher's place to work in.
 

@@ -1,4 +1,4 @@
--- The multimedia library (issue 13: SB/CokluOrtamlar.ascx) and its viewer (SB/CokluOrtamViewer.ascx):
+-- The multimedia library (SB/CokluOrtamlar.ascx) and its viewer (SB/CokluOrtamViewer.ascx):
 -- who watched a question's image or video, with the vote (1-5) and comment each gave. The images
 -- and videos themselves (SB_SoruCokluOrtamIcerikleri) are in 14_sb.sql.
 

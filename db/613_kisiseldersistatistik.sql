@@ -1,4 +1,4 @@
--- A student's success per course (issue 13: Izleme/KisiselDersIstatistik.ascx, which the home page
+-- A student's success per course (Izleme/KisiselDersIstatistik.ascx, which the home page
 -- shows too). The success over all courses is PRC_SNV_SinavOgrencileri_FindDersBasariIstatistikleri
 -- (17_snv.sql); the results are OD_OgrenciSonuclari (12_od.sql).
 

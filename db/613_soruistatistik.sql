@@ -1,4 +1,4 @@
--- Question-bank statistics (issue 13: Reports/SB/OgretmenSoruIstatistik.ascx,
+-- Question-bank statistics (Reports/SB/OgretmenSoruIstatistik.ascx,
 -- KomisyonSoruIstatistik.ascx, DersSoruIstatistik.ascx, KullanimIstatistikleriRpt.ascx), all read
 -- through OkulSoruBankasiDAL. A question's state (SoruDurumlari): 1 waiting (sent when a
 -- commission member has a vote on it, else not yet sent), 2 returned, 3 raw, 4-6 approved.

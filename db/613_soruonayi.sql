@@ -1,4 +1,4 @@
--- Question approval (issue 13: SB/SoruOnayi/SoruSecimi.ascx and its window SB/SoruOnayi.ascx), the
+-- Question approval (SB/SoruOnayi/SoruSecimi.ascx and its window SB/SoruOnayi.ascx), the
 -- teacher's approved and returned questions (SB/OnaylananSorular.ascx, SB/IadeEdilenSorular.ascx)
 -- and the similarity of a question to the school bank's approved questions. The question tables
 -- are in 14_sb.sql, the commissions in 34_komisyon.sql.

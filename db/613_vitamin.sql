@@ -1,4 +1,4 @@
--- The study site's address for a question's outcomes (issue 13: SB/VitaminRedirect.ascx).
+-- The study site's address for a question's outcomes (SB/VitaminRedirect.ascx).
 
 DELIMITER $$
 

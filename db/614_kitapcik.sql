@@ -1,4 +1,4 @@
--- Question-bank booklets (issue 14): the booklet builder (KitapcikKonulariSecimi,
+-- Question-bank booklets: the booklet builder (KitapcikKonulariSecimi,
 -- KitapcikSorulariSecimi), a booklet's questions (KitapcikSorulariKayit) and the teacher's booklet
 -- archive (OgretmenSoruKitapciklari). The booklet tables and the procedures that other modules
 -- share (saving a booklet with its questions, printing it) are in 14_sb.sql.

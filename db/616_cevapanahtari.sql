@@ -1,4 +1,4 @@
--- The exam's answer key (issue 16): SinavCevapAnahtari (DesktopModules/SinavCevapAnahtari.ascx).
+-- The exam's answer key: SinavCevapAnahtari (DesktopModules/SinavCevapAnahtari.ascx).
 -- The booklet tables and the answer key's table (SNV_SinavKitapcikSoruCevapSiralari) are in
 -- 17_snv.sql. A booklet's key is written as the place of the question's right choice in the
 -- booklet: for booklet A the right choice becomes the one at the given place; in another booklet

@@ -1,4 +1,4 @@
--- Exam booklets (issue 16): the booklet wizard SinavKitapcigiOlusturma and its steps
+-- Exam booklets: the booklet wizard SinavKitapcigiOlusturma and its steps
 -- (DesktopModules/Sinav/SinavKitapcigiOlusturma*.ascx). The exam's booklet tables and the
 -- procedures other modules share are in 17_snv.sql; this file holds what only the wizard uses.
 -- Procedure names longer than 64 characters bear their first 64 (the Enterprise Library

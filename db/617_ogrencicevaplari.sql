@@ -1,4 +1,4 @@
--- Exam management (SNV), issue 17: the students in the exam's optical reader files
+-- Exam management (SNV): the students in the exam's optical reader files
 -- (SinavOgrenciSoruCevaplari, DesktopModules/Sinav/SinavOgrenciSoruCevaplari.ascx): their lines
 -- checked against the school's or the exam's students, and each file evaluated
 -- (SinavOgrenciSoruCevaplariBLL.SaveForAllOgrenciSelectedOptikDosyaID: the students found by T.C.

@@ -1,4 +1,4 @@
--- Exam management (SNV), issue 17: the optical reader's files of an exam (SinavOptikDosyalari,
+-- Exam management (SNV): the optical reader's files of an exam (SinavOptikDosyalari,
 -- DesktopModules/SinavOptikDosyalari.ascx, and DownloadOptikDosya.aspx) that the students' answers
 -- page (SinavOgrenciSoruCevaplari) checks, corrects and evaluates. The table SNV_SinavOptikDosyalari
 -- is in 33_sinav.sql; the exam tabs' checks on it in 17_snv.sql.

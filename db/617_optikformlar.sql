@@ -1,4 +1,4 @@
--- Exam management (SNV), issue 17: the optical-form templates (OptikFormTanimlari) and the exam's
+-- Exam management (SNV): the optical-form templates (OptikFormTanimlari) and the exam's
 -- forms (OpticFormDefinitions). The template tables and the exam forms' procedures shared with the
 -- answer key are in 17_snv.sql.
 --

@@ -1,4 +1,4 @@
--- Exam results (OD), issue 17: one student's answers entered or corrected by hand
+-- Exam results (OD): one student's answers entered or corrected by hand
 -- (DesktopModules/OD/SinavOgrencisi.ascx): the student's courses with their results, a course's
 -- answers beside the booklet's right choices, the student's booklet, and a course's answers saved
 -- (the student's courses: 619_puan.sql; the course's result: PRC_OD_OgrenciSonuclari_Save_XML, 12_od.sql).

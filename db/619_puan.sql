@@ -1,4 +1,4 @@
--- Scores (OD), issue 19: the score simulator (SinavSonuclariHesaplama), the score calculation and
+-- Scores (OD): the score simulator (SinavSonuclariHesaplama), the score calculation and
 -- its cancel (SinavPuanHesaplama), the result messages and report cards. The score procedures
 -- that other modules share (the calculation, the simulator, the standard score) are in 12_od.sql.
 

@@ -1,4 +1,4 @@
--- Exam analyses (OD), issue 20: the distractor analysis of the active exam
+-- Exam analyses (OD): the distractor analysis of the active exam
 -- (SinavCeldiricilikAnalizi). The answers are SNV_SinavOgrenciSoruCevaplari (17_snv.sql): the
 -- booklet's choice that a student marked (SinavKitapcikSoruCevapSiraID), a choice of the question
 -- (SB_SoruCevaplari) that each booklet puts at its own place (CevapSiklariSirasi, 1 is A ... 5 is E).

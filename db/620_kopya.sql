@@ -1,4 +1,4 @@
--- Exam analyses (OD), issue 20: the copy analysis of the active exam (SinavKopyaAnalizi): the
+-- Exam analyses (OD): the copy analysis of the active exam (SinavKopyaAnalizi): the
 -- pairs of students of one exam class whose wrong answers agree. An answer is wrong when the
 -- booklet's choice marked is not the question's right one (SB_SoruIcerikleri.SoruCevaplariID),
 -- as the score calculation counts it (12_od.sql); a cancelled question (SinavSoruDurumID 2, 3, 4)

@@ -1,4 +1,4 @@
--- Course-centre business calls that no page of the first commit opens (issue 25): a student's
+-- Course-centre business calls that no page opens: a student's
 -- payments (OgrenciOdemeleriBLL, part 001), the lesson hours of a year (DersSaatleriBLL), the kinds
 -- of document (EvraklarBLL) and the documents a student has handed in (OgrenciEvraklariBLL). The
 -- tables are in 02_drs.sql.

@@ -1,4 +1,4 @@
--- Guidance business calls that no page of the first commit opens (issue 25): the ÖSYM catalogue
+-- Guidance business calls that no page opens: the ÖSYM catalogue
 -- import helpers that match school, profession and faculty names to their IDs (XMLData is
 -- <Nodes><Dugum .../></Nodes> from YNL_XMLConverter.MakeXmlForFindBy...AdiXml) and give the
 -- highest ID in use, and the special notes of a department (OzelAciklamalarBLL). The tables are

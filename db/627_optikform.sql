@@ -1,4 +1,4 @@
--- Exam management (SNV), issue 17: the optical-form templates (OptikFormTanimlari) and the forms of
+-- Exam management (SNV): the optical-form templates (OptikFormTanimlari) and the forms of
 -- an exam with their field positions (OpticFormDefinitions). The tables are in 17_snv.sql, the
 -- program's own form IOTC in 617_optikformlar.sql.
 

@@ -1,4 +1,4 @@
--- Exam management (SNV), issue 17: the online exam (DesktopModules/Sinav/OnlineSinav.ascx, its
+-- Exam management (SNV): the online exam (DesktopModules/Sinav/OnlineSinav.ascx, its
 -- window OnlineSinav.aspx with SinavDersSoruSelector). A student answers the questions of his
 -- booklet (SNV_SinavOgrencileri.SinavKitapcikID); the answer is the chosen choice of the booklet's
 -- question (SinavKitapcikSoruCevapSiraID), the evaluation (PRC_OD_SinavSonuclari_Hesapla) marks it.

@@ -15,7 +15,7 @@ using Xunit;
 namespace BelteRio.Tests
 {
     /// <summary>
-    /// Business calls that no page of the first commit opens (the menu names some of them without a
+    /// Business calls that no page opens (the menu names some of them without a
     /// module), called as a caller would against the local MariaDB: the course-centre calls of part
     /// 001 (db/625_dershane.sql) and the guidance calls of part 019 (db/625_yonlendirme.sql). Each
     /// test makes its own records under new IDs and names and removes them; catalogue rows that

@@ -7,7 +7,7 @@ using Xunit;
 namespace BelteRio.Tests.Jobs
 {
     /// <summary>
-    /// What the exam analyses' tests (issue 20) start from, made through the site as the seeded
+    /// What the exam analyses' tests start from, made through the site as the seeded
     /// teacher ogretmen does it: a new exam (YeniSinav, its questions written for it), its students
     /// (SinavKurumlari: the seeded school's class 5-A with its three students) and the course
     /// Matematik with two blank questions in the booklets A and B (the booklet wizard). Helpers for

@@ -11,7 +11,7 @@ namespace BelteRio.Tests.Jobs
 {
     /// <summary>
     /// An optical exam of the main institution's user kayit (615000, db/615_*.sql) made through the
-    /// site as the optical-form jobs need it (issue 17): a new exam (YeniSinav, applied on optical
+    /// site as the optical-form jobs need it: a new exam (YeniSinav, applied on optical
     /// forms, its questions written for it), its booklets A and B with two blank Matematik questions (the booklet wizard), their
     /// answer key (SinavCevapAnahtari's list: booklet A C and A, booklet B with the questions the other
     /// way round, B and D; 5 points each), and the form IOTC (db/617_optikformlar.sql) attached as

@@ -12,7 +12,7 @@ using Xunit;
 namespace BelteRio.Tests.Jobs
 {
     /// <summary>
-    /// An exam with its students' answers, made as the score jobs need it (issue 19): the seeded
+    /// An exam with its students' answers, made as the score jobs need it: the seeded
     /// teacher's new exam of the type İlköğretim (YeniSinav, its questions written for it), the
     /// course Matematik of the category "Matematik ve fen" (db/619_puan.sql) with three questions in
     /// the booklets A and B (the booklet wizard), their key (SinavCevapAnahtari's list: booklet A
