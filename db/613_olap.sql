@@ -1,4 +1,4 @@
--- The analysis cubes that KonuAnalizleriGenelIstatistikleri.ascx asks in MDX (AdodmNetDAL through
+-- The analysis cubes that KonuAnalizleriGenelIstatistikleri.ascx asks in MDX (AdomdNetDAL through
 -- the AdomdClient) and that the stand-in for Analysis Services' HTTP access point answers
 -- (stubs/msmdpump): the cube [X] is the procedure PRC_OLAP_X, called with the keys of the MDX
 -- statement's slicer in their order, its columns named as the cellset's.

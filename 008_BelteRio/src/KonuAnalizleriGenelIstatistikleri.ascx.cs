@@ -326,7 +326,7 @@ public class DesktopModules_Reports_KA_KonuAnalizleriGenelIstatistikleri : Porta
     /// </summary>
     private DataTable setTableValues(string mdxQuery, ArrayList listHeaderNames)
     {
-        AdodmNetBLL adoBll = new AdodmNetBLL();
+        AdomdNetBLL adoBll = new AdomdNetBLL();
         DataTable dt = adoBll.Execute(mdxQuery);
 
         TableRow tr;

@@ -9,7 +9,7 @@ namespace BelteRio.GNL.Data
     /// <summary>
     ///	ADOMDNetDAL DataAccessLayer namespace'i..
     /// </summary>	
-    public class AdodmNetDAL
+    public class AdomdNetDAL
     {
         private AdomdConnection activeConnection = null;
 

@@ -6,10 +6,10 @@ using BelteRio.GNL.Data;
 namespace BelteRio.GNL.Business.Entities
 {
     /// <summary>
-    /// MDX queries on the analysis cube (connection string TEYDEBASConn) through AdodmNetDAL.
+    /// MDX queries on the analysis cube (connection string TEYDEBASConn) through AdomdNetDAL.
     /// Written from its callers (KonuAnalizleriGenelIstatistikleri): only Execute.
     /// </summary>
-    public class AdodmNetBLL
+    public class AdomdNetBLL
     {
         /// <summary>
         /// The result with every cell as text; an empty table when the cube cannot be reached. Each
@@ -17,7 +17,7 @@ namespace BelteRio.GNL.Business.Entities
         /// </summary>
         public DataTable Execute(string mdxQuery)
         {
-            return new AdodmNetDAL().Execute(mdxQuery);
+            return new AdomdNetDAL().Execute(mdxQuery);
         }
     }
 }
