@@ -1,6 +1,6 @@
 -- GNL (genel) and Portal area: institutions, schools, people, users and their roles, teaching
 -- years, session logs and the schema version: the tables and procedures that the login
--- (login.aspx, DesktopModules/login.ascx: Login.2.aspx.cs UserLogin) and the main page
+-- (login.aspx, DesktopModules/login.ascx: login.ascx.cs UserLogin) and the main page
 -- (Main.Master, the home module announcements and the modules it embeds) reach through the
 -- GNL data classes (005). Procedures keep the names and parameter names that the DAL passes and
 -- return the columns that its FIELD_ names (and the pages) read. Guid keys are CHAR(36).

@@ -1,4 +1,4 @@
-// Site helper written from its callers (SinavOgrenciSoruCevaplari.3: the log line of an assigned
+// Site helper written from its callers (SinavOgrenciSoruCevaplari.FieldRepair: the log line of an assigned
 // booklet): an object's public fields and properties as XML text (XmlSerializer).
 using System.IO;
 using System.Xml.Serialization;
