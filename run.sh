@@ -89,7 +89,7 @@ db_stop() {
   rm -f "$DB_PID"
 }
 
-SITE=$ROOT/008_BelteRio/src
+SITE=$ROOT/BelteRio.WellaRix/src
 PORT=${PORT:-8080}
 FASTCGI_PORT=${FASTCGI_PORT:-9009}
 WEB_PID=$RUN/fastcgi.pid
@@ -165,7 +165,7 @@ CONF
 }
 
 site_start() {
-  dotnet build 008_BelteRio/BelteRio.WellaRix.csproj
+  dotnet build BelteRio.WellaRix/BelteRio.WellaRix.csproj
   site_run
   echo "Site started: open http://127.0.0.1:$PORT/login.aspx"
 }

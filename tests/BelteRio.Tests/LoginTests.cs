@@ -62,7 +62,7 @@ namespace BelteRio.Tests
 
         /// <summary>
         /// What Main.Master's menu shows a role, from the portal configuration
-        /// (008_BelteRio/src/App_Data/PortalCfg.xml): the tabs the role may open and their menu
+        /// (BelteRio.WellaRix/src/App_Data/PortalCfg.xml): the tabs the role may open and their menu
         /// modules that it may open (Visible), and the menu modules of those tabs that it may not
         /// (Hidden).
         /// </summary>
@@ -101,11 +101,11 @@ namespace BelteRio.Tests
             {
                 for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
                 {
-                    string file = Path.Combine(dir.FullName, "008_BelteRio", "src", "App_Data", "PortalCfg.xml");
+                    string file = Path.Combine(dir.FullName, "BelteRio.WellaRix", "src", "App_Data", "PortalCfg.xml");
                     if (File.Exists(file))
                         return file;
                 }
-                throw new FileNotFoundException("008_BelteRio/src/App_Data/PortalCfg.xml");
+                throw new FileNotFoundException("BelteRio.WellaRix/src/App_Data/PortalCfg.xml");
             }
         }
     }

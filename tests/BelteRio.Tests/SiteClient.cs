@@ -174,7 +174,7 @@ namespace BelteRio.Tests
         /// <summary>The folder of the site that the setting of the site's Web.config names ("~/...").</summary>
         public static string SiteKlasoru(string ayar)
         {
-            string site = System.IO.Path.GetFullPath(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../008_BelteRio/src"));
+            string site = System.IO.Path.GetFullPath(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../BelteRio.WellaRix/src"));
             string klasor = XDocument.Load(System.IO.Path.Combine(site, "Web.config")).Root.Element("appSettings").Elements("add")
                 .Single(e => (string)e.Attribute("key") == ayar).Attribute("value").Value;
             return System.IO.Path.Combine(site, klasor.Substring(2));

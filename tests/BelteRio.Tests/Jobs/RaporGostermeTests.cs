@@ -106,7 +106,7 @@ namespace BelteRio.Tests.Jobs
         {
             for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
             {
-                string site = Path.Combine(dir.FullName, "008_BelteRio", "src");
+                string site = Path.Combine(dir.FullName, "BelteRio.WellaRix", "src");
                 if (File.Exists(Path.Combine(site, "Web.config")))
                 {
                     string klasor = XDocument.Load(Path.Combine(site, "Web.config")).Root.Element("appSettings").Elements("add")
@@ -114,7 +114,7 @@ namespace BelteRio.Tests.Jobs
                     return Path.Combine(site, klasor.Substring(2));
                 }
             }
-            throw new FileNotFoundException("008_BelteRio/src/Web.config");
+            throw new FileNotFoundException("BelteRio.WellaRix/src/Web.config");
         }
     }
 }

@@ -28,7 +28,7 @@ namespace BelteRio.Tests.Jobs
         private const string TurkceDersID = "6b1d2f3a-611a-4c5e-8a9b-000000000001";
         /// <summary>The stand-in's file, under the site's root (this test runs from tests/BelteRio.Tests/bin/Debug/net48).</summary>
         private static readonly string Dosya = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-            "..", "..", "..", "..", "..", "008_BelteRio", "src", "App_Data", "YeniOgretimProgramlari.xml"));
+            "..", "..", "..", "..", "..", "BelteRio.WellaRix", "src", "App_Data", "YeniOgretimProgramlari.xml"));
 
         private readonly SiteClient site = new SiteClient();
 
