@@ -242,8 +242,8 @@ namespace BelteRio.GNL.Data
             param.Value = value ?? DBNull.Value;
             param.Direction = direction;
             param.IsNullable = nullable;
-            ((IDbDataParameter)param).Precision = precision;
-            ((IDbDataParameter)param).Scale = scale;
+            param.Precision = precision;
+            param.Scale = scale;
             param.SourceColumn = sourceColumn;
             param.SourceVersion = sourceVersion;
         }
