@@ -159,8 +159,8 @@ public class DesktopModules_Sinav_OnlineSinav : PortalModuleControl
             }
         }
 
-        //öğrenci sayfasından gelen istek mi?
-        if (Request.QueryString["uid"] != null) 
+        //öğrenci sayfasından gelen istek mi? (öğrenci yalnız kendi sınavını görür)
+        if (Request.QueryString["uid"] != null && !currentUser.Kullanici.isInRole(Roller.Ogrenci)) 
         {
             UserID = Request.QueryString["uid"].ToString();
             btnSinavBasla.Style[HtmlTextWriterStyle.Display] = "none";

@@ -79,5 +79,42 @@ namespace BelteRio.Tests.Jobs
                     { { "__EVENTTARGET", Regex.Match(page, "__doPostBack\\(&#39;([^&]*\\$bLinkButton_SinavPuanHesaplama_Iptal)&#39;").Groups[1].Value } });
             }
         }
+
+        [Fact]
+        public void OgrenciBaskaOgrencininSonucunuGoremez()
+        {
+            SiteClient ogretmen = new SiteClient();
+            string sinavID = PuanliSinavOrnegi.Sinav(ogretmen, "", "BA ");
+            SiteClient ogrenci = new SiteClient();
+            Assert.Equal(HttpStatusCode.OK, ogrenci.SignIn(SiteClient.KurumKodu, "ogrenci", "ogretmen123").StatusCode);
+            string baskasi = Modul + sinavID + "&uid=" + PuanliSinavOrnegi.DenemeOgrenciUserID;
+
+            const string hesaplama = "DesktopDefault.aspx?tabid=17&tabindex=13";
+            try
+            {
+                Assert.Contains("alert('YeniSinav_HesaplamaTamamlandi')",
+                    SiteClient.Read(ogretmen.Post(hesaplama, ogretmen.Get(hesaplama), new Dictionary<string, string>(), "actionBarHesaplama$__Save")));
+
+                // The teacher, from the student's page, sees the other student's figures.
+                string page = ogretmen.Get(baskasi);
+                Assert.Matches("value=\"1\"[^>]*txtDogruCevap\"", page);
+                Assert.Matches("value=\"10000000452\"[^>]*txtSinavaKatilan\"", page);
+
+                // The student with the other student's id in the address gets his own exam: its
+                // start button on his own record, none of the other's figures or answers.
+                page = ogrenci.Get(baskasi);
+                Assert.DoesNotContain("10000000452", page);
+                Assert.DoesNotMatch("value=\"1\"[^>]*txtDogruCevap\"", page);
+                Assert.DoesNotMatch("<tr[^>]*data-idx=", page);
+                Assert.Contains("soid=" + PuanliSinavOrnegi.SinavOgrenciID(sinavID, PuanliSinavOrnegi.DuyuruOgrenciUserID), page);
+            }
+            finally
+            {
+                string page = ogretmen.Get(hesaplama);
+                ogretmen.Post(hesaplama, page, new Dictionary<string, string>
+                    { { "__EVENTTARGET", Regex.Match(page, "__doPostBack\\(&#39;([^&]*\\$bLinkButton_SinavPuanHesaplama_Iptal)&#39;").Groups[1].Value } });
+            }
+        }
+
     }
 }
