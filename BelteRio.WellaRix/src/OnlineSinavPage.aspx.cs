@@ -202,6 +202,13 @@ public class DesktopModules_Sinav_OnlineSinavPage : Page
     protected override void OnInit(EventArgs e)
     {
         base.OnInit(e);
+        SinavOgrencileriBLL sinavOgrenci = new SinavOgrencileriBLL();
+        sinavOgrenci.Get(base.Request.QueryString["soid"]);
+        CurrentUser user = (CurrentUser) (this.Session["currentUser"] ?? CurrentUser.LoadSessionFromCookie(this));
+        if ((user == null) || (sinavOgrenci.UserID != user.Kullanici.UserID))
+        {
+            base.Response.Redirect("~/Admin/AccessDenied.aspx", true);
+        }
         if (!base.Page.IsPostBack)
         {
             this.SoruSure = 0;

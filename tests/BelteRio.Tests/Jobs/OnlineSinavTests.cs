@@ -15,6 +15,8 @@ namespace BelteRio.Tests.Jobs
     /// class 5-A with the key B, C, D (PuanliSinavOrnegi); its student ogrenci answers the first
     /// question right, the second wrong, leaves the third and finishes; before the evaluation the
     /// page sends him back with its message, after it (SinavPuanHesaplama) he sees each question.
+    /// Another student's user (uid) or exam record (soid) in the address opens none of the other's
+    /// results or answers to a student; the staff, from the student page, see them.
     /// </summary>
     public class OnlineSinavTests
     {
@@ -116,5 +118,38 @@ namespace BelteRio.Tests.Jobs
             }
         }
 
+        [Fact]
+        public void OgrenciBaskaOgrencininSinavKaydindaCevapVeremez()
+        {
+            SiteClient ogretmen = new SiteClient();
+            string sinavID = PuanliSinavOrnegi.Sinav(ogretmen, "", "");
+            SiteClient ogrenci = new SiteClient();
+            Assert.Equal(HttpStatusCode.OK, ogrenci.SignIn(SiteClient.KurumKodu, "ogrenci", "ogretmen123").StatusCode);
+
+            // The other student has opened the exam: his record has its booklet (A), as the module gives it.
+            string baskasininID = PuanliSinavOrnegi.SinavOgrenciID(sinavID, PuanliSinavOrnegi.DenemeOgrenciUserID);
+            BelteRio.SNV.Business.Entities.SinavOgrencileriBLL baskasininKaydi = new BelteRio.SNV.Business.Entities.SinavOgrencileriBLL();
+            baskasininKaydi.Get(baskasininID);
+            baskasininKaydi.SinavKitapcikID = PuanliSinavOrnegi.Sorgu("SELECT SinavKitapcikID FROM SNV_SinavKitapciklari WHERE SinavID = '" + sinavID
+                + "' AND KitapcikTurID = 1").Rows[0][0].ToString();
+            baskasininKaydi.Save();
+
+            // The window of the student's start button, with the other student's record in its address.
+            Match pencere = Regex.Match(ogrenci.Get(Modul + sinavID), "(DesktopModules/Sinav/OnlineSinav\\.aspx\\?sid=" + sinavID + ".*?)&quot;");
+            Assert.True(pencere.Success, "the start button opens no exam window");
+            string kendi = "soid=" + PuanliSinavOrnegi.SinavOgrenciID(sinavID, PuanliSinavOrnegi.DuyuruOgrenciUserID);
+            string sinav = WebUtility.HtmlDecode(pencere.Groups[1].Value);
+            Assert.Contains(kendi, sinav);
+            string baskasi = sinav.Replace(kendi, "soid=" + baskasininID);
+
+            // He sees none of the other's questions; his own window's answer and finish, posted to
+            // that address, write nothing on the other's record.
+            Assert.DoesNotContain("OnlineSinav_Soru 1", ogrenci.Get(baskasi));
+            string page = ogrenci.Get(sinav);
+            Assert.Contains("OnlineSinav_Soru 1", page);
+            ogrenci.Post(baskasi, page, new Dictionary<string, string> { { "hdnSoruSure", "20" } }, "btnBSikki");
+            ogrenci.Post(baskasi, page, new Dictionary<string, string> { { "__EVENTTARGET", "RAM" }, { "__EVENTARGUMENT", "Bitir" } });
+            Assert.Equal(0, PuanliSinavOrnegi.Sorgu("SELECT 1 FROM SNV_SinavOgrenciSoruCevaplari WHERE SinavOgrenciID = '" + baskasininID + "'").Rows.Count);
+        }
     }
 }
