@@ -18,7 +18,8 @@ namespace BelteRio.Tests.Jobs
     /// school to its exams, the class, the student and the course (the school's other exams, of
     /// other tests, may be there too); the course charts' tab draws, for
     /// the school clicked, Matematik's success and ranks in each exam; the class charts' tab draws the
-    /// grades' success of the school clicked and the student's charts of the student clicked.
+    /// grades' success of the school clicked and the student's charts of the student clicked. The
+    /// hidden fields name the chart header's print links by the IDs they render with.
     /// </summary>
     public class KazanimAnalizleriEkranTests
     {
@@ -77,6 +78,26 @@ namespace BelteRio.Tests.Jobs
             {
                 foreach (OgrenciSonuclariBLL sonuc in sonuclar)
                     new OgrenciSonuclariBLL().Delete(sonuc.OgrenciSonucID);
+            }
+        }
+
+        [Fact]
+        public void GrafikBasligininBaglantilariGizliAlanlardaSayfadakiAdlariyla()
+        {
+            SiteClient site = new SiteClient();
+            site.SignIn();
+            string sayfa = SiteClient.Read(site.Post(Modul, site.Get(Modul), new Dictionary<string, string>(), "RadTabStrip1", "2"));
+            sayfa = SiteClient.Read(site.RowClick(Modul, sayfa, "CK", Satir(sayfa, ">" + Okul + "<")));
+
+            // The prepare and print links of the chart panel's header: each hidden field holds its
+            // link's ID with the naming prefix that the link's postback name carries.
+            foreach (string[] alan in new[] { new[] { "hdnblinkPrepare", "blinkPrintPrepare" }, new[] { "hdnblinkPrint", "blinkPrint" } })
+            {
+                Match deger = Regex.Match(sayfa, "<input[^>]*id=\"[^\"]*" + alan[0] + "\"[^>]*value=\"([^\"]*)\"");
+                Match ad = Regex.Match(sayfa, "__doPostBack\\(&#39;([^&]*\\$" + alan[1] + ")&#39;");
+                Assert.True(deger.Success && ad.Success, "no value in " + alan[0] + " or no link " + alan[1]);
+                Assert.Equal(ad.Groups[1].Value.Replace('$', '_'), deger.Groups[1].Value);
+                Assert.Matches("<a[^>]* id=\"" + Regex.Escape(deger.Groups[1].Value) + "\"", sayfa);
             }
         }
 

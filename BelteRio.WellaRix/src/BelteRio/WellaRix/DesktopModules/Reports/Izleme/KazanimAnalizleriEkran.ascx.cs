@@ -477,7 +477,6 @@ namespace BelteRio.WellaRix.DesktopModules.Reports.Izleme
             btn.ID = "blinkPrintPrepare";
             btn.Text = "izleme_Yazdir";
             cell2.Controls.Add(btn);
-            this.hdnblinkPrepare.Value = btn.ClientID;
 
             bLinkButton btn2 = new bLinkButton();
             btn2.ID = "blinkPrint";
@@ -486,11 +485,14 @@ namespace BelteRio.WellaRix.DesktopModules.Reports.Izleme
             // script can show it.
             btn2.Style.Add(HtmlTextWriterStyle.Display, "none");
             cell2.Controls.Add(btn2);
-            this.hdnblinkPrint.Value = btn2.ClientID;
 
             bpnl.Controls.Clear();
             bpnl.Controls.Add(table);
 
+            // The client IDs are read only now that the links are in the page tree, so they carry
+            // the naming prefix they render with.
+            this.hdnblinkPrepare.Value = btn.ClientID;
+            this.hdnblinkPrint.Value = btn2.ClientID;
             this.hdnSubPrint.Value = btn.ClientID;
             // Both scripts get the same four client IDs in the same order: prepare link, print
             // link, graphics cell, class cell.
