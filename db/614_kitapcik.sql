@@ -67,13 +67,13 @@ END$$
 -- asked of each topic, kind and difficulty band (XMLData: <Nodes><Dugum DugumID SoruTurID
 -- ZorlukDerecesi SoruSayisi/>; ZorlukDerecesi the band's top, 20..100), in the order asked.
 CREATE PROCEDURE PRC_SB_KitapcikSorulari_Master(IN OkulSoruBankaID CHAR(36), IN XMLData LONGTEXT, IN TasnifNo VARCHAR(50),
-  IN XMLUsers LONGTEXT, IN isKullanilanSorular TINYINT(1))
+  IN XMLUsers LONGTEXT, IN isKullanilanSorular TINYINT(1), IN isSinavdaKullanilanSorular TINYINT(1))
 BEGIN
   DECLARE i INT DEFAULT 1;
   DECLARE n INT DEFAULT ExtractValue(XMLData, 'count(/Nodes/Dugum)');
   DECLARE vZorluk, vSayi INT;
   CALL PRC_SB_KitapcikAdaySorulari(OkulSoruBankaID, ExtractValue(XMLData, '/Nodes/Dugum/@DugumID'), TasnifNo,
-    ExtractValue(XMLUsers, '/IDLIST/Ogretmen/@OgretmenID'), isKullanilanSorular, 0);
+    ExtractValue(XMLUsers, '/IDLIST/Ogretmen/@OgretmenID'), isKullanilanSorular, isSinavdaKullanilanSorular);
   CREATE OR REPLACE TEMPORARY TABLE tmp_Secilenler (Sira INT NOT NULL AUTO_INCREMENT PRIMARY KEY, SoruID CHAR(36) NOT NULL);
   WHILE i <= n DO
     SET vZorluk = ExtractValue(XMLData, '/Nodes/Dugum[$i]/@ZorlukDerecesi');

@@ -156,10 +156,9 @@ namespace BelteRio.SB.Data
 
         #region Find kitapcikSorulari
         /// <summary>
-        /// Differs from Find_KitapcikSorulariSecimi in sending TasnifNo instead of ilkTasnifNo and
-        /// in having no exam-usage flag.
+        /// Differs from Find_KitapcikSorulariSecimi in sending TasnifNo instead of ilkTasnifNo.
         /// </summary>
-        public DataSet Find_KitapcikSorulari(string soruBankaID, string xmlDoc, string tasnifNo, string xmlUsers, bool KullanilanSorularGelmesin)
+        public DataSet Find_KitapcikSorulari(string soruBankaID, string xmlDoc, string tasnifNo, string xmlUsers, bool KullanilanSorularGelmesin, bool SinavdaKullanilanSorularGelmesin)
         {
             DbCommand dbRead = GetStoredProcCommand(PROCEDURE_KITAPCIKSORULARI);
 
@@ -168,6 +167,7 @@ namespace BelteRio.SB.Data
             AddInParameter(dbRead, FIELD_TASNIFNO, DbType.String, tasnifNo);
             AddInParameter(dbRead, FIELD_XMLUSERS, DbType.Xml, xmlUsers);
             AddInParameter(dbRead, "isKullanilanSorular", DbType.Boolean, KullanilanSorularGelmesin);
+            AddInParameter(dbRead, "isSinavdaKullanilanSorular", DbType.Boolean, SinavdaKullanilanSorularGelmesin);
 
             return ExecuteDataSet(dbRead);
         }

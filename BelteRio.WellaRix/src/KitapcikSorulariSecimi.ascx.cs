@@ -337,7 +337,7 @@ public class DesktopModules_SB_KitapcikSorulariSecimi : PortalModuleControl
         // drop-downs. If every count was left at 0 the list is empty, [0] throws, and the catch in
         // the action bar handler shows the message.
         return SoruKitapciklariBLL.Find_KitapcikSorulari(currentUser.AktifSoruBankaID, SB_XMLConverter.MakeXmlForKitapcikSorulariSecimiFind(soruKitapciklariBLLList), soruKitapciklariBLLList[0].SP_TasnifNo,
-            getSelectedUsers(), bCheckBox_KullanilanSorularGelmesin.Checked);
+            getSelectedUsers(), bCheckBox_KullanilanSorularGelmesin.Checked, bCheckBox_SinavdaKullanilanSorularGelmesin.Checked);
     }
 
     //**********************************************************

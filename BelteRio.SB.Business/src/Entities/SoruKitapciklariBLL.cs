@@ -222,9 +222,9 @@ namespace BelteRio.SB.Business.Entities
             return DAL.Find_KitapcikSorulariSecimi(okulSoruBankaID, xmlDoc, ilkTasnifNo, xmlUsers, kullanilanSorularGelmesin, sinavdaKullanilanSorularGelmesin);
         }
 
-        public static DataSet Find_KitapcikSorulari(string okulSoruBankaID, string xmlDoc, string tasnifNo, string xmlUsers, bool kullanilanSorularGelmesin)
+        public static DataSet Find_KitapcikSorulari(string okulSoruBankaID, string xmlDoc, string tasnifNo, string xmlUsers, bool kullanilanSorularGelmesin, bool sinavdaKullanilanSorularGelmesin)
         {
-            return DAL.Find_KitapcikSorulari(okulSoruBankaID, xmlDoc, tasnifNo, xmlUsers, kullanilanSorularGelmesin);
+            return DAL.Find_KitapcikSorulari(okulSoruBankaID, xmlDoc, tasnifNo, xmlUsers, kullanilanSorularGelmesin, sinavdaKullanilanSorularGelmesin);
         }
 
         public static DataSet Find_OgretmenSoruKitapciklari(string userID)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
@@ -61,6 +62,41 @@ namespace BelteRio.Tests.Jobs
             {
                 Kitapcik.Sil(sorular);
             }
+        }
+
+        [Fact]
+        public void SinavdaKullanilanSorularGelmesin_CekilisteDeUygulanir()
+        {
+            string birinci = "Kitapçık " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string ikinci = "Kitapçık " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            List<string> sorular = new List<string>();
+            string sinavSoruID = Guid.NewGuid().ToString();
+            try
+            {
+                sorular = Kitapcik.SorulariGir(site, birinci, ikinci);
+                string secim = Kitapcik.KonuyuSec(site);
+
+                // The second question is put in an exam; with the exam-used questions left out,
+                // the draw takes only the first.
+                Sql("INSERT INTO SNV_SinavSorulari (SinavSoruID, SinavID, SoruID) VALUES (@p0, @p1, @p2)", sinavSoruID, Guid.NewGuid().ToString(), sorular[1]);
+                string kayit = SiteClient.Read(site.Post(Kitapcik.Secim, secim,
+                    new Dictionary<string, string>(Kitapcik.HepsiniSec(secim)) { { "bCheckBox_SinavdaKullanilanSorularGelmesin", "on" } },
+                    "actionBarKitapcikSorulariSecimi$__Confirm"));
+                Assert.Equal(new[] { sorular[0] }, Kitapcik.Sorulari(Kitapcik.KitapcikID(kayit)));
+            }
+            finally
+            {
+                Sql("DELETE FROM SNV_SinavSorulari WHERE SinavSoruID = @p0", sinavSoruID);
+                Kitapcik.Sil(sorular);
+            }
+        }
+
+        private static void Sql(string sorgu, params string[] degerler)
+        {
+            DbCommand komut = SorularBLL.DAL.DALDatabase.GetSqlStringCommand(sorgu);
+            for (int i = 0; i < degerler.Length; i++)
+                SorularBLL.DAL.DALDatabase.AddInParameter(komut, "p" + i, DbType.String, degerler[i]);
+            SorularBLL.DAL.DALDatabase.ExecuteNonQuery(komut);
         }
     }
 
