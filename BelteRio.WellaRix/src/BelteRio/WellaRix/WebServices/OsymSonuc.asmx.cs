@@ -7,6 +7,7 @@ using System.Web.Script.Services;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using BelteRio.GNL.Business;
+using BelteRio.GNL.Business.Entities;
 using BelteRio.GNL.Data;
 using BelteRio.Portal;
 using BelteRio.Enumeration;
@@ -24,7 +25,9 @@ namespace BelteRio.WellaRix.WebServices
         [WebMethod]
         public bool Login(string userName, string password)
         {
-            return true;
+            // No institution code comes with the user name: the T.C. number and password, as the site's T.C. number log-in checks them.
+            long tcKimlikNo;
+            return long.TryParse(userName, out tcKimlikNo) && PortalUsersBLL.FindByTcKimlikNoPassword(tcKimlikNo, PortalSecurity.Encrypt(password)).Tables[0].Rows.Count > 0;
         }
     }
 }
