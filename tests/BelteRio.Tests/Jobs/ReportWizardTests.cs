@@ -143,6 +143,47 @@ namespace BelteRio.Tests.Jobs
             Assert.Contains("<th>DogruSilenYanlisSayisi</th><td>3</td>", rapor);
         }
 
+        [Fact]
+        public void OgrenciBazindaKazanimAnalizi_YaziliSinavinRaporunuAlir()
+        {
+            object tur = SinavTuru(null);
+            try
+            {
+                // A target YKS exam gets the standard layout, a written exam the written one.
+                SinavTuru((int)BelteRio.SNV.Enumeration.SinavTurleri.HedefYks);
+                string sayfa = Dugum(Ac("615000", "merkez"), "551");
+                string rapor = Rapor(sayfa, "bLinkButton2", Siniflar(sayfa, MerkezOkulID));
+                Assert.Equal("/BelteRio.OD.Reports/OkulIciListeler_OgrenciKazanimAnalizi", Regex.Match(rapor, "<caption>([^<]*)</caption>").Groups[1].Value);
+
+                SinavTuru((int)BelteRio.SNV.Enumeration.SinavTurleri.YAZILI_SINAV);
+                sayfa = Dugum(Ac("615000", "merkez"), "551");
+                rapor = Rapor(sayfa, "bLinkButton2", Siniflar(sayfa, MerkezOkulID));
+                Assert.Equal("/BelteRio.OD.Reports/OkulIciListeler_OgrenciKazanimAnalizi_Yazili", Regex.Match(rapor, "<caption>([^<]*)</caption>").Groups[1].Value);
+                Assert.Equal(new[] { SinavOkulu(sayfa, MerkezOkulID) }, SecilenSiniflar(rapor, "xml"));
+            }
+            finally
+            {
+                SinavTuru(tur);
+            }
+        }
+
+        /// <summary>Sets the exam's type (null: only reads it); returns the type it had.</summary>
+        private object SinavTuru(object tur)
+        {
+            Microsoft.Practices.EnterpriseLibrary.Data.Database db = new BelteRio.GNL.Data.DAL().DALDatabase;
+            System.Data.Common.DbCommand oku = db.GetSqlStringCommand("SELECT SinavTurID FROM SNV_Sinavlar WHERE SinavID = @p0");
+            db.AddInParameter(oku, "p0", System.Data.DbType.String, sinav.SinavID);
+            object eski = db.ExecuteScalar(oku);
+            if (tur != null)
+            {
+                System.Data.Common.DbCommand yaz = db.GetSqlStringCommand("UPDATE SNV_Sinavlar SET SinavTurID = @p0 WHERE SinavID = @p1");
+                db.AddInParameter(yaz, "p0", System.Data.DbType.Int32, tur);
+                db.AddInParameter(yaz, "p1", System.Data.DbType.String, sinav.SinavID);
+                db.ExecuteNonQuery(yaz);
+            }
+            return eski;
+        }
+
         /// <summary>Signs in, picks the exam on the main page (the active one), opens the wizard.</summary>
         private string Ac(string kurumKodu, string kullaniciAdi)
         {

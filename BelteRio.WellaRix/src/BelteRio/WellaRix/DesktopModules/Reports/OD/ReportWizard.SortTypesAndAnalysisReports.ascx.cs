@@ -133,7 +133,7 @@ namespace BelteRio.WellaRix.DesktopModules.Reports.OD
             // differs, so a new parameter has to be added to both.
             switch (sinavlarBLL.SinavTurID)
             {
-                case SinavTurleri.HedefYks:
+                case SinavTurleri.YAZILI_SINAV:
                 case SinavTurleri.ArapcaKuranOkumaYazili:
                     reportParameters.ReportPath = "/BelteRio.OD.Reports/OkulIciListeler_OgrenciKazanimAnalizi_Yazili";
                     parameters = new ReportParameter[3];
