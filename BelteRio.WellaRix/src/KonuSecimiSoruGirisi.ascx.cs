@@ -211,7 +211,8 @@ public class DesktopModules_SB_KonuSecimiSoruGirisi : BelteRio.GNL.Business.Port
                 Request.QueryString["whCl"] != null && 
                 Request.QueryString["svy"] != null)
             {
-                 loadFirsValuesForSinavSoruDegistir("<DERSLER><DERS DersID=" + '"' + Request.QueryString["drs"] + '"' +  "/></DERSLER>", Request.QueryString["whCl"], Request.QueryString["svy"]);
+                 // The questions of the user's active bank, as the caller asks (not the query's text).
+                 loadFirsValuesForSinavSoruDegistir("<DERSLER><DERS DersID=" + '"' + Request.QueryString["drs"] + '"' +  "/></DERSLER>", " SORU.OkulSoruBankaID = '" + currentUser.AktifSoruBankaID + "'", Request.QueryString["svy"]);
                  ForSoruDegistirme = true;
             }
             else

@@ -368,6 +368,31 @@ namespace BelteRio.Tests.Jobs
         }
 
         /// <summary>
+        /// The same window's topic button opens the topic window (KonuSecimiSoruGirisi) on the
+        /// course and grades with the school's bank, as its script builds the address: the
+        /// curriculum's top nodes with their numbers of the bank's questions. Opened with a quote
+        /// in the bank's value, the window lists them the same.
+        /// </summary>
+        [Fact]
+        public void SinavKitapcigi_SoruDegistir_KonuPenceresiBankaninKonulari()
+        {
+            string page = SiteClient.Read(site.Post(Modul, KonuAdimi("2", out string sinavID), new Dictionary<string, string>(), "btnIleri"));
+            Match orta = Regex.Match(page, "name=\"([^\"]*)\\$hO\"[^>]* value=\"([0-9]+)\"");
+            page = SiteClient.Read(site.Post(Modul, page, new Dictionary<string, string> { { orta.Groups[1].Value + "$ddlO", orta.Groups[2].Value } }, "btnKaydet"));
+            page = SiteClient.Read(site.Post(Modul, page, new Dictionary<string, string>(), "btnIleri"));
+
+            string secim = site.Get(DegistirmePenceresi(page, out _));
+            Match konu = Regex.Match(WebUtility.HtmlDecode(secim), "ShowWindowForKonu\\('([^']*)','([^']*)','([^']*)','([^']*)'\\)");
+            Assert.True(konu.Success, "the swap window has no topic button");
+            string pencere = konu.Groups[4].Value.TrimStart('/') + "&drs=" + Uri.EscapeDataString(konu.Groups[1].Value) + "&svy=" + Uri.EscapeDataString(konu.Groups[3].Value) + "&whCl=";
+            string konular = site.Get(pencere + Uri.EscapeDataString(konu.Groups[2].Value.Replace('|', '\'')));
+            MatchCollection dugumler = Regex.Matches(konular, "'0@[0-9a-f-]{36}'\\)\">[^<]*\\([0-9]+\\)<");
+            Assert.NotEmpty(dugumler);
+            string tirnakli = site.Get(pencere + Uri.EscapeDataString("O'Brien"));
+            Assert.Equal(dugumler.Cast<Match>().Select(m => m.Value), Regex.Matches(tirnakli, "'0@[0-9a-f-]{36}'\\)\">[^<]*\\([0-9]+\\)<").Cast<Match>().Select(m => m.Value));
+        }
+
+        /// <summary>
         /// The same window from a question-bank booklet's page (KitapcikSorulariKayit, tip 1): the
         /// booklet of the teacher's two questions, a third question entered on the topic; the first
         /// row's swap link, the third chosen and saved in its place, and the page lists it when
