@@ -82,7 +82,8 @@ public partial class DesktopModules_SB_SoruDuzenle : PortalModuleControl
             {
                 ControlID = Request.QueryString["controlID"].ToString();                     
             }
-            if (Request.QueryString["galleryPath"] != null)
+            // Only a path inside the gallery of the user's institution ("/KurumID"), where the editors' callers build it.
+            if (Request.QueryString["galleryPath"] != null && (Request.QueryString["galleryPath"] + "/").StartsWith("/" + currentUser.KurumID + "/"))
             {
                 GalleryPath = Request.QueryString["galleryPath"].ToString();
             }

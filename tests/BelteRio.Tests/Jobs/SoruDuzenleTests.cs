@@ -68,6 +68,39 @@ namespace BelteRio.Tests.Jobs
             }
         }
 
+        /// <summary>
+        /// A gallery path outside the user's institution's folder (another institution's, here
+        /// 615000's) given to the editor and the LaTeX window is not taken: the formula window's
+        /// address does not carry it, and the formula's image is not saved under it.
+        /// </summary>
+        [Fact]
+        public void KurumunDisindakiGaleriYoluAlinmaz()
+        {
+            const string baska = "/6b1d2f3a-6150-4c5e-8a9b-000000000001";
+            string resim = null;
+            try
+            {
+                string giris = SoruGirisi.Ac(site, SoruGirisi.Oran);
+                string sayfa = site.Get("bWindowLoader.aspx?tabid=6&tabindex=21&controlID=x&galleryPath=" + WebUtility.UrlEncode(baska));
+                string mathML = Regex.Match(WebUtility.HtmlDecode(sayfa), "RadShowWindow\\('([^']*)', 700, 500\\)").Groups[1].Value;
+                Assert.Contains("EditorName=", mathML);
+                Assert.DoesNotContain(baska, WebUtility.UrlDecode(mathML));
+
+                string latex = "bWindowLoader.aspx?tabid=6&tabindex=23&EditorName=x&galleryPath=" + WebUtility.UrlEncode(baska);
+                string sonuc = SiteClient.Read(site.Post(latex, site.Get(latex), new Dictionary<string, string> { { "eqMLHidden", "\\frac{c}{d}" } }, "abCodeCogsEdit$__Paste"));
+                resim = Regex.Match(sonuc, "DownloadImage\\.Aspx\\?fileid=([0-9a-f-]{36})").Groups[1].Value;
+                ImagesBLL kayit = new ImagesBLL();
+                kayit.Get(resim);
+                Assert.NotEqual(baska, kayit.ParentPath);
+            }
+            finally
+            {
+                DbCommand komut = SorularBLL.DAL.DALDatabase.GetSqlStringCommand("DELETE FROM SB_Images WHERE id = @id");
+                SorularBLL.DAL.DALDatabase.AddInParameter(komut, "id", DbType.String, resim ?? "");
+                SorularBLL.DAL.DALDatabase.ExecuteNonQuery(komut);
+            }
+        }
+
         /// <summary>The image the page pastes: kept in the gallery, shown by its link. Returns its id.</summary>
         private string Resim(string sonuc, string galeri)
         {

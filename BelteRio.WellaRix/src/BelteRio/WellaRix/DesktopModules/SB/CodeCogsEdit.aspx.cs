@@ -80,7 +80,8 @@ namespace BelteRio.WellaRix.DesktopModules.SB
 
                
 
-                if (Request.QueryString["galleryPath"] != null)
+                // Only a path inside the gallery of the user's institution ("/KurumID"), where the editors' callers build it.
+                if (Request.QueryString["galleryPath"] != null && (Request.QueryString["galleryPath"] + "/").StartsWith("/" + currentUser.KurumID + "/"))
                 {
                     GalleryPath = Request.QueryString["galleryPath"].ToString();
                 }
