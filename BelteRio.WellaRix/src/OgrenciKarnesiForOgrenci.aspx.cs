@@ -389,19 +389,18 @@ public class DesktopModules_Reports_OD_OgrenciKarnesiForOgrenci : BelteRio.GNL.B
                         puanRow.Cells.Add(hdrPuan);
 
                         //sıralamayı ekle
+                        TableCell hdrSira = new TableCell();
                         if (dsPuanlarSıralamalar.Tables[0].Rows[i]["Sira"].ToString() != string.Empty)
                         {  
-                            TableCell hdrSira = new TableCell();
                             // The rank is shown against the number of students who sat the exam,
                             // for example "12 / 340".
                             hdrSira.Text = dsPuanlarSıralamalar.Tables[0].Rows[i]["Sira"].ToString() + " / " + dsPuanlarSıralamalar.Tables[0].Rows[i]["SinavaGirenOgrenciSayisi"].ToString();
-                            hdrSira.Style.Add(HtmlTextWriterStyle.TextAlign, "center");
-                            puanRow.Cells.Add(hdrSira);
-                            // The row enters the table only when its first data row has a rank.
-                            // Otherwise it is not findable, and a later row of the same type
-                            // starts a new row.
-                            tblPuanlar.Rows.Add(puanRow);            
                         }
+                        // An empty rank leaves its cell blank, as an empty score does, so the row
+                        // still shows its score and a later rank of the type falls under its column.
+                        hdrSira.Style.Add(HtmlTextWriterStyle.TextAlign, "center");
+                        puanRow.Cells.Add(hdrSira);
+                        tblPuanlar.Rows.Add(puanRow);
 
                         //row bulursa
                     }
