@@ -127,7 +127,7 @@ public partial class DesktopModules_SB_SoruOnayi : PortalModuleControl
             bLinkButton bLinkButtonYuzde = (bLinkButton)this.FindControl("bLinkButtonYuzde_" + i.ToString());
             bLinkButtonYuzde.Text = "%" + derece1 + "-" + derece2 + " " + ResourceManager.GetString("SoruOnayi_Benzerlik") + " (" + derece.ToString() + " " + ResourceManager.GetString("SoruOnayi_AdetSoru") + ")";
             string url = redirect.URLbWindow(Redirect.SoruBankasi.Menu_OnaylananSorular) + "&sid=" + SoruID + "&agirlik=" + (10 - i);
-            bLinkButtonYuzde.OnClientClick = "return RadShowWindow('" + url + "', 800, 500);";
+            bLinkButtonYuzde.OnClientClick = "return RadShowWindow('" + System.Web.HttpUtility.JavaScriptStringEncode(url) + "', 800, 500);";
         }
     }
 

@@ -61,6 +61,21 @@ namespace BelteRio.Tests.Jobs
                 Assert.Contains(ikinci, liste);
             }
         }
+
+        /// <summary>
+        /// The approval window opened on a seeded question (db/624_ogrenciyonlendirme.sql) with a
+        /// quote after its ID in the address: each similarity link's click script keeps the
+        /// address whole in its string.
+        /// </summary>
+        [Fact]
+        public void SoruNumarasindakiTirnakBenzerlikBetiginiBozmaz()
+        {
+            SiteClient site = new SiteClient();
+            site.SignIn();
+            string pencere = WebUtility.HtmlDecode(site.Get("bWindowLoader.aspx?tabid=6&tabindex=4&kuid=x&sid=" + Uri.EscapeDataString("6b1d2f3a-6244-4c5e-8a9b-000000000011'")));
+            Assert.Equal(10, Regex.Matches(pencere, "return RadShowWindow\\(").Count);
+            Assert.Equal(10, Regex.Matches(pencere, "return RadShowWindow\\('(?:[^'\\\\]|\\\\.)*', 800, 500\\);").Count);
+        }
     }
 
     /// <summary>
