@@ -92,7 +92,9 @@ public class DesktopModules_SB_DownloadKitapcik : System.Web.UI.Page
             string antFileID = Guid.NewGuid().ToString();            
             ObjectXMLSerializer<BelteRio.SB.Business.App_Entities.SoruYapisi>.Save(soruYapisi, Server.MapPath(System.IO.Path.Combine("~/WordDocs", antFileID + ".xml")), BelteRio.GNL.Business.SerializedFormat.XML);           
 
-            string Url = Request.Url.ToString().Substring(0, Request.Url.ToString().IndexOf("DesktopModules")) + "DesktopModules/SB/SoruViewerWord.aspx?fileID=" + antFileID;
+            // The site's own page at the address the request came in on (not the host the client names).
+            string adres = new UriBuilder(Request.Url) { Host = Request.ServerVariables["LOCAL_ADDR"] }.Uri.ToString();
+            string Url = adres.Substring(0, adres.IndexOf("DesktopModules")) + "DesktopModules/SB/SoruViewerWord.aspx?fileID=" + antFileID;
 
             WebRequest wrGETURL = WebRequest.Create(Url);
 

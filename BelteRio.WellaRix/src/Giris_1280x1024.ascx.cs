@@ -942,7 +942,9 @@ public class DesktopModules_SoruGirisi : PortalModuleControl
         //dosyayı uygun dosyaya kaydet.
         ObjectXMLSerializer<SoruYapisi>.Save(sy, Server.MapPath(Path.Combine("~/WordDocs", docName + ".xml")), SerializedFormat.Binary);
         
-        string result = Request.Url.ToString().Substring(0, Request.Url.ToString().IndexOf("DesktopDefault.")) + "DesktopModules/SB/SoruViewerWord.aspx?fileID=" + docName;
+        // The site's own page at the address the request came in on (not the host the client names).
+        string adres = new UriBuilder(Request.Url) { Host = Request.ServerVariables["LOCAL_ADDR"] }.Uri.ToString();
+        string result = adres.Substring(0, adres.IndexOf("DesktopDefault.")) + "DesktopModules/SB/SoruViewerWord.aspx?fileID=" + docName;
         return result;
     }
 

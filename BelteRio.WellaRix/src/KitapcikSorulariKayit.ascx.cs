@@ -295,7 +295,9 @@ public partial class DesktopModules_SB_KitapcikSorulariKayit : PortalModuleContr
     #region - PrepairWordFile
     private void PrepairWordFile(string soruKitapcikID)
     {
-        string viewerUrl = Request.Url.ToString().Substring(0, Request.Url.ToString().IndexOf("DesktopDefault.")) + "DesktopModules/SB/SoruViewerWord.aspx?ID=";
+        // The site's own page at the address the request came in on (not the host the client names).
+        string adres = new UriBuilder(Request.Url) { Host = Request.ServerVariables["LOCAL_ADDR"] }.Uri.ToString();
+        string viewerUrl = adres.Substring(0, adres.IndexOf("DesktopDefault.")) + "DesktopModules/SB/SoruViewerWord.aspx?ID=";
 
         string strOkulGrubu = ((int)currentUser.OkulGrubu).ToString();
         string strResult = "";

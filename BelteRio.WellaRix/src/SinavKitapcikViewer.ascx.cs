@@ -465,7 +465,9 @@ public class DesktopModules_Sinav_SinavKitapcikViewer : BelteRio.GNL.Business.Po
 
     public void PrepairWordFile(string sinavKitapcikID)
     {
-        string url = Request.Url.ToString().Substring(0, Request.Url.ToString().IndexOf("DesktopDefault."));
+        // The site's own page at the address the request came in on (not the host the client names).
+        string adres = new UriBuilder(Request.Url) { Host = Request.ServerVariables["LOCAL_ADDR"] }.Uri.ToString();
+        string url = adres.Substring(0, adres.IndexOf("DesktopDefault."));
         string ReturnURL = url + "DesktopModules/Sinav/SinavKitapcikSoruViewerWord.aspx?ID=";
         string ogrupID = ((int)currentUser.OkulGrubu).ToString();
         int numaralandirmaBicimi = 0;

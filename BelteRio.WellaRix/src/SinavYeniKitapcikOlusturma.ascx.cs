@@ -1845,8 +1845,10 @@ public partial class DesktopModules_Sinav_SinavYeniKitapcikOlusturma : PortalMod
         CreateMsWord createWord = new CreateMsWord();
         createWord.PrepairWordFile(HttpContext.Current);
         // The booklet HTML is fetched from the viewer page on the same site. Its URL is built from
-        // the current URL up to "DesktopDefault.", so the request must come through that page.
-        String DownloadPath = this.Request.Url.ToString().Substring(0, this.Request.Url.ToString().IndexOf("DesktopDefault.")) + "DesktopModules/Sinav/SinavKitapcikSoruViewerWord.aspx?ID=";
+        // the current URL, at the address the request came in on (not the host the client names),
+        // up to "DesktopDefault.", so the request must come through that page.
+        string adres = new UriBuilder(Request.Url) { Host = Request.ServerVariables["LOCAL_ADDR"] }.Uri.ToString();
+        String DownloadPath = adres.Substring(0, adres.IndexOf("DesktopDefault.")) + "DesktopModules/Sinav/SinavKitapcikSoruViewerWord.aspx?ID=";
         String _ogrenimGrubu;
         int _soruNumaralandirmaBicimi = 0;
         _ogrenimGrubu = ((int)currentUser.OkulGrubu).ToString();

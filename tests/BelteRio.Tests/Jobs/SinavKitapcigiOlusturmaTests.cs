@@ -103,6 +103,21 @@ namespace BelteRio.Tests.Jobs
         }
 
         /// <summary>
+        /// The same Word file asked for with a Host header that names another host (127.0.0.2,
+        /// where no site answers): the page reads the booklet from the site itself and gives the file.
+        /// </summary>
+        [Fact]
+        public void SinavKitapcikViewer_BaskaHostAdiylaWord()
+        {
+            KitapcikliSinav();
+            const string viewer = "DesktopDefault.aspx?tabid=17&tabindex=8";
+            string page = site.Get(viewer);
+            site.Client.DefaultRequestHeaders.Host = "127.0.0.2";
+            HttpResponseMessage word = site.Post(viewer, page, new Dictionary<string, string>(), "actionBar$__Delete");
+            Assert.Equal((byte)'P', word.Content.ReadAsByteArrayAsync().Result[0]);
+        }
+
+        /// <summary>
         /// Job "the answer key" (Menu_SinavYonetimi_SinavCevapAnahtari, DesktopModules/SinavCevapAnahtari.ascx)
         /// on the two questions of the booklets A and B: the key read from an optical reader's file
         /// (its line with student number 0 in booklet A), each booklet's numbers, keys and points

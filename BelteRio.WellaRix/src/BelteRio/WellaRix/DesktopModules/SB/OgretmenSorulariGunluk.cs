@@ -243,7 +243,9 @@ namespace BelteRio.WellaRix.DesktopModules.SB
 
         private void PrepairWordFile()
         {
-            string physicalPath = Request.Url.ToString().Substring(0, Request.Url.ToString().IndexOf("bWindowLoader.")) + "DesktopModules/SB/SoruViewerWord.aspx?ID=";
+            // The site's own page at the address the request came in on (not the host the client names).
+            string adres = new UriBuilder(Request.Url) { Host = Request.ServerVariables["LOCAL_ADDR"] }.Uri.ToString();
+            string physicalPath = adres.Substring(0, adres.IndexOf("bWindowLoader.")) + "DesktopModules/SB/SoruViewerWord.aspx?ID=";
             string strOkulGrubu = ((int)currentUser.OkulGrubu).ToString();
 
             string queryStringDelimiter = string.Empty;

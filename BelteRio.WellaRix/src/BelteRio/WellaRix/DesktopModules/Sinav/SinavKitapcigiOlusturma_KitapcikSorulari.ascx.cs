@@ -613,9 +613,11 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
 
         public void PrepairWordFile(string sinavKitapcikID)
         {
-            // The base address is everything in the current URL before "DesktopDefault.". The
+            // The base address is everything in the current URL, at the address the request came in
+            // on (not the host the client names), before "DesktopDefault.". The
             // viewer page is requested on the same site using the server's own credentials.
-            string url = Request.Url.ToString().Substring(0, Request.Url.ToString().IndexOf("DesktopDefault.")) +
+            string adres = new UriBuilder(Request.Url) { Host = Request.ServerVariables["LOCAL_ADDR"] }.Uri.ToString();
+            string url = adres.Substring(0, adres.IndexOf("DesktopDefault.")) +
                 @"DesktopModules/Sinav/SinavKitapcikSoruViewerWord.aspx?ID=";
 
             string OkulGrubu = ((int)base.currentUser.OkulGrubu).ToString();

@@ -381,9 +381,11 @@ namespace BelteRio.WellaRix.DesktopModules.Sinav
                 return;
             // Only the first booklet row is used.
             string sinavKitapcikID = dsKitapcik.Tables[0].Rows[0][SinavKitapciklariBLL.DAL.FIELD_SINAVKITAPCIKID].ToString();
-            // The base URL is the request URL cut at "DesktopDefault.". If the current URL lacks
+            // The base URL is the request URL, at the address the request came in on (not the host
+            // the client names), cut at "DesktopDefault.". If the current URL lacks
             // that text, IndexOf returns -1 and Substring throws.
-            string url = Request.Url.ToString().Substring(0, Request.Url.ToString().IndexOf("DesktopDefault.")) + "DesktopModules/Sinav/SinavKitapcikSoruViewerWord.aspx?ID=";
+            string adres = new UriBuilder(Request.Url) { Host = Request.ServerVariables["LOCAL_ADDR"] }.Uri.ToString();
+            string url = adres.Substring(0, adres.IndexOf("DesktopDefault.")) + "DesktopModules/Sinav/SinavKitapcikSoruViewerWord.aspx?ID=";
             string OkulGrubu = ((int)currentUser.OkulGrubu).ToString();
             int SoruNumaralandirmabicimiID = Convert.ToInt32(_sinav.SoruNumaralandirmaBicimleriID);
             // For example, booklet 7, group 2, format 3 and lesson 12 give
