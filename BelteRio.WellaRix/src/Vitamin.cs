@@ -2,7 +2,7 @@
 // the pieces of the links to the Vitamin study site and of query strings. The site's addresses
 // come from Web.config (appSettings VitaminURL, VitaminKazanimCheckURL; the check address ends
 // where the objective code is appended; one that begins with "~/" is a page of this site, at the
-// address the request came to).
+// local address the request came in on, not the host the client names).
 using System;
 using System.Configuration;
 
@@ -18,7 +18,7 @@ namespace BelteRio.GNL.Business
                 string adres = ConfigurationManager.AppSettings["VitaminKazanimCheckURL"];
                 if (adres == null || !adres.StartsWith("~/"))
                     return adres;
-                return System.Web.HttpContext.Current.Request.Url.GetLeftPart(UriPartial.Authority) + System.Web.VirtualPathUtility.ToAbsolute(adres);
+                return new UriBuilder(System.Web.HttpContext.Current.Request.Url) { Host = System.Web.HttpContext.Current.Request.ServerVariables["LOCAL_ADDR"] }.Uri.GetLeftPart(UriPartial.Authority) + System.Web.VirtualPathUtility.ToAbsolute(adres);
             }
         }
 
