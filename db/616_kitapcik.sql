@@ -361,7 +361,8 @@ BEGIN
 END$$
 
 -- DugumDAL.FindChilds_ByParentgDugumIDWhereClause: a node's children (the tree opened a level),
--- each with its grade and the number of the criteria's questions under it.
+-- each with its grade, the number of the criteria's questions under it and whether it is a topic
+-- to enter questions in (isSelectable: no sub-topics).
 CREATE PROCEDURE PRC_KA_Dugum_FindChildsByParentDugumIDWhereClause(IN ParentDugumID CHAR(36), IN SoruYazarlari LONGTEXT,
   IN YillikPlanTarihiBaslangic DATETIME, IN YillikPlanTarihiBitis DATETIME, IN SoruTarihiBaslangic DATETIME,
   IN SoruTarihiBitis DATETIME, IN WhereClauseForSoru LONGTEXT)
@@ -371,7 +372,8 @@ BEGIN
   SELECT c.DugumID FROM KA_Dugumler c WHERE c.ParentDugumID = ParentDugumID AND c.isAktif = 1;
   CALL PRC_KA_AltDugumler();
   SELECT c.DugumID, c.DugumAciklama, c.isKazanim, os.SeviyeID,
-         (SELECT COUNT(*) FROM tmp_AltDugumler a JOIN tmp_Sorular s ON s.DugumID = a.DugumID WHERE a.UstDugumID = k.DugumID) AS SoruSayisi
+         (SELECT COUNT(*) FROM tmp_AltDugumler a JOIN tmp_Sorular s ON s.DugumID = a.DugumID WHERE a.UstDugumID = k.DugumID) AS SoruSayisi,
+         IF(EXISTS (SELECT 1 FROM KA_Dugumler x WHERE x.ParentDugumID = c.DugumID AND x.isKazanim = 0), 0, 1) AS isSelectable
   FROM tmp_Kokler k
   JOIN KA_Dugumler c ON c.DugumID = k.DugumID
   LEFT JOIN KA_OgretimProgramlari op ON op.OgretimProgramiID = c.OgretimProgramiID
