@@ -112,7 +112,8 @@ public class DesktopModules_Sinav_BagliOkullar : PortalModuleControl
                         #region Admin Þifre Deðiþimi
                         PortalUsersBLL user = new PortalUsersBLL();
                         user.ConvertToEntity(PortalUsersBLL.Get_ByKurumIDUserName(hiddenFieldKurumID.Value, "admin"));
-                        user.Password = PortalSecurity.Encrypt(BTextBox_KurumSifresi.Text);
+                        if (BTextBox_KurumSifresi.Text != string.Empty || string.IsNullOrEmpty(user.Password))
+                            user.Password = PortalSecurity.Encrypt(BTextBox_KurumSifresi.Text);
                         user.Save(trn); 
                         #endregion
 
@@ -222,7 +223,8 @@ public class DesktopModules_Sinav_BagliOkullar : PortalModuleControl
                      else
                          user.ConvertToEntity(DR_User);
 
-                     BTextBox_KurumSifresi.Text = PortalSecurity.Decrypt(user.Password);
+                     BTextBox_KurumSifresi.Text = string.Empty;
+                     bRequiredFieldValidator_KurumSifresi.Enabled = user.Password == string.Empty;
                      hiddenFieldKurumID.Value = user.KurumID;
                      Session["BagliOkullar_KurumID"] = user.KurumID;
                  }

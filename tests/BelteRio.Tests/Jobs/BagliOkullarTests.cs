@@ -54,7 +54,7 @@ namespace BelteRio.Tests.Jobs
                 {
                     { grid, Regex.Match(satir, "data-idx=\"([^\"]+)\"").Groups[1].Value }
                 }, "actionBar$__BagliKurumSifre"));
-                Assert.Contains("value=\"12345\"", Regex.Match(sayfa, "<input[^>]*BTextBox_KurumSifresi[^>]*>").Value);
+                Assert.DoesNotContain("value=\"12345\"", Regex.Match(sayfa, "<input[^>]*BTextBox_KurumSifresi[^>]*>").Value);
 
                 // New name and password, Save: the admin signs in with the new password.
                 sayfa = Read(site.Post(Modul, sayfa, new Dictionary<string, string>
@@ -71,6 +71,43 @@ namespace BelteRio.Tests.Jobs
             {
                 Sil(kod1);
                 Sil(kod2);
+            }
+        }
+
+        /// <summary>
+        /// The password form does not show the admin's stored password; saved with the box left
+        /// empty (a new name only), the admin keeps the password and signs in with it.
+        /// </summary>
+        [Fact]
+        public void SifreFormuSifreyiGostermezBosKutuSifreyiKorur()
+        {
+            string ek = Guid.NewGuid().ToString("N").Substring(0, 8);
+            long kod = YeniKod();
+            try
+            {
+                site.SignIn();
+                Assert.Contains("alert('KurumTanimlama_KayitBasarili');", AltKurumTanimla(site, "Alt Kurum D " + ek, kod));
+
+                string sayfa = site.Get(Modul);
+                sayfa = Read(site.Post(Modul, sayfa, new Dictionary<string, string>
+                {
+                    { SiteClient.FieldName(sayfa, "BKRM_GRD"), Regex.Match(Satir(sayfa, kod), "data-idx=\"([^\"]+)\"").Groups[1].Value }
+                }, "actionBar$__BagliKurumSifre"));
+                Assert.Contains("BTextBox_KurumSifresi", sayfa);
+                Assert.DoesNotContain("12345", sayfa);
+
+                sayfa = Read(site.Post(Modul, sayfa, new Dictionary<string, string>
+                {
+                    { "BagliOkullar_OkulAdi", "Alt Kurum E " + ek }, { "BTextBox_KurumSifresi", "" }
+                }, "bactionbar_BagliOkullar_Sifre$__Save"));
+                Assert.Contains("alert('BagliOkullar_PasswordChanged');", sayfa);
+                Assert.Equal("Alt Kurum E " + ek, KurumBLL.FindByAlriniaKodu(kod).KurumAdi);
+                HttpResponseMessage giris = new SiteClient().SignIn(kod.ToString(), "admin", "12345");
+                Assert.EndsWith("/Main.aspx", giris.RequestMessage.RequestUri.AbsolutePath);
+            }
+            finally
+            {
+                Sil(kod);
             }
         }
 
