@@ -314,16 +314,15 @@ public class DesktopModules_Sinav_GorevliTanimlari : PortalModuleControl
         
         if (objBLLPortalUsers.Password != string.Empty)
         {
-            txtSifre.Text = PortalSecurity.Decrypt(objBLLPortalUsers.Password);
-            txtSifre.Attributes["value"] = PortalSecurity.Decrypt(objBLLPortalUsers.Password);
+            txtSifre.Attributes.Remove("value");
+            rfvSifre.Enabled = false;
         }
 
         txtHatirlatmaSorusu.Text = objBLLPortalUsers.Soru;
 
         if (objBLLPortalUsers.Cevap != string.Empty)
         {
-            txtHatirlatmaSorusuCevabi.Text = PortalSecurity.Decrypt(objBLLPortalUsers.Cevap);
-            txtHatirlatmaSorusuCevabi.Attributes["value"] = PortalSecurity.Decrypt(objBLLPortalUsers.Cevap);
+            txtHatirlatmaSorusuCevabi.Attributes.Remove("value");
         }
 
         chkAktifMi.Checked = objBLLPortalUsers.IsActive;
@@ -342,6 +341,7 @@ public class DesktopModules_Sinav_GorevliTanimlari : PortalModuleControl
         objKisilerBLL.Yasamiyor = chkYasamiyor.Checked;
 
         PortalUsersBLL objPortalUsersBLL = new PortalUsersBLL();
+        objPortalUsersBLL.ConvertToEntity(PortalUsersBLL.Get(UserId));
         objPortalUsersBLL.Adi = txtAdi.Text;
         objPortalUsersBLL.IsActive = chkAktifMi.Checked;
         objPortalUsersBLL.KayitTarihi = dtpKayitTarihi.SelectedDate.Value;
@@ -352,24 +352,30 @@ public class DesktopModules_Sinav_GorevliTanimlari : PortalModuleControl
         objPortalUsersBLL.UserID = UserId;
         objPortalUsersBLL.Soru = txtHatirlatmaSorusu.Text;
 
-        try
+        if (txtHatirlatmaSorusuCevabi.Text != string.Empty || string.IsNullOrEmpty(objPortalUsersBLL.Cevap))
         {
-            objPortalUsersBLL.Cevap = PortalSecurity.Encrypt(txtHatirlatmaSorusuCevabi.Text);
-        }
-        catch
-        {
-            objPortalUsersBLL.Cevap = txtHatirlatmaSorusuCevabi.Text;
+            try
+            {
+                objPortalUsersBLL.Cevap = PortalSecurity.Encrypt(txtHatirlatmaSorusuCevabi.Text);
+            }
+            catch
+            {
+                objPortalUsersBLL.Cevap = txtHatirlatmaSorusuCevabi.Text;
+            }
         }
 
         objPortalUsersBLL.UserName = txtKullaniciAdi.Text;
 
-        try
+        if (txtSifre.Text != string.Empty || string.IsNullOrEmpty(objPortalUsersBLL.Password))
         {
-            objPortalUsersBLL.Password = PortalSecurity.Encrypt(txtSifre.Text);
-        }
-        catch
-        {
-            objPortalUsersBLL.Password = txtSifre.Text;
+            try
+            {
+                objPortalUsersBLL.Password = PortalSecurity.Encrypt(txtSifre.Text);
+            }
+            catch
+            {
+                objPortalUsersBLL.Password = txtSifre.Text;
+            }
         }
 
         PortalRolesBLL objPortalRolesBLL = new PortalRolesBLL();
@@ -402,6 +408,7 @@ public class DesktopModules_Sinav_GorevliTanimlari : PortalModuleControl
         txtKullaniciAdi.Text = string.Empty;
         txtSifre.Text = string.Empty;
         txtSifre.Attributes["value"] = string.Empty;
+        rfvSifre.Enabled = true;
         txtHatirlatmaSorusu.Text = string.Empty;
         txtHatirlatmaSorusuCevabi.Text = string.Empty;
         txtHatirlatmaSorusuCevabi.Attributes["value"] = string.Empty;

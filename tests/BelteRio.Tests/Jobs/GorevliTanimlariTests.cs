@@ -127,6 +127,53 @@ namespace BelteRio.Tests.Jobs
             }
         }
 
+        /// <summary>
+        /// Edit does not write the stored password (nor the reminder answer) into the page; saved
+        /// with the boxes left empty, the member keeps them and signs in with the password; a
+        /// password typed on Edit replaces it.
+        /// </summary>
+        [Fact]
+        public void DuzenlemeSifreyiGostermezBosKutuSifreyiKorur()
+        {
+            string ek = Guid.NewGuid().ToString("N").Substring(0, 8);
+            try
+            {
+                string sonuc = SiteClient.Read(site.Post(Modul, YeniGorevliFormu(), new Dictionary<string, string>
+                {
+                    { "txtAdi", "Gözetmen" }, { "txtSoyadi", "Soyad" + ek }, { "txtTCKimlikNo", YeniTc().ToString() },
+                    { "txtEPosta", ek + "@okul.test" }, { "txtKullaniciAdi", "grv" + ek }, { "txtSifre", "sifre" + ek },
+                    { "chkAktifMi", "on" }, { "txtHatirlatmaSorusu", "Soru?" }, { "txtHatirlatmaSorusuCevabi", "cevap" + ek }
+                }, "actionBarKullanici$__Save"));
+                Match idx = Regex.Match(sonuc, "<tr[^>]*data-idx=\"([^\"]+)\"(?:(?!</tr>).)*>grv" + ek + "<", RegexOptions.Singleline);
+                Assert.True(idx.Success, "the grid has no row for grv" + ek);
+
+                string duzenle = SiteClient.Read(site.Post(Modul, sonuc, new Dictionary<string, string> { { "GRD_GRV", idx.Groups[1].Value } }, "actionBar$__Edit"));
+                Assert.Contains("value=\"Soyad" + ek + "\"", duzenle);
+                Assert.DoesNotContain("sifre" + ek, duzenle);
+                Assert.DoesNotContain("cevap" + ek, duzenle);
+
+                // A new e-mail, the password boxes left empty: the password and the answer are kept.
+                SiteClient.Read(site.Post(Modul, duzenle, new Dictionary<string, string>
+                {
+                    { "txtEPosta", "yeni" + ek + "@okul.test" }, { "txtSifre", "" }, { "txtHatirlatmaSorusuCevabi", "" }
+                }, "actionBarKullanici$__Save"));
+                Assert.Equal("yeni" + ek + "@okul.test", Gorevli("grv" + ek)["EPosta"]);
+                Assert.EndsWith("/Main.aspx", new SiteClient().SignIn(SiteClient.KurumKodu, "grv" + ek, "sifre" + ek).RequestMessage.RequestUri.AbsolutePath);
+                Assert.Equal(BelteRio.GNL.Business.PortalSecurity.Encrypt("cevap" + ek), PortalUsersBLL.Get(Gorevli("grv" + ek)["UserID"].ToString())["Cevap"].ToString());
+
+                // A password typed on Edit is saved, and signs in.
+                string modul = site.Get(Modul);
+                idx = Regex.Match(modul, "<tr[^>]*data-idx=\"([^\"]+)\"(?:(?!</tr>).)*>grv" + ek + "<", RegexOptions.Singleline);
+                duzenle = SiteClient.Read(site.Post(Modul, modul, new Dictionary<string, string> { { "GRD_GRV", idx.Groups[1].Value } }, "actionBar$__Edit"));
+                SiteClient.Read(site.Post(Modul, duzenle, new Dictionary<string, string> { { "txtSifre", "yeni" + ek } }, "actionBarKullanici$__Save"));
+                Assert.EndsWith("/Main.aspx", new SiteClient().SignIn(SiteClient.KurumKodu, "grv" + ek, "yeni" + ek).RequestMessage.RequestUri.AbsolutePath);
+            }
+            finally
+            {
+                Sil("grv" + ek);
+            }
+        }
+
         /// <summary>Fills the staff form for a new member and presses Save.</summary>
         private string Kaydet(string form, string ek)
         {
