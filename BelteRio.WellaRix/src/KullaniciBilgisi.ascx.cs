@@ -54,6 +54,8 @@ public class DesktopModules_Sabitler_KullaniciBilgisi : PortalModuleControl
     protected bRequiredFieldValidator rfvCevap;
     protected bActionBar actionBar;
     protected BelteRio.WellaRix.DesktopModules.Sabitler.KullaniciBilgisiViewer kullaniciBilgisiViewer;
+    // The loaded user's password, decrypted for the student's check only; never written into the page.
+    private string storedPassword;
 
     private string UserId
     {
@@ -176,7 +178,7 @@ public class DesktopModules_Sabitler_KullaniciBilgisi : PortalModuleControl
         {
             txtPassword.Enabled = false;
         }
-        if (base.currentUser.Kullanici.isInRole(Roller.Ogrenci) && txtPassword.Attributes["value"] == txtKullaniciAdi.Text && kurum.IsOgrenciSifreChange)
+        if (base.currentUser.Kullanici.isInRole(Roller.Ogrenci) && storedPassword == txtKullaniciAdi.Text && kurum.IsOgrenciSifreChange)
         {
             bLegendLabelPassWordChange.Visible = true;
             if (Page.Master != null) ((RadMenu)Page.Master.FindControl("mM")).Enabled = false;
@@ -212,26 +214,21 @@ public class DesktopModules_Sabitler_KullaniciBilgisi : PortalModuleControl
             
             try
             {
-                txtPassword.Attributes["value"] = BelteRio.GNL.Business.PortalSecurity.Decrypt(user.Password);
+                storedPassword = BelteRio.GNL.Business.PortalSecurity.Decrypt(user.Password);
             }
             catch
             {
-                txtPassword.Attributes["value"] = user.Password;
+                storedPassword = user.Password;
             }
+            rfvPassword.Enabled = false;
         }
         dtpKayitTarihi.SelectedDate = user.KayitTarihi;
         chkAktifMi.Checked = user.IsActive;
         txtSoru.Text = user.Soru;
         if (user.Cevap != String.Empty)
         {
-            try
-            {
-                txtCevap.Attributes["value"] = BelteRio.GNL.Business.PortalSecurity.Decrypt(user.Cevap);
-            }
-            catch
-            {
-                txtCevap.Attributes["value"] = user.Cevap;
-            }
+            txtCevap.Attributes.Remove("value");
+            rfvCevap.Enabled = false;
         }
 
         BelteRio.GNL.Business.Entities.KisilerBLL kisi = new BelteRio.GNL.Business.Entities.KisilerBLL();
@@ -262,24 +259,30 @@ public class DesktopModules_Sabitler_KullaniciBilgisi : PortalModuleControl
             user.KisiID = this.KisiId;
             user.KurumID = base.currentUser.KurumID;
             user.UserName = txtKullaniciAdi.Text;
-            try
+            if (txtPassword.Text != string.Empty || string.IsNullOrEmpty(user.Password))
             {
-                user.Password = BelteRio.GNL.Business.PortalSecurity.Encrypt(txtPassword.Text);
-            }
-            catch
-            {
-                user.Password = txtPassword.Text;
+                try
+                {
+                    user.Password = BelteRio.GNL.Business.PortalSecurity.Encrypt(txtPassword.Text);
+                }
+                catch
+                {
+                    user.Password = txtPassword.Text;
+                }
             }
             user.KayitTarihi = dtpKayitTarihi.SelectedDate.Value;
             user.IsActive = chkAktifMi.Checked;
             user.Soru = txtSoru.Text;
-            try
+            if (txtCevap.Text != string.Empty || string.IsNullOrEmpty(user.Cevap))
             {
-                user.Cevap = BelteRio.GNL.Business.PortalSecurity.Encrypt(txtCevap.Text);
-            }
-            catch
-            {
-                user.Cevap = txtCevap.Text;
+                try
+                {
+                    user.Cevap = BelteRio.GNL.Business.PortalSecurity.Encrypt(txtCevap.Text);
+                }
+                catch
+                {
+                    user.Cevap = txtCevap.Text;
+                }
             }
         }
         catch (Exception ex)

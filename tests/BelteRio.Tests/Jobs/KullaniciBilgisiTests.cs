@@ -65,6 +65,37 @@ namespace BelteRio.Tests.Jobs
             Assert.Equal(PortalSecurity.Encrypt(Sifre), PortalUsersBLL.Get(UserID)["Password"].ToString());
         }
 
+        /// <summary>
+        /// The form does not write the stored password nor the reminder answer into the page; saved
+        /// with the password box left empty (a new e-mail), both are kept and the old password signs in.
+        /// </summary>
+        [Fact]
+        public void SayfaSifreyiGostermezBosKutuSifreyiKorur()
+        {
+            string yeniEPosta = "hesap." + Guid.NewGuid().ToString("N").Substring(0, 8) + "@belterio.example";
+            SiteClient site = new SiteClient();
+            Assert.EndsWith("/Main.aspx", site.SignIn(kullaniciAdi: KullaniciAdi, sifre: Sifre).RequestMessage.RequestUri.AbsolutePath);
+            try
+            {
+                string sayfa = site.Get(Modul);
+                Assert.Equal(KullaniciAdi, Deger(sayfa, "txtKullaniciAdi"));
+                Assert.DoesNotContain(Sifre, sayfa);
+                Assert.DoesNotContain("Ataturk", sayfa);
+
+                Kaydet(site, sayfa, "", yeniEPosta);
+                DataRow user = PortalUsersBLL.Get(UserID);
+                Assert.Equal(PortalSecurity.Encrypt(Sifre), user["Password"].ToString());
+                Assert.Equal(PortalSecurity.Encrypt("Ataturk"), user["Cevap"].ToString());
+                SiteClient yeni = new SiteClient();
+                Assert.EndsWith("/Main.aspx", yeni.SignIn(kullaniciAdi: KullaniciAdi, sifre: Sifre).RequestMessage.RequestUri.AbsolutePath);
+                Assert.Equal(yeniEPosta, Deger(yeni.Get(Modul), "txtEMail"));
+            }
+            finally
+            {
+                Kaydet(site, site.Get(Modul), Sifre, EPosta);
+            }
+        }
+
         /// <summary>Fills password and e-mail and presses the action bar's Save button.</summary>
         private static string Kaydet(SiteClient site, string sayfa, string sifre, string ePosta)
         {
