@@ -353,6 +353,7 @@ public partial class DesktopModules_Sinav_OgrenciTanimlari : PortalModuleControl
         txtNumarasi.Text = string.Empty;
         txtSifre.Text = string.Empty;
         txtSifre.Attributes["value"] = string.Empty;
+        rfvSifre.Enabled = true;
         txtSoyadi.Text = string.Empty;
         txtTCKimlikNo.Text = string.Empty;
         chkAktifMi.Checked = true;
@@ -463,30 +464,16 @@ public partial class DesktopModules_Sinav_OgrenciTanimlari : PortalModuleControl
         bPanelOgrenciSinavlari.Text = ResourceManager.GetString("OgrenciTanimlari_OgrenciSinavlari") + popuptitle;
         bPanelOgrenciDersleri.Text = ResourceManager.GetString("OgrenciTanimlari_OgrenciDersleri") + popuptitle;
 
-        try
+        if (obll.PortalUsersBLL.Password != string.Empty)
         {
-            txtSifre.Text = PortalSecurity.Decrypt(obll.PortalUsersBLL.Password);
-            txtSifre.Attributes["value"] = PortalSecurity.Decrypt(obll.PortalUsersBLL.Password);
-        }
-        catch
-        {
-            txtSifre.Text = string.Empty;
-            txtSifre.Attributes["value"] = string.Empty;
+            txtSifre.Attributes.Remove("value");
+            rfvSifre.Enabled = false;
         }
 
         txtHatirlatmaSorusu.Text = obll.PortalUsersBLL.Soru;
         if (obll.PortalUsersBLL.Cevap != string.Empty)
         {
-            try
-            {
-                txtHatirlatmaSorusuCevabi.Text = PortalSecurity.Decrypt(obll.PortalUsersBLL.Cevap);
-                txtHatirlatmaSorusuCevabi.Attributes["value"] = PortalSecurity.Decrypt(obll.PortalUsersBLL.Cevap);
-            }
-            catch
-            {
-                txtHatirlatmaSorusuCevabi.Text = string.Empty;
-                txtHatirlatmaSorusuCevabi.Attributes["value"] = string.Empty;
-            }
+            txtHatirlatmaSorusuCevabi.Attributes.Remove("value");
         }
         chkAktifMi.Checked = obll.PortalUsersBLL.IsActive;
         dtpKayitTarihi.SelectedDate = obll.PortalUsersBLL.KayitTarihi;
@@ -654,22 +641,28 @@ public partial class DesktopModules_Sinav_OgrenciTanimlari : PortalModuleControl
             pbll.KullaniciTuruAciklama = BelteRio.GNL.Business.ResourceManager.GetEnumDescription(typeof(KullaniciTuru), KullaniciTuru.Ogrenci);
             pbll.KurumID = currentUser.RealKurumID;
 
-            try
+            if (txtSifre.Text != string.Empty || string.IsNullOrEmpty(pbll.Password))
             {
-                pbll.Password = PortalSecurity.Encrypt(txtSifre.Text);
-            }
-            catch
-            {
-                pbll.Password = txtSifre.Text;
+                try
+                {
+                    pbll.Password = PortalSecurity.Encrypt(txtSifre.Text);
+                }
+                catch
+                {
+                    pbll.Password = txtSifre.Text;
+                }
             }
             pbll.Soru = txtHatirlatmaSorusu.Text;
-            try
+            if (txtHatirlatmaSorusuCevabi.Text != string.Empty || string.IsNullOrEmpty(pbll.Cevap))
             {
-                pbll.Cevap = PortalSecurity.Encrypt(txtHatirlatmaSorusuCevabi.Text);
-            }
-            catch
-            {
-                pbll.Cevap = txtHatirlatmaSorusuCevabi.Text;
+                try
+                {
+                    pbll.Cevap = PortalSecurity.Encrypt(txtHatirlatmaSorusuCevabi.Text);
+                }
+                catch
+                {
+                    pbll.Cevap = txtHatirlatmaSorusuCevabi.Text;
+                }
             }
             pbll.Soyadi = txtSoyadi.Text;
             pbll.UserID = UserID;

@@ -96,6 +96,39 @@ namespace BelteRio.Tests.Jobs
             }
         }
 
+        /// <summary>
+        /// The student loaded into the form after Save does not have the stored password written
+        /// into the page; saved again with the box left empty, the password is kept; a password
+        /// typed in is saved, and the student signs in with it.
+        /// </summary>
+        [Fact]
+        public void YukluOgrenci_SifreSayfayaYazilmazBosKutuSifreyiKorur()
+        {
+            string tc = TcKimlikNo(), ek = Guid.NewGuid().ToString("N").Substring(0, 8);
+            string sonuc = Read(site.Post(Modul, TcGirilmisForm(tc), new Dictionary<string, string>
+            {
+                { "txtAdi", "Ali" }, { "txtSoyadi", "Kaya" }, { "ddlCinsiyeti", "1" }, { "txtNumarasi", "519" },
+                { "ddlSeviyeler", OkulSeviyeID }, { "ddlSiniflar", SinifID }, { "txtSifre", "sifre" + ek }
+            }, "actionBar$__Save"));
+            try
+            {
+                Assert.Contains("(" + tc + "-Ali Kaya)", sonuc);
+                Assert.DoesNotContain("sifre" + ek, sonuc);
+
+                sonuc = Read(site.Post(Modul, sonuc, new Dictionary<string, string> { { "txtNumarasi", "520" }, { "txtSifre", "" } }, "actionBar$__Save"));
+                Assert.Contains("alert('OgrenciTanimlari_KayitBasarili')", sonuc);
+                Assert.Equal(520L, Convert.ToInt64(Ogrenci(tc)["OgrenciNumarasi"]));
+                Assert.EndsWith("/Main.aspx", new SiteClient().SignIn(SiteClient.KurumKodu, tc, "sifre" + ek).RequestMessage.RequestUri.AbsolutePath);
+
+                Read(site.Post(Modul, sonuc, new Dictionary<string, string> { { "txtSifre", "yeni" + ek } }, "actionBar$__Save"));
+                Assert.EndsWith("/Main.aspx", new SiteClient().SignIn(SiteClient.KurumKodu, tc, "yeni" + ek).RequestMessage.RequestUri.AbsolutePath);
+            }
+            finally
+            {
+                Sil(tc);
+            }
+        }
+
         /// <summary>Signs in, opens the module, picks grade 5, types the TC no: the form it fills in.</summary>
         private string TcGirilmisForm(string tc)
         {
