@@ -958,7 +958,7 @@ namespace BelteRio.SNV.Business.Entities
                 portalUserBll.KisiID = kisilerBll.KisiID;
                 portalUserBll.KullaniciTurID = KullaniciTuru.Ogrenci;
                 portalUserBll.UserName = kisilerBll.TCKimlikNo.ToString();
-                portalUserBll.Password = PortalSecurity.Encrypt(kisilerBll.TCKimlikNo.ToString());
+                portalUserBll.Password = PortalSecurity.Encrypt(System.Guid.NewGuid().ToString("N").Substring(0, 8));
                 portalUserBll.IsActive = true;
                 nrPortalUsers.Add(portalUserBll);
 
