@@ -390,6 +390,7 @@ public class DesktopModules_Sinav_GorevliTanimlari : PortalModuleControl
         objGorevlilerBLL.PortalUsersBLL = objPortalUsersBLL;
 
         KisiId = objGorevlilerBLL.save();
+        UserId = objPortalUsersBLL.UserID;
         return KisiId;
     }
 

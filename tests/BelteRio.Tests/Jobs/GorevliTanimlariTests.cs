@@ -127,6 +127,25 @@ namespace BelteRio.Tests.Jobs
             }
         }
 
+        /// <summary>A new member saved, then saved again with a field mended, stays one user.</summary>
+        [Fact]
+        public void YeniGorevliIkinciKezKaydedilince_TekKullaniciKalir()
+        {
+            string ek = Guid.NewGuid().ToString("N").Substring(0, 8);
+            try
+            {
+                string sonuc = Kaydet(YeniGorevliFormu(), ek);
+                SiteClient.Read(site.Post(Modul, sonuc, new Dictionary<string, string> { { "txtEPosta", "yeni" + ek + "@okul.test" } }, "actionBarKullanici$__Save"));
+                Assert.Single(PortalUsersBLL.Find_ByKurumIDRoleID(KurumID, Roller.SinavGorevlisi).Tables[0].Rows.Cast<DataRow>().Where(r => (string)r["UserName"] == "grv" + ek));
+                Assert.Equal("yeni" + ek + "@okul.test", Gorevli("grv" + ek)["EPosta"]);
+            }
+            finally
+            {
+                Sil("grv" + ek);
+                Sil("grv" + ek);
+            }
+        }
+
         /// <summary>
         /// Edit does not write the stored password (nor the reminder answer) into the page; saved
         /// with the boxes left empty, the member keeps them and signs in with the password; a
