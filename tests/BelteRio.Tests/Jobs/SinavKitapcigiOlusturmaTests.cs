@@ -385,8 +385,8 @@ namespace BelteRio.Tests.Jobs
         /// <summary>
         /// The same window's topic button opens the topic window (KonuSecimiSoruGirisi) on the
         /// course and grades with the school's bank, as its script builds the address: the
-        /// curriculum's top nodes with their numbers of the bank's questions. Opened with a quote
-        /// in the bank's value, the window lists them the same.
+        /// curriculum's top nodes with their numbers of the bank's questions; a top node opens a
+        /// level. Opened with a quote in the bank's value, the window lists them the same.
         /// </summary>
         [Fact]
         public void SinavKitapcigi_SoruDegistir_KonuPenceresiBankaninKonulari()
@@ -400,9 +400,14 @@ namespace BelteRio.Tests.Jobs
             Match konu = Regex.Match(WebUtility.HtmlDecode(secim), "ShowWindowForKonu\\('([^']*)','([^']*)','([^']*)','([^']*)'\\)");
             Assert.True(konu.Success, "the swap window has no topic button");
             string pencere = konu.Groups[4].Value.TrimStart('/') + "&drs=" + Uri.EscapeDataString(konu.Groups[1].Value) + "&svy=" + Uri.EscapeDataString(konu.Groups[3].Value) + "&whCl=";
-            string konular = site.Get(pencere + Uri.EscapeDataString(konu.Groups[2].Value.Replace('|', '\'')));
+            string banka = pencere + Uri.EscapeDataString(konu.Groups[2].Value.Replace('|', '\''));
+            string konular = site.Get(banka);
             MatchCollection dugumler = Regex.Matches(konular, "'0@[0-9a-f-]{36}'\\)\">[^<]*\\([0-9]+\\)<");
             Assert.NotEmpty(dugumler);
+            // The first top node opened a level, as the tree's + posts: its children are listed.
+            Match ac = Regex.Match(konular, "__doPostBack\\('([^']*)','Expand:0'\\)");
+            string acik = SiteClient.Read(site.Post(banka, konular, new Dictionary<string, string> { { "__EVENTTARGET", ac.Groups[1].Value }, { "__EVENTARGUMENT", "Expand:0" } }));
+            Assert.Matches("'0_0',[^)]*'[01]@[0-9a-f-]{36}'\\)\">[^<]*\\([0-9]+\\)<", acik);
             string tirnakli = site.Get(pencere + Uri.EscapeDataString("O'Brien"));
             Assert.Equal(dugumler.Cast<Match>().Select(m => m.Value), Regex.Matches(tirnakli, "'0@[0-9a-f-]{36}'\\)\">[^<]*\\([0-9]+\\)<").Cast<Match>().Select(m => m.Value));
         }
