@@ -208,4 +208,81 @@ BEGIN
   END WHILE;
 END$$
 
+-- The students of a file's lines whose T.C. numbers no user has are registered at the evaluation
+-- (SinavOgrenciSoruCevaplariBLL.CreateListForNotRegisteredPortalUsers) by the XML saves below, each
+-- row saved as the single save of 37_ogretmen.sql / 44_ogrenci.sql does.
+
+-- KisilerDAL.Save(xml): the persons (Nodes/Dugum: KisiID, CinsiyetID, Adi, Soyadi, TCKimlikNo,
+-- EPosta, Yasamiyor as True/False).
+CREATE PROCEDURE PRC_GNL_Kisiler_Save_Xml(IN XMLData LONGTEXT)
+BEGIN
+  DECLARE i INT DEFAULT 1;
+  DECLARE n INT DEFAULT ExtractValue(XMLData, 'count(/Nodes/Dugum)');
+  DECLARE vID CHAR(36);
+  WHILE i <= n DO
+    SET vID = ExtractValue(XMLData, '/Nodes/Dugum[$i]/@KisiID');
+    CALL PRC_GNL_Kisi_Save(vID, ExtractValue(XMLData, '/Nodes/Dugum[$i]/@CinsiyetID'), ExtractValue(XMLData, '/Nodes/Dugum[$i]/@Adi'),
+      ExtractValue(XMLData, '/Nodes/Dugum[$i]/@Soyadi'), ExtractValue(XMLData, '/Nodes/Dugum[$i]/@TCKimlikNo'),
+      NULLIF(ExtractValue(XMLData, '/Nodes/Dugum[$i]/@EPosta'), ''), ExtractValue(XMLData, '/Nodes/Dugum[$i]/@Yasamiyor') = 'True',
+      NULL, NULL, NULL);
+    SET i = i + 1;
+  END WHILE;
+END$$
+
+-- PortalUsersDAL.Save(xml): the users (Nodes/Dugum: UserID, KurumID, KisiID, KullaniciTurID,
+-- Password as encrypted, UserName, IsActive as True/False), registered now.
+CREATE PROCEDURE PRC_Portal_Users_Save_Xml(IN XMLData LONGTEXT)
+BEGIN
+  DECLARE i INT DEFAULT 1;
+  DECLARE n INT DEFAULT ExtractValue(XMLData, 'count(/Nodes/Dugum)');
+  DECLARE vID CHAR(36);
+  WHILE i <= n DO
+    SET vID = ExtractValue(XMLData, '/Nodes/Dugum[$i]/@UserID');
+    CALL PRC_Portal_Users_Save(vID, ExtractValue(XMLData, '/Nodes/Dugum[$i]/@KurumID'), ExtractValue(XMLData, '/Nodes/Dugum[$i]/@KisiID'),
+      ExtractValue(XMLData, '/Nodes/Dugum[$i]/@KullaniciTurID'), ExtractValue(XMLData, '/Nodes/Dugum[$i]/@Password'),
+      ExtractValue(XMLData, '/Nodes/Dugum[$i]/@UserName'), ExtractValue(XMLData, '/Nodes/Dugum[$i]/@IsActive') = 'True', NULL, NULL, NOW());
+    SET i = i + 1;
+  END WHILE;
+END$$
+
+-- PortalRolesDAL.Save(xml): the users' roles (Nodes/Dugum: UserRoleID, UserID, RoleID).
+CREATE PROCEDURE PRC_Portal_UserRoles_Save_Xml(IN XMLData LONGTEXT)
+BEGIN
+  DECLARE i INT DEFAULT 1;
+  DECLARE n INT DEFAULT ExtractValue(XMLData, 'count(/Nodes/Dugum)');
+  DECLARE vID CHAR(36);
+  WHILE i <= n DO
+    SET vID = ExtractValue(XMLData, '/Nodes/Dugum[$i]/@UserRoleID');
+    CALL PRC_Portal_UserRoles_Save(vID, ExtractValue(XMLData, '/Nodes/Dugum[$i]/@UserID'), ExtractValue(XMLData, '/Nodes/Dugum[$i]/@RoleID'), NULL);
+    SET i = i + 1;
+  END WHILE;
+END$$
+
+-- OgrencilerDAL.SaveWithSiniflar (when the exam's students are to be the school's students): the
+-- users (Nodes/Dugum: UserID, SinifKodu, OgrenciNumarasi) as students of the class of that code in
+-- the file's school, of the exam's level and teaching year; a line whose class is not there is
+-- left out.
+CREATE PROCEDURE PRC_GNL_Ogrenciler_Save_WithSiniflar_XML(IN SinavID CHAR(36), IN SinavOptikDosyaID CHAR(36), IN XMLData LONGTEXT)
+BEGIN
+  DECLARE i INT DEFAULT 1;
+  DECLARE n INT DEFAULT ExtractValue(XMLData, 'count(/Nodes/Dugum)');
+  DECLARE vID CHAR(36);
+  DECLARE vSinifID CHAR(36);
+  WHILE i <= n DO
+    SET vID = NULL;
+    SET vSinifID = (SELECT sf.SinifID
+      FROM SNV_SinavOptikDosyalari d
+      JOIN SNV_SinavOkullari sok ON sok.SinavOkulID = d.SinavOkulID
+      JOIN SNV_Sinavlar s ON s.SinavID = SinavID
+      JOIN GNL_OkulSeviyeleri os ON os.OkulID = sok.OkulID AND os.SeviyeID = s.SeviyeID AND os.EgitimYiliID = s.EgitimYiliID
+      JOIN GNL_Siniflar sf ON sf.OkulSeviyeID = os.OkulSeviyeID AND sf.SinifKodu = ExtractValue(XMLData, '/Nodes/Dugum[$i]/@SinifKodu')
+      WHERE d.SinavOptikDosyaID = SinavOptikDosyaID LIMIT 1);
+    IF vSinifID IS NOT NULL THEN
+      CALL PRC_GNL_Ogrenciler_Save(vID, ExtractValue(XMLData, '/Nodes/Dugum[$i]/@UserID'), vSinifID,
+        ExtractValue(XMLData, '/Nodes/Dugum[$i]/@OgrenciNumarasi'), NULL);
+    END IF;
+    SET i = i + 1;
+  END WHILE;
+END$$
+
 DELIMITER ;

@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;
 using BelteRio.GNL.Business.Entities;
+using BelteRio.GNL.Enumeration;
 using BelteRio.OD.Business.Entities;
 using BelteRio.SNV.Business.Entities;
 using Xunit;
@@ -104,6 +105,68 @@ namespace BelteRio.Tests.Jobs
             {
                 new OkulDersleriBLL().Delete(okulDersID);
             }
+        }
+
+        /// <summary>
+        /// A reader file's line with a T.C. number nobody has: the file's evaluation registers the
+        /// student (a person, a user of the type Ogrenci named by the T.C. number, with a password
+        /// of its own and not the T.C. number's, the role Öğrenci), makes it the exam's student and
+        /// stores its answers.
+        /// </summary>
+        [Fact]
+        public void KayitsizOgrenci_DegerlendirmedeKaydedilir()
+        {
+            string okulDersID = new OkulDersleriBLL(string.Empty, "6b1d2f3a-6151-4c5e-8a9b-000000000001", "6b1d2f3a-5001-4c5e-8a9b-000000000001").Save();
+            try
+            {
+                string sinavID = OptikSinavOrnegi.Sinav(site);
+                string tc = "9" + (DateTime.Now.Ticks % 10000000000L).ToString("D10");
+                const string dosyalar = "DesktopDefault.aspx?tabid=17&tabindex=11";
+                string page = site.Get(dosyalar);
+                site.PostFile(dosyalar, page, new Dictionary<string, string>(), Regex.Match(page, "name=\"[^\"]*SOD[^\"]*\\$([^\"$]+\\$file0)\"").Groups[1].Value,
+                    "okul.txt", OptikSinavOrnegi.Dosya(OptikSinavOrnegi.Satir(tc, "YENI OGRENCI", "K", "A", "0077", "CA")), "actionBarSinavOptikDosyalari$__Save");
+
+                page = site.Get(Modul);
+                string degerlendir = Regex.Match(page, "__doPostBack\\(&#39;([^&]*SOD[^&]*)&#39;").Groups[1].Value;
+                page = SiteClient.Read(site.Post(Modul, page, new Dictionary<string, string> { { "__EVENTTARGET", degerlendir } }));
+                Assert.DoesNotContain("SinavOgrenciSoruCevaplari_SaveErrorMSG", page);
+
+                DataRow kullanici = Assert.Single(Sorgu("SELECT k.Adi, k.Soyadi, k.CinsiyetID, u.UserID, u.UserName, u.Password, u.KullaniciTurID, u.IsActive " +
+                    "FROM GNL_Kisiler k JOIN Portal_Users u ON u.KisiID = k.KisiID WHERE k.TCKimlikNo = @p0", tc).Rows.Cast<DataRow>());
+                Assert.Equal("YENI", kullanici["Adi"]);
+                Assert.Equal("OGRENCI", kullanici["Soyadi"]);
+                Assert.Equal((int)CinsiyetKodlari.Kiz, Convert.ToInt32(kullanici["CinsiyetID"]));
+                Assert.Equal(tc, kullanici["UserName"]);
+                Assert.Equal((int)KullaniciTuru.Ogrenci, Convert.ToInt32(kullanici["KullaniciTurID"]));
+                Assert.True(Convert.ToBoolean(kullanici["IsActive"]));
+                string sifre = kullanici["Password"].ToString();
+                Assert.NotEqual(string.Empty, sifre);
+                Assert.NotEqual(BelteRio.GNL.Business.PortalSecurity.Encrypt(tc), sifre);
+                string userID = kullanici["UserID"].ToString();
+                Assert.Equal((int)Roller.Ogrenci, Convert.ToInt32(Assert.Single(Sorgu("SELECT RoleID FROM Portal_UserRoles WHERE UserID = @p0", userID).Rows.Cast<DataRow>())["RoleID"]));
+                DataRow sinavOgrencisi = Assert.Single(Sorgu("SELECT so.SinavOgrenciID, so.OgrenciNumarasi FROM SNV_SinavOgrencileri so " +
+                    "JOIN SNV_SinavSiniflari ss ON ss.SinavSinifID = so.SinavSinifID WHERE so.UserID = @p0 AND ss.SinavID = @p1", userID, sinavID).Rows.Cast<DataRow>());
+                Assert.Equal(77L, Convert.ToInt64(sinavOgrencisi["OgrenciNumarasi"]));
+
+                DataRow[] cevaplar = new SinavOgrenciSoruCevaplariBLL().Find(sinavID).Tables[0].Rows.Cast<DataRow>().ToArray();
+                Assert.Equal(2, cevaplar.Length);
+                Assert.All(cevaplar, c => Assert.Equal(sinavOgrencisi["SinavOgrenciID"].ToString(), c["SinavOgrenciID"].ToString()));
+                Assert.True(Assert.Single(SinavOptikDosyalariBLL.FindSinavOptikDosyalariBySinavID(sinavID)).IsDegerlendirildi);
+            }
+            finally
+            {
+                new OkulDersleriBLL().Delete(okulDersID);
+            }
+        }
+
+        /// <summary>The rows of a query of the database, its values @p0, @p1.. as parameters.</summary>
+        private static DataTable Sorgu(string sql, params string[] degerler)
+        {
+            Microsoft.Practices.EnterpriseLibrary.Data.Database db = new BelteRio.GNL.Data.DAL().DALDatabase;
+            System.Data.Common.DbCommand komut = db.GetSqlStringCommand(sql);
+            for (int i = 0; i < degerler.Length; i++)
+                db.AddInParameter(komut, "p" + i, DbType.String, degerler[i]);
+            return db.ExecuteDataSet(komut).Tables[0];
         }
 
         /// <summary>The lines of the exam's one stored reader file.</summary>
