@@ -34,7 +34,7 @@ namespace BelteRio.GNL.Business
                 if (string.IsNullOrEmpty(password))
                     throw new Exception("Missing password from web.config file");
 
-                string domain = ConfigurationManager.AppSettings["ReportServerURL"];
+                string domain = ConfigurationManager.AppSettings["ReportServerDomain"];
                 if (string.IsNullOrEmpty(domain))
                     throw new Exception("Missing domain from web.config file");
 
