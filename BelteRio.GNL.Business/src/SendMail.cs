@@ -6,11 +6,13 @@ namespace BelteRio.GNL.Business
 {
 	public class SendMail
 	{
-		public static string _host = "";
+		// Per request thread: each caller sets all four right before MailSend. A thread-static field
+		// takes no initializer (it would run on one thread only); a port of 0 falls back to 587 below.
+		[ThreadStatic] public static string _host;
 
-		public static string _username = "";
-		public static string _password = "";
-		public static int _port = 587;
+		[ThreadStatic] public static string _username;
+		[ThreadStatic] public static string _password;
+		[ThreadStatic] public static int _port;
 
 		/// <summary>
 		/// Returns an empty string when the mail is sent, otherwise the exception message. Errors

@@ -382,7 +382,7 @@ public class SinavPuanHesaplama : PortalModuleControl
         }
         text += "</html>";
 
-        // SendMail is configured through static fields from the institution's SMTP settings before
+        // SendMail is configured through per-thread static fields from the institution's SMTP settings before
         // each send.
         SendMail._host = kurumBLL.SmtpHost;
         SendMail._username = kurumBLL.SmtpUserName;
