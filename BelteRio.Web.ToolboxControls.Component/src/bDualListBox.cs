@@ -162,15 +162,15 @@ namespace BelteRio.Web.ToolboxControls.Component
 
         /// <summary>
         /// Sets the limit on the server side too, but the client script gets its own limit per
-        /// opening through the third argument of selectFromDualList. Clicking the opener returns
-        /// false, so it never posts back.
+        /// opening through the third argument of selectFromDualList, and its own panel and lists
+        /// through the fourth. Clicking the opener returns false, so it never posts back.
         /// </summary>
         public void SetOpener(WebControl opener, HiddenField keeper, WebControl displayControl, int maxItemSelection)
         {
             maxSelCount = maxItemSelection;
             // Client IDs are emitted as bare identifiers, so the script relies on the browser
             // exposing elements with those IDs as global variables.
-            opener.Attributes.Add("onclick", "return selectFromDualList(" + keeper.ClientID + ", " + displayControl.ClientID + "," + maxSelCount.ToString() + ")");
+            opener.Attributes.Add("onclick", "return selectFromDualList(" + keeper.ClientID + ", " + displayControl.ClientID + "," + maxSelCount.ToString() + ", " + clientID + ")");
         }
 
         #endregion
@@ -263,18 +263,19 @@ namespace BelteRio.Web.ToolboxControls.Component
             sb.Append("var valueControl=null;");
             sb.Append("var valSep='"+valueSeperator+"';");
             sb.Append("var txtSep='"+textSeperator+"';");            
+            sb.Append("var dualPanel=null;");
             sb.Append("var listA=null;");
             sb.Append("var listB=null;");
             sb.Append("var firstShow=1;");
             sb.Append("var saveFunc='"+clientSideOnSave+"';");
             sb.Append("var maxSel="+maxSelCount.ToString()+";");
             sb.Append("var maxSelMsg='"+maxSelMessage+"';");
-            sb.Append("function selectFromDualList(valueTo, displayTo, maxSelItem)");
+            sb.Append("function selectFromDualList(valueTo, displayTo, maxSelItem, panel)");
             sb.Append("{");
             // Lists are looked up on each open, so the element IDs written by getDualList must
             // keep the _leftListBox and _rightListBox suffixes.
-            sb.Append(" listA=document.getElementById('" + clientID + "_leftListBox');");
-            sb.Append(" listB=document.getElementById('" + clientID + "_rightListBox');");
+            sb.Append(" dualPanel=panel; listA=document.getElementById(panel.id + '_leftListBox');");
+            sb.Append(" listB=document.getElementById(panel.id + '_rightListBox');");
             sb.Append(" listA.title=''; listB.title=''; ");
             sb.Append(" valueControl = valueTo;");
             sb.Append(" displayControl = displayTo;");
@@ -309,16 +310,16 @@ namespace BelteRio.Web.ToolboxControls.Component
             sb.Append("  maxSel = tempMaxSel;");
             sb.Append("}");
             
-            sb.Append("function hideDualList(){" + clientID + ".style.display='none';} ");
+            sb.Append("function hideDualList(){dualPanel.style.display='none';} ");
             // Position is applied only on the first show, so after the panel is dragged, reopening
             // keeps it where the user left it.
-            sb.Append("function showDualList(){" + clientID + ".style.display='block';" +
+            sb.Append("function showDualList(){dualPanel.style.display='block';" +
                 "  if (firstShow==1) " +
                 " { " +
                 "   firstShow=0; " +
-                "" + clientID + ".style.position='absolute'; " +
-                "" + clientID + ".style.left='" + coorX.ToString() + "' ;" +
-                "" + clientID + ".style.top='" + coorY.ToString() + "';" +
+                "dualPanel.style.position='absolute'; " +
+                "dualPanel.style.left='" + coorX.ToString() + "' ;" +
+                "dualPanel.style.top='" + coorY.ToString() + "';" +
                 "  }}");
             sb.Append("function saveDualList()");
             sb.Append("{");
