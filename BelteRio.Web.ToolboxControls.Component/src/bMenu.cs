@@ -50,12 +50,13 @@ namespace BelteRio.Web.ToolboxControls.Component
                 this.Page.ClientScript.RegisterHiddenField(SELECTED_ROW_INDEX, "");
 
                 script += "<script type='text/javascript'>" + '\r';
-                script += "function ShowMenu(index, event)" + '\r';
+                script += "function ShowMenu(index, event, menuID)" + '\r';
                 script += "{" + '\r';
                 script += "   var rowIndexHidden = document.getElementById('ContextMenuSelectedRowIndexHiddenField');" + '\r';
                 script += "   rowIndexHidden.value = index;" + '\r';
-                // The menu is reached through a global client variable named after the ClientID.
-                script += "   var menu = " + this.ClientID + ";" + '\r';
+                // The menu is reached through a global client variable named after the ClientID: the
+                // one a third argument names, else the menu that registered the script.
+                script += "   var menu = menuID ? window[menuID] : " + this.ClientID + ";" + '\r';
                 script += "   menu.Show(event);" + '\r';
                 script += '\r';
                 script += "   event.cancelBubble = true; //prevents IE from closing the menu" + '\r';
@@ -67,8 +68,8 @@ namespace BelteRio.Web.ToolboxControls.Component
 
                 if (!this.Page.ClientScript.IsClientScriptBlockRegistered("ShowMenuScript"))
                 {
-                    // The block is registered once per page under typeof(string), so with several
-                    // context menus every ShowMenu opens the first menu that registered.
+                    // The block is registered once per page under typeof(string); with several context
+                    // menus, a row names its menu's ClientID in ShowMenu's third argument.
                     this.Page.ClientScript.RegisterClientScriptBlock(typeof(string), "ShowMenuScript", script);
                 }
             }
