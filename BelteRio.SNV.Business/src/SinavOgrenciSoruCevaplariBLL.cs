@@ -586,7 +586,7 @@ namespace BelteRio.SNV.Business.Entities
                     if (sinavOptikFormDetaylari.Baslangic != 0 || sinavOptikFormDetaylari.Bitis != 0)
                     {
                         List<SinavOgrenciSoruCevaplariBLL> ogrenciDereceSinav = new List<SinavOgrenciSoruCevaplariBLL>();
-                        String ogrenciYaniti = ogrenciler.Rows[i][sinavOptikFormDetaylari.SinavDersSabitID.ToString()].ToString();
+                        String ogrenciYaniti = ogrenciler.Rows[i][sinavOptikFormDetaylari.SinavDersSabitID.ToString()].ToString().PadRight(sinavOptikFormDetaylari.Uzunluk);
                         List<SinavKitapcikSorulariBLL> kitapcikSorulari = sinavKitapcigi.SinavKitapcikSorulari.FindAll(delegate(SinavKitapcikSorulariBLL sinavKitapcikSorulari) { return sinavKitapcikSorulari.SP_SinavDersSabitID == sinavOptikFormDetaylari.SinavDersSabitID; });
                         for (int j = 0; j < sinavOptikFormDetaylari.Uzunluk; j++)
                         {

@@ -159,6 +159,52 @@ namespace BelteRio.Tests.Jobs
             }
         }
 
+        /// <summary>
+        /// A reader file sent in a zip (entry named by the school's code), its lines ending before the
+        /// Matematik answers (nothing marked, the trailing blanks not written; the zip upload fills the
+        /// lines up to the longest only): the file's evaluation stores the student, its two questions
+        /// not answered.
+        /// </summary>
+        [Fact]
+        public void KisaSatir_CevaplariBosDegerlendirilir()
+        {
+            string okulDersID = new OkulDersleriBLL(string.Empty, "6b1d2f3a-6151-4c5e-8a9b-000000000001", "6b1d2f3a-5001-4c5e-8a9b-000000000001").Save();
+            try
+            {
+                string sinavID = OptikSinavOrnegi.Sinav(site);
+                string tc = "9" + (DateTime.Now.Ticks % 10000000000L).ToString("D10");
+                string satir = OptikSinavOrnegi.Satir(tc, "KISA SATIR", "E", "A", "0078", "").TrimEnd();
+                Assert.Equal(37, satir.Length);
+                byte[] zip;
+                using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+                {
+                    using (System.IO.Compression.ZipArchive z = new System.IO.Compression.ZipArchive(ms, System.IO.Compression.ZipArchiveMode.Create, true))
+                    using (System.IO.Stream giris = z.CreateEntry(OptikSinavOrnegi.KurumKodu + ".dat").Open())
+                        giris.Write(OptikSinavOrnegi.Dosya(satir), 0, OptikSinavOrnegi.Dosya(satir).Length);
+                    zip = ms.ToArray();
+                }
+                const string dosyalar = "DesktopDefault.aspx?tabid=17&tabindex=11";
+                site.PostFile(dosyalar, site.Get(dosyalar), new Dictionary<string, string>(), "zipUploader$file0", "okullar.zip", zip, "btnZipUploader");
+
+                string page = site.Get(Modul);
+                string degerlendir = Regex.Match(page, "__doPostBack\\(&#39;([^&]*SOD[^&]*)&#39;").Groups[1].Value;
+                page = SiteClient.Read(site.Post(Modul, page, new Dictionary<string, string> { { "__EVENTTARGET", degerlendir } }));
+                Assert.DoesNotContain("SinavOgrenciSoruCevaplari_SaveErrorMSG", page);
+                Assert.True(Assert.Single(SinavOptikDosyalariBLL.FindSinavOptikDosyalariBySinavID(sinavID)).IsDegerlendirildi);
+
+                DataRow[] cevaplar = Sorgu("SELECT c.OgrenciYaniti, c.isDogru FROM SNV_SinavOgrenciSoruCevaplari c " +
+                    "JOIN SNV_SinavOgrencileri so ON so.SinavOgrenciID = c.SinavOgrenciID JOIN SNV_SinavSiniflari ss ON ss.SinavSinifID = so.SinavSinifID " +
+                    "JOIN Portal_Users u ON u.UserID = so.UserID JOIN GNL_Kisiler k ON k.KisiID = u.KisiID WHERE ss.SinavID = @p0 AND k.TCKimlikNo = @p1",
+                    sinavID, tc).Rows.Cast<DataRow>().ToArray();
+                Assert.Equal(2, cevaplar.Length);
+                Assert.All(cevaplar, c => { Assert.Equal(DBNull.Value, c["OgrenciYaniti"]); Assert.Equal(DBNull.Value, c["isDogru"]); });
+            }
+            finally
+            {
+                new OkulDersleriBLL().Delete(okulDersID);
+            }
+        }
+
         /// <summary>The rows of a query of the database, its values @p0, @p1.. as parameters.</summary>
         private static DataTable Sorgu(string sql, params string[] degerler)
         {
