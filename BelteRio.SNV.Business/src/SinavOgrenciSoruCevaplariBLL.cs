@@ -492,7 +492,7 @@ namespace BelteRio.SNV.Business.Entities
                             }
                             if (!isFound)
                             {
-                                dt.Rows[i].Delete();
+                                dt.Rows.RemoveAt(i);
                                 i--;
                             }
                         }
