@@ -298,7 +298,8 @@ public class DesktopModules_Sabitler_OkulDersleri : PortalModuleControl
     }
 
     /// <summary>
-    /// Removes the school course together with its exam constant and optical form detail.
+    /// Removes the school course; its exam constant and optical form detail go with the course's last
+    /// school.
     /// </summary>
     protected void btnCikar_Click(object sender, EventArgs e)
     {
@@ -331,13 +332,28 @@ public class DesktopModules_Sabitler_OkulDersleri : PortalModuleControl
                         break;
                 }
 
-                BelteRio.SNV.Business.Entities.SinavDersSabitleriBLL sinavDersSabitleri = new BelteRio.SNV.Business.Entities.SinavDersSabitleriBLL();
-                sinavDersSabitleri.FindByBolumKategoriIdDersId(enumBolumKategorileri,
-                    okulDerslerInstance.DersID,trans);
-                // Detail rows are deleted before the constant they refer to. If no constant was
-                // found, the ID passed here is whatever the lookup left set.
-                BelteRio.SNV.Business.Entities.OptikFormDetaylariBLL.Delete(sinavDersSabitleri.SinavDersSabitID,trans);
-                new BelteRio.SNV.Business.Entities.SinavDersSabitleriBLL().DeleteByBolumKategoriIdDersId(enumBolumKategorileri, okulDerslerInstance.DersID,trans);
+                // The constants are shared by every school that has the course, so they go only
+                // with its last school.
+                if (Convert.ToInt32(OkulDersleriBLL.DAL.DALDatabase.ExecuteScalar(trans, "PRC_GNL_OkulDersleri_CountByDersID", okulDerslerInstance.DersID)) == 0)
+                {
+                    BelteRio.SNV.Business.Entities.SinavDersSabitleriBLL sinavDersSabitleri = new BelteRio.SNV.Business.Entities.SinavDersSabitleriBLL();
+                    sinavDersSabitleri.FindByBolumKategoriIdDersId(enumBolumKategorileri,
+                        okulDerslerInstance.DersID,trans);
+                    // Detail rows are deleted before the constant they refer to. If no constant was
+                    // found, the ID passed here is whatever the lookup left set.
+                    BelteRio.SNV.Business.Entities.OptikFormDetaylariBLL.Delete(sinavDersSabitleri.SinavDersSabitID,trans);
+                    new BelteRio.SNV.Business.Entities.SinavDersSabitleriBLL().DeleteByBolumKategoriIdDersId(enumBolumKategorileri, okulDerslerInstance.DersID,trans);
+
+                    // Under STS, btnEkle_Click also made the course's Lise constant; it goes the same way.
+                    if (currentUser.LisansTipi == BelteRio.GNL.Enumeration.LisansTipleri.STS
+                        && enumBolumKategorileri != BelteRio.SNV.Enumeration.BolumKategorileri.Lise)
+                    {
+                        BelteRio.SNV.Business.Entities.SinavDersSabitleriBLL sinavDersSabitleriHighSchool = new BelteRio.SNV.Business.Entities.SinavDersSabitleriBLL();
+                        sinavDersSabitleriHighSchool.FindByBolumKategoriIdDersId(BelteRio.SNV.Enumeration.BolumKategorileri.Lise, okulDerslerInstance.DersID, trans);
+                        BelteRio.SNV.Business.Entities.OptikFormDetaylariBLL.Delete(sinavDersSabitleriHighSchool.SinavDersSabitID, trans);
+                        new BelteRio.SNV.Business.Entities.SinavDersSabitleriBLL().DeleteByBolumKategoriIdDersId(BelteRio.SNV.Enumeration.BolumKategorileri.Lise, okulDerslerInstance.DersID, trans);
+                    }
+                }
 
                 trans.Commit();
                 BindDersler();

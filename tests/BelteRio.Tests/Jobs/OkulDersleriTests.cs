@@ -62,6 +62,35 @@ namespace BelteRio.Tests.Jobs
         }
 
         [Fact]
+        public void BaskaOkuldaDaOlanDersCikarilinca_SinavSabitiKalir()
+        {
+            string ek = Guid.NewGuid().ToString("N").Substring(0, 8);
+            string fizik = YeniDers("Fizik " + ek);
+            // Another primary school (609001's) has the course too.
+            string digerOkulDersi = new OkulDersleriBLL(string.Empty, "6b1d2f3a-6092-4c5e-8a9b-000000000002", fizik).Save();
+            try
+            {
+                site.SignIn();
+                string sayfa = Read(site.Post(Modul, site.Get(Modul), new Dictionary<string, string> { { "lbDersler", fizik } }, "BButton1"));
+                int sabitID = Sabit(fizik).SinavDersSabitID;
+                Assert.NotEqual(0, sabitID);
+
+                // Çıkar in this school: the course goes from this school only; the other school's
+                // exam constant and its optical form field stay.
+                sayfa = Read(site.Post(Modul, sayfa, new Dictionary<string, string> { { "lbOkulDersleri", Secenek(sayfa, "lbOkulDersleri", "Fizik " + ek) } }, "btnCikar"));
+                Assert.NotNull(Secenek(sayfa, "lbDersler", "Fizik " + ek));
+                Assert.Null(OkulDersi(fizik));
+                Assert.Equal(sabitID, Sabit(fizik).SinavDersSabitID);
+                Assert.Contains(OptikFormDetaylariBLL.FindByOptikFormID(10).Tables[0].Rows.Cast<DataRow>(), r => r["SinavDersSabitID"].ToString() == sabitID.ToString());
+            }
+            finally
+            {
+                new OkulDersleriBLL().Delete(digerOkulDersi);
+                Sil(fizik);
+            }
+        }
+
+        [Fact]
         public void DersSecilmedenEkleHicbirSeyYapmaz()
         {
             string ek = Guid.NewGuid().ToString("N").Substring(0, 8);
