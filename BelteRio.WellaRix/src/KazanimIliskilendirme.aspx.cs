@@ -345,7 +345,11 @@ public partial class DesktopModules_KA_KazanimSecimi : PortalModuleControl
         GridDataItem dataItem = this.grdKazanimlar.SelectedItems[0] as GridDataItem;
         this.KazanimId = dataItem[KazanimlarBLL.DAL.FIELD_KAZANIMID].Text;
         // Empty cells render as "&nbsp;", which decodes to a non-breaking space and trims to
-        // empty. A text box is filled only when its cell has real content.
+        // empty. The boxes are emptied first, and a text box is filled only when its cell has real
+        // content, so an empty cell leaves its box empty.
+        this.txtKazanimKodu.Text = string.Empty;
+        this.txtKazanim.Text = string.Empty;
+        this.txtBeceri.Text = string.Empty;
         if (this.Server.HtmlDecode(dataItem[KazanimlarBLL.DAL.FIELD_KAZANIMKODU].Text).Trim() != string.Empty)
         {
             this.txtKazanimKodu.Text = dataItem[KazanimlarBLL.DAL.FIELD_KAZANIMKODU].Text;

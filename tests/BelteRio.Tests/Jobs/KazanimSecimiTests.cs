@@ -76,6 +76,54 @@ namespace BelteRio.Tests.Jobs
             }
         }
 
+        /// <summary>
+        /// One outcome edited, then another whose skill cell is empty: the skill box is empty, and
+        /// the save leaves the second outcome without a skill.
+        /// </summary>
+        [Fact]
+        public void BosHucreliKazanimDuzenlenince_OncekininMetniGelmez()
+        {
+            using (OgretimProgramiOrnegi ornek = new OgretimProgramiOrnegi(false))
+            {
+                site.SignIn(SiteClient.KurumKodu, "ogretmen", "ogretmen123");
+                string url = Pencere + "&dhid=" + ornek.DersHavuzuID + "&kid=" + ornek.KazanimIDleri[0] + "&isg=1";
+                string sayfa = site.Get(url);
+                sayfa = Oku(site.Post(url, sayfa, new Dictionary<string, string>(), "actionBar$__New"));
+                sayfa = Oku(site.Post(url, sayfa, new Dictionary<string, string>
+                {
+                    { "txtKazanimKodu", "Y" + ornek.Ek }, { "txtKazanim", "Ondalıkları toplar " + ornek.Ek }, { "txtBeceri", "Toplama" }
+                }, "btnKaydet"));
+                string yeniID = Kazanimlar(ornek).Single(r => r["KazanimKodu"].ToString() == "Y" + ornek.Ek)["KazanimID"].ToString();
+                try
+                {
+                    sayfa = Oku(site.Post(url, sayfa, new Dictionary<string, string> { { "grdKazanimlar", Sira(sayfa, yeniID) } }, "actionBar$__Edit"));
+                    Assert.Equal("Toplama", Alan(sayfa, "txtBeceri"));
+
+                    // The second of the example has no skill: its box is empty, and so is its saved skill.
+                    sayfa = Oku(site.Post(url, sayfa, new Dictionary<string, string> { { "grdKazanimlar", Sira(sayfa, ornek.KazanimIDleri[1]) } }, "actionBar$__Edit"));
+                    Assert.Equal("K" + ornek.Ek, Kutu(sayfa, "txtKazanimKodu"));
+                    Assert.Equal("", Alan(sayfa, "txtBeceri"));
+                    Oku(site.Post(url, sayfa, new Dictionary<string, string> { { "txtKazanim", "Kesirleri çıkarır " + ornek.Ek } }, "btnKaydet"));
+                    DataRow ikinci = Kazanimlar(ornek).Single(r => r["KazanimID"].ToString() == ornek.KazanimIDleri[1]);
+                    Assert.Equal("Kesirleri çıkarır " + ornek.Ek, ikinci["KazanimAciklama"]);
+                    // (Mono writes a multi-line box's text after a line break and a tab, which the form posts back.)
+                    Assert.Equal("", ikinci["KazanilanBeceri"].ToString().Trim());
+                }
+                finally
+                {
+                    KazanimlarBLL.Delete(yeniID);
+                }
+            }
+        }
+
+        /// <summary>The text of the page's multi-line box.</summary>
+        private static string Alan(string sayfa, string kutu)
+        {
+            Match alan = Regex.Match(sayfa, "<textarea[^>]*name=\"[^\"]*\\$" + kutu + "\"[^>]*>\\s*([^<]*)</textarea>");
+            Assert.True(alan.Success, "the page has no box " + kutu);
+            return WebUtility.HtmlDecode(alan.Groups[1].Value);
+        }
+
         /// <summary>The value of the page's text box.</summary>
         private static string Kutu(string sayfa, string kutu)
         {
