@@ -562,10 +562,6 @@ public partial class DesktopModules_SB_SoruGoster : PortalModuleControl
     {
         Clear();
 
-        // This runs right after Clear, so the layout is still AltAlta. The answer gallery path is
-        // therefore set on the AltAlta editors, before the stored layout is read below.
-        editorSecurity();
-
         SoruIcerikleriBLL soruIcerikleriBLL = new SoruIcerikleriBLL();
         SorularBLL sorularBLL = new SorularBLL();
         if (SoruID != string.Empty)
@@ -579,6 +575,9 @@ public partial class DesktopModules_SB_SoruGoster : PortalModuleControl
         // The layout is applied before the stored content is loaded. SetText then replaces
         // whatever the layout step wrote into the question text.
         SoruGoruntusunuAyarla();
+        // Run once the stored layout is applied, so the answer gallery path goes to the answer
+        // editors that layout shows.
+        editorSecurity();
 
         if (SoruID != string.Empty)
         {
