@@ -412,10 +412,11 @@ public partial class DesktopModules_KA_YillikPlan : PortalModuleControl
 
 				string tempWeek = string.Concat(ResourceManager.GetString("__GENEL_Ay" + monthNo) + " ");
 
-				// Rough week-of-month from the weekday enum (Sunday=0, Monday=1) plus day/7.
-				// Example: Wednesday the 15th gives 3-2+2=3, so "III". Values of 1 or less,
-				// including negatives early in a month, become "I"; values above 6 add no numeral.
-				int tempWeekNo = (int)dayOfWeek - 2 + day / 7;
+				// Week of the month, weeks running Monday to Sunday: week I holds the 1st, each Monday
+				// starts the next. (dayOfWeek + 6) % 7 counts the days since Monday, so day minus it is
+				// the date of the week's Monday (1 or less in week I). Friday the 1st gives I, Monday
+				// the 4th II; the result is always 1 to 6.
+				int tempWeekNo = (day - ((int)dayOfWeek + 6) % 7 + 12) / 7;
 				if (tempWeekNo <= 1)
 					tempWeek += "I";
 				else if (tempWeekNo <= 2)

@@ -62,6 +62,29 @@ namespace BelteRio.Tests.Jobs
             }
         }
 
+        [Fact]
+        public void KonununHaftasiAyinPazartesiyleBaslayanHaftasidir()
+        {
+            using (OgretimProgramiOrnegi ornek = new OgretimProgramiOrnegi())
+            {
+                string sayfa = Oku(site.Post(Modul, site.Get(Modul), new Dictionary<string, string>(), "dhTabs", ornek.Seviye.ToString()));
+                sayfa = Oku(site.Post(Modul, sayfa, new Dictionary<string, string> { { "ddlDersler", ornek.DersHavuzuID } }, "ddlDersler"));
+
+                // The first outcome (3 hours of 4 a week) set to start on Friday 1 June 2012 and saved:
+                // it ends on Monday the 4th, so it spans the month's first and second weeks.
+                sayfa = OgretimProgramiOrnegi.DugumTikla(site, Modul, sayfa, "tvOgretimProgrami", "0_0_0");
+                sayfa = Oku(site.Post(Modul, sayfa, new Dictionary<string, string> { { "dtpEgitimBaslangicTarihi", "2012-06-01" } }, "dtpEgitimBaslangicTarihi"));
+                Oku(site.Post(Modul, sayfa, new Dictionary<string, string>(), "actionBarYillikPlan$__Save"));
+
+                sayfa = Oku(site.Post(Modul, site.Get(Modul), new Dictionary<string, string>(), "dhTabs", ornek.Seviye.ToString()));
+                sayfa = Oku(site.Post(Modul, sayfa, new Dictionary<string, string> { { "ddlDersler", ornek.DersHavuzuID } }, "ddlDersler"));
+                string agac = WebUtility.HtmlDecode(Regex.Match(sayfa, "<div[^>]*tvOgretimProgrami.*?</div>", RegexOptions.Singleline).Value);
+                Match hafta = Regex.Match(agac, Regex.Escape(ornek.KazanimAdlari[0]) + " \\(3\\.00\\) \\[([^\\]]*)\\]");
+                Assert.True(hafta.Success, "the tree shows no weeks for " + ornek.KazanimAdlari[0] + ": " + agac);
+                Assert.Matches("^\\S+ I\\. \\S+ - \\S+ II\\. \\S+$", hafta.Groups[1].Value);
+            }
+        }
+
         /// <summary>The topic the calendar shows on the day's box (its title).</summary>
         private static string Gun(string sayfa, string gun)
         {
