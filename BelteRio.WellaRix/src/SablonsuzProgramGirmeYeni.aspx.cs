@@ -147,6 +147,7 @@ public partial class DesktopModules_KA_SablonsuzProgramGirmeYeni : PortalModuleC
 					odagecilecek = kaynak.Next;
 				else 
 					odagecilecek = kaynak.Parent;
+				bool odakUstDugum = odagecilecek == kaynak.Parent;
 
 				DugumBLL dgboBll = new DugumBLL();
 				string dugumBilgisi = ((HiddenField)kaynak.FindControl("H7")).Value;
@@ -193,7 +194,7 @@ public partial class DesktopModules_KA_SablonsuzProgramGirmeYeni : PortalModuleC
 							kaynak.Remove();
 					}
 
-					AgacSureGuncelle(odagecilecek, false);
+					AgacSureGuncelle(odagecilecek, odakUstDugum);
 				} else {
 					RAM.ResponseScripts.Add(new bMessageBox(this).getInformationMessage("SablonsuzProgramGirmeYeni_DugumSilMsg"));
 
@@ -1093,7 +1094,7 @@ public partial class DesktopModules_KA_SablonsuzProgramGirmeYeni : PortalModuleC
 					dugumBilgisi = dugumBilgisi.Substring(dugumBilgisi.IndexOf("S=") + 2, dugumBilgisi.IndexOf("||", dugumBilgisi.IndexOf("S=")) - dugumBilgisi.IndexOf("S=") - 2);
 					sure = sure + decimal.Parse(dugumBilgisi.Replace(".",","));
 				}
-			} else {
+			} else if (((HiddenField)treeNode.FindControl("H7")).Value.ToUpper().Contains("DZ=" + H4GirilecekDuzeyID.Value.ToUpper() + "||")) {
 				dugumBilgisi = ((HiddenField)treeNode.FindControl("H7")).Value;
 				dugumBilgisi = dugumBilgisi.Substring(dugumBilgisi.IndexOf("S=") + 2, dugumBilgisi.IndexOf("||", dugumBilgisi.IndexOf("S=")) - dugumBilgisi.IndexOf("S=") - 2);
 				sure = sure + decimal.Parse(dugumBilgisi.Replace(".", ","));

@@ -80,6 +80,46 @@ namespace BelteRio.Tests.Jobs
         }
 
         [Fact]
+        public void UniteninTekKazanimiSilinenceSuresiUniteVeToplamdanDuser()
+        {
+            using (OgretimProgramiOrnegi ornek = new OgretimProgramiOrnegi(programOlustur: false))
+            {
+                string sayfa = Sec(site.Get(Modul), "ddlSeviyeSec", ornek.Seviye.ToString());
+                sayfa = Sec(sayfa, "ddlDersSec", ornek.DersHavuzuID);
+                sayfa = Oku(site.Post(Modul, sayfa, new Dictionary<string, string> { { "txtToplamDersSaati", "5" }, { "ddlModelSec", ornek.ModelID } }, "ddlModelSec"));
+                sayfa = Oku(site.Post(Modul, sayfa, new Dictionary<string, string> { { "ddlDuzey", OgretimProgramiOrnegi.KazanimDuzeyi }, { "btnSeviyeDersModelSec", "Devam" } }));
+
+                // A unit under the root and one outcome of 3 hours under the unit.
+                sayfa = OgretimProgramiOrnegi.DugumTikla(site, Editor, sayfa, "t1", "0");
+                sayfa = Oku(site.Post(Editor, sayfa, new Dictionary<string, string> { { "txtDugumAciklama", ornek.UniteAdi }, { "btnEkle", "Ekle" } }));
+                sayfa = OgretimProgramiOrnegi.DugumTikla(site, Editor, sayfa, "t1", "0_0");
+                sayfa = OgretimProgramiOrnegi.AjaxIstegi(site, Editor, sayfa, "RAM", ornek.KazanimIDleri[0] + "||3");
+                Assert.Equal("3.00", Sure(sayfa, ornek.UniteAdi));
+                Assert.Matches("id=\"[^\"]*lblToplamSure\"[^>]*>3\\.00<", sayfa);
+
+                // The outcome deleted: the unit, the root and the total lose its 3 hours.
+                sayfa = OgretimProgramiOrnegi.DugumTikla(site, Editor, sayfa, "t1", "0_0_0");
+                sayfa = Oku(site.Post(Editor, sayfa, new Dictionary<string, string>(), "bActionBarOgrPrg$__Delete"));
+                Assert.DoesNotContain(ornek.KazanimAdlari[0], WebUtility.HtmlDecode(sayfa));
+                Assert.Equal(".00", Sure(sayfa, ornek.UniteAdi));
+                Assert.Matches("id=\"[^\"]*lblToplamSure\"[^>]*>(0)?\\.00<", sayfa);
+
+                List<DataRow> dugumler = ornek.Dugumler();
+                Assert.Equal(0m, (decimal)dugumler.Single(d => (string)d["DugumAciklama"] == ornek.UniteAdi)["DugumSure"]);
+                Assert.Equal(0m, (decimal)dugumler.Single(d => d["ParentDugumID"].ToString() == "")["DugumSure"]);
+                Assert.Equal(0m, (decimal)OgretimProgramiBLL.FindByDersHavuzuID(ornek.DersHavuzuID).Tables[0].Rows[0]["ToplamDersSaati"]);
+            }
+        }
+
+        /// <summary>The hours the editor's tree shows beside the node named <paramref name="ad"/>.</summary>
+        private static string Sure(string sayfa, string ad)
+        {
+            Match m = Regex.Match(WebUtility.HtmlDecode(sayfa), Regex.Escape(ad) + "</span>\\s*\\(<span[^>]*id=\"[^\"]*_L2_\\d+\"[^>]*>([^<]*)</span>\\)");
+            Assert.True(m.Success, "the tree shows no hours for " + ad);
+            return m.Groups[1].Value;
+        }
+
+        [Fact]
         public void KazanimKodlariProgramdakiYerlerineGoreNumaralanir()
         {
             using (OgretimProgramiOrnegi ornek = new OgretimProgramiOrnegi())
