@@ -6,24 +6,19 @@ using System.Data.Common;
 namespace BelteRio.SB.Data
 {
     /// <summary>
-    /// Bu sınıf SB_CozumKaynakcalari tablosu için veri katmanı sınıfıdır.
-    /// Bu veri katmanı sınıfının CRUD metotları PRC_SB_CozumKaynakcasi_ önekli saklı yordamları çağırmaktadır.
+    /// Bu sınıf SB_EslestirmeliSorular tablosu için veri katmanı sınıfıdır.
+    /// Bu veri katmanı sınıfının CRUD metotları PRC_SB_EslestirmeliSoru_ önekli saklı yordamları çağırmaktadır.
     /// Saklı yordamlar daha sonra belirtilen tablo ile ilgili veri tabanına erişir.
     /// </summary>
     public class EslestirmeliSoruDAL : MaintainableDAL
     {
-        /// <summary>
-        /// The table and procedure names here point to CozumKaynakcasi objects, not to
-        /// matching-question ones. Any Delete or Get done through the base class therefore acts on
-        /// that table.
-        /// </summary>
-        private static readonly string TABLE_NAME = "SB_CozumKaynakcalari";
+        private static readonly string TABLE_NAME = "SB_EslestirmeliSorular";
         //CRUD işlemlerini destekleyen saklı yordamlar
-        private static readonly string PROCEDURE_DELETE = "PRC_SB_CozumKaynakcasi_Delete";
-        private static readonly string PROCEDURE_FIND = "PRC_SB_CozumKaynakcasi_Find";
-        private static readonly string PROCEDURE_GET = "PRC_SB_CozumKaynakcasi_Get";
-        private static readonly string PROCEDURE_SAVE = "PRC_SB_CozumKaynakcasi_Save";
-        private static readonly string PROCEDURE_SAVE_XML = "PRC_SB_CozumKaynakcasi_Save_Xml";
+        private static readonly string PROCEDURE_DELETE = "PRC_SB_EslestirmeliSoru_Delete";
+        private static readonly string PROCEDURE_FIND = "PRC_SB_EslestirmeliSoru_Find";
+        private static readonly string PROCEDURE_GET = "PRC_SB_EslestirmeliSoru_Get";
+        private static readonly string PROCEDURE_SAVE = "PRC_SB_EslestirmeliSoru_Save";
+        private static readonly string PROCEDURE_SAVE_XML = "PRC_SB_EslestirmeliSoru_Save_Xml";
 
         public const string FIELD_ESLESTIRMELISORU_ID = "EslestirmeliSoruID";
         public const string FIELD_SORU_ID = "SoruID";
