@@ -31,7 +31,7 @@ namespace BelteRio.SB.Data
         private const string PROCEDURE_DELETE = "";
         private const string PROCEDURE_FIND = "";
         private const string PROCEDURE_GET = "";
-        private const string PROCEDURE_SAVE = "";
+        private const string PROCEDURE_SAVE = "PRC_SB_Kelimeler_Save";
         private const string PROCEDURE_SAVE_XML = "PRC_SB_Kelimeler_Save_Xml";
 
         #endregion
