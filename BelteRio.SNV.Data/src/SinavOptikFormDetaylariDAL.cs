@@ -196,9 +196,8 @@ namespace BelteRio.SNV.Data
         /// <summary>
         /// Veritabanı Tablosundan  ID 'ye göre kayıtlar  iliştirilmiş verieri dönen Get işlemi
         /// </summary>
-        public DataRow Get(int sinavOptikFormDetayID)
+        public DataRow Get(string sinavOptikFormDetayID)
         {
-            // Takes an int here, while the table's key parameter in Save is a Guid.
             return GetByID(sinavOptikFormDetayID);
         }
 
