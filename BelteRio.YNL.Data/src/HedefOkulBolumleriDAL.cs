@@ -139,8 +139,8 @@ namespace BelteRio.YNL.Data
         /// <summary>
         /// Searches departments for a student and stores the result. The nullable flags send a null
         /// value when no filter is wanted. Department names go as NVarChar so that non-ASCII
-        /// characters survive, while the ID and duration lists go as VarChar. A failure returns
-        /// null, and it is not visible whether anything was saved.
+        /// characters survive, while the ID and duration lists go as VarChar. A failure is thrown
+        /// to the caller; a result with no rows comes back as null.
         /// </summary>
         public DataTable FindAndSaveByHedefOkulIdBolumAdiListOgretimSuresiIsNewIsQuotaFullPuanSiraAraliklariOgrenciId(string listHedefOkulID, string listBolumAdi, string listOgretimSuresi, bool? isNew
                                                                                                                     , bool? isQuotaFull, string puanSiraAraliklari, string ogrenciId)
@@ -163,7 +163,7 @@ namespace BelteRio.YNL.Data
 
             catch
             {
-                returnData = null;
+                throw;
             }
             return returnData;
         }

@@ -86,6 +86,26 @@ namespace BelteRio.Tests.Jobs
         }
 
         [Fact]
+        public void TercihRobotu_AramaKaydedilemezseHataGosterilir()
+        {
+            string sayfa = Tik(OgrenciSec(Ac()), "RadTabStrip1", "2");
+            sayfa = Isaretle(sayfa, "grdIller", 0, "chkTmpIl");
+            sayfa = Isaretle(Isaretle(sayfa, "grdOkullar", 0, "chkTmpOkul"), "grdOkullar", 1, "chkTmpOkul");
+            sayfa = Isaretle(Isaretle(sayfa, "grdMeslekler", 1, "chkTmpMeslek"), "grdMeslekler", 2, "chkTmpMeslek");
+
+            // A rank range typed with a thousands space ("10 000") is not a number the search can
+            // read: the search fails and nothing is saved, which the page says.
+            sayfa = SiteClient.Read(site.Post(Modul, sayfa, new Dictionary<string, string>
+            {
+                { Alan(sayfa, "grdBolumler", 0, "chkTmpBolum"), "on" }, { Alan(sayfa, "grdBolumler", 1, "chkTmpBolum"), "on" },
+                { Alan(sayfa, "grdPuanTurSira", 0, "chkTmpPuanTurSira"), "on" },
+                { Alan(sayfa, "grdPuanTurSira", 0, "txtMin"), "10 000" }, { Alan(sayfa, "grdPuanTurSira", 0, "txtMax"), "50 000" }
+            }, "btnDepartmentSearch"));
+            Assert.Contains("OgrenciTercihRobotu_TercihSiraUpdateUnSuccessMsg", sayfa);
+            Assert.Empty(Tercihler());
+        }
+
+        [Fact]
         public void TercihListesi_SiralanirSilinirGeriAlinirExceleAktarilir()
         {
             // The list as the robot leaves it: three departments of two schools.

@@ -872,8 +872,19 @@ namespace BelteRio.WellaRix.DesktopModules.Yonlendirme
             }
             String searchCriteria = GetSelectedPuanSiraAraliklari();
             // The student id is passed with the criteria. The returned table becomes the result
-            // grid's data.
-            DataTable dt = YNL.Business.Entities.HedefOkulBolumleriBLL.FindAndSaveByHedefOkulIdBolumAdiListOgretimSuresiIsNewIsQuotaFullPuanSiraAraliklariOgrenciId(hedefOkullarId, bolumAdi, ogretimSuresi, isNew, isQuotaFull, searchCriteria, ActiveOgrenciID);
+            // grid's data; a failed search shows its message and leaves the criteria open.
+            DataTable dt;
+            try
+            {
+                dt = YNL.Business.Entities.HedefOkulBolumleriBLL.FindAndSaveByHedefOkulIdBolumAdiListOgretimSuresiIsNewIsQuotaFullPuanSiraAraliklariOgrenciId(hedefOkullarId, bolumAdi, ogretimSuresi, isNew, isQuotaFull, searchCriteria, ActiveOgrenciID);
+            }
+            catch (Exception ex)
+            {
+                String message = String.Format(ResourceManager.GetString("OgrenciTercihRobotu_TercihSiraUpdateUnSuccessMsg"), ex.ToString());
+                String script = new bMessageBox(this).getInformationMessage(message);
+                ScriptManager.RegisterStartupScript(upOgrenciTercihRobotu, upOgrenciTercihRobotu.GetType(), "OkulSecilmediMsg", script, true);
+                return;
+            }
             grdSorguSonuclari.DataSource = dt;
             grdSorguSonuclari.DataBind();
             divSorguKriterleri.Visible = false;
